@@ -1,0 +1,11 @@
+using CYDEVEX.Transverse.Models.Objects;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+/// <summary>
+/// Adds no navigations; the stored fields come from the base object.
+/// </summary>
+public class GenSettings: GenSettingsObject
+{
+
+}

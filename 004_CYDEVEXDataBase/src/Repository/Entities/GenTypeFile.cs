@@ -1,0 +1,15 @@
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class GenTypeFile : GenTypeFileObject
+{
+    /// <summary>
+    /// No navigations here; all columns come from the base object.
+    /// </summary>
+    public GenTypeFile() 
+        : base()
+    {
+    }
+}

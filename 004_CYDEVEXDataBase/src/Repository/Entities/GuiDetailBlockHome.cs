@@ -1,0 +1,17 @@
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class GuiDetailBlockHome : GuiDetailBlockHomeObject
+{
+    /// <summary>
+    /// Parent block of this detail row; null until loaded.
+    /// </summary>
+    public virtual GuiBlockHome IdBlockHomeNavigation { get; set; }
+
+    public GuiDetailBlockHome() 
+        : base()
+    {
+    }
+}

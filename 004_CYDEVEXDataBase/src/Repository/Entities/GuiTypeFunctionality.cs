@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class GuiTypeFunctionality : GuiTypeFunctionalityObject
+{
+    /// <summary>
+    /// Functionalities of this type; empty on a new instance.
+    /// </summary>
+    public virtual ICollection<GuiFunctionality> GuiFunctionality { get; set; } = new List<GuiFunctionality>();
+
+    public GuiTypeFunctionality() 
+        : base()
+    {
+    }
+}

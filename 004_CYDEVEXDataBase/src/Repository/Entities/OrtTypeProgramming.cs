@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class OrtTypeProgramming : OrtTypeProgrammingObject
+{
+    /// <summary>
+    /// Programming entries of this type.
+    /// </summary>
+    public virtual ICollection<OrtProgramming> OrtProgramming { get; set; } = new List<OrtProgramming>();
+
+    public OrtTypeProgramming() 
+        : base()
+    {
+    }
+}

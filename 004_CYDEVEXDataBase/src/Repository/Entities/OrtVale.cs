@@ -1,0 +1,17 @@
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class OrtVale : OrtValeObject
+{
+    /// <summary>
+    /// Work order this record belongs to; null until loaded.
+    /// </summary>
+    public virtual DocDocumentWorkorder IdDocumentWorkorderNavigation { get; set; }
+
+    public OrtVale() 
+        : base()
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class ProSuccessfactor : ProSuccessfactorObject
+{
+    /// <summary>
+    /// No navigations here; all fields come from the base object.
+    /// </summary>
+    public ProSuccessfactor() 
+        : base()
+    {
+    }
+}

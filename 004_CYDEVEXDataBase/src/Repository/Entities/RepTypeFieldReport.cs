@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using CYDEVEX.Transverse.Models.Objects;
+using CYDEVEX.DataBase.Repository.Business;
+
+namespace CYDEVEX.DataBase.Repository.Entities;
+
+public partial class RepTypeFieldReport : RepTypeFieldReportObject
+{
+    /// <summary>
+    /// Report fields of this type.
+    /// </summary>
+    public virtual ICollection<RepFieldReport> RepFieldReport { get; set; } = new List<RepFieldReport>();
+
+    public RepTypeFieldReport() 
+        : base()
+    {
+    }
+}

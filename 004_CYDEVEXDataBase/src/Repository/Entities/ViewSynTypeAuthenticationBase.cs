@@ -1,0 +1,11 @@
+using CYDEVEX.Transverse.Models.Objects;
+
+namespace CYDEVEX.DataBase.Repository.Entities
+{
+    /// <summary>
+    /// Declares no members, so mapping follows ViewSynTypeAuthenticationBaseObject.
+    /// </summary>
+    public class ViewSynTypeAuthenticationBase : ViewSynTypeAuthenticationBaseObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using CYDEVEX.Transverse.Abstracts;
+using Microsoft.AspNetCore.Http;
+namespace CYDEVEX.Sign.Utility;
+
+/// <summary>
+/// Adds nothing to BaseGlobal beyond the private _items dictionary.
+/// </summary>
+public class Global : BaseGlobal
+{
+    private readonly IDictionary<object, object> _items;
+}

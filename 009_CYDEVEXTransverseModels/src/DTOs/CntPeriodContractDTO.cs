@@ -1,0 +1,19 @@
+using AutoMapper;
+using CYDEVEX.Transverse.Models.Entities;
+using CYDEVEX.Transverse.Models.Infrastructure;
+
+namespace CYDEVEX.Transverse.Models.DTOs;
+
+/// <summary>
+/// Lookup entry for contract periods.
+/// </summary>
+public class CntPeriodContractDTO
+{
+    public int Id { get; set; }
+
+    public string? PeriodContractCode { get; set; }
+
+    public string? Cmm { get; set; }
+
+    public string? PeriodContract { get; set; } = null;
+}

@@ -1,0 +1,42 @@
+namespace CYDEVEX.Transverse.Models.DTOs
+{
+    /// <summary>
+    /// Product with catalog columns unprefixed as read from the catalog row.
+    /// </summary>
+    public class ViewCatCatalogProductFullDTO
+    {
+        public int Id { get; set; }
+
+        public string? Cmm { get; set; }
+
+        /// <summary>
+        /// Non-nullable without initializer, so null until assigned.
+        /// </summary>
+        public string CatalogCode { get; set; }
+
+        public decimal? PriceSale { get; set; }
+
+        public int? TimeLead { get; set; }
+
+        public bool IsNational { get; set; }
+
+        public int IdFamily { get; set; }
+
+        public int IdSubtypeCatalog { get; set; }
+
+        public int IdUnit { get; set; }
+
+        public int IdTax { get; set; }
+
+        public bool BlockPayfor { get; set; }
+
+        public string? CatalogProduct { get; set; } = null;
+
+        /// <summary>
+        /// Typed non-nullable yet initialized to null; check for null before use.
+        /// </summary>
+        public string CodeInventory { get; set; } = null;
+        
+        public string Description { get; set; } = null;
+    }
+}

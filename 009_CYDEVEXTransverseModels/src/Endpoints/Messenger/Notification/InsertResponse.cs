@@ -1,0 +1,9 @@
+namespace CYDEVEX.Transverse.Models.Endpoints.Messenger.Notification
+{
+    /// <summary>
+    /// Intentionally empty response. It serializes as {}.
+    /// </summary>
+    public class InsertResponse
+    {
+    }
+}

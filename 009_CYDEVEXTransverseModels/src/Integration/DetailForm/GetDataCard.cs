@@ -1,0 +1,3 @@
+namespace CYDEVEX.Transverse.Models.Integration.DetailForm
+{
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace CYDEVEX.Transverse.Models.Objects
+{
+    /// <summary>
+    /// Object for table GenUnit
+    /// </summary>
+    public class GenUnitObject
+    {
+        /// <summary>
+        /// Ids default to 0 and dates to DateTime.MinValue.
+        /// </summary>
+        public int Id { get; set; }
+        public string Uid { get; set; }
+        public string Eid { get; set; }
+        public DateTime DateModification { get; set; }
+        public DateTime DateCreation { get; set; }
+        public bool Active { get; set; }
+        public string UnitCode { get; set; }
+        /// <summary>
+        /// Unit starts null despite the null! initializer.
+        /// </summary>
+        public string Unit { get; set; } = null!;
+        public int IdUserModifier { get; set; }
+        public int IdUserCreator { get; set; }
+        public string Cmm { get; set; }
+    }
+}

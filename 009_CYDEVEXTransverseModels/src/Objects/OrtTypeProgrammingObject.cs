@@ -1,0 +1,21 @@
+namespace CYDEVEX.Transverse.Models.Objects
+{
+  /// <summary>
+  /// Catalogue record for a type of programming.
+  /// </summary>
+  public class OrtTypeProgrammingObject
+  {
+    public int Id { get; set; }
+    public string Uid { get; set; } 
+    public string Eid { get; set; } 
+    public int IdUserModifier { get; set; }
+    public int IdUserCreator { get; set; }
+    public DateTime DateModification { get; set; }
+    public DateTime DateCreation { get; set; }
+    public bool Active { get; set; } = false;
+    public string TypeProgrammingCode { get; set; } 
+    public string TypeProgramming { get; set; } = null!;
+    public string Cmm { get; set; } 
+
+  }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace CYDEVEX.Transverse.Models.Objects;
+
+/// <summary>
+/// Short form of a catalog type with its inventory and production flags.
+/// </summary>
+public class ViewCatTypeCatalogBaseObject
+{
+    public int Id { get; set; }
+    public string Uid { get; set; }
+    public string Eid { get; set; }
+    public int IdUserModifier { get; set; }
+    public int IdUserCreator { get; set; }
+    public DateTime DateModification { get; set; }
+    public DateTime DateCreation { get; set; }
+    public bool Active { get; set; }
+    public string TypeCatalogCode { get; set; }
+    /// <summary>
+    /// Both flags are plain bools, so a type can affect inventory, production, both or neither.
+    /// </summary>
+    public bool AffectsInventory { get; set; }
+    public bool AffectsProduction { get; set; }
+    public string Cmm { get; set; }
+    public string TypeCatalog {get;set;} = null;
+    public string Multicompany {get;set;} = null;
+
+}

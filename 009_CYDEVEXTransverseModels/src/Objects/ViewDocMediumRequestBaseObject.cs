@@ -1,0 +1,26 @@
+using System;
+
+namespace CYDEVEX.Transverse.Models.Objects
+{
+    /// <summary>
+    /// Base row for a request channel. Its fields match ViewDocMediumRequestObject exactly, so a
+    /// change to one usually belongs in the other.
+    /// </summary>
+    public class ViewDocMediumRequestBaseObject
+    {
+        public int Id { get; set; }
+        public string Uid { get; set; }
+        public string Eid { get; set; }
+        public int IdUserModifier { get; set; }
+        public int IdUserCreator { get; set; }
+        public DateTime DateModification { get; set; }
+        public DateTime DateCreation { get; set; }
+        public bool Active { get; set; }
+        public string MediumRequestCode { get; set; }
+        public string MediumRequest { get; set; } = default!;
+        public string Cmm { get; set; }
+        public string Multicompany { get; set; } = default!;
+
+    }
+
+}

@@ -1,0 +1,25 @@
+using AutoMapper;
+using CYDEVEX.Transverse.Models;
+using System;
+
+namespace CYDEVEX.Transverse.Models.Objects
+{
+    /// <summary>
+    /// Same fields as the short file type view; change both together.
+    /// </summary>
+    public class ViewGenTypeFileObject
+    {
+        public int Id { get; set; }
+        public string Eid { get; set; }
+        public int IdUserModifier { get; set; }
+        public int IdUserCreator { get; set; }
+        public DateTime DateModification { get; set; }
+        public DateTime DateCreation { get; set; }
+        public bool Active { get; set; }
+        public string Uid { get; set; }
+        public string TypeFileCode { get; set; }
+        public string TypeFile { get; set; } = null;
+        public string Multicompany { get; set; } = null;
+        public string Cmm { get; set; }
+    }
+}

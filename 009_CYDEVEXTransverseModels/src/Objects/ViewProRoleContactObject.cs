@@ -1,0 +1,172 @@
+using System;
+using CYDEVEX.Transverse.Models.Objects;
+
+namespace CYDEVEX.Transverse.Models.Objects
+{
+    /// <summary>
+    /// Vista de la relación entre el contacto y el rol
+    /// </summary>
+    public class ViewProRoleContactObject
+    {
+        /// <summary>
+        /// Obtiene o estable el id del registro en la tabla
+        /// </summary>
+        public Int32 Id { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el identificador unico del registro
+        /// </summary>
+        public String Uid { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el identificador de la empresa con la que se crea el registro
+        /// </summary>
+        public String Eid { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece la clave del ultimo usuario que modifica el registro
+        /// </summary>
+        public Int32 IdUserModifier { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece la clave del usuario con la que fue creado el registro
+        /// </summary>
+        public Int32 IdUserCreator { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece la fecha de modificacion del registro
+        /// </summary>
+        public DateTime DateModification { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece la fecha de creacion del registro
+        /// </summary>
+        public DateTime DateCreation { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el indicador de eliminacion del registro
+        /// </summary>
+        public Boolean Active { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el id del rol
+        /// </summary>
+        public Int32 IdRole { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el código del rol
+        /// </summary>
+        public String ProRoleRoleCode { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece un campo de notas generales
+        /// </summary>
+        public String ProRoleCmm { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el id del contacto
+        /// </summary>
+        public Int32 IdContact { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el código del contacto
+        /// </summary>
+        public String TerContactContactCode { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el 4º fax del contacto
+        /// </summary>
+        public String TerContactFax { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el email del contacto
+        /// </summary>
+        public String TerContactEmail { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece la direccion del contacto
+        /// </summary>
+        public String TerContactAddress { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el celular del contacto
+        /// </summary>
+        public String TerContactPhoneMobile { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece tercero al que pertenece
+        /// </summary>
+        public Int32 TerContactIdThird { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece usuario asignado
+        /// </summary>
+        public Int32 TerContactIdUser { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el puesto del contacto
+        /// </summary>
+        public String TerContactJobtitle { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el código de acceso asignado al contato. Ej: el código del checador chino
+        /// </summary>
+        public String TerContactCodeAccess { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el puesto del contacto
+        /// </summary>
+        public Int32? TerContactIdJobtitleContact { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece un indicador para saber si el contacto esta activo, para el checador
+        /// </summary>
+        public Boolean TerContactAccessAlive { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece usuario
+        /// </summary>
+        public Int32? TerContactTerJobtitleContactIdUserModifier { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece usuario
+        /// </summary>
+        public Int32? TerContactTerJobtitleContactIdUserCreator { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece un campo de notas generales
+        /// </summary>
+        public String TerContactCmm { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece un campo de notas generales
+        /// </summary>
+        public String Cmm { get; set; }
+
+        /// <summary>
+        /// Campo de tipo text del objeto: RoleContact
+        /// </summary>
+        public String RoleContact { get; set; } = null;
+
+        /// <summary>
+        /// Campo de tipo text del objeto: ProRole
+        /// </summary>
+        public String ProRoleRole { get; set; } = null;
+
+        /// <summary>
+        /// Campo de tipo text del objeto: TerContact
+        /// </summary>
+        public String TerContactContact { get; set; } = null;
+
+        /// <summary>
+        /// Campo de tipo text del objeto: TerContact
+        /// </summary>
+        public String TerContactPhone { get; set; } = null;
+
+        /// <summary>
+        /// Campo de tipo text del objeto: Multicompany
+        /// </summary>
+        public String Multicompany { get; set; } = null;
+
+    }
+}

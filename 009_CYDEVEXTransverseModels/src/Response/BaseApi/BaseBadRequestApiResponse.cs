@@ -1,0 +1,27 @@
+namespace CYDEVEX.Transverse.Models.Response.BaseApi
+{
+    public class BaseBadRequestApiResponse : BaseApiResponse
+    {
+        private string status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+
+        public override string Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+
+        /// <summary>
+        /// Presets the bad-request status, code 400 and message. All setters stay public, so
+        /// callers may overwrite any of them afterwards.
+        /// </summary>
+        public BaseBadRequestApiResponse()
+        {
+            Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+            StatusCode = 400;
+            Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+        }
+        public override int StatusCode { get; set; }
+        public override string Message { get; set; }
+
+    }
+}
