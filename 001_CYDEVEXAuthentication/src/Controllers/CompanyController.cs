@@ -39,7 +39,7 @@ namespace CYDEVEX.Authentication.Controllers
             var response = await _companyService.GetCompanysByUid();
             // Whatever the service returns is wrapped with an Ok status code, so an empty list
             // still gives 200.
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace CYDEVEX.Authentication.Controllers
         {
             // IdentifierFilter runs first, so the service works only for requests that passed it.
             var response = await _permissionService.GetMenu();
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
 
 
@@ -66,7 +66,7 @@ namespace CYDEVEX.Authentication.Controllers
             var response = await _permissionService.GetPermissions(id);
             // A 404 is declared for this action, yet this line always wraps the result with Ok;
             // any not-found reply must come from the filter or an exception.
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
     }
 }

@@ -42,7 +42,7 @@ namespace CYDEVEX.Authentication.Controllers
             // AppIdentifierFilter and CompanyIdentifierFilter both run before this, so the service
             // can rely on app and company headers having passed their checks.
             var response = await _usuarioService.GetPublicUser();
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
     }
 }

@@ -4,7 +4,7 @@ using CYDEVEX.Authentication.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Functionality;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Authentication.Repository
 {

@@ -6,7 +6,7 @@ using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Authentication.Repository
 {

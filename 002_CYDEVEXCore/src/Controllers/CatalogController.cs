@@ -550,7 +550,7 @@ public class CatalogController : ControllerBase
 
         return Ok(
             SetResponseWithData(
-                ResponseCode.StatusCodeEnum.Success200,
+                ResponseCode.StatusCodeEnum.OK,
                 result));
     }
 

@@ -52,7 +52,7 @@ public class MaintenancePlanController : ControllerBase
         // The envelope code (REQUEST_CODE_200) is passed separately from Ok(). If one of the two
         // changes, change the other too, or the body and the HTTP status will disagree.
         return Ok(ResponseHelper
-            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.REQUEST_CODE_200, response));
+            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
     }
 
     /// <summary>
@@ -74,7 +74,7 @@ public class MaintenancePlanController : ControllerBase
         // Location header. The REQUEST_CODE_201 value in the envelope must stay in step with the
         // HTTP status set here.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper
-            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.REQUEST_CODE_201, response));
+            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ public class MaintenancePlanController : ControllerBase
         // here do not depend on a work center supplied by the caller.
         GetResourcesToFilterVisitsResponse response = await _maintenancePlanService.GetResourcesToFilterVisits();
         return Ok(ResponseHelper
-            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.REQUEST_CODE_200, response));
+            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
     }
 
     /// <summary>
@@ -115,6 +115,6 @@ public class MaintenancePlanController : ControllerBase
         // how they narrow the scheduled visits.
         GetAllVisitsFixedResponse response = await _maintenancePlanService.GetAllVisitsFixed(request);
         return Ok(ResponseHelper
-            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.REQUEST_CODE_200, response));
+            .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
     }
 }

@@ -8,7 +8,7 @@ using CYDEVEX.Transverse.Models;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Endpoints.Core.ReportTechnical;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Controllers;
 
@@ -299,7 +299,7 @@ public class ReportTechnicalController : ControllerBase
         // Unlike the read actions, this wraps the service result with an explicit 200 status
         // through ResponseHelper instead of SetSuccessResponseWithData, so the envelope shape
         // matches GenerateTechnicalReportResponse as declared above.
-        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum._200_Ok, response));
+        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.OK, response));
     }
 
     #endregion

@@ -4,7 +4,7 @@ using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Abstracts;
 using CYDEVEX.Transverse.ExternalServices;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.Objects;
 using System.Net.Http;

@@ -4,7 +4,7 @@ using CYDEVEX.Transverse.ExternalServices;
 using Microsoft.Extensions.Options;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Document;
 

@@ -4,7 +4,7 @@ using CYDEVEX.Transverse.ExternalServices;
 using Microsoft.Extensions.Options;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.VisitFixed;
@@ -49,7 +49,7 @@ namespace CYDEVEX.Core.Repository
                     this._cydevexMicroservicesOptions.DataBase.GenerateProjection,
                     idConfigProjection
                 );
-            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.Ok };
+            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             // Posts with no body; the returned projection object is discarded.
             var response = await this._dataBaseHttpService.RestAsync<BaseApiResponseWithData<CntSettingProjectionObject>>(
                 UrlPath,
@@ -61,7 +61,7 @@ namespace CYDEVEX.Core.Repository
 
             switch (response.StatusCode)
             {
-                case StatusCodeEnum.Ok:
+                case StatusCodeEnum.OK:
                     return true;
                 default:
                     throw new ApiException(response.StatusCode, response.Message);
@@ -74,7 +74,7 @@ namespace CYDEVEX.Core.Repository
         {
             var UrlPath = this._cydevexMicroservicesOptions.DataBase.GetResourcesToFilterVisitsFixed;
             // Only Ok is accepted for this read.
-            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.Ok };
+            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             var response = await this._dataBaseHttpService.RestAsync<BaseApiResponseWithData<GetResourcesToFilterResponse>>(
                 UrlPath,
                 HttpMethod.Get,
@@ -85,7 +85,7 @@ namespace CYDEVEX.Core.Repository
 
             switch (response.StatusCode)
             {
-                case StatusCodeEnum.Ok:
+                case StatusCodeEnum.OK:
                     return response.Data!;
                 default:
                     throw new ApiException(response.StatusCode, response.Message);
@@ -98,7 +98,7 @@ namespace CYDEVEX.Core.Repository
         public async Task<GetAllFilterResponse> GetAllFilter(GetAllFilterRequest input)
         {
             var UrlPath = this._cydevexMicroservicesOptions.DataBase.GetAllFilterVisitsFixed;
-            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.Ok };
+            var okStatusCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             var response = await this._dataBaseHttpService.RestAsync<BaseApiResponseWithData<GetAllFilterResponse>>(
                 UrlPath,
                 HttpMethod.Post,
@@ -109,7 +109,7 @@ namespace CYDEVEX.Core.Repository
 
             switch (response.StatusCode)
             {
-                case StatusCodeEnum.Ok:
+                case StatusCodeEnum.OK:
                     // Data is assumed present on Ok; a missing body yields null.
                     return response.Data!;
                 default:

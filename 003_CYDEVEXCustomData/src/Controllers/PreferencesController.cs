@@ -46,7 +46,7 @@ namespace CYDEVEX.CustomData.Controllers
             // The payload is wrapped with an explicit 200 status code, so the envelope status
             // always matches the HTTP status of Ok.
             return Ok(ResponseHelper
-                .SetResponseWithData<GetPreferencesByIdFunctionalityResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._200OK,
+                .SetResponseWithData<GetPreferencesByIdFunctionalityResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK,
                 result));
         }
 

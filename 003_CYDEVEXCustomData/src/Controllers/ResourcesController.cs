@@ -45,7 +45,7 @@ namespace CYDEVEX.CustomData.Controllers
             // The envelope status is set explicitly to 200 and must stay in step with the Ok call
             // around it.
             return Ok(ResponseHelper
-                .SetResponseWithData<GetResourceByGroupAndCodeResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._200OK,
+                .SetResponseWithData<GetResourceByGroupAndCodeResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK,
                 result));
         }
 
@@ -70,7 +70,7 @@ namespace CYDEVEX.CustomData.Controllers
             // The whole group is returned in one response, so a large group produces a large
             // payload with no paging.
             return Ok(ResponseHelper
-                .SetResponseWithData<GetResourceByGroupResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._200OK,
+                .SetResponseWithData<GetResourceByGroupResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK,
                 result));
         }
 
@@ -93,7 +93,7 @@ namespace CYDEVEX.CustomData.Controllers
 
             // The plain response carries no data, so the client gets no count of inserted or
             // updated records.
-            return Ok(ResponseHelper.SetResponse(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._200OK));
+            return Ok(ResponseHelper.SetResponse(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace CYDEVEX.CustomData.Controllers
             // The sheet names are returned in the order the service gives them; this action does
             // not sort them.
             return Ok(ResponseHelper
-                .SetResponseWithData<GetAllSheetNamesResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._200OK,
+                .SetResponseWithData<GetAllSheetNamesResponse>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK,
                 result));
         }
 

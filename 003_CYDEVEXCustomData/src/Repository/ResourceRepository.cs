@@ -65,7 +65,7 @@ namespace CYDEVEX.CustomData.Repository
         public async Task<bool> BulkInsertUpdate(BulkInsertUpdateRequest input)
         {
             var endpoint = _cydevexMicroservicesOptions.DataBase.BulkInsertUpdateResource;
-            await _dataBaseRepository.Post(endpoint, StatusCodeEnum.Ok200, input);
+            await _dataBaseRepository.Post(endpoint, StatusCodeEnum.OK, input);
             return true;
         }
     }

@@ -63,7 +63,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.Ok200],
+                acceptedStatusCodes: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -79,8 +79,8 @@ namespace CYDEVEX.CustomData.Repository
             // JSON text.
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => JsonNode.Parse(response)?["data"]?.ToString(),
-                StatusCodeEnum.NotFound404 => null,
+                StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
+                StatusCodeEnum.NotFound => null,
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -95,7 +95,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.Ok200],
+                acceptedStatusCodes: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -106,7 +106,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => JsonNode.Parse(response)?["data"]?.ToString() ?? "[]",
+                StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString() ?? "[]",
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -121,7 +121,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.Ok200],
+                acceptedStatusCodes: [StatusCodeEnum.OK],
                 body: input,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -132,8 +132,8 @@ namespace CYDEVEX.CustomData.Repository
 
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => JsonNode.Parse(response)?["data"]?.ToString(),
-                StatusCodeEnum.NotFound404 => null,
+                StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
+                StatusCodeEnum.NotFound => null,
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -147,7 +147,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.Ok200],
+                acceptedStatusCodes: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -159,7 +159,7 @@ namespace CYDEVEX.CustomData.Repository
             // Unlike the single-row reads, a 404 here throws instead of returning null.
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => JsonNode.Parse(response)?["data"]?.ToString(),
+                StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -185,7 +185,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseRepository.GetOne<GetDataLikeOptionsByIdAndIdObjectResponse>(endpoint, null);
             // A missing result is turned into a 404 ApiException, so this method never returns
             // null.
-            return response ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return response ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<string> InsertDataByTable(string table, JsonObject input)
@@ -196,7 +196,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.Created201],
+                acceptedStatusCodes: [StatusCodeEnum.Created],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
@@ -208,7 +208,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Created201 => JsonNode.Parse(response)?["data"]?.ToString(),
+                StatusCodeEnum.Created => JsonNode.Parse(response)?["data"]?.ToString(),
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -224,7 +224,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
                 method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.Created201],
+                acceptedStatusCodes: [StatusCodeEnum.Created],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
@@ -236,7 +236,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return baseApiResponse.StatusCode switch
             {
-                StatusCodeEnum.Created201 => JsonNode.Parse(response)?["data"]?.ToString(),
+                StatusCodeEnum.Created => JsonNode.Parse(response)?["data"]?.ToString(),
                 _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
@@ -258,7 +258,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.NoContent204 => true,
+                StatusCodeEnum.NoContent => true,
                 _ => throw new ApiException(response.StatusCode, response.Message)
             };
         }
@@ -279,7 +279,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.NoContent204 => true,
+                StatusCodeEnum.NoContent => true,
                 _ => throw new ApiException(response.StatusCode, response.Message)
             };
         }
@@ -300,7 +300,7 @@ namespace CYDEVEX.CustomData.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => true,
+                StatusCodeEnum.OK => true,
                 _ => throw new ApiException(response.StatusCode, response.Message)
             };
         }
@@ -322,7 +322,7 @@ namespace CYDEVEX.CustomData.Repository
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<JsonObject>>(
                 url: endpoint,
                 method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.Ok200],
+                acceptedStatusCodes: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
@@ -330,8 +330,8 @@ namespace CYDEVEX.CustomData.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.Ok200 => response.Data,
-                StatusCodeEnum.NotFound404 => null,
+                StatusCodeEnum.OK => response.Data,
+                StatusCodeEnum.NotFound => null,
                 _ => throw new ApiException(response.StatusCode, response.Message)
             };
         }
@@ -359,7 +359,7 @@ namespace CYDEVEX.CustomData.Repository
         public async Task<bool> UpdateCmmConfiguration(int idTable, UpdateCmmConfigurationRequest input)
         {
             var endpoint = string.Format(_cydevexMicroservicesOptions.DataBase.UpdateCmmConfiguration, idTable);
-            await _dataBaseRepository.Patch(endpoint, StatusCodeEnum.Ok200, input);
+            await _dataBaseRepository.Patch(endpoint, StatusCodeEnum.OK, input);
             return true;
         }
     }

@@ -248,7 +248,7 @@ namespace CYDEVEX.DataBase.Controllers
             Transverse.Models.Objects.GenActionNotificationObject response = await _actionNotificationService.Insert(actionNotification);
             // The envelope is built with SetResponseWithData and an explicit Created201 code, so
             // that the status inside the body matches the HTTP status.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<Transverse.Models.Objects.GenActionNotificationObject> actionNotifications)
         {
             List<Transverse.Models.Objects.GenActionNotificationObject> response = await _actionNotificationService.BulkInsert(actionNotifications);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace CYDEVEX.DataBase.Controllers
             // This uses SetResponseWithData with an explicit Ok200 code instead of
             // SetSuccessResponseWithData, which matches the BaseApiResponseWithData type declared
             // for this route.
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok200, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace CYDEVEX.DataBase.Controllers
             // A null result from the service is wrapped and returned with 200, the same as
             // GetByTypeNotificacion.
             List<Transverse.Models.Objects.ViewGenActionNotificationObject>? response = await _actionNotificationService.GetByIds(ids);
-            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Ok200, response));
+            return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
         }
         #endregion
 

@@ -300,7 +300,7 @@ public class ActivityController : ControllerBase
         // Insert responses use SetResponseWithData with Completed instead of the success helper
         // used by the reads. The wrapper type therefore differs from the GET endpoints, as the 201
         // ProducesResponseType states.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Completed, element));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, element));
     }
 
     /// <summary>
@@ -319,7 +319,7 @@ public class ActivityController : ControllerBase
         // The whole list is handed to the service in one call. Whether a failing item aborts the
         // batch or only itself is decided there, not here.
         var elements = await _activityService.BulkInsert(activitys);
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Completed, elements));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, elements));
     }
     #endregion Insert
     #region Update

@@ -239,7 +239,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 code is set twice, once on the HTTP status and once in the response body
             // through the enum; the two must be changed together. No Location header is set, so
             // clients read the new ID from the body.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace CYDEVEX.DataBase.Controllers
             // belongs to the service, since nothing here checks individual items.
             var result = await _activityMilestoneService.BulkInsert(activityMilestones);
             // As with Insert, the HTTP status and the body code must both stay 201.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

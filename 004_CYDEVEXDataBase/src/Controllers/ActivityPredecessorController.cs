@@ -312,7 +312,7 @@ namespace CYDEVEX.DataBase.Controllers
             // StatusCode(201) is used without CreatedAtAction, so the response carries no Location
             // header. The inserted item comes back in the body, and clients that need its new id
             // read it from there.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _activityPredecessorService.BulkInsert(activityPredecessors);
             // The body is built with the 201 response code so that it agrees with the HTTP status
             // actually sent.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

@@ -179,7 +179,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _activityResourcePhysicalService.Insert(activityResourcePhysical);
             // The numeric 201 and SuccessCreating must stay in step with the ProducesResponseType
             // above, or the Swagger description will disagree with what is sent.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.SuccessCreating, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         [IdentifierFilter]
@@ -193,7 +193,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in one call; whether a failing item rejects the
             // batch or only itself is decided there, not here.
             var result = await _activityResourcePhysicalService.BulkInsert(activityResourcePhysicals);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.SuccessCreating, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

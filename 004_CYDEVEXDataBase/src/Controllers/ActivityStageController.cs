@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -295,7 +295,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Creation answers 201 through StatusCode rather than CreatedAtAction, so no Location
             // header is set; the body is built with SetResponseWithData and the explicit 201 code,
             // unlike the read endpoints, which use SetSuccessResponseWithData.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, newActivityStage));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, newActivityStage));
         }
         
         /// <summary>
@@ -319,7 +319,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole inserted list goes back in one 201 body. This method has no branch for
             // partial success, so a caller gets either this full response or whatever the service
             // raises.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, newActivityStages));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, newActivityStages));
         }
         
         /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -108,7 +108,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 body is built with SetResponseWithData and an explicit status, unlike the
             // reads, so the code inside the envelope matches the HTTP status sent.
             return StatusCode(StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, inserted));
+                ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
         }
 
         [IdentifierFilter]

@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Objects;
 
 
@@ -255,7 +255,7 @@ namespace CYDEVEX.DataBase.Controllers
             var attributeOptionAttributeResponse = await _attributeOptionAttributeService.Insert(attributeOptionAttribute);
             // StatusCode(201) is used instead of CreatedAtAction, so no Location header is sent;
             // the envelope's status must stay Created201 to match the HTTP code.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, attributeOptionAttributeResponse));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, attributeOptionAttributeResponse));
 
         }
 
@@ -277,7 +277,7 @@ namespace CYDEVEX.DataBase.Controllers
             List<CatAttributeOptionAttributeObject> attributeOptionAttributeResponse = await _attributeOptionAttributeService.BulkInsert(attributeOptionAttributes);
             // Same envelope as Insert, but it carries the whole created list; whether a partial
             // failure can still produce this response depends on the service.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, attributeOptionAttributeResponse));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, attributeOptionAttributeResponse));
         }
 
         /// <summary>

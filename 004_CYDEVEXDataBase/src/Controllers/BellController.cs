@@ -1,6 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
@@ -308,9 +308,9 @@ namespace CYDEVEX.DataBase.Controllers
         {
             EquBellObject response = await _bellService.Insert(bell);
             // The HTTP status is set to 201 here and the body's own code is set separately from
-            // StatusCodeEnum.Ok201, so a change to one must be matched in the other, or clients
+            // StatusCodeEnum.Created, so a change to one must be matched in the other, or clients
             // reading the envelope and clients reading the HTTP status will disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Ok201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -327,10 +327,10 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<EquBellObject> bells)
         {
             List<EquBellObject> response = await _bellService.BulkInsert(bells);
-            // As with the single insert, the literal 201 and StatusCodeEnum.Ok201 must be kept in
+            // As with the single insert, the literal 201 and StatusCodeEnum.Created must be kept in
             // agreement. The whole list is handed to the service in one call, and the response is
             // whatever list that call returns.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Ok201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // This answers 201 with the envelope built for CREATED but sets no Location header.
             // Clients must read the new record from the returned data.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         #region BulkInsert
@@ -257,7 +257,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var result = await _blockHomeService.BulkInsert(blockHomes);
 
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
         #endregion BulkInsert
 

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Utility.ControllerUtilities;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -375,9 +375,9 @@ namespace CYDEVEX.DataBase.Controllers
             // 400 before the service is called.
             var saveObject = await _branchService.Insert(branch);
 
-            // The documented 201 holds only while StatusCodeEnum.CreateCode casts to 201. The same
+            // The documented 201 holds only while StatusCodeEnum.Created casts to 201. The same
             // enum value goes into the body, so status line and body stay in step.
-            return StatusCode((int)StatusCodeEnum.CreateCode, ResponseHelper.SetResponseWithData(StatusCodeEnum.CreateCode, saveObject));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, saveObject));
         }
 
         // *BulkInsert
@@ -402,7 +402,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The response carries the saved objects as the service returned them, under the same
             // create code as a single insert.
-            return StatusCode((int)StatusCodeEnum.CreateCode, ResponseHelper.SetResponseWithData(StatusCodeEnum.CreateCode, insertObques));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertObques));
         }
 
         // *Update

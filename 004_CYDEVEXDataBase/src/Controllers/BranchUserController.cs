@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -355,7 +355,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The same enum value sets both the HTTP status and the code inside the body, so the
             // two always agree. Using StatusCode instead of CreatedAtAction means no Location
             // header is sent.
-            return StatusCode((int)StatusCodeEnum.CREATED_CODE_201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED_CODE_201, response));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace CYDEVEX.DataBase.Controllers
             var response = await _branchUserService.BulkInsert(branchUsers);
             // This mirrors Insert: a 201 with the inserted list in the envelope and no Location
             // header.
-            return StatusCode((int)StatusCodeEnum.CREATED_CODE_201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED_CODE_201, response));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>

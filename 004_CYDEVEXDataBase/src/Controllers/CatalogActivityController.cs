@@ -195,7 +195,7 @@ namespace CYDEVEX.DataBase.Controllers
         }
 
         /// <summary>
-        /// The response is built with StatusCodeEnum.CREATED and an explicit 201, not with
+        /// The response is built with StatusCodeEnum.Created and an explicit 201, not with
         /// CreatedAtAction, so no Location header is sent.
         /// </summary>
         [IdentifierFilter]
@@ -211,7 +211,7 @@ namespace CYDEVEX.DataBase.Controllers
             // the submitted one, for example with a generated id.
             var insertedCatalogActivity = await _catalogActivityService.Insert(catalogActivity);
 
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, insertedCatalogActivity));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedCatalogActivity));
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var result = await _catalogActivityService.BulkInsert(catalogActivitys);
 
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -230,7 +230,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The 201 status is set twice, once on the HTTP response and once inside the envelope.
             // Both must change together, or clients that read either one will see different codes.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED_201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace CYDEVEX.DataBase.Controllers
             var response = await _catalogEquipmentTestCheckListService.BulkInsert(catalogEquipmentTestCheckLists);
 
             // As with a single insert, the HTTP status and the envelope code must stay the same.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED_201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -311,11 +311,11 @@ public class CatalogProductController : ControllerBase
         // used here instead of Created or CreatedAtAction, so no Location header is sent. The body
         // holds whatever the service's Insert hands back for the inserted product.
         return StatusCode(
-            StatusCodeEnum.Code201Created
+            StatusCodeEnum.Created
                 .ToInt(),
             ResponseHelper
                 .SetResponseWithData(
-                    StatusCodeEnum.Code201Created,
+                    StatusCodeEnum.Created,
                     catalogProducts));
     }
 
@@ -344,10 +344,10 @@ public class CatalogProductController : ControllerBase
         // BulkInsert. The controller itself makes no check for an empty or null list, so what such
         // input yields depends on the service and on the model binding.
         return StatusCode(
-            StatusCodeEnum.Code201Created.ToInt(),
+            StatusCodeEnum.Created.ToInt(),
             ResponseHelper
                 .SetResponseWithData(
-                    StatusCodeEnum.Code201Created,
+                    StatusCodeEnum.Created,
                     catalogProductsResult));
     }
 

@@ -172,7 +172,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The HTTP status and the status code inside the envelope are set separately. Both say
             // 201 here and must be changed together, or clients will see conflicting codes.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, await _catalogSparepartService.Insert(catalogSparepart)));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, await _catalogSparepartService.Insert(catalogSparepart)));
         }
 
         [IdentifierFilter]
@@ -186,7 +186,7 @@ namespace CYDEVEX.DataBase.Controllers
             // A bulk insert returns one envelope holding the whole list. The response says nothing
             // about per-item outcomes, so any partial result depends on how the service handles
             // failures.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, await _catalogSparepartService.BulkInsert(catalogSpareparts)));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, await _catalogSparepartService.BulkInsert(catalogSpareparts)));
         }
 
         [IdentifierFilter]

@@ -5,7 +5,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.CatalogStorage;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.AspNetCore.Http;
 
 namespace CYDEVEX.DataBase.Controllers;

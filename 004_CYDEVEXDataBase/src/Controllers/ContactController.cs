@@ -241,7 +241,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The status code is given twice, once for HTTP and once inside the body; changing one
             // without the other makes them disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
         }
 
         [IdentifierFilter]
@@ -256,7 +256,7 @@ namespace CYDEVEX.DataBase.Controllers
             // the others is decided there; an empty list still returns 201.
             List<TerContactObject> response = await _contactService.BulkInsert(contacts);
 
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
         }
 
         #endregion POST REQUESTS

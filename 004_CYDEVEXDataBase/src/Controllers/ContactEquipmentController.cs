@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -220,7 +220,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The status code is given twice: once to StatusCode for the HTTP status and once to
             // SetResponseWithData for the envelope. Both must stay on Created201, or the HTTP
             // status and the envelope will disagree.
-            return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, await _contactEquipmentService.Insert(contactEquipment)));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, await _contactEquipmentService.Insert(contactEquipment)));
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The bulk insert answers 201 with the list the service returns, not the list that was
             // posted. Any values the service fills in come back to the caller only through this
             // returned list.
-            return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, await _contactEquipmentService.BulkInsert(contactEquipments)));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, await _contactEquipmentService.BulkInsert(contactEquipments)));
         }
 
         /// <summary>

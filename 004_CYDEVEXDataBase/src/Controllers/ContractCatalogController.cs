@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -270,7 +270,7 @@ public class ContractCatalogController : ControllerBase
         // The enum value is cast straight to the HTTP status, and the same value is written into
         // the response envelope. Renumbering DataRegisteredSuccessfully would change both the HTTP
         // status and the documented 201 in step.
-        return StatusCode((int)StatusCodeEnum.DataRegisteredSuccessfully, ResponseHelper.SetResponseWithData(StatusCodeEnum.DataRegisteredSuccessfully, response));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     /// <summary>
@@ -291,7 +291,7 @@ public class ContractCatalogController : ControllerBase
         var response = await _contractCatalogService.BulkInsert(contractCatalogs);
         // The whole list goes to the service in one call, and success is reported for the batch as
         // a whole. This method does not report per-item results.
-        return StatusCode((int)StatusCodeEnum.DataRegisteredSuccessfully, ResponseHelper.SetResponseWithData(StatusCodeEnum.DataRegisteredSuccessfully, response));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     #endregion

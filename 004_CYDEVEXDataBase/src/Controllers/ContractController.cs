@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -294,7 +294,7 @@ namespace CYDEVEX.DataBase.Controllers
             // separately and must be changed together.
             CntContractObject contractNew = await _contractService.Insert(contract);
             // No Location header is set; the 201 response carries only the body.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, contractNew));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, contractNew));
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Returns whatever list the service produces after inserting; any partial-failure or
             // rollback behaviour for the batch lives in the service.
             var contractsNew = await _contractService.BulkInsert(contracts);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, contractsNew));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, contractsNew));
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 

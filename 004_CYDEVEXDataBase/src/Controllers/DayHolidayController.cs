@@ -335,7 +335,7 @@ public class DayHolidayController : ControllerBase
         // Location header. Callers have to read the created record, including any generated
         // identifier, from the response data. The ResponseCode value and the HTTP status must stay
         // in step: both are 201.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201, data));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, data));
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ public class DayHolidayController : ControllerBase
         // All created records come back in one 201 envelope. This method does not report partial
         // success. If the service throws part-way through, nothing is returned from here, and the
         // outcome of the earlier items depends on the service.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201, data));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, data));
     }
 
     #endregion Insert

@@ -332,7 +332,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The HTTP status passed to StatusCode and the Code201Created value in the body must
             // be kept in step, because they are set independently.
-            return this.StatusCode(201, ResponseHelper.SetResponseWithData<ProDeliverableObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, result, null));
+            return this.StatusCode(201, ResponseHelper.SetResponseWithData<ProDeliverableObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result, null));
         }
 
 
@@ -357,7 +357,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // As with Insert, the 201 status here and the Code201Created value in the body are set
             // separately and must agree.
-            return this.StatusCode(201, ResponseHelper.SetResponseWithData<List<ProDeliverableObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, result, null));
+            return this.StatusCode(201, ResponseHelper.SetResponseWithData<List<ProDeliverableObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result, null));
         }
 
 

@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Helpers;
 
@@ -49,10 +49,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("{id}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetById(
         int id)
     {
@@ -73,10 +73,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("{id}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullById(
         int id)
     {
@@ -95,10 +95,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("{id}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestBaseObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestBaseObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(
         int id)
     {
@@ -115,10 +115,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPost]
     [Route("get-set")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetSetByIds(
         [FromBody]
         List<int> ids)
@@ -139,10 +139,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPost]
     [Route("get-set/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds(
         [FromBody]
         List<int> ids)
@@ -162,10 +162,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPost]
     [Route("get-set/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestBaseObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestBaseObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseSetByIds(
         [FromBody]
         List<int> ids)
@@ -185,10 +185,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("code/{code}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetByCode(
         string code)
     {
@@ -207,10 +207,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("code/{code}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullByCode(
         string code)
     {
@@ -227,10 +227,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("code/{code}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestBaseObject>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewOrtDepartmentRequestBaseObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseByCode(
         string code)
     {
@@ -249,9 +249,9 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("all")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAll(
         [FromQuery]
         string? cmmKeyword = null,
@@ -279,9 +279,9 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("all/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull(
         [FromQuery]
         string? cmmKeyword = null,
@@ -309,9 +309,9 @@ public class DepartmentRequestController : ControllerBase
     [HttpGet]
     [Route("all/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestBaseObject>>), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewOrtDepartmentRequestBaseObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase(
         [FromQuery]
         string? cmmKeyword = null,
@@ -341,9 +341,9 @@ public class DepartmentRequestController : ControllerBase
     [HttpPost]
     [Route("insert")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.Status201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<OrtDepartmentRequestObject>), (int)StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Insert(
         [FromBody]
         OrtDepartmentRequestObject departmentRequest)
@@ -352,8 +352,8 @@ public class DepartmentRequestController : ControllerBase
         // carries no Location header. The body repeats 201 as its status value.
         var result = await _departmentRequestService.Insert(departmentRequest);
         return StatusCode(
-            (int)StatusCodeEnum.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, result));
+            (int)StatusCodeEnum.Created,
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>
@@ -365,9 +365,9 @@ public class DepartmentRequestController : ControllerBase
     [HttpPost]
     [Route("insert/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.Status201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<List<OrtDepartmentRequestObject>>), (int)StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkInsert(
         [FromBody]
         List<OrtDepartmentRequestObject> departmentRequests)
@@ -376,8 +376,8 @@ public class DepartmentRequestController : ControllerBase
         // the service reports as created.
         var result = await _departmentRequestService.BulkInsert(departmentRequests);
         return StatusCode(
-            (int)StatusCodeEnum.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, result));
+            (int)StatusCodeEnum.Created,
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     #endregion
@@ -393,10 +393,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPut]
     [Route("update")]
     [Produces("application/json")]
-    [ProducesResponseType((int)StatusCodeEnum.Status204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Update(
         [FromBody]
         OrtDepartmentRequestObject departmentRequest)
@@ -416,10 +416,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPut]
     [Route("update/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType((int)StatusCodeEnum.Status204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkUpdate(
         [FromBody]
         List<OrtDepartmentRequestObject> departmentRequests)
@@ -440,10 +440,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPatch]
     [Route("{id}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> SetActiveById(
         int id,
         bool isActive)
@@ -464,10 +464,10 @@ public class DepartmentRequestController : ControllerBase
     [HttpPatch]
     [Route("code/{code}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> SetActiveByCode(
         string code,
         bool isActive)

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -303,7 +303,7 @@ namespace CYDEVEX.DataBase.Controllers
             var insertedDetailBlockHome = await _detailBlockHomeService.Insert(detailBlockHome);
             // StatusCode is used rather than CreatedAtAction, so the 201 carries the wrapped
             // object but no Location header.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, insertedDetailBlockHome));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDetailBlockHome));
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace CYDEVEX.DataBase.Controllers
             // behaviour are decided there.
             var insertedDetailBlockHomes = await _detailBlockHomeService.BulkInsert(detailBlockHomes);
             // The 201 body wraps the list the service returns, with no Location header.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, insertedDetailBlockHomes));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDetailBlockHomes));
         }
 
         /// <summary>

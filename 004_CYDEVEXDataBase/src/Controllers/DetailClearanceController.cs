@@ -354,7 +354,7 @@ namespace CYDEVEX.DataBase.Controllers
             // must be changed together, and they must match the Status201Created declared above,
             // or clients will see a status and a body code that disagree.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
-                Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, data));
+                Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data));
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace CYDEVEX.DataBase.Controllers
             // two values must stay in step. The whole list the service returns is placed in the
             // body, so callers get back the stored records, not the ones they sent.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
-                Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, data));
+                Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data));
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.DetailForm;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Helpers;
 
 namespace CYDEVEX.DataBase.Controllers;
@@ -265,7 +265,7 @@ public class DetailFormController : ControllerBase
         
         // The 201 is built by hand through StatusCode rather than CreatedAtAction, so no Location
         // header is sent. The code passed to ResponseHelper must match the HTTP status.
-        return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     [IdentifierFilter]
@@ -281,7 +281,7 @@ public class DetailFormController : ControllerBase
         // service.
         var result = await _detailFormService.BulkInsert(detailForms);
         
-        return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     [IdentifierFilter]
@@ -418,7 +418,7 @@ public class DetailFormController : ControllerBase
         await _detailFormService.BulkInsert2(request);
         
         // SetResponse is used instead of SetResponseWithData, so this 201 has no data.
-        return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponse(StatusCodeEnum.Created201));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponse(StatusCodeEnum.Created));
     }
 
     [IdentifierFilter]
@@ -434,7 +434,7 @@ public class DetailFormController : ControllerBase
         // of the two bulk-update routes must handle different success codes.
         await _detailFormService.BulkUpdate2(request);
         
-        return Ok(ResponseHelper.SetResponse(StatusCodeEnum.OK200));
+        return Ok(ResponseHelper.SetResponse(StatusCodeEnum.OK));
     }
 
     [IdentifierFilter]

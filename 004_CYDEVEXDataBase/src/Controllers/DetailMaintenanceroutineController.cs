@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -228,7 +228,7 @@ public class DetailMaintenanceroutineController : ControllerBase
         CatDetailMaintenanceroutineObject response = await _detailMaintenanceroutineService.Insert(detailMaintenanceroutine);
         // The numeric status code is taken from the same enum value that is placed in the
         // envelope, so the HTTP status and the body status cannot drift apart.
-        return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData<CatDetailMaintenanceroutineObject>(StatusCodeEnum.Created201, response));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<CatDetailMaintenanceroutineObject>(StatusCodeEnum.Created, response));
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ public class DetailMaintenanceroutineController : ControllerBase
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<CatDetailMaintenanceroutineObject> detailMaintenanceroutines)
     {
         List<CatDetailMaintenanceroutineObject> response = await _detailMaintenanceroutineService.BulkInsert(detailMaintenanceroutines);
-        return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData<List<CatDetailMaintenanceroutineObject>>(StatusCodeEnum.Created201, response));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<List<CatDetailMaintenanceroutineObject>>(StatusCodeEnum.Created, response));
     }
 
     /// <summary>

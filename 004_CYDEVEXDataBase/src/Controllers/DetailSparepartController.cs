@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -506,7 +506,7 @@ public class DetailSparepartController : ControllerBase
         // The same StatusCodeEnum value sets both the HTTP status and the status inside the
         // response body, so the two always agree. If the cast is changed on one side only, a
         // client could see 201 in the header and a different code in the payload.
-        return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, insertedDetailSparepart));
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDetailSparepart));
     }
 
     /// <summary>
@@ -538,8 +538,8 @@ public class DetailSparepartController : ControllerBase
         var insertedDetailSpareparts = await _detailSparepartService.BulkInsert(detailSpareparts);
         // The bulk insert answers 201 once for the whole list, not once per item. Whatever the
         // service returns is wrapped as a single data payload. Both the header and the body status
-        // come from StatusCodeEnum.Status201Created, so they must be changed together.
-        return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, insertedDetailSpareparts));
+        // come from StatusCodeEnum.Created, so they must be changed together.
+        return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDetailSpareparts));
     }
 
     /// <summary>

@@ -246,7 +246,7 @@ public class DocumentAttributeController : ControllerBase
         // instead of SetSuccessResponseWithData so that the body carries the created code.
         return StatusCode(StatusCodes.Status201Created,
             ResponseHelper.SetResponseWithData(
-                CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Resource_Created,
+                CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created,
                 returnedObject));
     }
 
@@ -264,7 +264,7 @@ public class DocumentAttributeController : ControllerBase
         List<DocDocumentAttributeObject> returnedObject = await _documentAttributeService.BulkInsert(documentAttributes);
         return StatusCode(StatusCodes.Status201Created,
             ResponseHelper.SetResponseWithData(
-                CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Resource_Created,
+                CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created,
                 returnedObject));
     }
 

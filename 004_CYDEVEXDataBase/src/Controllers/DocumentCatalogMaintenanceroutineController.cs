@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using System.Net;

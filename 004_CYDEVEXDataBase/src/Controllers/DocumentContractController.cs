@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -225,10 +225,10 @@ public class DocumentContractController : ControllerBase
         // The inserted object returned by the service is echoed back to the caller.
         ViewDocDocumentContractFullObject result = await _documentContractService.Insert(documentContract);
 
-        // The HTTP status is set explicitly to 201, and StatusCodeEnum.Code201 is placed in the
+        // The HTTP status is set explicitly to 201, and StatusCodeEnum.Created is placed in the
         // body envelope. The two must be changed together or the body code will disagree with the
         // transport status.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201, result));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>
@@ -248,7 +248,7 @@ public class DocumentContractController : ControllerBase
 
         // This uses the same 201 pairing as the single insert. The envelope code must match the
         // HTTP status.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201, result));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>

@@ -322,7 +322,7 @@ public class DocumentController : ControllerBase
         // The HTTP status and the StatusCodeEnum in the body are both 201. If one changes, change
         // the other so the envelope matches the transport status.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
-            StatusCodeEnum.Ok_201_Created,
+            StatusCodeEnum.Created,
             insertedDocument,
             null));
     }
@@ -347,7 +347,7 @@ public class DocumentController : ControllerBase
         // As with single insert, the HTTP 201 and the body status Ok_201_Created must stay in
         // step.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
-            StatusCodeEnum.Ok_201_Created,
+            StatusCodeEnum.Created,
             insertedDocuments,
             null));
     }
@@ -470,7 +470,7 @@ public class DocumentController : ControllerBase
         // This returns 201 with the service result wrapped, in the same shape as the other insert
         // actions.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
-            StatusCodeEnum.Ok_201_Created,
+            StatusCodeEnum.Created,
             result,
             null));
     }

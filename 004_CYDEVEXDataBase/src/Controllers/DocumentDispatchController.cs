@@ -214,7 +214,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 status is set twice on purpose: once on the HTTP response and once inside
             // the body through the response code enum. Both must change together, or clients
             // reading either one will disagree.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, ret));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ret));
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace CYDEVEX.DataBase.Controllers
             var ret = await _documentDispatchService.BulkInsert(documentDispatchs);
             // This matches the single insert. It answers 201 with the service's result list, not
             // with the request list as sent.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, ret));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ret));
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -210,9 +210,9 @@ namespace CYDEVEX.DataBase.Controllers
             // a new id appear in the response only if the service fills them in.
             var insertedDocumentOptionResponse = await _documentOptionResponseService.Insert(documentOptionResponse);
             // The 201 is given twice. StatusCode(201, ...) sets the HTTP status, and
-            // StatusCodeEnum.Created201 sets the code inside the envelope. Changing one without
+            // StatusCodeEnum.Created sets the code inside the envelope. Changing one without
             // the other makes the header and the body disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData<DocDocumentOptionResponseObject>(StatusCodeEnum.Created201, insertedDocumentOptionResponse));
+            return StatusCode(201, ResponseHelper.SetResponseWithData<DocDocumentOptionResponseObject>(StatusCodeEnum.Created, insertedDocumentOptionResponse));
         }
 
         // Bulk insert document option responses.
@@ -231,7 +231,7 @@ namespace CYDEVEX.DataBase.Controllers
             // batch or only itself depends on the service.
             var insertedDocumentOptionResponses = await _documentOptionResponseService.BulkInsert(documentOptionResponses);
             // As with a single insert, the HTTP status and the envelope code must both stay 201.
-            return StatusCode(201, ResponseHelper.SetResponseWithData<List<DocDocumentOptionResponseObject>>(StatusCodeEnum.Created201, insertedDocumentOptionResponses));
+            return StatusCode(201, ResponseHelper.SetResponseWithData<List<DocDocumentOptionResponseObject>>(StatusCodeEnum.Created, insertedDocumentOptionResponses));
         }
 
         // Update a document option response.

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -179,10 +179,10 @@ namespace CYDEVEX.DataBase.Controllers
             // Returns the document as the service hands it back after storing, not the posted
             // body. Any values the store fills in show up only in this result.
             ViewDocDocumentOrderPurchaseFullObject result = await _documentOrderPurchaseService.Insert(documentOrderPurchase);
-            // The envelope carries StatusCodeEnum.Created201 to match the HTTP 201 set here. If
+            // The envelope carries StatusCodeEnum.Created to match the HTTP 201 set here. If
             // one of the two codes changes, change the other, or the envelope and the HTTP status
             // will disagree.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         [IdentifierFilter]
@@ -196,7 +196,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in one call. The answer returns the stored
             // documents in the same full shape that was posted, wrapped with Created201.
             List<ViewDocDocumentOrderPurchaseFullObject> results = await _documentOrderPurchaseService.BulkInsert(documentOrderPurchases);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, results));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, results));
         }
 
         [IdentifierFilter]

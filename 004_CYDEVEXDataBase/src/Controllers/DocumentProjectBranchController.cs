@@ -183,7 +183,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _documentProjectBranchService.Insert(documentProjectBranch);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created201, result)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result)
             );
         }
 
@@ -202,7 +202,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _documentProjectBranchService.BulkInsert(documentProjectBranchs);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created201, result)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result)
             );
         }
 

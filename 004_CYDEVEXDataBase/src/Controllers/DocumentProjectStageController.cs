@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -51,10 +51,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<DocDocumentProjectStageObject>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<DocDocumentProjectStageObject>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetById(int id)
         {
             DocDocumentProjectStageObject documentProjectStage = await _documentProjectStageService.GetById(id);
@@ -67,10 +67,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocDocumentProjectStageObject>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocDocumentProjectStageObject>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetFullById(int id)
         {
             ViewDocDocumentProjectStageObject documentProjectStage = await _documentProjectStageService.GetFullById(id);
@@ -83,10 +83,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocDocumentProjectStageBaseObject>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocDocumentProjectStageBaseObject>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetBaseById(int id)
         {
             ViewDocDocumentProjectStageBaseObject documentProjectStage = await _documentProjectStageService.GetBaseById(id);
@@ -101,10 +101,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
         {
             List<DocDocumentProjectStageObject> documentProjectStages = await _documentProjectStageService.GetSetByIds(ids);
@@ -117,10 +117,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
         {
             List<ViewDocDocumentProjectStageObject> documentProjectStages = await _documentProjectStageService.GetFullSetByIds(ids);
@@ -133,10 +133,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageBaseObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageBaseObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             List<ViewDocDocumentProjectStageBaseObject> documentProjectStages = await _documentProjectStageService.GetBaseSetByIds(ids);
@@ -150,9 +150,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetAll(
             [FromQuery] string? cmmKeyword = null,
             [FromQuery] string? spName = null,
@@ -168,9 +168,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetAllFull(
             [FromQuery] string? cmmKeyword = null,
             [FromQuery] string? spName = null,
@@ -186,9 +186,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageBaseObject>>), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocDocumentProjectStageBaseObject>>), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> GetAllBase(
             [FromQuery] string? cmmKeyword = null,
             [FromQuery] string? spName = null,
@@ -201,16 +201,16 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("insert")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseApiResponseWithData<DocDocumentProjectStageObject>), (int)StatusCodeEnum.Status201Created)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseApiResponseWithData<DocDocumentProjectStageObject>), (int)StatusCodeEnum.Created)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> Insert([FromBody] DocDocumentProjectStageObject documentProjectStage)
         {
             DocDocumentProjectStageObject documentProjectStageResult = await _documentProjectStageService.Insert(documentProjectStage);
             // The 201 envelope is built with SetResponseWithData and an explicit status, not the
             // success helper. The code in the envelope and the HTTP status must stay the same
             // value.
-            return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, documentProjectStageResult));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, documentProjectStageResult));
         }
 
         /// <summary>
@@ -220,14 +220,14 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("insert/bulk")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.Status201Created)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseApiResponseWithData<List<DocDocumentProjectStageObject>>), (int)StatusCodeEnum.Created)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<DocDocumentProjectStageObject> documentProjectStages)
         {
             // The stored records come from the service's result.
             List<DocDocumentProjectStageObject> documentProjectStageResults = await _documentProjectStageService.BulkInsert(documentProjectStages);
-            return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, documentProjectStageResults));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, documentProjectStageResults));
         }
 
         /// <summary>
@@ -237,10 +237,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update")]
         [Produces("application/json")]
-        [ProducesResponseType((int)StatusCodeEnum.Status204NoContent)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> Update([FromBody] DocDocumentProjectStageObject documentProjectStage)
         {
             // Any result of the update is discarded. Callers receive only the status code.
@@ -254,10 +254,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update/bulk")]
         [Produces("application/json")]
-        [ProducesResponseType((int)StatusCodeEnum.Status204NoContent)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> BulkUpdate([FromBody] List<DocDocumentProjectStageObject> documentProjectStages)
         {
             await _documentProjectStageService.BulkUpdate(documentProjectStages);
@@ -272,10 +272,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPatch("{id}/active/{isActive}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Status200OK)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status404NotFound)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status400BadRequest)]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Status500InternalServerError)]
+        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
         public async Task<ActionResult<object>> SetActiveById(int id, bool isActive)
         {
             // The flag is passed to the service exactly as received, and the same route both

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -269,8 +269,8 @@ public class DocumentQuotationConditionController : ControllerBase
         // insert reach the caller.
         var response = await _documentQuotationConditionService.Insert(documentQuotationCondition);
         // The HTTP status is set to 201 here, and the body carries its own code through
-        // StatusCodeEnum.OK_201, so the two must be kept in step if either is changed.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.OK_201, response));
+        // StatusCodeEnum.Created, so the two must be kept in step if either is changed.
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
     #endregion
 
@@ -293,7 +293,7 @@ public class DocumentQuotationConditionController : ControllerBase
         var response = await _documentQuotationConditionService.BulkInsert(documentQuotationConditions);
         // Same pairing as the single insert: the response status and the code inside the body are
         // both 201 and are set separately, so edit them together.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.OK_201, response));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
     #endregion
     #endregion

@@ -248,7 +248,7 @@ namespace CYDEVEX.DataBase.Controllers
             // SetResponseWithData with an explicit code rather than the success helper used by the
             // reads.
             var result = (ViewDocDocumentRentalFullObject)await _documentRentalService.Insert(documentRental);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Status201Created, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The service result is cast to a concrete List, so a different collection type from
             // the service throws here instead of being serialized.
             var result = (List<ViewDocDocumentRentalFullObject>)await _documentRentalService.BulkInsert(documentRentals);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Status201Created, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

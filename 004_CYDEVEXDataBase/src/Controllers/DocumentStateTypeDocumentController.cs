@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -218,7 +218,7 @@ public class DocumentStateTypeDocumentController : ControllerBase
         var final = await _documentStateTypeDocumentService.Insert(documentStateTypeDocument);
         // Inserts answer 201 with the saved record from the service, so the client reads generated
         // values such as the id from the response body, not from a Location header.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.SuccessSaved, final));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, final));
     }
 
     /// <summary>
@@ -235,7 +235,7 @@ public class DocumentStateTypeDocumentController : ControllerBase
         var final = await _documentStateTypeDocumentService.BulkInsert(documentStateTypeDocuments);
         // The bulk insert returns the list the service produced; any rule on order or on partial
         // success comes from the service, since this action maps no errors itself.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.SuccessSaved, final));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, final));
     }
 
     /// <summary>

@@ -171,7 +171,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _documentWorkorderCenterCostService.Insert(documentWorkorderCenterCost);
             // The HTTP status 201 and the Created_201 code inside the wrapper are set separately.
             // Changing one without the other makes the body disagree with the response status.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created_201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         [IdentifierFilter]
@@ -183,7 +183,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<DocDocumentWorkorderCenterCostObject> documentWorkorderCenterCosts)
         {
             var result = await _documentWorkorderCenterCostService.BulkInsert(documentWorkorderCenterCosts);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created_201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using CYDEVEX.Transverse.Configurations;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Collections.Generic;
 using System.Net.Mime;
 using System.Threading.Tasks;
@@ -211,7 +211,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 is set through StatusCode rather than CreatedAtAction, so the response has
             // no Location header. The created record is returned inside the response envelope
             // instead.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, insertedDocumentWorkorder));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDocumentWorkorder));
         }
 
         [IdentifierFilter]
@@ -226,7 +226,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in one call. Whether a failed item rolls back the
             // others is decided there.
             List<ViewDocDocumentWorkorderFullObject> insertedDocumentWorkorders = await _documentWorkorderService.BulkInsert(documentWorkorders);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, insertedDocumentWorkorders));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedDocumentWorkorders));
         }
 
         /// <summary>

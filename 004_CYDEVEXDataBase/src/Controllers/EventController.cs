@@ -4,7 +4,7 @@ using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.Utility;
 using Microsoft.AspNetCore.Authorization;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.DataBase.Services.Implementations;
 
@@ -316,7 +316,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The HTTP status (201) and the envelope code (OK_201) are set independently. Changing
             // one without the other makes the status line and the body disagree.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper
-                .SetResponseWithData<DisEventObject>(StatusCodeEnum.OK_201, result));
+                .SetResponseWithData<DisEventObject>(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace CYDEVEX.DataBase.Controllers
             // As with single insert, the 201 status and the OK_201 body code must be kept in step
             // by hand.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper
-                .SetResponseWithData<List<DisEventObject>>(StatusCodeEnum.OK_201, result));
+                .SetResponseWithData<List<DisEventObject>>(StatusCodeEnum.Created, result));
         }
         #endregion
 

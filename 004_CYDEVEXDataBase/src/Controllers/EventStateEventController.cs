@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -201,7 +201,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _eventStateEventService.Insert(eventStateEvent);
             // Creation answers 201 and sets Created201 inside the envelope as well, so the HTTP
             // status and the envelope code agree. No Location header is sent.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         [IdentifierFilter]
@@ -215,7 +215,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in one call, and the 201 envelope carries
             // whatever list the service returns.
             var result = await _eventStateEventService.BulkInsert(eventStateEvents);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

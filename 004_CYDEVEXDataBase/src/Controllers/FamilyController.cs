@@ -205,7 +205,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Insert answers 201 with the record the service returns, which may hold values the
             // database filled in, such as a generated id. StatusCode is used directly because no
             // Location route is built.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.C201_Created, data: obj));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data: obj));
         }
 
         [IdentifierFilter]
@@ -219,7 +219,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Bulk insert returns the whole inserted list in one 201 response. Whether a failing
             // item undoes the others is decided inside the service.
             var objs = await _familyService.BulkInsert(familys: familys);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.C201_Created, data: objs));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data: objs));
         }
 
         [IdentifierFilter]

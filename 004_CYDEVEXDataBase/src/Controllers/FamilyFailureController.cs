@@ -332,7 +332,7 @@ public class FamilyFailureController : ControllerBase
         // The null-forgiving operator only silences the compiler warning. If Insert returns null,
         // null is still passed into the wrapper and the 201 is sent anyway. This line checks
         // nothing at runtime.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, result!));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result!));
     }
 
     /// <summary>
@@ -356,7 +356,7 @@ public class FamilyFailureController : ControllerBase
         // The null-forgiving operator works the same way as in the single insert. The 201 status
         // and CREATED code are set here for the whole batch. This action does not report records
         // that were inserted separately from ones that were not.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, result!));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result!));
     }
 
     #endregion

@@ -291,7 +291,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 status is set here while the body carries the SuccessfullyRecord code, so a
             // caller sees success both in the HTTP status and in the response envelope; changing
             // one without the other leaves the two disagreeing.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.SuccessfullyRecord, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _fieldReportService.BulkInsert(fieldReports);
             // The bulk insert answers 201 with the same SuccessfullyRecord envelope as the single
             // insert, and returns whatever list the service hands back for the whole batch.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.SuccessfullyRecord, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         // --- UPDATE Operations ---

@@ -215,7 +215,7 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter, HttpPost, Route("insert")]
         [Produces("application/json"), ProducesResponseType(typeof(BaseApiResponseWithData<GuiFieldTextObject>), 201), ProducesResponseType(typeof(BaseBadRequestApiResponse), 400), ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> Insert([FromBody] GuiFieldTextObject fieldText)
-            => StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, await _fieldTextService.Insert(fieldText)));
+            => StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, await _fieldTextService.Insert(fieldText)));
 
         /// <summary>
         /// Insert FieldText bulk
@@ -227,7 +227,7 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter, HttpPost, Route("insert/bulk")]
         [Produces("application/json"), ProducesResponseType(typeof(BaseApiResponseWithData<List<GuiFieldTextObject>>), 201), ProducesResponseType(typeof(BaseBadRequestApiResponse), 400), ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<GuiFieldTextObject> fieldTexts)
-            => StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, await _fieldTextService.BulkInsert(fieldTexts)));
+            => StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, await _fieldTextService.BulkInsert(fieldTexts)));
         #endregion
 
         #region Endpoints (PUT)

@@ -218,7 +218,7 @@ namespace CYDEVEX.DataBase.Controllers
             var data = await _fileService.Insert(file);
             // The 201 is set twice, once as the HTTP status and once as the code inside the
             // response body; both must change together.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201_Created, data));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data));
         }
         [IdentifierFilter]
         [HttpPost("insert/bulk")]
@@ -229,7 +229,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<GenFileObject> files)
         {
             var data = await _fileService.BulkInsert(files);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201_Created, data));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data));
         }
 
         #endregion API _ POST

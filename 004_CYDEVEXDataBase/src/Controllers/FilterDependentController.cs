@@ -6,7 +6,7 @@ using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -100,9 +100,9 @@ public class FilterDependentController(ILogger<FilterDependentController> logger
         // The body is passed to the service without checks here, and the created record the
         // service returns is what goes back to the caller.
         var filterDependentLogs = await _filterDependentService.Insert(filterDependent);
-        // Create answers 201 with an envelope built from StatusCodeEnum.CREATED, not Ok, so the
+        // Create answers 201 with an envelope built from StatusCodeEnum.Created, not Ok, so the
         // HTTP status and the envelope code agree.
-        return StatusCode(201, ResponseHelper.SetResponseWithData<FilterDependentObject>(StatusCodeEnum.CREATED, filterDependentLogs));
+        return StatusCode(201, ResponseHelper.SetResponseWithData<FilterDependentObject>(StatusCodeEnum.Created, filterDependentLogs));
     }
 
     /// <summary>

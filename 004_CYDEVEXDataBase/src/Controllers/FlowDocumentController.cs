@@ -251,7 +251,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// values set on insert reach the caller. No Location header is set, because StatusCode
 			// is used here rather than CreatedAtAction.
 			DocFlowDocumentObject result = await _flowDocumentService.Insert(flowDocument);
-			return StatusCode(StatusCodes.Status201Created, SetResponseWithData<DocFlowDocumentObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, result));
+			return StatusCode(StatusCodes.Status201Created, SetResponseWithData<DocFlowDocumentObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
 		}
 
 		[IdentifierFilter]
@@ -266,7 +266,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// Bulk insert returns the inserted records in a single 201 response, again without a
 			// Location header.
 			List<DocFlowDocumentObject> result = await _flowDocumentService.BulkInsert(flowDocuments);
-			return StatusCode(StatusCodes.Status201Created, SetResponseWithData<List<DocFlowDocumentObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, result));
+			return StatusCode(StatusCodes.Status201Created, SetResponseWithData<List<DocFlowDocumentObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
 		}
 
 		#endregion

@@ -5,7 +5,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Form;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -376,9 +376,9 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole body is bound to GenFormObject. Under [ApiController], an invalid or
             // unreadable body is rejected with 400 before this call.
             var response = await _formService.Insert(form);
-            // The HTTP status 201 and StatusCodeEnum.Code201Created are set separately. Change
+            // The HTTP status 201 and StatusCodeEnum.Created are set separately. Change
             // both together so the envelope code matches the real status.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace CYDEVEX.DataBase.Controllers
             var response = await _formService.BulkInsert(forms);
             // This is the same paired 201 status as the single insert. The envelope and the HTTP
             // status must agree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>

@@ -233,7 +233,7 @@ namespace CYDEVEX.DataBase.Controllers
             // must be changed together.
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Status201Created, db)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, db)
             );
         }
 
@@ -253,7 +253,7 @@ namespace CYDEVEX.DataBase.Controllers
             List<SegGroupObject> db = await _groupObjService.BulkInsert(groupObjs);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Status201Created, db)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, db)
             );
         }
 

@@ -7,7 +7,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Request.Base.Crud;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -269,7 +269,7 @@ namespace CYDEVEX.DataBase.Controllers
 			return StatusCode(
 				statusCode: StatusCodes.Status201Created,
 				value: ResponseHelper.SetResponseWithData(
-					code: StatusCodeEnum._201,
+					code: StatusCodeEnum.Created,
 					data: response));
 		}
 
@@ -290,7 +290,7 @@ namespace CYDEVEX.DataBase.Controllers
 			return StatusCode(
 				statusCode: StatusCodes.Status201Created,
 				value: ResponseHelper.SetResponseWithData(
-					code: StatusCodeEnum._201,
+					code: StatusCodeEnum.Created,
 					data: response));
 		}
 

@@ -3,7 +3,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 
 namespace CYDEVEX.DataBase.Controllers
@@ -264,7 +264,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseApiResponseWithData<DocIncotermObject>), 201)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
-        public async Task<ActionResult<object>> Insert([FromBody] DocIncotermObject incoterm) => StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, await _incotermService.Insert(incoterm)));
+        public async Task<ActionResult<object>> Insert([FromBody] DocIncotermObject incoterm) => StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, await _incotermService.Insert(incoterm)));
         
         /// <summary>
         /// Insert list of incoterm records
@@ -279,7 +279,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseApiResponseWithData<List<DocIncotermObject>>), 201)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
-        public async Task<ActionResult<object>> BulkInsert([FromBody] List<DocIncotermObject> incoterms) => StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, await _incotermService.BulkInsert(incoterms)));
+        public async Task<ActionResult<object>> BulkInsert([FromBody] List<DocIncotermObject> incoterms) => StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, await _incotermService.BulkInsert(incoterms)));
         
         /// <summary>
         /// Update one incoterm record

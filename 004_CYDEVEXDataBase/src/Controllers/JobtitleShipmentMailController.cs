@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -258,9 +258,9 @@ namespace CYDEVEX.DataBase.Controllers
             SegJobtitleShipmentMailObject jobtitleShipmentMailResult = await _jobtitleShipmentMailService.Insert(jobtitleShipmentMail);
 
             // StatusCodes.Status201Created sets the HTTP status, while
-            // StatusCodeEnum.Status201Created sets the code inside the wrapper. The two must be
+            // StatusCodeEnum.Created sets the code inside the wrapper. The two must be
             // changed together or the header and body will disagree.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, jobtitleShipmentMailResult));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, jobtitleShipmentMailResult));
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace CYDEVEX.DataBase.Controllers
             // list and not from what they sent.
             List<SegJobtitleShipmentMailObject> jobtitleShipmentMailResult = await _jobtitleShipmentMailService.BulkInsert(jobtitleShipmentMails);
 
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, jobtitleShipmentMailResult));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, jobtitleShipmentMailResult));
         }
 
         #endregion INSERTS

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -227,7 +227,7 @@ namespace CYDEVEX.DataBase.Controllers
             TaxLevelTaxObject result = await _levelTaxService.Insert(levelTax);
             // StatusCode is used in place of CreatedAtAction, so the 201 carries no Location
             // header. The client learns the new record only from the returned body.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<TaxLevelTaxObject>(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<TaxLevelTaxObject>(StatusCodeEnum.Created, result));
         }
 
         [ProducesResponseType(typeof(BaseApiResponseWithData<List<TaxLevelTaxObject>>), 201)]
@@ -239,7 +239,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<TaxLevelTaxObject> levelTaxs)
         {
             List<TaxLevelTaxObject> result = await _levelTaxService.BulkInsert(levelTaxs);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<List<TaxLevelTaxObject>>(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<List<TaxLevelTaxObject>>(StatusCodeEnum.Created, result));
         }
 
         [ProducesResponseType(204)]

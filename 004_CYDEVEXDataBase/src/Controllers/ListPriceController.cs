@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -290,7 +290,7 @@ public class ListPriceController : ControllerBase
         // The 201 status must be given twice: once as the HTTP status and once as the enum inside
         // the envelope, because SetResponseWithData builds only the body. Changing one without the
         // other makes them disagree.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, insertListPrice));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertListPrice));
     }
 
     [IdentifierFilter]
@@ -307,7 +307,7 @@ public class ListPriceController : ControllerBase
         // batch is decided there.
         List<CatListPriceObject> insertListPrices = await _listPriceService.BulkInsert(listPrices);
 
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, insertListPrices));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertListPrices));
     }
 
     #endregion

@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
@@ -249,9 +249,9 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var insertedLocalization = await _localizationService.Insert(localization);
 
-            // The numeric 201 and StatusCodeEnum.Created201 are given separately; change both
+            // The numeric 201 and StatusCodeEnum.Created are given separately; change both
             // together or the HTTP status and the body's code will disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, insertedLocalization));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedLocalization));
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var insertedLocalizations = await _localizationService.BulkInsert(localizations);
 
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, insertedLocalizations));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedLocalizations));
         }
 
         #endregion

@@ -313,7 +313,7 @@ namespace CYDEVEX.DataBase.Controllers
             // explicit Success code, matching the BaseApiResponseWithData type declared for 201.
             // The read endpoints use SetSuccessResponseWithData instead, so keep the declared type
             // and the helper call in step if either changes.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Success, insertedLocalizationItemDocument));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedLocalizationItemDocument));
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace CYDEVEX.DataBase.Controllers
             // list in the envelope. The returned list is whatever the service gives back, so
             // callers should match records by content or id rather than rely on request order
             // unless the service guarantees it.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Success, insertedLocalizationItemDocuments));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedLocalizationItemDocuments));
         }
 
         /// <summary>

@@ -315,7 +315,7 @@ public class NotificationController : ControllerBase
         // SetSuccessResponseWithData; the declared 200 type follows that, so keep the two aligned
         // if either changes.
         var result = await _notificationService.GetByIdUserDestination(idUserDestination);
-        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.Ok, result));
+        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.OK, result));
     }
     
     //GET api/database/notification/ids
@@ -332,6 +332,6 @@ public class NotificationController : ControllerBase
         // format are fixed by the service; it differs from the get-set routes, which take a JSON
         // list of numbers in the body.
         var result = await _notificationService.GetByIds(ids);
-        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.Ok, result));
+        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.OK, result));
     }
 }

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -355,10 +355,10 @@ namespace CYDEVEX.DataBase.Controllers
             // returned as the created record, so any values the service assigns, such as an
             // identifier, reach the caller.
             var response = await _objectTaxService.Insert(objectTax);
-            // The 201 is set twice, once as the HTTP status and once as StatusCodeEnum.Created201
+            // The 201 is set twice, once as the HTTP status and once as StatusCodeEnum.Created
             // inside the envelope. Both must change together, or the body will disagree with the
             // response status.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace CYDEVEX.DataBase.Controllers
             var response = await _objectTaxService.BulkInsert(objectTaxs);
             // The bulk insert reuses the same dual 201 status, with the list of created records as
             // data.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         //!-- PUT --///

@@ -256,7 +256,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The status code appears twice, once for the HTTP response and once inside the
             // envelope. Both must be changed together to stay consistent.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, optionConditionResponse));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, optionConditionResponse));
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var optionConditionResponse = await _optionConditionService.BulkInsert(optionConditions);
 
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Status201Created, optionConditionResponse));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, optionConditionResponse));
         }
 
         #endregion Insert

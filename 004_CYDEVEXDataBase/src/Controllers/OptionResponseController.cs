@@ -9,7 +9,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Common;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -319,7 +319,7 @@ public class OptionResponseController : ControllerBase
         // StatusCode(201, ...) is used instead of CreatedAtAction, so no Location header is sent;
         // the client reads the new entity from the envelope. The envelope is built with an
         // explicit Created_201 code so its internal code agrees with the HTTP status.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<DocOptionResponseObject>(StatusCodeEnum.Created_201, insertedEntity));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<DocOptionResponseObject>(StatusCodeEnum.Created, insertedEntity));
     }
 
     /// <summary>
@@ -339,7 +339,7 @@ public class OptionResponseController : ControllerBase
         // service. This action just passes the whole list on.
         var insertedEntities = await _optionResponseService.BulkInsert(optionResponses);
         // The response carries the list the service returned, not the request list.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<List<DocOptionResponseObject>>(StatusCodeEnum.Created_201, insertedEntities));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<List<DocOptionResponseObject>>(StatusCodeEnum.Created, insertedEntities));
     }
 
     #endregion

@@ -9,7 +9,7 @@ using CYDEVEX.Transverse.Models.Constants.Transverse;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using Microsoft.Extensions.Logging;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Constants.Validation;
 using CYDEVEX.Transverse.Models.Descriptions.DataBase;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.OriginData;

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -248,7 +248,7 @@ namespace CYDEVEX.DataBase.Controllers
             DocPendingDocumentDocItemDocumentObject result = await _pendingDocumentDocItemDocumentService.Insert(pendingDocumentDocItemDocument);
             // The status is set twice, once on the HTTP response and once inside the envelope,
             // both to Created201. The two must be changed together or they will disagree.
-            return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData<DocPendingDocumentDocItemDocumentObject>(StatusCodeEnum.Created201, result));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<DocPendingDocumentDocItemDocumentObject>(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace CYDEVEX.DataBase.Controllers
             List<DocPendingDocumentDocItemDocumentObject> result = await _pendingDocumentDocItemDocumentService.BulkInsert(pendingDocumentDocItemDocuments);
             // As with single insert, the HTTP status and the envelope status are both Created201,
             // and the returned list comes from the service rather than the request.
-            return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData<List<DocPendingDocumentDocItemDocumentObject>>(StatusCodeEnum.Created201, result));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<List<DocPendingDocumentDocItemDocumentObject>>(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update")]
         [Produces("application/json")]
-        [ProducesResponseType((int)StatusCodeEnum.NoContent204)]
+        [ProducesResponseType((int)StatusCodeEnum.NoContent)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 404)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
@@ -302,7 +302,7 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update/bulk")]
         [Produces("application/json")]
-        [ProducesResponseType((int)StatusCodeEnum.NoContent204)]
+        [ProducesResponseType((int)StatusCodeEnum.NoContent)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 404)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]

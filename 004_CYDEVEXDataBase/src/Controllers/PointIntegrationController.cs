@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -341,7 +341,7 @@ public class PointIntegrationController : ControllerBase
         // are set separately. Both must be changed together, or the body's code will disagree with
         // the response status. The reply carries the object returned by the service rather than
         // the request body.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, insertedPointIntegration));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedPointIntegration));
     }
 
     /// <summary>
@@ -363,7 +363,7 @@ public class PointIntegrationController : ControllerBase
         // The whole list goes to the service in one call, and the reply carries whatever list the
         // service returns. An empty list is passed through as-is, and this method adds no check
         // for it.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, insertedPointIntegrations));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedPointIntegrations));
     }
 
     /// <summary>

@@ -247,7 +247,7 @@ public class PointIntegrationTableController : ControllerBase
         // wrapped as SynPointIntegrationTableObject in the response.
         var pointIntegrationTableId = await _pointIntegrationTableService.Insert(pointIntegrationTable);
 
-        return StatusCode(201, ResponseHelper.SetResponseWithData<SynPointIntegrationTableObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, pointIntegrationTableId));
+        return StatusCode(201, ResponseHelper.SetResponseWithData<SynPointIntegrationTableObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, pointIntegrationTableId));
     } 
 
     /// <summary>
@@ -265,7 +265,7 @@ public class PointIntegrationTableController : ControllerBase
     {
         var insertedPointIntegrationTables = await _pointIntegrationTableService.BulkInsert(pointIntegrationTables);
 
-        return StatusCode(201, ResponseHelper.SetResponseWithData<List<SynPointIntegrationTableObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201Created, insertedPointIntegrationTables));
+        return StatusCode(201, ResponseHelper.SetResponseWithData<List<SynPointIntegrationTableObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedPointIntegrationTables));
     } 
 
     /// <summary>

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -276,7 +276,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 is built with StatusCode rather than CreatedAtAction, so the response
             // carries no Location header. The status code is set twice, once on the HTTP response
             // and once inside the envelope, and the two must agree.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, data));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, data));
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace CYDEVEX.DataBase.Controllers
             // affects the others is decided there.
             var data = await _preferenceService.BulkInsert(preferences);
             // Same 201 envelope as the single insert, with the list of inserted records as data.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, data));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, data));
         }
 
         #endregion Insert

@@ -40,9 +40,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("{id}")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<Transverse.Models.Objects.SegProfileBlockHomeObject>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetById(int id)
     {
         // This method has no not-found branch and wraps whatever the service returns in the
@@ -57,9 +57,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("{id}/full")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<Transverse.Models.Objects.ViewSegProfileBlockHomeObject>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullById(int id)
     {
         Transverse.Models.Objects.ViewSegProfileBlockHomeObject r = await _profileBlockHomeService.GetFullById(id);
@@ -72,9 +72,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("{id}/base")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
         Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject r = await _profileBlockHomeService.GetBaseById(id);
@@ -87,9 +87,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("get-set")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.SegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
     {
         List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.GetSetByIds(ids);
@@ -102,9 +102,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("get-set/full")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
     {
         List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> r = await _profileBlockHomeService.GetFullSetByIds(ids);
@@ -117,9 +117,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("get-set/base")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
     {
         List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> r = await _profileBlockHomeService.GetBaseSetByIds(ids);
@@ -132,8 +132,8 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("all")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.SegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAll([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.GetAll(cmmKeyword, spName, foreignValue);
@@ -146,8 +146,8 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("all/full")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> r = await _profileBlockHomeService.GetAllFull(cmmKeyword, spName, foreignValue);
@@ -160,8 +160,8 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("all/base")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> r = await _profileBlockHomeService.GetAllBase(cmmKeyword, spName, foreignValue);
@@ -173,9 +173,9 @@ public class ProfileBlockHomeController : ControllerBase
     [HttpPost]
     [Route("insert")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseApiResponseWithData<Transverse.Models.Objects.SegProfileBlockHomeObject>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseApiResponseWithData<Transverse.Models.Objects.SegProfileBlockHomeObject>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Insert([FromBody] Transverse.Models.Objects.SegProfileBlockHomeObject profileBlockHome)
     {
         // The object the service returns is echoed back, not the request body. Any values set
@@ -185,33 +185,33 @@ public class ProfileBlockHomeController : ControllerBase
         // StatusCode is used instead of Created or CreatedAtAction, so the reply carries no
         // Location header. The CREATED code is passed twice: once for the HTTP status and once for
         // the code inside the envelope. Both must change together.
-        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, r));
+        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, r));
     }
 
     [IdentifierFilter]
     [HttpPost]
     [Route("insert/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseApiResponseWithData<List<Transverse.Models.Objects.SegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseApiResponseWithData<List<Transverse.Models.Objects.SegProfileBlockHomeObject>>), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<Transverse.Models.Objects.SegProfileBlockHomeObject> profileBlockHomes)
     {
         // The whole list goes to the service in one call. Whether a failure part way through keeps
         // or discards earlier rows depends on the service, not on this action.
         List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.BulkInsert(profileBlockHomes);
 
-        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.CREATED, r));
+        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, r));
     }
 
     [IdentifierFilter]
     [HttpPut]
     [Route("update")]
     [Produces("application/json")]
-    [ProducesResponseType((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NO_CONTENT)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Update([FromBody] Transverse.Models.Objects.SegProfileBlockHomeObject profileBlockHome)
     {
         // The record to update is identified only by what is inside the body, since this route has
@@ -227,10 +227,10 @@ public class ProfileBlockHomeController : ControllerBase
     [HttpPut]
     [Route("update/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NO_CONTENT)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkUpdate([FromBody] List<Transverse.Models.Objects.SegProfileBlockHomeObject> profileBlockHomes)
     {
         await _profileBlockHomeService.BulkUpdate(profileBlockHomes);
@@ -245,9 +245,9 @@ public class ProfileBlockHomeController : ControllerBase
     [Route("{id}/active/{isActive}")]
     [Produces("application/json")]
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseSuccessApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Not_Found)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Bad_Request)]
-    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Internal_Server_Error)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> SetActiveById(int id, bool isActive)
     {
         await _profileBlockHomeService.SetActiveById(id, isActive);

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -249,7 +249,7 @@ namespace CYDEVEX.DataBase.Controllers
             var item = await _profileService.Insert(profile);
             // The body goes through SetResponseWithData with an explicit 201 code, not through the
             // success helper. This keeps the status inside the envelope matching the HTTP status.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_Created, item));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, item));
         }
 
         [IdentifierFilter]
@@ -263,7 +263,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list is passed in a single call. Whether a failure on one profile leaves
             // the others stored depends entirely on the service.
             var items = await _profileService.BulkInsert(profiles);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_Created, items));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, items));
         }
 
         #endregion

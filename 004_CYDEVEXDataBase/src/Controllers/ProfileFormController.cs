@@ -299,10 +299,10 @@ namespace CYDEVEX.DataBase.Controllers
             // Validation and any mapping to the entity are not done in this controller.
             var result = await _profileFormService.Insert(profileForm);
             // The 201 status is set twice: once by StatusCode for the HTTP response and once
-            // through StatusCodeEnum._201_Create in the body envelope. They must be changed
+            // through StatusCodeEnum.Created in the body envelope. They must be changed
             // together, or clients that read the body code will see a different status from the
             // HTTP line.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201_Create, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _profileFormService.BulkInsert(profileForms);
             // The bulk insert sets the 201 status the same way as the single insert, both on the
             // HTTP response and in the body envelope. Both places must change together.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201_Create, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
         #endregion
 

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -175,7 +175,7 @@ namespace CYDEVEX.DataBase.Controllers
 			SegProfileSubtypeDocumentObject result = await _profileSubtypeDocumentService.Insert(profileSubtypeDocument);
 			// The status code is set twice, once on the HTTP response and once inside the body,
 			// and both must stay Created201 so the envelope agrees with the transport status.
-			return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+			return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
 		}
 
 		[IdentifierFilter]
@@ -189,7 +189,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// The bulk insert hands the whole list to the service in one call; whether a failure
 			// on one item affects the others is decided there.
 			List<SegProfileSubtypeDocumentObject> result = await _profileSubtypeDocumentService.BulkInsert(profileSubtypeDocuments);
-			return StatusCode((int)StatusCodeEnum.Created201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+			return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
 		}
 
 		/// <summary>

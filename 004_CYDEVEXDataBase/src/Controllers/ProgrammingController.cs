@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Programming;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -351,7 +351,7 @@ public class ProgrammingController : ControllerBase
         var insertedProgramming = await _programmingService.Insert(programming);
         // The response is built with SetResponseWithData and an explicit 201 code rather than
         // SetSuccessResponseWithData. This keeps the body code in step with the HTTP status.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_Created, insertedProgramming));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedProgramming));
     }
 
     /// <summary>
@@ -375,7 +375,7 @@ public class ProgrammingController : ControllerBase
         // affects the others is decided by the service.
         var insertedProgrammings = await _programmingService.BulkInsert(programmings);
         // As with single Insert, the body carries the 201 code alongside the HTTP status.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_Created, insertedProgrammings));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedProgrammings));
     }
 
     /// <summary>
@@ -499,7 +499,7 @@ public class ProgrammingController : ControllerBase
         await _programmingService.GenerateByWorkorders(request);
         // The response is built with SetResponse and carries no data, while the HTTP status is
         // still 201.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponse(StatusCodeEnum._201_Created));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponse(StatusCodeEnum.Created));
     }
 
     /// <summary>
@@ -523,6 +523,6 @@ public class ProgrammingController : ControllerBase
         var data = await _programmingService.GetInboxServices();
         // The response is built with SetResponseWithData and an explicit 200 code, rather than
         // SetSuccessResponseWithData as in the lookups.
-        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum._200_Ok, data));
+        return Ok(ResponseHelper.SetResponseWithData(StatusCodeEnum.OK, data));
     }
 }

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -316,10 +316,10 @@ public class QualityController : ControllerBase
         // state or the service.
         ProQualityObject result = await _qualityService.Insert(quality);
         // The 201 status is set twice on purpose: once on the HTTP result and once inside the body
-        // through StatusCodeEnum.Status201. If one of them is changed, change the other too, or
+        // through StatusCodeEnum.Created. If one of them is changed, change the other too, or
         // the body and the transport status will disagree.
         return StatusCode(StatusCodes.Status201Created, 
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201, result, null));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result, null));
     }
     
     /// <summary>
@@ -341,7 +341,7 @@ public class QualityController : ControllerBase
         // Same double 201 as single insert. The body carries the list the service returns, so
         // callers read the stored records from it, not the list they sent.
         return StatusCode(StatusCodes.Status201Created, 
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201, result, null));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result, null));
     }
 
     /// <summary>

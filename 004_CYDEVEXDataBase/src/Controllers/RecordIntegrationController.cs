@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 
 namespace CYDEVEX.DataBase.Controllers
@@ -273,7 +273,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _recordIntegrationService.Insert(recordIntegration);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(StatusCodeEnum.ResourceCreated201, result));
+                ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _recordIntegrationService.BulkInsert(recordIntegrations);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(StatusCodeEnum.ResourceCreated201, result));
+                ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

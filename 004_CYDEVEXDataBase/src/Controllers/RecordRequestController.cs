@@ -275,7 +275,7 @@ public class RecordRequestController : ControllerBase
     {
         var recordRequestData = await _recordRequestService.Insert(recordRequest);
         // The body carries the object the service returns, not the one that was sent.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201, recordRequestData));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, recordRequestData));
     }
 
     /// <summary>
@@ -296,7 +296,7 @@ public class RecordRequestController : ControllerBase
     )
     {
         var recordRequestData = await _recordRequestService.BulkInsert(recordRequests);
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201, recordRequestData));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, recordRequestData));
     }
 
     /// <summary>

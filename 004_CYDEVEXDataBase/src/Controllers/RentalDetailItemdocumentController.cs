@@ -5,7 +5,7 @@ using CYDEVEX.Transverse.Exceptions.Identifier;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTO.General;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.DataBase.Controllers
@@ -310,7 +310,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Location header. Clients must read the new record, including any generated
             // identifier, from the body. The wrapper is the general SetResponseWithData with an
             // explicit _201 code, not the success helper used by the GET endpoints.
-            return StatusCode(201, (ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result)));
+            return StatusCode(201, (ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result)));
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The body holds whatever list the service returns. Nothing here promises it matches
             // the input in count or order, or that the batch is all-or-nothing. Those rules belong
             // to the service, and an empty input list is passed straight through.
-            return StatusCode(201, (ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result)));
+            return StatusCode(201, (ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result)));
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -226,7 +226,7 @@ public class ReplacementCatalogEquipmentController : ControllerBase
     [IdentifierFilter]
     [HttpPost("insert")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<CatReplacementCatalogEquipmentObject>), (int)StatusCodeEnum._201Created)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<CatReplacementCatalogEquipmentObject>), (int)StatusCodeEnum.Created)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> Insert([FromBody] CatReplacementCatalogEquipmentObject replacementCatalogEquipment)
@@ -234,9 +234,9 @@ public class ReplacementCatalogEquipmentController : ControllerBase
         // Insert builds its response with SetResponseWithData and an explicit 201 code instead of
         // the success helper, so the body's status code matches the HTTP status; if one of them is
         // changed, change the other with it.
-        return StatusCode(((int)StatusCodeEnum._201Created),
+        return StatusCode(((int)StatusCodeEnum.Created),
             ResponseHelper.SetResponseWithData(
-                statusCode: StatusCodeEnum._201Created,
+                statusCode: StatusCodeEnum.Created,
                 data: await _replacementCatalogEquipmentService.Insert(replacementCatalogEquipment)));
     }
 
@@ -249,7 +249,7 @@ public class ReplacementCatalogEquipmentController : ControllerBase
     [IdentifierFilter]
     [HttpPost("insert/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<List<CatReplacementCatalogEquipmentObject>>), (int)StatusCodeEnum._201Created)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<List<CatReplacementCatalogEquipmentObject>>), (int)StatusCodeEnum.Created)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<CatReplacementCatalogEquipmentObject> replacementCatalogEquipments)
@@ -257,9 +257,9 @@ public class ReplacementCatalogEquipmentController : ControllerBase
         // The bulk insert returns 201 with the whole list the service hands back. An empty or null
         // body is passed straight to the service, so what happens for zero items is decided there,
         // not here.
-        return StatusCode(((int)StatusCodeEnum._201Created),
+        return StatusCode(((int)StatusCodeEnum.Created),
             ResponseHelper.SetResponseWithData(
-                statusCode: StatusCodeEnum._201Created,
+                statusCode: StatusCodeEnum.Created,
                 data: await _replacementCatalogEquipmentService.BulkInsert(replacementCatalogEquipments)));
     }
     

@@ -456,7 +456,7 @@ namespace CYDEVEX.DataBase.Controllers
 			return StatusCode(
 				201,
 				ResponseHelper.SetResponseWithData(
-					Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201,
+					Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created,
 					insertedReplacement
 				)
 			);
@@ -497,7 +497,7 @@ namespace CYDEVEX.DataBase.Controllers
 			return StatusCode(
 				201,
 				ResponseHelper.SetResponseWithData(
-					Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code201,
+					Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created,
 					insertedReplacements
 				)
 			);

@@ -4,7 +4,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Constants;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 using Microsoft.AspNetCore.Mvc;
 
@@ -409,7 +409,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result      = await _reportService.Insert(report);
 
             //* Returning a CREATED response containing the resulting identifier
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result      = await _reportService.BulkInsert(reports);
 
             //* Returning a CREATED response containing the resulting identifier
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

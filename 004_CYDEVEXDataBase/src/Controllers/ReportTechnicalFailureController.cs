@@ -2,7 +2,7 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.AspNetCore.Mvc;
 
 namespace CYDEVEX.DataBase.Controllers;
@@ -45,7 +45,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<OrtReportTechnicalFailureObject>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<OrtReportTechnicalFailureObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -76,7 +76,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewOrtReportTechnicalFailureObject>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewOrtReportTechnicalFailureObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -103,7 +103,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewOrtReportTechnicalFailureBaseObject>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewOrtReportTechnicalFailureBaseObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -130,7 +130,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<OrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<OrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -162,7 +162,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -190,7 +190,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureBaseObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureBaseObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -219,7 +219,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<OrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<OrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAll([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
@@ -248,7 +248,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
@@ -277,7 +277,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureBaseObject>>), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewOrtReportTechnicalFailureBaseObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
@@ -421,7 +421,7 @@ public class ReportTechnicalFailureController : ControllerBase
     [IdentifierFilter]
     [HttpPatch("{id}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponse), (int)StatusCodeEnum.Success)]
+    [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]

@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 
 namespace CYDEVEX.DataBase.Controllers;
@@ -235,9 +235,9 @@ public class ReportTechnicalWorkorderController : ControllerBase
         var response = await _reportTechnicalWorkorderService.Insert(reportTechnicalWorkorder);
 
         // The status is set twice on purpose: once on the HTTP response through StatusCode and
-        // once inside the body through StatusCodeEnum.Created201, so clients reading either one
+        // once inside the body through StatusCodeEnum.Created, so clients reading either one
         // see the same result. Changing one without the other makes them disagree.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
 
     }
 
@@ -253,7 +253,7 @@ public class ReportTechnicalWorkorderController : ControllerBase
         var response = await _reportTechnicalWorkorderService.BulkInsert(reportTechnicalWorkorders);
         // Same pairing of HTTP status and body status as the single insert; the body carries
         // whatever list the service returns for the whole batch.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     #endregion

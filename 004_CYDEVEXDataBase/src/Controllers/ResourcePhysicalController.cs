@@ -4,7 +4,7 @@ using CYDEVEX.Transverse.Constants.Messages;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi.StatusCode;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 
@@ -311,9 +311,9 @@ namespace CYDEVEX.DataBase.Controllers
             // happens in the filter, in model validation or in the service.
             var addedObject = await _resourcePhysicalService.Insert(resourcePhysical);
             // Creation answers 201 with the added object in an envelope built from
-            // StatusCodeEnum.Created_201. The HTTP status and the envelope code are set separately
+            // StatusCodeEnum.Created. The HTTP status and the envelope code are set separately
             // here and must be kept in step. No Location header is produced.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, addedObject));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, addedObject));
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace CYDEVEX.DataBase.Controllers
             // decided by the service.
             var addedObjects = await _resourcePhysicalService.BulkInsert(resourcePhysicals);
             // The 201 status and the Created_201 envelope code must be kept in step, as in Insert.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, addedObjects));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, addedObjects));
         }
 
         /// <summary>

@@ -184,7 +184,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The 201 body is built with SetResponseWithData and an explicit Created201 code, so
             // the envelope's own status matches the HTTP status; the success helper used by the
             // reads would not carry that code.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         [IdentifierFilter]
@@ -199,7 +199,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Whatever the service returns is echoed back as-is; an empty list in is passed
             // straight through, and how the service treats it decides the reply.
             var response = await _roleContactService.BulkInsert(roleContacts);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         [IdentifierFilter]

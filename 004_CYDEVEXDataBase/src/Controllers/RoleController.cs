@@ -303,7 +303,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Location header. The body returns the role as produced by the service, not the role
             // the client posted. The enum code in the body has to stay in step with the HTTP
             // status passed as the first argument.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, insertedRole));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedRole));
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The roles are passed on as one list. Whether a failing item stops the whole batch is
             // decided by the service. The body echoes the service's returned list with the same
             // 201 pairing as Insert.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created201, insertedRoles));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedRoles));
         }
 
         /// <summary>

@@ -228,7 +228,7 @@ public class SectorController : ControllerBase
         // success helper used by the reads. The HTTP status passed to StatusCode and the code
         // inside the body are set separately, so changing one means changing the other to keep
         // them in step.
-        return StatusCode(201,ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.StatusCode201, result));
+        return StatusCode(201,ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
     }
     [IdentifierFilter]
     [HttpPost("insert/bulk")]
@@ -245,7 +245,7 @@ public class SectorController : ControllerBase
 
         // Same pairing as the single insert: the HTTP status and the code in the body are both 201
         // and must be kept in step by hand.
-        return StatusCode(201,ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.StatusCode201, result));
+        return StatusCode(201,ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
     }
     #endregion
 

@@ -3,7 +3,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.AspNetCore.Mvc;
 
 namespace CYDEVEX.DataBase.Controllers
@@ -255,7 +255,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var result = await _sessionActivityService.Insert(sessionActivity);
 
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var result = await _sessionActivityService.BulkInsert(sessionActivitys);
 
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

@@ -352,7 +352,7 @@ namespace CYDEVEX.DataBase.Controllers
             // StatusCode is used rather than CreatedAtAction, so the 201 carries the envelope from
             // SetResponseWithData but no Location header. Clients must read the created record,
             // and its id, from the body.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, settingAttributesResult));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, settingAttributesResult));
         }
 
         /// <summary>
@@ -375,8 +375,8 @@ namespace CYDEVEX.DataBase.Controllers
             // and still yields a 201 with whatever the service returns.
             List<GenSettingAttributesObject> settingAttributesResult = await _settingAttributesService.BulkInsert(settingAttributess);
             // The status is 201 even for a bulk call, with the envelope built from
-            // StatusCodeEnum.Created_201, so it matches the single Insert.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, settingAttributesResult));
+            // StatusCodeEnum.Created, so it matches the single Insert.
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, settingAttributesResult));
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using Microsoft.AspNetCore.Http;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Helpers;
 

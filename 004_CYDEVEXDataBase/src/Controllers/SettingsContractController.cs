@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -212,7 +212,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The HTTP status and the code inside the body are set separately here; changing one
             // without the other would make the envelope disagree with the actual response status.
             return StatusCode(StatusCodes.Status201Created, 
-                ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result));
+                ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace CYDEVEX.DataBase.Controllers
             // the batch or only itself depends on the service, not on this action.
             var result = await _settingsContractService.BulkInsert(settingsContracts);
             return StatusCode(StatusCodes.Status201Created, 
-                ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result));
+                ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>

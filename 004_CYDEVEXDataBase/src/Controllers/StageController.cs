@@ -7,7 +7,7 @@ using CYDEVEX.Transverse.Constants.Message;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -285,7 +285,7 @@ namespace CYDEVEX.DataBase.Controllers
             // through SetResponseWithData with an explicit _201, so its status matches the HTTP
             // status instead of the success default the read actions use.
             var result = await _stageService.Insert(stage);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result, null));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result, null));
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The bulk insert returns the whole created list in one 201 response. Whether a single
             // failing item stops the batch or is skipped is decided by StageService.
             var result = await _stageService.BulkInsert(stages);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum._201, result, null));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result, null));
         }
 
         /// <summary>

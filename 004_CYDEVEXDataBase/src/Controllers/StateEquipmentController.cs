@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Controllers;
 
 /// <summary>
@@ -268,7 +268,7 @@ public class StateEquipmentController : ControllerBase
         var result = await _stateEquipmentService.Insert(stateEquipment);
         // Created returns 201 with the inserted object in the body instead of CreatedAtAction, so
         // no Location header is set; clients take the new identifier from the payload.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Ok, result));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>
@@ -288,7 +288,7 @@ public class StateEquipmentController : ControllerBase
         // list the service returns; whether a failure part-way keeps earlier rows is decided by
         // the service.
         var result = await _stateEquipmentService.BulkInsert(stateEquipments);
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Ok, result));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>

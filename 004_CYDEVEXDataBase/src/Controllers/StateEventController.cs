@@ -232,7 +232,7 @@ public class StateEventController : ControllerBase {
         // The envelope's own status is set to status201 explicitly; the HTTP status and this value
         // must be changed together to stay consistent.
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.status201, result));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>
@@ -248,7 +248,7 @@ public class StateEventController : ControllerBase {
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<DisStateEventObject> stateEvents) {
         var result = await _stateEventService.BulkInsert(stateEvents);
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.status201, result));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     #endregion

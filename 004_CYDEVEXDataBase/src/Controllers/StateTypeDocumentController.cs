@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Threading.Tasks;
 
 namespace CYDEVEX.DataBase.Controllers
@@ -419,7 +419,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // StatusCode(201, ...) sends no Location header, unlike CreatedAtAction. The body uses
             // the CREATED code so it matches the status line.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, inserted));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // This mirrors the single insert, returning a 201 with the CREATED code and the
             // service's returned list.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.CREATED, inserted));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
         }
         #endregion
 

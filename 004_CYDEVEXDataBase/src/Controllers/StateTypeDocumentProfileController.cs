@@ -5,7 +5,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Request.BaseApi;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -52,7 +52,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("{id}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<DocStateTypeDocumentProfileObject>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<DocStateTypeDocumentProfileObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -80,7 +80,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("{id}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocStateTypeDocumentProfileObject>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocStateTypeDocumentProfileObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -104,7 +104,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("{id}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocStateTypeDocumentProfileBaseObject>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewDocStateTypeDocumentProfileBaseObject>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -128,7 +128,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpPost]
     [Route("get-set")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -156,7 +156,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpPost]
     [Route("get-set/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -180,7 +180,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpPost]
     [Route("get-set/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileBaseObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileBaseObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
@@ -204,7 +204,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("all")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<DocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
 
@@ -233,7 +233,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("all/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
 
@@ -258,7 +258,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpGet]
     [Route("all/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileBaseObject>>), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewDocStateTypeDocumentProfileBaseObject>>), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
 
@@ -388,7 +388,7 @@ public class StateTypeDocumentProfileController : ControllerBase
     [HttpPatch]
     [Route("{id}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Ok)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]

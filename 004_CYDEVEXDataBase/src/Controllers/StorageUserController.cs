@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.Constants;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -254,9 +254,9 @@ namespace CYDEVEX.DataBase.Controllers
             GenStorageUserObject storageUserObject = await _storageUserService.Insert(storageUser);
 
             // The status is given twice, once as the HTTP code and once inside the envelope
-            // through StatusCodeEnum.Created_201; changing one without the other makes them
+            // through StatusCodeEnum.Created; changing one without the other makes them
             // disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, storageUserObject));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, storageUserObject));
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace CYDEVEX.DataBase.Controllers
             List<GenStorageUserObject> storageUserObject = await _storageUserService.BulkInsert(storageUsers);
 
             // Like Insert, the 201 is set both on the response and inside the envelope.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, storageUserObject));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, storageUserObject));
         }
 
         /// <summary>

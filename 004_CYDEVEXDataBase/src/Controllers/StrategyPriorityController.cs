@@ -314,7 +314,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Both the HTTP status and the status code inside the response body are set to 201
             // here. They are passed separately, so changing one without the other makes the body
             // disagree with the response.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Bulk insert answers like single insert: a 201 whose body holds the list the service
             // returns, not the list that was posted. Clients should read the returned records
             // rather than reuse the ones they sent.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         #endregion

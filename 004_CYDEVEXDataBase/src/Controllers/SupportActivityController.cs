@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -241,7 +241,7 @@ namespace CYDEVEX.DataBase.Controllers
             var supportActivityObject = await _supportActivityService.Insert(supportActivity);
             // This is a plain 201 built with StatusCode, so no Location header is set. Clients get
             // the new record only from the response body.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, supportActivityObject));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, supportActivityObject));
         }
 
         //BulkInsert
@@ -256,7 +256,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in one call, and the 201 body carries whatever
             // list the service returns.
             var supportActivityObject = await _supportActivityService.BulkInsert(supportActivitys);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, supportActivityObject));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, supportActivityObject));
         }
         #endregion
 

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -458,7 +458,7 @@ public class SystemController : ControllerBase
         // added, since CreatedAtAction is not used. The envelope status is passed as a separate
         // value and must match the HTTP status chosen here.
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, systemResp));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, systemResp));
     }
 
     /// <summary>
@@ -487,7 +487,7 @@ public class SystemController : ControllerBase
         var systemResp = await _systemService.BulkInsert(systems);
         // Same 201 rule as Insert. The body carries the list the service returned.
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, systemResp));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, systemResp));
     }
 
     #endregion

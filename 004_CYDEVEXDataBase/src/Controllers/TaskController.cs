@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -278,7 +278,7 @@ namespace CYDEVEX.DataBase.Controllers
             // one, change the other so they stay the same.
             return StatusCode(
                 statusCode: StatusCodes.Status201Created,
-                value: ResponseHelper.SetResponseWithData(statusCode: StatusCodeEnum.Created_201, data: data)
+                value: ResponseHelper.SetResponseWithData(statusCode: StatusCodeEnum.Created, data: data)
             );
         }
 
@@ -300,7 +300,7 @@ namespace CYDEVEX.DataBase.Controllers
             List<DocTaskObject> data = await _taskService.BulkInsert(tasks);
             return StatusCode(
                 statusCode: StatusCodes.Status201Created,
-                value: ResponseHelper.SetResponseWithData(statusCode: StatusCodeEnum.Created_201, data: data)
+                value: ResponseHelper.SetResponseWithData(statusCode: StatusCodeEnum.Created, data: data)
             );
         }
 

@@ -268,7 +268,7 @@ namespace CYDEVEX.DataBase.Controllers
             var result = await _testCheckListAttributeService.Insert(testCheckListAttribute);
             // The HTTP status and the body's status enum are set separately. Both say 201 and must
             // be changed together, or the body will disagree with the status line.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace CYDEVEX.DataBase.Controllers
             // and it does not report partial success.
             var result = await _testCheckListAttributeService.BulkInsert(testCheckListAttributes);
             // Same paired 201 as Insert: the status code and the body enum must match.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum._201, result));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>

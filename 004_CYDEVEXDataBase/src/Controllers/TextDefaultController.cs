@@ -221,7 +221,7 @@ public class TextDefaultController(
         // The 201 status is set twice, once on the HTTP result and once inside the response
         // envelope. Both must change together, or clients reading either value will disagree. No
         // Location header is produced.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201, textDefaultObject));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, textDefaultObject));
     }
 
     /// <summary>
@@ -237,7 +237,7 @@ public class TextDefaultController(
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<GuiTextDefaultObject> textDefaults)
     {
         var textDefaultObjects = await _textDefaultService.BulkInsert(textDefaults);
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201, textDefaultObjects));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, textDefaultObjects));
     }
 
     /// <summary>

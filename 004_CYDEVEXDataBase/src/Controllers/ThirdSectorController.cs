@@ -197,7 +197,7 @@ public class ThirdSectorController : ControllerBase
         var newThirdSector = await _thirdSectorService.Insert(thirdSector);
         // The status is set twice, once in StatusCode for HTTP and once through StatusCodeEnum for
         // the body, and the two must change together.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, newThirdSector));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, newThirdSector));
     }
     
     /// <summary>
@@ -213,7 +213,7 @@ public class ThirdSectorController : ControllerBase
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<TerThirdSectorObject> thirdSectors)
     {
         var newSectors = await _thirdSectorService.BulkInsert(thirdSectors);
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, newSectors));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, newSectors));
     }
     
     /// <summary>

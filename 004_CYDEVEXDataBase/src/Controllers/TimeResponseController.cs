@@ -7,7 +7,7 @@ using CYDEVEX.Transverse.Models.Requests;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using Microsoft.AspNetCore.Mvc;
 using System.Net.Mime;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {

@@ -44,10 +44,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("{id}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetById(int id)
     {
         // The single-record reads wrap the service result with SetSuccessResponseWithData, so
@@ -66,10 +66,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("{id}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullById(int id)
     {
         var response = await _typeAuthenticationService.GetFullById(id);
@@ -80,10 +80,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("{id}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationBaseObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationBaseObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
         var response = await _typeAuthenticationService.GetBaseById(id);
@@ -99,10 +99,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPost]
     [Route("get-set")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
     {
         var response = await _typeAuthenticationService.GetSetByIds(ids);
@@ -113,10 +113,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPost]
     [Route("get-set/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
     {
         var response = await _typeAuthenticationService.GetFullSetByIds(ids);
@@ -127,10 +127,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPost]
     [Route("get-set/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationBaseObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationBaseObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
     {
         var response = await _typeAuthenticationService.GetBaseSetByIds(ids);
@@ -145,10 +145,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("code/{code}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetByCode(string code)
     {
         var response = await _typeAuthenticationService.GetByCode(code);
@@ -159,10 +159,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("code/{code}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullByCode(string code)
     {
         var response = await _typeAuthenticationService.GetFullByCode(code);
@@ -173,10 +173,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("code/{code}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationBaseObject>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewSynTypeAuthenticationBaseObject>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseByCode(string code)
     {
         var response = await _typeAuthenticationService.GetBaseByCode(code);
@@ -192,9 +192,9 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("all")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAll([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         var response = await _typeAuthenticationService.GetAll(cmmKeyword, spName, foreignValue);
@@ -205,9 +205,9 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("all/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         var response = await _typeAuthenticationService.GetAllFull(cmmKeyword, spName, foreignValue);
@@ -218,9 +218,9 @@ public class TypeAuthenticationController : ControllerBase
     [HttpGet]
     [Route("all/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationBaseObject>>), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewSynTypeAuthenticationBaseObject>>), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
         var response = await _typeAuthenticationService.GetAllBase(cmmKeyword, spName, foreignValue);
@@ -239,9 +239,9 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPost]
     [Route("insert")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.Code201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<SynTypeAuthenticationObject>), (int)StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Insert([FromBody] SynTypeAuthenticationObject typeAuthentication)
     {
         var response = await _typeAuthenticationService.Insert(typeAuthentication);
@@ -249,25 +249,25 @@ public class TypeAuthenticationController : ControllerBase
         // header. The body is still wrapped in the shared envelope, built with the same 201 code
         // so the HTTP status and the envelope status agree.
         return StatusCode(
-            (int)StatusCodeEnum.Code201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, response));
+            (int)StatusCodeEnum.Created,
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     [IdentifierFilter]
     [HttpPost]
     [Route("insert/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.Code201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<List<SynTypeAuthenticationObject>>), (int)StatusCodeEnum.Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<SynTypeAuthenticationObject> typeAuthentications)
     {
         var response = await _typeAuthenticationService.BulkInsert(typeAuthentications);
         // The response carries the whole list the service returns, in the same envelope and with
         // the same 201 status as a single insert.
         return StatusCode(
-            (int)StatusCodeEnum.Code201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Code201Created, response));
+            (int)StatusCodeEnum.Created,
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     #endregion
@@ -278,10 +278,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPut]
     [Route("update")]
     [Produces("application/json")]
-    [ProducesResponseType((int)StatusCodeEnum.Code204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> Update([FromBody] SynTypeAuthenticationObject typeAuthentication)
     {
         // Update answers 204 with no body, so callers get no envelope on success. That is why this
@@ -294,10 +294,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPut]
     [Route("update/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType((int)StatusCodeEnum.Code204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType((int)StatusCodeEnum.NoContent)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> BulkUpdate([FromBody] List<SynTypeAuthenticationObject> typeAuthentications)
     {
         // Like Update, this answers 204 with no body. The declared 404 and 400 cover a failure
@@ -319,10 +319,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPatch]
     [Route("{id}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> SetActiveById(int id, bool isActive)
     {
         await _typeAuthenticationService.SetActiveById(id, isActive);
@@ -339,10 +339,10 @@ public class TypeAuthenticationController : ControllerBase
     [HttpPatch]
     [Route("code/{code}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.Code200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.Code500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodeEnum.OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> SetActiveByCode(string code, bool isActive)
     {
         await _typeAuthenticationService.SetActiveByCode(code, isActive);

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -49,10 +49,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetById(int id)
         {
             // Nothing here checks the result for null. Any 404 has to come from the service or
@@ -73,10 +73,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetFullById(int id)
         {
             ViewCatTypeCatalogObject result = await _typeCatalogService.GetFullById(id);
@@ -95,10 +95,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("{id}/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogBaseObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogBaseObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetBaseById(int id)
         {
             ViewCatTypeCatalogBaseObject result = await _typeCatalogService.GetBaseById(id);
@@ -117,10 +117,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
         {
             // The ids come from the JSON body, so a missing or unparsable body can bind as null.
@@ -141,10 +141,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
         {
             // Same binding rule as the plain set lookup. Only the shape returned for each entry
@@ -165,10 +165,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("get-set/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogBaseObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogBaseObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // Same binding rule as the plain set lookup, returning the base shape for each entry.
@@ -188,10 +188,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("code/{code}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetByCode(string code)
         {
             // The code is a route segment, so it arrives URL-decoded. A code containing '/' cannot
@@ -212,10 +212,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("code/{code}/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
             // The literal "full" after the code makes this a separate template from code/{code}. A
@@ -237,10 +237,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("code/{code}/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogBaseObject>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewCatTypeCatalogBaseObject>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // Same routing rule as the full variant, using the literal segment "base".
@@ -261,9 +261,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetAll([FromQuery]string? cmmKeyword = null, [FromQuery]string? spName = null, [FromQuery] int? foreignValue = null)
         {
             // All three filters are optional and passed through unchanged. With none supplied, the
@@ -285,9 +285,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all/full")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
         {
             // Takes the same three optional filters as the plain list and passes them through
@@ -309,9 +309,9 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpGet("all/base")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogBaseObject>>), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewCatTypeCatalogBaseObject>>), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
         {
             // Same pass-through of filters as the plain list, returning the base shape.
@@ -330,16 +330,16 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("insert")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.Status201Created))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseApiResponseWithData<CatTypeCatalogObject>), (int)(StatusCodeEnum.Created))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> Insert([FromBody] CatTypeCatalogObject typeCatalog)
         {
             CatTypeCatalogObject result = await _typeCatalogService.Insert(typeCatalog);
             // Created is written through StatusCode instead of CreatedAtAction, so no Location
             // header is sent. Callers must read the new entry, including its id, from the response
             // body.
-            return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, result));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }
 
         /// <summary>
@@ -353,15 +353,15 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPost("insert/bulk")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.Status201Created))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseApiResponseWithData<List<CatTypeCatalogObject>>), (int)(StatusCodeEnum.Created))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<CatTypeCatalogObject> typeCatalogs)
         {
             List<CatTypeCatalogObject> results = await _typeCatalogService.BulkInsert(typeCatalogs);
             // Results come back in a single 201 response. Whether one bad item fails the whole
             // batch depends on the service, because this action handles no per-item errors.
-            return StatusCode((int)StatusCodeEnum.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, results));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, results));
         }
 
         /// <summary>
@@ -376,10 +376,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update")]
         [Produces("application/json")]
-        [ProducesResponseType((int)(StatusCodeEnum.Status204OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType((int)(StatusCodeEnum.NoContent))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> Update([FromBody] CatTypeCatalogObject typeCatalog)
         {
             // The id to update travels inside the body, not the route. The service result is
@@ -402,10 +402,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPut("update/bulk")]
         [Produces("application/json")]
-        [ProducesResponseType((int)(StatusCodeEnum.Status204OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType((int)(StatusCodeEnum.NoContent))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> BulkUpdate([FromBody] List<CatTypeCatalogObject> typeCatalogs)
         {
             // Like the single update, success returns 204 with no per-item report, so a partial
@@ -427,10 +427,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPatch("{id}/active/{isActive}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> SetActiveById(int id, bool isActive)
         {
             // isActive binds from the route segment, so "true" and "false" are accepted and any
@@ -453,10 +453,10 @@ namespace CYDEVEX.DataBase.Controllers
         [IdentifierFilter]
         [HttpPatch("code/{code}/active/{isActive}")]
         [Produces("application/json")]
-        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)(StatusCodeEnum.Status200OK))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status404NotFound))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status400BadRequest))]
-        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.Status500InternalServerError))]
+        [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)(StatusCodeEnum.OK))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.NotFound))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.BadRequest))]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)(StatusCodeEnum.InternalServerError))]
         public async Task<ActionResult<object>> SetActiveByCode(string code, bool isActive)
         {
             // The code and the flag are both route segments. The same decoding and boolean binding

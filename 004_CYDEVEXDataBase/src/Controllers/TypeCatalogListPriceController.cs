@@ -6,7 +6,7 @@ using CYDEVEX.Transverse.Models.Globals;
 using CYDEVEX.Transverse.Models.Globals.Constantes;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {

@@ -8,7 +8,7 @@ using CYDEVEX.Transverse.Constants.Messages;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Controllers;
 
 /// <summary>
@@ -110,7 +110,7 @@ public class TypeDataController : ControllerBase
 
         // The HTTP status and the code inside the response wrapper are both set to 201 here and
         // must be kept in step if either changes.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, typeDataResult));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, typeDataResult));
     }
     
     [IdentifierFilter]

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -374,7 +374,7 @@ namespace CYDEVEX.DataBase.Controllers
             var responseObject = await _typeDocumentService.Insert(typeDocument);
 
             // Retorna la respuesta.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, responseObject));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, responseObject));
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace CYDEVEX.DataBase.Controllers
             var responseObject = await _typeDocumentService.BulkInsert(typeDocuments);
 
             // Retorna la respuesta.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, responseObject));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, responseObject));
         }
 
         #endregion ====================================================================================================================

@@ -343,7 +343,7 @@ public class TypeFeeController : ControllerBase
         // Creation uses SetResponseWithData with an explicit 201 code, not the success helper used
         // by the reads. The status passed to StatusCode and the enum value inside the envelope
         // must stay in agreement.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201_Created, insertedTypeFee));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, insertedTypeFee));
     }
 
     /// <summary>
@@ -366,7 +366,7 @@ public class TypeFeeController : ControllerBase
         var insertedTypeFees = await _typeFeeService.BulkInsert(typeFees);
         // The 201 envelope carries the list as returned by the service, matching the
         // BaseApiResponseWithData<List<...>> declared above.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum._201_Created, insertedTypeFees));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, insertedTypeFees));
     }
     #endregion Insert
 

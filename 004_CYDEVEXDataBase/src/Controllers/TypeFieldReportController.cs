@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -333,7 +333,7 @@ public class TypeFieldReportController : ControllerBase
         // The 201 is set through StatusCode rather than CreatedAtAction, so no Location header is
         // sent. Clients must read the created record from the body, and the status in the body is
         // caCreated.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.caCreated, response));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     /// <summary>
@@ -353,7 +353,7 @@ public class TypeFieldReportController : ControllerBase
         List<RepTypeFieldReportObject> response = await _typeFieldReportService.BulkInsert(typeFieldReports);
         // This works like Insert: 201 with the returned list in a caCreated envelope and no
         // Location header.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.caCreated, response));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
     #endregion
 

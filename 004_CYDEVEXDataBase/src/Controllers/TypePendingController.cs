@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -405,7 +405,7 @@ public class TypePendingController : ControllerBase
         // Location header. The status enum is passed explicitly so the code inside the body
         // matches the HTTP status, whereas the read actions rely on SetSuccessResponseWithData for
         // their code.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_CREATED, data));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, data));
     }
 
     /// <summary>
@@ -433,7 +433,7 @@ public class TypePendingController : ControllerBase
         // The list returned by the service is sent back whole, in the same 201 envelope as a
         // single insert. If the service stops partway through the list, the exception replaces
         // this response, and the caller gets no partial result from this method.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum._201_CREATED, data));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, data));
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers;
 
@@ -280,7 +280,7 @@ public class TypeProgrammingController(ILogger<TypeProgrammingController> logger
         // The status code is given twice, once to StatusCode and once through StatusCodeEnum in
         // the body, so a change to one must be made to the other or the HTTP status and the body's
         // code will disagree.
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, result));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
 
     /// <summary>
@@ -299,7 +299,7 @@ public class TypeProgrammingController(ILogger<TypeProgrammingController> logger
         // The result is whatever the service returns after inserting, such as the records with
         // generated ids. It is wrapped without change in a 201 response.
         var result = await _typeProgrammingService.BulkInsert(typeProgrammings);
-        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created_201, result));
+        return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
     }
     /// <summary>
     /// Updates a typeProgramming record.

@@ -4,7 +4,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -363,9 +363,9 @@ namespace CYDEVEX.DataBase.Controllers
             var response = await _typeTraceabilityService.Insert(typeTraceability);
 
             // The status code is given twice, once to StatusCode and once inside the body through
-            // StatusCodeEnum.Created201. Both must change together, or the HTTP status and the
+            // StatusCodeEnum.Created. Both must change together, or the HTTP status and the
             // status reported in the body will disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // This must stay in step with the single Insert: 201 both on the wire and in the body.
             // The body carries whatever the service returned for the whole list, in one response.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         /// <summary>

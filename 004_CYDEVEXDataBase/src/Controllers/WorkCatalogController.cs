@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Controllers
 {
@@ -258,7 +258,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// has no Location header. The body's own code (Created1201) must stay in step with the
 			// HTTP status.
 			return StatusCode(StatusCodes.Status201Created,
-				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created1201, inserted));
+				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
 		}
 
 		/// <summary>
@@ -281,7 +281,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// The service's result is returned exactly as it comes back, under the same
 			// Created1201 code used for a single insert.
 			return StatusCode(StatusCodes.Status201Created,
-				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created1201, inserted));
+				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
 		}
 
 		/// <summary>

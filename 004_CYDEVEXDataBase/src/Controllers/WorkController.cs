@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 #endregion
 
@@ -315,7 +315,7 @@ public class WorkController : ControllerBase
         // header is added.
         var resultObj = await _workService.Insert(work);
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, resultObj));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, resultObj));
     }
 
     /// <summary>
@@ -337,7 +337,7 @@ public class WorkController : ControllerBase
         // returns.
         var resultObj = await _workService.BulkInsert(works);
         return StatusCode(StatusCodes.Status201Created,
-            ResponseHelper.SetResponseWithData(StatusCodeEnum.Status201Created, resultObj));
+            ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, resultObj));
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ using CYDEVEX.Messenger.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.Messenger.Notification;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.AspNetCore.Mvc;
 
 namespace CYDEVEX.Messenger.Controllers;

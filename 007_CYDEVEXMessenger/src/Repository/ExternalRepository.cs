@@ -2,7 +2,7 @@ using CYDEVEX.Messenger.Models.Methods.ExternalRepository;
 using CYDEVEX.Messenger.Utility;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Messenger.Repository
 {
@@ -37,12 +37,12 @@ namespace CYDEVEX.Messenger.Repository
             response = await _externalHttpService.RestAsync<object>(input.Url, httpMethod,
                                                                     new List<StatusCodeEnum>()
                                                                     {
-                                                                        StatusCodeEnum.HTTP_201_CREATED,
-                                                                        StatusCodeEnum.API_200_OK
+                                                                        StatusCodeEnum.Created,
+                                                                        StatusCodeEnum.OK
                                                                     }, input.Data, null);
 
             //RESULT
-            return BuildResponse(StatusCodeEnum.API_200_OK, response);
+            return BuildResponse(StatusCodeEnum.OK, response);
         }
 
 

@@ -5,7 +5,7 @@ using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Messenger.Repository
 {
@@ -40,7 +40,7 @@ namespace CYDEVEX.Messenger.Repository
             //INFORMATION TO REQUEST API
             string uri = _cydevexMicroservicesOptions.DataBase.InsertNotification;
             HttpMethod httpMethod = HttpMethod.Post;
-            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum>() { StatusCodeEnum.HTTP_201_CREATED };
+            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum>() { StatusCodeEnum.Created };
             Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
@@ -49,7 +49,7 @@ namespace CYDEVEX.Messenger.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.HTTP_201_CREATED => response.Data,
+                StatusCodeEnum.Created => response.Data,
                 _ => throw new ApiException(response.StatusCode, response.Message),
             };
         }
@@ -62,7 +62,7 @@ namespace CYDEVEX.Messenger.Repository
             //INFORMATION TO REQUEST API
             string uri = String.Format(_cydevexMicroservicesOptions.DataBase.GetAllNotificationByIdUserDestination, idUserDestination);
             HttpMethod httpMethod = HttpMethod.Get;
-            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.API_200_OK };
+            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
@@ -71,8 +71,8 @@ namespace CYDEVEX.Messenger.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.API_200_OK => response.Data,
-                StatusCodeEnum.HTTP_404_NOT_FOUND => new List<ViewGenNotificationObject>(),
+                StatusCodeEnum.OK => response.Data,
+                StatusCodeEnum.NotFound => new List<ViewGenNotificationObject>(),
                 _ => throw new ApiException(response.StatusCode, response.Message),
             };
         }
@@ -90,7 +90,7 @@ namespace CYDEVEX.Messenger.Repository
             string conditions = string.Join(",", idsTypeNotification);
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetActionNotificationByIdsTypeNotification, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
-            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.API_200_OK };
+            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
@@ -99,8 +99,8 @@ namespace CYDEVEX.Messenger.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.API_200_OK => response.Data,
-                StatusCodeEnum.HTTP_404_NOT_FOUND => new(),
+                StatusCodeEnum.OK => response.Data,
+                StatusCodeEnum.NotFound => new(),
                 _ => throw new ApiException(response.StatusCode, response.Message),
             };
         }
@@ -110,7 +110,7 @@ namespace CYDEVEX.Messenger.Repository
             string conditions = string.Join(",", idsNotificationes);
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetNotificationByIds, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
-            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.API_200_OK };
+            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
@@ -119,8 +119,8 @@ namespace CYDEVEX.Messenger.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.API_200_OK => response.Data,
-                StatusCodeEnum.HTTP_404_NOT_FOUND => new List<GenNotificationObject>(),
+                StatusCodeEnum.OK => response.Data,
+                StatusCodeEnum.NotFound => new List<GenNotificationObject>(),
                 _ => throw new ApiException(response.StatusCode, response.Message),
             };
         }
@@ -131,7 +131,7 @@ namespace CYDEVEX.Messenger.Repository
             string conditions = string.Join(",", idsActionNotification);
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetActionNotificationByIds, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
-            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.API_200_OK };
+            List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
             Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
@@ -140,8 +140,8 @@ namespace CYDEVEX.Messenger.Repository
 
             return response.StatusCode switch
             {
-                StatusCodeEnum.API_200_OK => response.Data,
-                StatusCodeEnum.HTTP_404_NOT_FOUND => new List<ViewGenActionNotificationObject>(),
+                StatusCodeEnum.OK => response.Data,
+                StatusCodeEnum.NotFound => new List<ViewGenActionNotificationObject>(),
                 _ => throw new ApiException(response.StatusCode, response.Message),
             };
         }

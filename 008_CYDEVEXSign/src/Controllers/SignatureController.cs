@@ -40,7 +40,7 @@ namespace CYDEVEX.Sign.Controllers
             var response = await _signService.Insert(request);
             // Answers 201 with the Created201 code inside the envelope, while the lookups use
             // plain 200 success.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         [PrivateIdentifierFilter]
@@ -54,7 +54,7 @@ namespace CYDEVEX.Sign.Controllers
         public async Task<ActionResult<object>> Insert(List<InsertSignatureRequest> request)
         {
             var response = await _signService.Insert(request);
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created201, response));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
 
         [PrivateIdentifierFilter]

@@ -1,5 +1,3 @@
-using CYDEVEX.Transverse.Models.Security;
-using CYDEVEX.Transverse.Models.Security.Enums;
 
 namespace CYDEVEX.Transverse.Models.Authentication;
 

@@ -1,6 +1,4 @@
 using AutoMapper;
-using CYDEVEX.Transverse.Models.Entities;
-using CYDEVEX.Transverse.Models.Infrastructure;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 

@@ -1,5 +1,4 @@
 using AutoMapper;
-using CYDEVEX.Transverse.Models.Profiles;
 using System;
 
 namespace CYDEVEX.Transverse.Models.DTOs;

@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Profiles;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 

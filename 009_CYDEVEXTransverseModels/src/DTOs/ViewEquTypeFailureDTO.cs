@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Utils;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {

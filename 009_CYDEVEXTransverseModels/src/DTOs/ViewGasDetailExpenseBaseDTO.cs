@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Utils;
 using System;
 
 namespace CYDEVEX.Transverse.Models.DTOs;

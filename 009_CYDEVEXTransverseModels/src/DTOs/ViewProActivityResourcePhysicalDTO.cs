@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Entities;
 using System;
 using System.ComponentModel.DataAnnotations;
 

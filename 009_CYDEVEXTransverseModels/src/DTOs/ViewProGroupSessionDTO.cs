@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Entities;
 using System.ComponentModel.DataAnnotations;
 
 namespace CYDEVEX.Transverse.Models.DTOs

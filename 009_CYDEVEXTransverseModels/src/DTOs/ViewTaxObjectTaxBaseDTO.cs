@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Entities.Views;
 using System;
 
 namespace CYDEVEX.Transverse.Models.DTOs

@@ -1,8 +1,6 @@
 using System;
-using CYDEVEX.Transverse.Models.Core;
 using AutoMapper;
 using System.Text.Json.Serialization;
-using CYDEVEX.Security.Models.Core;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {

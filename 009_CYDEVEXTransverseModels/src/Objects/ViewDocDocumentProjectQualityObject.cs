@@ -1,6 +1,3 @@
-using CYDEVEX.Transverse.Models.Entities;
-using CYDEVEX.Transverse.Services.Domain;
-using CYDEVEX.Transverse.Services.Exceptions;
 using System;
 
 namespace CYDEVEX.Transverse.Models.Objects

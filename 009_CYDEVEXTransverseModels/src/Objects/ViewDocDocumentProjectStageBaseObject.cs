@@ -1,5 +1,3 @@
-using CYDEVEX.Transverse.Models.Entities;
-using CYDEVEX.Transverse.Services.Domain;
 using System;
 
 namespace CYDEVEX.Transverse.Models.Objects

@@ -1,4 +1,3 @@
-using CYDEVEX.Vendor.Models.ViewModels;
 using System;
 
 namespace CYDEVEX.Transverse.Models.Objects

@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Interfaces;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {

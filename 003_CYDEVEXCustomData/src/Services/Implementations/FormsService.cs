@@ -86,7 +86,7 @@ public class FormsService : IFormsService
     public async Task<GetObjectFormByIdResponse> GetObjectFormById(int id)
     {
         var formObject = await _formService.GetById(id)
-            ?? throw new ApiException(StatusCodeEnum.BadRequest404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         var form = await GetFieldsByForm(formObject);
 
@@ -234,13 +234,13 @@ public class FormsService : IFormsService
     public async Task<GetObjectFormByIdWithValuesResponse> GetObjectFormByIdWithValues(int id, int idOject)
     {
         var formObjectTask = await _formService.GetFullById(id);
-        var form = formObjectTask ?? throw new ApiException(StatusCodeEnum.BadRequest404, "form");
+        var form = formObjectTask ?? throw new ApiException(StatusCodeEnum.NotFound, "form");
         var detailForms = await _detailFormService.GetDetailFormFullByIdForm(form.Id);
 
         // A form without detail forms is treated as not found.
         if (detailForms.Count == 0)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest404, nameof(detailForms));
+            throw new ApiException(StatusCodeEnum.NotFound, nameof(detailForms));
         }
 
         var dependentFiltersTask = _detailFormService.GetDependentFiltersByIdForm(id);
@@ -309,7 +309,7 @@ public class FormsService : IFormsService
         var detailFormsTask = _detailFormService.GetDetailFormFullByIdForm(id);
 
         await formObjectTask;
-        var form = formObjectTask.Result ?? throw new ApiException(StatusCodeEnum.BadRequest404);
+        var form = formObjectTask.Result ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         var mainData = await _tableService.GetAllFulltDataTable(
             form.IdTableDestination,
@@ -803,7 +803,7 @@ public class FormsService : IFormsService
         // fails with 500.
         if (resultJson is null || !(resultJson["id"]?.TryGetValue(out idObject) ?? false) || idObject <= 0)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest500, "Uncreated object");
+            throw new ApiException(StatusCodeEnum.InternalServerError, "Uncreated object");
         }
 
         //Update attributes with IdObject
@@ -855,7 +855,7 @@ public class FormsService : IFormsService
 
         if (!result)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest500, "Unupdated object");
+            throw new ApiException(StatusCodeEnum.InternalServerError, "Unupdated object");
         }
 
         if (objectMapped.Form.IdSettingAttributes > 0)
@@ -869,7 +869,7 @@ public class FormsService : IFormsService
         int idOject
     )
     {
-        var mainObject = await _formService.GetById(idForm) ?? throw new ApiException(StatusCodeEnum.BadRequest404);
+        var mainObject = await _formService.GetById(idForm) ?? throw new ApiException(StatusCodeEnum.NotFound);
         var mainTable = await _tableService.GetTable(mainObject.IdTableDestination)
             ?? throw new ArgumentNullException("mainTable");
 
@@ -877,7 +877,7 @@ public class FormsService : IFormsService
 
         if (!result)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest400, "Object was not deleted");
+            throw new ApiException(StatusCodeEnum.BadRequest, "Object was not deleted");
         }
     }
 
@@ -895,7 +895,7 @@ public class FormsService : IFormsService
     )
     {
         var formCatalogEquipment = await _formService.GetByIdCatalogEquipment(idCatalogEquipment)
-            ?? throw new ApiException(StatusCodeEnum.BadRequest404, "formCatalogEquipment");
+            ?? throw new ApiException(StatusCodeEnum.NotFound, "formCatalogEquipment");
 
         var response = await GetObjectFormById(formCatalogEquipment.IdForm);
 
@@ -989,7 +989,7 @@ public class FormsService : IFormsService
 
         if (string.IsNullOrEmpty(columnsTogether))
         {
-            throw new ApiException(StatusCodeEnum.BadRequest400, "Must choose valid columns");
+            throw new ApiException(StatusCodeEnum.BadRequest, "Must choose valid columns");
         }
 
         columnsTogether = @"'[', [" + columnsTogether + @"], ']'";
@@ -1012,12 +1012,12 @@ public class FormsService : IFormsService
         // A form with no detail forms is answered with 404 before any mapping starts.
         if (detailFormsTask.Result.Count == 0)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest404, nameof(detailFormsTask));
+            throw new ApiException(StatusCodeEnum.NotFound, nameof(detailFormsTask));
         }
 
         if (formTask.Result is null)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest404, nameof(formTask));
+            throw new ApiException(StatusCodeEnum.NotFound, nameof(formTask));
         }
 
         var mapMainObjectTask = MapMainObject(new()
@@ -1635,7 +1635,7 @@ public class FormsService : IFormsService
 
         if (!attributesCreatedTask.Result)
         {
-            throw new ApiException(StatusCodeEnum.BadRequest500, "Uncreated or unupdated attributes");
+            throw new ApiException(StatusCodeEnum.InternalServerError, "Uncreated or unupdated attributes");
         }
     }
     #endregion

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Utility.Enumerations;
 using CYDEVEX.DataBase.Utility.Extentions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Repository.Manager
 {

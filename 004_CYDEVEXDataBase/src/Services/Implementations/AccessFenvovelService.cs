@@ -34,21 +34,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var accessFenvovelE = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
             // Only the first match is returned. If several active rows share the key for one Eid,
             // the rest are ignored without error.
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
 
         public async Task<Transverse.Models.Objects.ViewGenAccessFenvovelObject> GetFullById(int id)
         {
             var accessFenvovelE = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
 
         public async Task<Transverse.Models.Objects.ViewGenAccessFenvovelBaseObject> GetBaseById(int id)
         {
             var accessFenvovelE = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
 
@@ -99,21 +99,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // while its record is active. A null code only matches rows whose code is also null if
             // the provider translates the comparison that way.
             var accessFenvovelE = await GetFilteredAsync(x => x.AccessFenvovelCode == code && x.Eid == _global.Eid && x.Active == true);
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
 
         public async Task<Transverse.Models.Objects.ViewGenAccessFenvovelObject> GetFullByCode(string code)
         {
             var accessFenvovelE = await GetViewFilteredAsync(x => x.AccessFenvovelCode == code && x.Eid == _global.Eid && x.Active == true);
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
 
         public async Task<Transverse.Models.Objects.ViewGenAccessFenvovelBaseObject> GetBaseByCode(string code)
         {
             var accessFenvovelE = await GetViewBaseFilteredAsync(x => x.AccessFenvovelCode == code && x.Eid == _global.Eid && x.Active == true);
-            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var accessFenvovelEl = accessFenvovelE.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return accessFenvovelEl;
         }
         #endregion 
@@ -150,7 +150,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Insert goes through the bulk path with a one-element list. An empty result is
             // reported as 400 rather than returning null.
             var inputResult = await BulkInsert([input]);
-            return inputResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._400BadRequest);
+            return inputResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<Transverse.Models.Objects.GenAccessFenvovelObject>> BulkInsert(List<Transverse.Models.Objects.GenAccessFenvovelObject> input)

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -52,7 +52,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
 
         // The entity is returned as GenActionNotificationObject, which relies on an implicit
         // conversion between the two types.
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <inheritdoc />
@@ -63,7 +63,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
                                              && x.Eid == _global.Eid
                                              && x.Active)).FirstOrDefault();
 
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <inheritdoc />
@@ -74,7 +74,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
                                                  && x.Eid == _global.Eid
                                                  && x.Active)).FirstOrDefault();
 
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
    
     /// <inheritdoc />
@@ -123,7 +123,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
                                          && x.Eid == _global.Eid
                                          && x.Active)).FirstOrDefault();
 
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <inheritdoc />
@@ -134,7 +134,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
                                              && x.Eid == _global.Eid
                                              && x.Active)).FirstOrDefault();
 
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <inheritdoc />
@@ -145,7 +145,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
                                                  && x.Eid == _global.Eid
                                                  && x.Active)).FirstOrDefault();
 
-        return actionNotification ?? throw new ApiException(StatusCodeEnum._404_Not_Found);
+        return actionNotification ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
   
     /// <inheritdoc />
@@ -180,7 +180,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
         
         // An empty result from the bulk insert is reported as a bad request rather than not-found.
         return result.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum._400_Bad_Request);
+               throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <inheritdoc />
@@ -248,7 +248,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
             return queryResult.ToList();
         }
 
-        throw new ApiException(StatusCodeEnum._404_Not_Found);
+        throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -271,7 +271,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
             return queryResult.ToList();
         }
 
-        throw new ApiException(StatusCodeEnum._404_Not_Found);
+        throw new ApiException(StatusCodeEnum.NotFound);
     }
     #endregion
 }

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -36,21 +36,21 @@ public class ActivityExecutorService : BaseRepository<ProActivityExecutor, ViewP
         // another tenant looks exactly the same as a missing one.
         var activityExecutor = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ProActivityExecutor>;
 
-        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Cmm_EntityNotFound404);
+        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityExecutorObject> GetFullById(int id)
     {
         var activityExecutor = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ViewProActivityExecutor>;
 
-        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Cmm_EntityNotFound404);
+        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityExecutorBaseObject> GetBaseById(int id)
     {
         var activityExecutor = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ViewProActivityExecutorBase>;
 
-        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Cmm_EntityNotFound404);
+        return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<ProActivityExecutorObject>> GetSetByIds(List<int> ids)
@@ -110,7 +110,7 @@ public class ActivityExecutorService : BaseRepository<ProActivityExecutor, ViewP
         // A single insert goes through the bulk path so that both use the same mapping. An empty
         // result is reported as a failed create rather than as null.
         var activityExecutors = await BulkInsert(new List<ProActivityExecutorObject>(1) { input });
-        return activityExecutors.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Cmm_CreateFailed400);
+        return activityExecutors.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ProActivityExecutorObject>> BulkInsert(List<ProActivityExecutorObject> input)

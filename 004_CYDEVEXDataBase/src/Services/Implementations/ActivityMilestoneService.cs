@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -39,7 +39,7 @@ public class ActivityMilestoneService(
     /// <returns>A <see cref="Task{ProActivityMilestoneObject}"/> that returns the associated <see cref="ProActivityMilestoneObject"/>.</returns>
     /// <exception cref="ApiException">Thrown when the object is not found (404).</exception>
     public async Task<ProActivityMilestoneObject> GetById(int id)
-        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Retrieves a view-based <see cref="ProActivityMilestone"/> by its unique ID.
@@ -47,7 +47,7 @@ public class ActivityMilestoneService(
     /// <param name="id">The ID of the <see cref="ProActivityMilestone"/>.</param>
     /// <returns>A <see cref="Task{ViewProActivityMilestoneObject}"/> that returns the associated full view object.</returns>
     public async Task<ViewProActivityMilestoneObject> GetFullById(int id)
-       => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+       => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Retrieves a basic view-based <see cref="ProActivityMilestone"/> by its unique ID.
@@ -56,7 +56,7 @@ public class ActivityMilestoneService(
     /// <returns>A <see cref="Task{ViewProActivityMilestoneBaseObject}"/> that returns the associated base view object.</returns>
     public async Task<ViewProActivityMilestoneBaseObject> GetBaseById(int id)
         => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() 
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Retrieves multiple <see cref="ProActivityMilestone"/> entities by their IDs.
@@ -131,7 +131,7 @@ public class ActivityMilestoneService(
     /// <returns>A <see cref="Task{ProActivityMilestoneObject}"/> representing the inserted object.</returns>
     /// <exception cref="ApiException">Thrown when the insertion fails (400).</exception>
     public async Task<ProActivityMilestoneObject> Insert(ProActivityMilestoneObject input)
-        => (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        => (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
     /// <summary>
     /// Inserts multiple <see cref="ProActivityMilestone"/> entities into the database.

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -35,21 +35,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every lookup filters on the current tenant's Eid and on Active, so a record of
             // another tenant or a switched-off one reads as not found (404), never as forbidden.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
         public async Task<ViewProActivityPredecessorObject> GetFullById(int id)
         {
             var result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
         public async Task<ViewProActivityPredecessorBaseObject> GetBaseById(int id)
         {
             var result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
@@ -94,21 +94,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Codes are compared with plain equality as the provider applies it, and when several
             // active records share a code the first one returned wins.
             var result = await GetFilteredAsync(x => x.ActivityPredecessorCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
         public async Task<ViewProActivityPredecessorObject> GetFullByCode(string code)
         {
             var result = await GetViewFilteredAsync(x => x.ActivityPredecessorCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
         public async Task<ViewProActivityPredecessorBaseObject> GetBaseByCode(string code)
         {
             var result = await GetViewBaseFilteredAsync(x => x.ActivityPredecessorCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <inheritdoc />
@@ -129,7 +129,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The single item goes through the bulk path so both share one insert rule; an empty
             // result means nothing was stored and is reported as a bad request.
             var result = await BulkInsert([input]);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400_BadRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         /// <inheritdoc />

@@ -35,19 +35,19 @@ public class ActivityService(
         // Every lookup filters on the current tenant's Eid and on Active. A record that exists but
         // belongs to another tenant, or is switched off, gives the same 404 as a missing id.
         var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityObject> GetFullById(int id)
     {
         var data = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityBaseObject> GetBaseById(int id)
     {
         var data = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<ProActivityObject>> GetSetByIds(List<int> ids)
@@ -91,21 +91,21 @@ public class ActivityService(
         // are ignored.
         var data = (await GetFilteredAsync(x => x.ActivityCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityObject> GetFullByCode(string code)
     {
         var data = (await GetViewFilteredAsync(x => x.ActivityCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityBaseObject> GetBaseByCode(string code)
     {
         var data = (await GetViewBaseFilteredAsync(x => x.ActivityCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return data ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<ProActivityObject>> GetAll(string cmmKeyword, string? spName = null,
@@ -135,7 +135,7 @@ public class ActivityService(
 
         // An insert that returns no rows is reported as 400 rather than passing null back to the
         // caller.
-        return operacion.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+        return operacion.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ProActivityObject>> BulkInsert(List<ProActivityObject> input)

@@ -220,7 +220,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single record goes through the bulk path. An empty result from it is turned into
             // BadData, not null.
             return (await BulkInsert(new List<EquAnalysisFailureObject> { input }))
-                         .FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadData);
+                         .FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         /// <summary>

@@ -106,7 +106,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 return result;
 
             // A null result from the add is reported as BadData.
-            throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadData);
+            throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // becomes BadData.
             var result = await UpdateAsync(_mapper.Map<Application>(input));
             if (result == null)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadData);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
 
         }
 

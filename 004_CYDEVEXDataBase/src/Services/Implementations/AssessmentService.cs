@@ -45,7 +45,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entity = entityList.FirstOrDefault();
             // A missing row throws a 404 ApiException instead of returning null, so callers never
             // need a null check.
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -54,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var entity = entityList.FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -63,7 +63,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var entity = entityList.FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -120,7 +120,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetFilteredAsync(x => x.AssessmentCode == code && x.Eid == _global.Eid && x.Active);
             var entity = entityList.FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -129,7 +129,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetViewFilteredAsync(x => x.AssessmentCode == code && x.Eid == _global.Eid && x.Active);
             var entity = entityList.FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -138,7 +138,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetViewBaseFilteredAsync(x => x.AssessmentCode == code && x.Eid == _global.Eid && x.Active);
             var entity = entityList.FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404_NOT_FOUND);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -177,7 +177,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entity = entityList.FirstOrDefault();
             // An empty result from the bulk insert is reported as a 400 error instead of returning
             // null.
-            return entity ?? throw new ApiException(StatusCodeEnum.E400_BAD_REQUEST);
+            return entity ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
         #endregion
 

@@ -37,19 +37,19 @@ public class AttributeOptionAttributeService : BaseRepository<CatAttributeOption
         // A record of another tenant or an inactive one is reported as not found, just like a
         // missing id.
         IEnumerable<CatAttributeOptionAttribute> result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global!.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Notfound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatAttributeOptionAttributeObject> GetFullById(int id)
     {
         IEnumerable<ViewCatAttributeOptionAttribute> result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global!.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Notfound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatAttributeOptionAttributeBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewCatAttributeOptionAttributeBase> result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global!.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Notfound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<CatAttributeOptionAttributeObject>> GetSetByIds(List<int> ids)
@@ -106,7 +106,7 @@ public class AttributeOptionAttributeService : BaseRepository<CatAttributeOption
     {
         var result = await BulkInsert(new List<CatAttributeOptionAttributeObject> { input });
         // An empty result from the bulk insert is reported as a bad request, not as not found.
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

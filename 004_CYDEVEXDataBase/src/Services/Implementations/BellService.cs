@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                 && x.Eid == _global.Eid
                                                 && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquBellObject> GetFullById(int id)
@@ -52,7 +52,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                     && x.Eid == _global.Eid
                                                     && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquBellBaseObject> GetBaseById(int id)
@@ -61,7 +61,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                         && x.Eid == _global.Eid
                                                         && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<EquBellObject>> GetSetByIds(List<int> ids)
@@ -109,7 +109,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                 && x.Eid == _global.Eid
                                                 && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquBellObject> GetFullByCode(string code)
@@ -118,7 +118,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                     && x.Eid == _global.Eid
                                                     && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquBellBaseObject> GetBaseByCode(string code)
@@ -127,7 +127,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                         && x.Eid == _global.Eid
                                                         && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result from the bulk insert is reported as CreationFailed_400 rather than
             // returning null.
-            return createdDays.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.CreationFailed_400);
+            return createdDays.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<EquBellObject>> BulkInsert(List<EquBellObject> input)

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Services.ExternalServices.Contracts.BlockHome;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -56,7 +56,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var guiBlockHomes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
             // Only the first match is returned; if several rows match, the others are ignored.
-            return guiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return guiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // rule.
             var viewGuiBlockHomes = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return viewGuiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return viewGuiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // 404 rule.
             var viewGuiBlockHomeBaseObjects = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return viewGuiBlockHomeBaseObjects.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return viewGuiBlockHomeBaseObjects.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // active block shares a code, the first returned one wins.
             var guiBlockHomes = await GetFilteredAsync(x => x.BlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-            return guiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return guiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Full-view variant of GetByCode; same filter and 404 rule.
             var viewGuiBlockHomes = await GetViewFilteredAsync(x => x.BlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-            return viewGuiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return viewGuiBlockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Reduced-view variant of GetByCode; same filter and 404 rule.
             var viewGuiBlockHomeBaseObjects = await GetViewBaseFilteredAsync(x => x.BlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-            return viewGuiBlockHomeBaseObjects.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return viewGuiBlockHomeBaseObjects.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // If the bulk insert returns no rows, the caller gets a 400 ApiException rather than
             // null.
-            return blockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400Bad);
+            return blockHomes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GuiBlockHomeObject>> BulkInsert(List<GuiBlockHomeObject> input)

@@ -27,7 +27,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // one, throw 404 just like a missing id.
             var s = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var dbObject = s.FirstOrDefault();
-            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             
         }
 
@@ -36,14 +36,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var s = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var dbObject = s.FirstOrDefault();
 
-            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         public async Task<ViewTerBranchPricelistBaseObject> GetBaseById(int id)
         {
             var s = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var dbObject = s.FirstOrDefault();
 
-            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #region Sets
         public Task<List<TerBranchPricelistObject>> GetSetByIds(List<int> ids)
@@ -104,7 +104,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // into a 400 rather than a null.
             var s = await BulkInsert([input]);
             var dbObject = s.FirstOrDefault();
-            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
         public async Task<List<TerBranchPricelistObject>> BulkInsert(List<TerBranchPricelistObject> input)
         {

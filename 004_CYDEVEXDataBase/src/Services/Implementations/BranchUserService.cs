@@ -44,7 +44,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // another tenant is reported as not found, the same as a missing one.
             TerBranchUser branchUser =
                 (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return branchUser;
         }
@@ -57,7 +57,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Reads from the full view, with the same tenant and Active filter as GetById.
             ViewTerBranchUser branchUser =
                 (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return branchUser;
         }
@@ -70,7 +70,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Reads from the base view, with the same tenant and Active filter as GetById.
             ViewTerBranchUserBase branchUser =
                 (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return branchUser;
         }
@@ -181,7 +181,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The single record goes through the bulk path as a one-element list. If that returns
             // nothing, the caller gets 400 instead of a null.
             TerBranchUserObject branchUsers = (await BulkInsert([input]))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return branchUsers;
         }
 

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -73,7 +73,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The filter keeps records of other companies and inactive records out, so both
             // surface as NotFound404, indistinguishable from an id that does not exist.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -84,13 +84,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatCatalogActivityObject> GetFullById(int id)
         {
             return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatCatalogActivityBaseObject> GetBaseById(int id)
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
         #endregion
@@ -187,7 +187,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The single record goes through the bulk path as a one-element list; an empty result
             // from the bulk insert is reported as BadRequest400 instead of returning null.
-            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ViewCatCatalogActivityFullObject>> BulkInsert(List<ViewCatCatalogActivityFullObject> input)

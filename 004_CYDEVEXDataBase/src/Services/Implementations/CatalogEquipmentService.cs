@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active == true))
                 .FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return catalodEquipmentData;
         }
@@ -66,7 +66,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active == true))
                 .FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return catalodEquipmentData;
         }
@@ -77,7 +77,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active == true))
                 .FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return catalodEquipmentData;
         }
@@ -167,7 +167,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Inserts through the bulk path using a one-item list. An empty result from BulkInsert
             // is reported as BadRequest_400.
             var catalodEquipmentData = (await BulkInsert(new() { input })).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
             return catalodEquipmentData;
         }

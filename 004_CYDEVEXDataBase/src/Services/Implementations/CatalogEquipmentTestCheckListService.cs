@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Services.Definitions;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -45,7 +45,7 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
         IEnumerable<CatCatalogEquipmentTestCheckList> dataResult = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         // No match is raised as BadFilter rather than returning null, so callers never receive a
         // null object.
-        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadFilter);
+        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
     public async Task<ViewCatCatalogEquipmentTestCheckListObject> GetFullById(int id)
     {
         IEnumerable<ViewCatCatalogEquipmentTestCheckList> dataResult = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadFilter);
+        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
     public async Task<ViewCatCatalogEquipmentTestCheckListBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewCatCatalogEquipmentTestCheckListBase> dataResult = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadFilter);
+        return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

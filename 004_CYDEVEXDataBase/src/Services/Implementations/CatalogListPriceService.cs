@@ -42,7 +42,7 @@ public class CatalogListPriceService : BaseRepository<CatCatalogListPrice, ViewC
             x.Active);
 
         // The id is expected to match at most one row. Only the first match is returned.
-        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code404);
+        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatCatalogListPriceObject> GetFullById(int id)
@@ -52,7 +52,7 @@ public class CatalogListPriceService : BaseRepository<CatCatalogListPrice, ViewC
             x.Eid == _global.Eid &&
             x.Active);
 
-        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code404);
+        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatCatalogListPriceBaseObject> GetBaseById(int id)
@@ -62,7 +62,7 @@ public class CatalogListPriceService : BaseRepository<CatCatalogListPrice, ViewC
             x.Eid == _global.Eid &&
             x.Active);
 
-        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code404);
+        return catalogListPrice.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<CatCatalogListPriceObject>> GetSetByIds(List<int> ids)
@@ -136,7 +136,7 @@ public class CatalogListPriceService : BaseRepository<CatCatalogListPrice, ViewC
         var result = await BulkInsert([input]);
 
         // An insert that returns no rows is reported as a bad request rather than a null result.
-        return result.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Code400);
+        return result.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CatCatalogListPriceObject>> BulkInsert(List<CatCatalogListPriceObject> input)

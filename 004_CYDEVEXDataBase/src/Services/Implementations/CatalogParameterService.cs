@@ -2,7 +2,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Services.Contracts;
 using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
@@ -48,21 +48,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Both the tenant (Eid) and the Active flag are part of the filter. A record of
             // another tenant or an inactive one reports as not existing.
             var catalogParameterObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                 ?? throw new ApiException(StatusCodeEnum.CatalogParameterDoesNotExist);
+                 ?? throw new ApiException(StatusCodeEnum.NotFound);
             return catalogParameterObject;
         }
 
         public async Task<ViewLicCatalogParameterObject> GetFullById(int id)
         {
             var catalogParameterObject = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                 ?? throw new ApiException(StatusCodeEnum.CatalogParameterDoesNotExist);
+                 ?? throw new ApiException(StatusCodeEnum.NotFound);
             return catalogParameterObject;
         }
 
         public async Task<ViewLicCatalogParameterBaseObject> GetBaseById(int id)
         {
             var catalogParameterObject = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                 ?? throw new ApiException(StatusCodeEnum.CatalogParameterDoesNotExist);
+                 ?? throw new ApiException(StatusCodeEnum.NotFound);
             return catalogParameterObject;
         }
         #endregion
@@ -139,7 +139,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert goes through the bulk path. If that path returns no rows,
             // CatalogParameterInsert is thrown instead of returning null.
             var catalogParameterObject = (await BulkInsert(new List<LicCatalogParameterObject>() { input })).FirstOrDefault()
-                 ?? throw new ApiException(StatusCodeEnum.CatalogParameterInsert);
+                 ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return catalogParameterObject;
         }
 

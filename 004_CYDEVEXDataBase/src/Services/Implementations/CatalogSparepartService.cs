@@ -36,19 +36,19 @@ public class CatalogSparepartService : BaseRepository<ViewCatCatalogSparepartFul
         // an inactive part or one owned by another company is reported as not found rather than
         // returned.
         var res = await GetFilteredAsync(x =>x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatCatalogSparepartObject> GetFullById(int id)
     {
         var res = await GetViewFilteredAsync(x =>x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
      public async Task<ViewCatCatalogSparepartBaseObject> GetBaseById(int id)
     {
         var res = await GetViewBaseFilteredAsync(x =>x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<ViewCatCatalogSparepartFullObject>> GetSetByIds(List<int> ids)
@@ -121,7 +121,7 @@ public class CatalogSparepartService : BaseRepository<ViewCatCatalogSparepartFul
         // A single insert reuses the bulk path with a one-element list; when nothing comes back,
         // it is reported as BadRequest400.
         var output = await BulkInsert([input]);
-        return output.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return output.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ViewCatCatalogSparepartFullObject>> BulkInsert(List<ViewCatCatalogSparepartFullObject> input)

@@ -38,19 +38,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatCatalogStorageObject> GetById(int id)
         {
             IEnumerable<CatCatalogStorage> response = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatCatalogStorageObject> GetFullById(int id)
         {
             IEnumerable<ViewCatCatalogStorage> response = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatCatalogStorageBaseObject> GetBaseById(int id)
         {
             IEnumerable<ViewCatCatalogStorageBase> response = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<CatCatalogStorageObject>> GetSetByIds(List<int> ids)
@@ -95,7 +95,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatCatalogStorageObject> Insert(CatCatalogStorageObject input)
         {
             List<CatCatalogStorageObject> response = await BulkInsert([input]);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status400BadRequest);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CatCatalogStorageObject>> BulkInsert(List<CatCatalogStorageObject> input)
@@ -147,7 +147,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatCatalogStorageObject> GetByIdStorageAndCatalog(int idStorage, int idCatalog)
         {
             IEnumerable<CatCatalogStorage> response = await GetFilteredAsync(x => x.IdStorage == idStorage && x.IdCatalog == idCatalog && x.Eid == _global.Eid && x.Active);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<CatCatalogStorageObject>> GetByCatalogs(List<int> idsCatalog)

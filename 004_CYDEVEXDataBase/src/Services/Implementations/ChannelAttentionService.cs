@@ -58,7 +58,7 @@ public class ChannelAttentionService : BaseRepository<
                                                  && x.Active);
         // If more than one row matches, only the first is returned. If none match, ApiException
         // NotFound_404 is thrown instead of returning null.
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -71,7 +71,7 @@ public class ChannelAttentionService : BaseRepository<
         var result = await GetViewFilteredAsync(x => x.Id == id
                                                       && x.Eid == _global.Eid
                                                       && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ public class ChannelAttentionService : BaseRepository<
         var result = await GetViewBaseFilteredAsync(x => x.Id == id
                                                           && x.Eid == _global.Eid
                                                           && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -152,7 +152,7 @@ public class ChannelAttentionService : BaseRepository<
         var result = await GetFilteredAsync(x => x.ChannelAttentionCode == code
                                                  && x.Eid == _global.Eid
                                                  && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -165,7 +165,7 @@ public class ChannelAttentionService : BaseRepository<
         var result = await GetViewFilteredAsync(x => x.ChannelAttentionCode == code
                                                       && x.Eid == _global.Eid
                                                       && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -178,7 +178,7 @@ public class ChannelAttentionService : BaseRepository<
         var result = await GetViewBaseFilteredAsync(x => x.ChannelAttentionCode == code
                                                           && x.Eid == _global.Eid
                                                           && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -225,7 +225,7 @@ public class ChannelAttentionService : BaseRepository<
         // The single object is wrapped in a one-item list so it uses the bulk path. An empty
         // result becomes ApiException BadRequest_400.
         var result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
         
         // If more than one active row matches, the first one is returned and no error is raised.
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -57,7 +57,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -70,7 +70,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -136,7 +136,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -149,7 +149,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -162,7 +162,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }
@@ -257,7 +257,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
             x.Active);
         
         var company = query.FirstOrDefault()
-                      ?? throw new ApiException(StatusCodeEnum.NotFoundGeneric);
+                      ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return company;
     }

@@ -35,17 +35,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A row that exists but is inactive or belongs to another company is reported as not
             // found, the same as a missing id.
-            return (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerContactBranchObject> GetFullById(int id)
         {
-            return (await this.GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await this.GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerContactBranchBaseObject> GetBaseById(int id)
         {
-            return (await this.GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await this.GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<TerContactBranchObject>> GetSetByIds(List<int> ids)
@@ -106,7 +106,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 new List<TerContactBranchObject>
                 {
                     input
-                })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+                })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<TerContactBranchObject>> BulkInsert(List<TerContactBranchObject> input)

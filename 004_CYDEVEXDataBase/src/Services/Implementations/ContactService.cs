@@ -35,7 +35,7 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         var basicEntities = await GetFilteredAsync(x => x.Id == id && 
             x.Eid == this._global.Eid && x.Active);
         return basicEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewTerContactObject> GetFullById(int id)
@@ -43,14 +43,14 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         var fullEntities = await GetViewFilteredAsync(x => x.Id == id && 
             x.Eid == this._global.Eid && x.Active);
         return fullEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerContactBaseObject> GetBaseById(int id)
     {
         var baseEntities = await GetViewBaseFilteredAsync(x => x.Id == id && 
             x.Eid == this._global.Eid && x.Active);
         return baseEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     
     public Task<List<TerContactObject>> GetSetByIds(List<int> ids)
@@ -104,7 +104,7 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         var basicEntities = await GetFilteredAsync(x => x.ContactCode == code && 
             x.Eid == this._global.Eid && x.Active);
         return basicEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewTerContactObject> GetFullByCode(string code)
@@ -112,14 +112,14 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         var fullEntities = await GetViewFilteredAsync(x => x.ContactCode == code && 
             x.Eid == this._global.Eid && x.Active);
         return fullEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerContactBaseObject> GetBaseByCode(string code)
     {
         var baseEntities = await GetViewBaseFilteredAsync(x => x.ContactCode == code && 
             x.Eid == this._global.Eid && x.Active);
         return baseEntities.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<List<TerContactObject>> GetAll(string cmmKeyword, string? spName = null,
@@ -148,7 +148,7 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         // reported as 400 rather than returning null.
         var items = await BulkInsert(new List<TerContactObject>(1){ input });
         return items.FirstOrDefault() ?? 
-            throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
     
     public async Task<List<TerContactObject>> BulkInsert(List<TerContactObject> input)
@@ -196,6 +196,6 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
         var fullEntities = await GetFilteredAsync(x => x.IdUser == idUser && 
                                                           x.Eid == this._global.Eid && x.Active);
         return fullEntities.ToList().FirstOrDefault() ?? 
-               throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+               throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 }

@@ -47,7 +47,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objs = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var obj = objs.FirstOrDefault();
             if (obj == null)
-                throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return obj;
         }
 
@@ -56,7 +56,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objs = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var obj = objs.FirstOrDefault();
             if (obj == null)
-                throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return obj;
         }
 
@@ -65,7 +65,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objs = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var obj = objs.FirstOrDefault();
             if (obj == null)
-                throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return obj;
         }
 
@@ -119,7 +119,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objs = await BulkInsert(new List<CntContractBranchObject> { input });
             var obj = objs.FirstOrDefault();
             if (obj == null)
-                throw new ApiException(ResponseCode.StatusCodeEnum.E400_BadRequest);
+                throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
             return obj;
         }
 

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -35,7 +35,7 @@ public class ContractCatalogService : BaseRepository<CntContractCatalog, ViewCnt
         // Records of another company and inactive records are treated the same as missing ones, so
         // the caller gets 404 in every case.
         var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return result;
     }
@@ -43,7 +43,7 @@ public class ContractCatalogService : BaseRepository<CntContractCatalog, ViewCnt
     public async Task<ViewCntContractCatalogObject> GetFullById(int id)
     {
         var data = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return result;
     }
@@ -51,7 +51,7 @@ public class ContractCatalogService : BaseRepository<CntContractCatalog, ViewCnt
     public async Task<ViewCntContractCatalogBaseObject> GetBaseById(int id)
     {
         var data = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return result;
     }
@@ -147,7 +147,7 @@ public class ContractCatalogService : BaseRepository<CntContractCatalog, ViewCnt
     {
         var data = await BulkInsert([input]);
         // An empty result from the bulk insert is reported as 400.
-        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        var result = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         return result;
     }

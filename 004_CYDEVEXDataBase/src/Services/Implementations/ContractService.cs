@@ -30,19 +30,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             => (await GetFilteredAsync(x => x.Id == id
                                           && x.Eid == _global.Eid
                                           && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewCntContractObject> GetFullById(int id)
             => (await GetViewFilteredAsync(x => x.Id == id
                                               && x.Eid == _global.Eid
                                               && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewCntContractBaseObject> GetBaseById(int id)
             => (await GetViewBaseFilteredAsync(x => x.Id == id
                                                   && x.Eid == _global.Eid
                                                   && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public Task<List<CntContractObject>> GetSetByIds(List<int> ids)
         {
@@ -78,19 +78,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             => (await GetFilteredAsync(x => x.ContractCode == code
                                           && x.Eid == _global.Eid
                                           && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewCntContractObject> GetFullByCode(string code)
             => (await GetViewFilteredAsync(x => x.ContractCode == code
                                               && x.Eid == _global.Eid
                                               && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewCntContractBaseObject> GetBaseByCode(string code)
             => (await GetViewBaseFilteredAsync(x => x.ContractCode == code
                                                   && x.Eid == _global.Eid
                                                   && x.Active)).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.NoContent404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<List<CntContractObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
             => _mapper.Map<List<CntContractObject>>(await GetAllData<CntContract>(spName, foreignValue, cmmKeyword));
@@ -103,7 +103,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<CntContractObject> Insert(CntContractObject input)
             => (await BulkInsert([input])).FirstOrDefault() ??
-                throw new ApiException(StatusCodeEnum.BadRequest400);
+                throw new ApiException(StatusCodeEnum.BadRequest);
 
 
         public async Task<List<CntContractObject>> BulkInsert(List<CntContractObject> input)

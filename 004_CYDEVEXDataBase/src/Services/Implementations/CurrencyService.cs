@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -42,7 +42,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
 
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenCurrencyObject> GetFullById(int id)
@@ -51,7 +51,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
         
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewGenCurrencyBaseObject> GetBaseById(int id)
@@ -60,7 +60,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
         
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -111,7 +111,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
 
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenCurrencyObject> GetFullByCode(string code)
@@ -120,7 +120,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
         
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenCurrencyBaseObject> GetBaseByCode(string code)
@@ -129,7 +129,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
             && x.Eid == _global.Eid
             && x.Active);
         
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -162,7 +162,7 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
     {
         List<GenCurrencyObject> list = await BulkInsert([input]);
 
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GenCurrencyObject>> BulkInsert(List<GenCurrencyObject> input)

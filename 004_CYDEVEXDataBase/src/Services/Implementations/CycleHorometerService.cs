@@ -37,7 +37,7 @@ public class CycleHorometerService(
         => (await GetFilteredAsync(x => x.Id == id
                                         && x.Eid == _global.Eid
                                         && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Get a Full Record by Id
@@ -46,7 +46,7 @@ public class CycleHorometerService(
         => (await GetViewFilteredAsync(x => x.Id == id
                                             && x.Eid == _global.Eid
                                             && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Get a Base Record by Id
@@ -55,7 +55,7 @@ public class CycleHorometerService(
         => (await GetViewBaseFilteredAsync(x => x.Id == id
                                                 && x.Eid == _global.Eid
                                                 && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Get a Records Set by List of Ids
@@ -134,7 +134,7 @@ public class CycleHorometerService(
         => (await GetFilteredAsync(x => x.CycleHorometerCode == code
                                         && x.Eid == _global.Eid
                                         && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Get a Full Record by Code
@@ -143,7 +143,7 @@ public class CycleHorometerService(
         => (await GetViewFilteredAsync(x => x.CycleHorometerCode == code
                                             && x.Eid == _global.Eid
                                             && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Get a Base Record by Code
@@ -152,7 +152,7 @@ public class CycleHorometerService(
         => (await GetViewBaseFilteredAsync(x => x.CycleHorometerCode == code
                                                 && x.Eid == _global.Eid
                                                 && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
     #endregion
 
     #region GetAll
@@ -186,7 +186,7 @@ public class CycleHorometerService(
     /// </summary>
     public async Task<EquCycleHorometerObject> Insert(EquCycleHorometerObject input)
         => (await BulkInsert([input])).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+           ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
     /// <summary>
     /// Insert a Records Set

@@ -48,21 +48,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // When no row matches, a NotFound404 ApiException is thrown, so callers never receive
             // null.
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenDayHolidayObject> GetFullById(int id)
         {
             var filter = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenDayHolidayBaseObject> GetBaseById(int id)
         {
             var filter = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<GenDayHolidayObject>> GetSetByIds(List<int> ids)
@@ -105,21 +105,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // row the query returns first.
             var filter = await GetFilteredAsync(x => x.DayHolidayCode == code && x.Eid == _global.Eid && x.Active);
 
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenDayHolidayObject> GetFullByCode(string code)
         {
             var filter = await GetViewFilteredAsync(x => x.DayHolidayCode == code && x.Eid == _global.Eid && x.Active);
 
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenDayHolidayBaseObject> GetBaseByCode(string code)
         {
             var filter = await GetViewBaseFilteredAsync(x => x.DayHolidayCode == code && x.Eid == _global.Eid && x.Active);
 
-            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -159,7 +159,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // result is reported as BadRequest400.
             var returnValue = await BulkInsert([input]);
 
-            return returnValue.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return returnValue.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GenDayHolidayObject>> BulkInsert(List<GenDayHolidayObject> input)

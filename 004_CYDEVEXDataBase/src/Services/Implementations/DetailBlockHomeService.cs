@@ -58,20 +58,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
 			// no null check.
 			var response = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 		public async Task<ViewGuiDetailBlockHomeObject> GetFullById(int id)
 		{
 			var response = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewGuiDetailBlockHomeBaseObject> GetBaseById(int id)
 		{
 			var response = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 
@@ -125,21 +125,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 			// matches any row.
 			var response = await GetFilteredAsync(x => x.DetailBlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewGuiDetailBlockHomeObject> GetFullByCode(string code)
 		{
 			var response = await GetViewFilteredAsync(x => x.DetailBlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewGuiDetailBlockHomeBaseObject> GetBaseByCode(string code)
 		{
 			var response = await GetViewBaseFilteredAsync(x => x.DetailBlockHomeCode == code && x.Eid == _global.Eid && x.Active);
 
-			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<List<GuiDetailBlockHomeObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -170,7 +170,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 			// A single insert is a one-item bulk insert; if nothing comes back the caller gets
 			// BadRequest400 instead of null.
 			return (await BulkInsert(new() { input }))
-				.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+				.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 		}
 
 		public async Task<List<GuiDetailBlockHomeObject>> BulkInsert(List<GuiDetailBlockHomeObject> input)

@@ -48,7 +48,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 		// same 404 as a missing id.
 		AlqDetailClearance detailClearance = (await GetFilteredAsync(
 			x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<AlqDetailClearanceObject>(detailClearance);
 	}
@@ -57,7 +57,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 	{
 		ViewAlqDetailClearance detailClearance = (await GetViewFilteredAsync(
 			x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<ViewAlqDetailClearanceObject>(detailClearance);
 	}
@@ -66,7 +66,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 	{
 		ViewAlqDetailClearanceBase detailClearance = (await GetViewBaseFilteredAsync(
 			x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<ViewAlqDetailClearanceBaseObject>(detailClearance);
 	}
@@ -132,7 +132,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 		// returns one of them.
 		AlqDetailClearance detailClearance = (await GetFilteredAsync(x => x.DetailClearanceCode == code
 			&& x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<AlqDetailClearanceObject>(detailClearance);
 	}
@@ -141,7 +141,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 	{
 		ViewAlqDetailClearance detailClearance = (await GetViewFilteredAsync(
 			x => x.DetailClearanceCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<ViewAlqDetailClearanceObject>(detailClearance);
 	}
@@ -150,7 +150,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 	{
 		ViewAlqDetailClearanceBase detailClearance = (await GetViewBaseFilteredAsync(
 			x => x.DetailClearanceCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-					?? throw new ApiException(StatusCodeEnum._404_NotFound);
+					?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		return _mapper.Map<ViewAlqDetailClearanceBaseObject>(detailClearance);
 	}
@@ -196,7 +196,7 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 		// because no row came back.
 		List<AlqDetailClearanceObject> result = await BulkInsert([input]);
 
-		return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._400_BadRequest);
+		return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 	}
 
 	public async Task<List<AlqDetailClearanceObject>> BulkInsert(List<AlqDetailClearanceObject> input)

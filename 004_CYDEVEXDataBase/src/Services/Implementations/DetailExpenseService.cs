@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Constants.EntityStatus.Base;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -37,7 +37,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
        // exposed.
        var response = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
     
@@ -45,7 +45,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
        var response = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
     
@@ -53,7 +53,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
        var response = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
 
@@ -99,7 +99,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
        var response = (await GetFilteredAsync(x => x.DetailExpenseCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
     
@@ -107,7 +107,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
        var response = (await GetViewFilteredAsync(x => x.DetailExpenseCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
     
@@ -115,7 +115,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
        var response = (await GetViewBaseFilteredAsync(x => x.DetailExpenseCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
        if (response is null)
-           throw new ApiException(StatusCodeEnum.NotFound404);
+           throw new ApiException(StatusCodeEnum.NotFound);
         return response;
     }
     
@@ -149,7 +149,7 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     {
         var response = (await BulkInsert([input])).FirstOrDefault();
         if (response is null)
-            throw new ApiException(StatusCodeEnum.BadRequest400);
+            throw new ApiException(StatusCodeEnum.BadRequest);
         return response;
     }
     

@@ -38,19 +38,19 @@ public class DetailMaintenanceroutineService : BaseRepository<
         // Every single lookup is scoped to the current company and to active records; a miss
         // throws a 404 ApiException instead of returning null.
         return (await GetFilteredAsync(x => x.Id == id
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatDetailMaintenanceroutineObject> GetFullById(int id)
     {
         return (await GetViewFilteredAsync(x => x.Id == id
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatDetailMaintenanceroutineBaseObject> GetBaseById(int id)
     {
         return (await GetViewBaseFilteredAsync(x => x.Id == id
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<CatDetailMaintenanceroutineObject>> GetSetByIds(List<int> ids)
@@ -109,19 +109,19 @@ public class DetailMaintenanceroutineService : BaseRepository<
     public async Task<CatDetailMaintenanceroutineObject> GetByCode(string code)
     {
         return (await GetFilteredAsync(x => x.DetailMaintenanceroutineCode == code
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatDetailMaintenanceroutineObject> GetFullByCode(string code)
     {
         return (await GetViewFilteredAsync(x => x.DetailMaintenanceroutineCode == code
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatDetailMaintenanceroutineBaseObject> GetBaseByCode(string code)
     {
         return (await GetViewBaseFilteredAsync(x => x.DetailMaintenanceroutineCode == code
-        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__404);
+        && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -147,7 +147,7 @@ public class DetailMaintenanceroutineService : BaseRepository<
     public async Task<CatDetailMaintenanceroutineObject> Insert(CatDetailMaintenanceroutineObject input)
     {
         // The single insert goes through the bulk path; an empty result there is reported as 400.
-        return (await BulkInsert(new List<CatDetailMaintenanceroutineObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BAD_REQUEST__400);
+        return (await BulkInsert(new List<CatDetailMaintenanceroutineObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CatDetailMaintenanceroutineObject>> BulkInsert(List<CatDetailMaintenanceroutineObject> input)

@@ -42,7 +42,7 @@ public class DocumentCommentService(
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentCommentObject> GetFullById(int id)
@@ -51,7 +51,7 @@ public class DocumentCommentService(
         var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentCommentBaseObject> GetBaseById(int id)
@@ -60,7 +60,7 @@ public class DocumentCommentService(
         var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -137,7 +137,7 @@ public class DocumentCommentService(
                 x.DocumentCommentCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentCommentObject> GetFullByCode(string code)
@@ -146,7 +146,7 @@ public class DocumentCommentService(
                 x.DocumentCommentCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentCommentBaseObject> GetBaseByCode(string code)
@@ -155,7 +155,7 @@ public class DocumentCommentService(
                 x.DocumentCommentCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -194,7 +194,7 @@ public class DocumentCommentService(
     {
         // A single item is inserted through the bulk path so that both follow the same rules. If
         // nothing comes back, the caller gets BadRequest400 instead of a null result.
-        var response = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        var response = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         return response;
     }

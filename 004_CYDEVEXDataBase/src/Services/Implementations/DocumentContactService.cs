@@ -42,19 +42,19 @@ public class DocumentContactService: BaseRepository<DocDocumentContact, ViewDocD
     {
         // Any row that is missing, inactive or belongs to another tenant surfaces as a 404, so
         // callers cannot tell these cases apart.
-        var app = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        var app = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return app;
     }
     
     public async Task<ViewDocDocumentContactObject> GetFullById(int id)
     {
-        var app = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        var app = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return app;
     }
     
     public async Task<ViewDocDocumentContactBaseObject> GetBaseById(int id)
     {
-        var app = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        var app = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return app;
     }
     
@@ -114,7 +114,7 @@ public class DocumentContactService: BaseRepository<DocDocumentContact, ViewDocD
     {
         // Wraps the single input in a one-item bulk call; an empty result from the base insert
         // becomes a 400.
-        var data = ((await BulkInsert(new List<DocDocumentContactObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400));
+        var data = ((await BulkInsert(new List<DocDocumentContactObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest));
         return data;
     }
 

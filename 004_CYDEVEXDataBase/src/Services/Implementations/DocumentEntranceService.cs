@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -36,19 +36,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every single-record lookup filters by the current tenant id and active flag, so
             // records of other tenants read as not found.
             var dataTable = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Http404NotFound);
+            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentEntranceObject> GetFullById(int id)
         {
             var dataTable = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Http404NotFound);
+            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentEntranceBaseObject> GetBaseById(int id)
         {
             var dataTable = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Http404NotFound);
+            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<ViewDocDocumentEntranceFullObject>> GetSetByIds(List<int> ids)
@@ -107,7 +107,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objSaved = await BulkInsert(new List<ViewDocDocumentEntranceFullObject> { input });
             // An empty result from the bulk insert is reported as 400, since a single input is
             // expected to produce exactly one saved record.
-            return objSaved.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Http400BadRequest);
+            return objSaved.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ViewDocDocumentEntranceFullObject>> BulkInsert(List<ViewDocDocumentEntranceFullObject> input)

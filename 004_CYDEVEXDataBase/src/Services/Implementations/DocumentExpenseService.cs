@@ -1,6 +1,6 @@
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Repository.Entities;
@@ -32,18 +32,18 @@ public class DocumentExpenseService : BaseRepository<ViewDocDocumentExpenseFull,
     {
         // Returns the Full view object despite the plain name. Ids from another company or of
         // inactive records throw NotFound just like missing ids.
-        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocDocumentExpenseObject> GetFullById(int id)
     {
         // Returns the non-Full view. It is filtered the same way as GetById.
-        return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocDocumentExpenseBaseObject> GetBaseById(int id)
     {
-        return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public Task<List<ViewDocDocumentExpenseFullObject>> GetSetByIds(List<int> ids)
@@ -85,7 +85,7 @@ public class DocumentExpenseService : BaseRepository<ViewDocDocumentExpenseFull,
     {
         // Wraps the single item as a one-element bulk insert. An empty result becomes BadRequest
         // instead of a null return.
-        return (await BulkInsert(new List<ViewDocDocumentExpenseFullObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return (await BulkInsert(new List<ViewDocDocumentExpenseFullObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
     
     public async Task<List<ViewDocDocumentExpenseFullObject>> BulkInsert(List<ViewDocDocumentExpenseFullObject> input)

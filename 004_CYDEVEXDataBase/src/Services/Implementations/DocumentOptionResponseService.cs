@@ -42,7 +42,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // When there is no match, or the row is inactive or belongs to another tenant, this
             // throws not found rather than returning null.
-            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BR404_NotFound);
+            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentOptionResponseObject> GetFullById(int id)
         {
             // Uses the same tenant and active rules as GetById, but reads the full view.
-            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BR404_NotFound);
+            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentOptionResponseBaseObject> GetBaseById(int id)
         {
             // Uses the same tenant and active rules as GetById, but reads the short view.
-            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BR404_NotFound);
+            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var result = await BulkInsert(new List<DocDocumentOptionResponseObject> { input });
             // The single item goes through the bulk path. If that path returns no rows, the caller
             // gets a bad request instead of null.
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BR400_BadRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         /// <summary>

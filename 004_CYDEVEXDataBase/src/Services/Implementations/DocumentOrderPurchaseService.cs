@@ -53,7 +53,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             var row = Response.FirstOrDefault();
             if (row == null)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return row;
         }
@@ -70,7 +70,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             var row = Response.FirstOrDefault();
             if (row == null)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return row;
         }
@@ -84,7 +84,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             var row = Response.FirstOrDefault();
             if (row == null)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return row;
         }
@@ -172,7 +172,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // 400 rather than returning null.
             var data = (await BulkInsert(new List<ViewDocDocumentOrderPurchaseFullObject> { input })).FirstOrDefault();
             if (data == null)
-                throw new ApiException(StatusCodeEnum.BadRequest_400);
+                throw new ApiException(StatusCodeEnum.BadRequest);
 
             return data;
         }

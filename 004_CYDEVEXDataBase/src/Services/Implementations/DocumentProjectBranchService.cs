@@ -36,7 +36,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
                                                  x.Eid == _global.Eid &&
                                                  x.Active);
             var response = query.FirstOrDefault();
-            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return response;
         }
 
@@ -50,7 +50,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
                                                  x.Eid == _global.Eid &&
                                                  x.Active);
             var response = query.FirstOrDefault();
-            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return response;
         }
 	    /// <summary>
@@ -63,7 +63,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
                                                  x.Eid == _global.Eid &&
                                                  x.Active);
             var response = query.FirstOrDefault();
-            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return response;
         }
 
@@ -148,7 +148,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
         {
             var query = await BulkInsert(new List<DocDocumentProjectBranchObject> { input});
             var response = query.FirstOrDefault();
-            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            if (response == null) throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
             return response;
         }
 

@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="id">Id</param>
         /// <returns></returns>
         public async Task<DocDocumentProjectDeliverableObject> GetById(int id)
-            => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Obtiene un objeto de tipo DocumentProjectDeliverable por su Id.
@@ -48,7 +48,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="id">Id</param>
         /// <returns></returns>
         public async Task<ViewDocDocumentProjectDeliverableObject> GetFullById(int id)
-            => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Obtiene un objeto de tipo DocumentProjectDeliverable por su Id.
@@ -56,7 +56,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="id">Id</param>
         /// <returns></returns>
         public async Task<ViewDocDocumentProjectDeliverableBaseObject> GetBaseById(int id)
-            => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Recupera una lista de objetos de tipo "DocumentProjectDeliverable" a partir de una lista de Ids.
@@ -165,7 +165,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var record = await BulkInsert(new List<DocDocumentProjectDeliverableObject>() { input });
             // An empty result from the bulk insert is reported as BadRequest400 rather than
             // returning null.
-            return record.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return record.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         /// <summary>

@@ -31,19 +31,19 @@ public class DocumentProjectExecutorsService(ILogger<DocumentProjectExecutorsSer
         // Only active records of the current organisation count. A matching id from another
         // organisation is reported as 404, not returned.
         var query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocDocumentProjectExecutorsObject> GetFullById(int id)
     {
         var query = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocDocumentProjectExecutorsBaseObject> GetBaseById(int id)
     {
         var query = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public Task<List<DocDocumentProjectExecutorsObject>> GetSetByIds(List<int> ids)
@@ -97,7 +97,7 @@ public class DocumentProjectExecutorsService(ILogger<DocumentProjectExecutorsSer
     {
         var query = await BulkInsert([input]);
         // An empty result from the bulk insert is reported as 400, not returned as null.
-        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<DocDocumentProjectExecutorsObject>> BulkInsert(List<DocDocumentProjectExecutorsObject> input)

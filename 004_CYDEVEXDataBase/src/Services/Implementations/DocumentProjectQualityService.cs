@@ -61,21 +61,21 @@ public class DocumentProjectQualityService : BaseRepository<DocDocumentProjectQu
     /// </summary>
     /// <returns>Un document project | quality</returns>
     public async Task<DocDocumentProjectQualityObject> GetById(int id)
-        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum._404_NotFound);
+        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     
     /// <summary>
     /// Récupérer un document project | quality
     /// </summary>
     /// <returns>Un document project | quality</returns>
     public async Task<ViewDocDocumentProjectQualityObject> GetFullById(int id)
-        => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum._404_NotFound);
+        => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Récupérer un document project | quality
     /// </summary>
     /// <returns>Un document project | quality</returns>
     public async Task<ViewDocDocumentProjectQualityBaseObject> GetBaseById(int id)
-        => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum._404_NotFound);
+        => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Récupérer un set de document project | quality
@@ -149,7 +149,7 @@ public class DocumentProjectQualityService : BaseRepository<DocDocumentProjectQu
         // The single insert reuses the bulk path with a one-element list; an empty result is
         // reported as 400 rather than returning null to the caller.
         var result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum._400_BadRequest);
+        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

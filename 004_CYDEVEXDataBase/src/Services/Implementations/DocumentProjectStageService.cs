@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -34,19 +34,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A record counts as found only when it is active and belongs to the current tenant,
             // so inactive or foreign records give the same not-found error as a missing id.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentProjectStageObject> GetFullById(int id)
         {
             var result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentProjectStageBaseObject> GetBaseById(int id)
         {
             var result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<DocDocumentProjectStageObject>> GetSetByIds(List<int> ids)
@@ -124,7 +124,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var response = await BulkInsert([input]);
             // A single insert goes through the bulk path as a one-item list; an empty result is
             // reported as a bad request instead of returning null.
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocDocumentProjectStageObject>> BulkInsert(List<DocDocumentProjectStageObject> input)

@@ -137,7 +137,7 @@ public class DocumentQuotationService(
         var documentQuotation = await BulkInsert(new List<ViewDocDocumentQuotationFullObject>(1) { input });
 
         return documentQuotation.FirstOrDefault()
-               ?? throw new ApiException(StatusCodeEnum.ErrorsInModel);
+               ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ViewDocDocumentQuotationFullObject>> BulkInsert(List<ViewDocDocumentQuotationFullObject> input)

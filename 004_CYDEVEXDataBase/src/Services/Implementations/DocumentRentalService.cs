@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // record of another tenant or an inactive one is reported as NotFound404 rather than
             // returned.
             var Query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            ViewDocDocumentRentalFullObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ViewDocDocumentRentalFullObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return mObject;
         }
 
@@ -49,14 +49,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Despite its name, this reads the standard view (ViewDocDocumentRental), while
             // GetById reads the full view.
             var Query = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            ViewDocDocumentRentalObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ViewDocDocumentRentalObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return mObject;
         }
 
         public async Task<ViewDocDocumentRentalBaseObject> GetBaseById(int id)
         {
             var Query = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            ViewDocDocumentRentalBaseObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ViewDocDocumentRentalBaseObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return mObject;
         }
 
@@ -126,7 +126,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var newInsert = await BulkInsert(new List<ViewDocDocumentRentalFullObject>() { input });
             // Insert reuses the bulk path with a one-item list; an empty result from the bulk
             // insert is reported as BadRequest400.
-            return newInsert.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return newInsert.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ViewDocDocumentRentalFullObject>> BulkInsert(List<ViewDocDocumentRentalFullObject> input)

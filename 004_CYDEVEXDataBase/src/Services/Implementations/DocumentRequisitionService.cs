@@ -10,7 +10,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseModel;
 using System;
 using System.Collections.Generic;
@@ -44,7 +44,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
         // the same NotFound404, so callers cannot tell these cases apart.
         var data = (await GetFilteredAsync(x => x.Id == id
                                                 && x.Eid == _global.Eid
-                                                && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                                                && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -57,7 +57,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
     {
         var data = (await GetViewFilteredAsync(x => x.Id == id
                                                     && x.Eid == _global.Eid
-                                                    && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                                                    && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -66,7 +66,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
     {
         var data = (await GetViewBaseFilteredAsync(x => x.Id == id
                                                         && x.Eid == _global.Eid
-                                                        && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                                                        && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -133,7 +133,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
     {
         // Wraps the single item in a one-element list so it shares the bulk path. An empty result
         // from the bulk insert becomes BadRequest400 rather than null.
-        return (await BulkInsert(new List<ViewDocDocumentRequisitionFullObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return (await BulkInsert(new List<ViewDocDocumentRequisitionFullObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ViewDocDocumentRequisitionFullObject>> BulkInsert(List<ViewDocDocumentRequisitionFullObject> input)

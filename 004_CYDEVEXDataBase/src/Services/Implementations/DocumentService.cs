@@ -53,7 +53,7 @@ public class DocumentService : BaseRepository<DocDocument, ViewDocDocument, View
 IEnumerable<DocDocument>? entities = await GetFilteredAsync(x => x.Id == id
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentObject> GetFullById(int id)
@@ -61,7 +61,7 @@ return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFou
 IEnumerable<ViewDocDocument>? entities = await GetViewFilteredAsync(x => x.Id == id
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentBaseObject> GetBaseById(int id)
@@ -69,7 +69,7 @@ return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFou
 IEnumerable<ViewDocDocumentBase>? entities = await GetViewBaseFilteredAsync(x => x.Id == id
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<DocDocumentObject>> GetSetByIds(List<int> ids)
@@ -114,7 +114,7 @@ return Task.FromResult(_mapper.Map<List<ViewDocDocumentBaseObject>>(documents));
 IEnumerable<DocDocument>? entities = await GetFilteredAsync(x => x.DocumentCode == code
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentObject> GetFullByCode(string code)
@@ -122,7 +122,7 @@ return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFou
 IEnumerable<ViewDocDocument>? entities = await GetViewFilteredAsync(x => x.DocumentCode == code
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocDocumentBaseObject> GetBaseByCode(string code)
@@ -130,7 +130,7 @@ return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFou
 IEnumerable<ViewDocDocumentBase>? entities = await GetViewBaseFilteredAsync(x => x.DocumentCode == code
 && x.Eid == _global.Eid && x.Active);
 
-return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     #endregion getByCode
@@ -173,7 +173,7 @@ await GetAllData<ViewDocDocumentBase>(spName, foreignValue, cmmKeyword));
     public async Task<DocDocumentObject> Insert(DocDocumentObject input)
     {
 // A single insert goes through the bulk path. An empty result becomes 400 rather than null.
-return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<DocDocumentObject>> BulkInsert(List<DocDocumentObject> input)

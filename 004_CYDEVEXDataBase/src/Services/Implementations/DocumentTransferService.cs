@@ -44,9 +44,9 @@ public class DocumentTransferService : BaseRepository<ViewDocDocumentTransferFul
     /// 404 when nothing matches. GetById reads the Full view, while GetFullById reads
     /// ViewDocDocumentTransfer.
     /// </summary>
-    public async Task<ViewDocDocumentTransferFullObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
-    public async Task<ViewDocDocumentTransferObject> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
-    public async Task<ViewDocDocumentTransferBaseObject> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+    public async Task<ViewDocDocumentTransferFullObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+    public async Task<ViewDocDocumentTransferObject> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+    public async Task<ViewDocDocumentTransferBaseObject> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Ids not found, inactive, or belonging to another company are dropped without error, and an
@@ -103,7 +103,7 @@ public class DocumentTransferService : BaseRepository<ViewDocDocumentTransferFul
     public async Task<ViewDocDocumentTransferFullObject> Insert(ViewDocDocumentTransferFullObject input)
     {
         var response = await BulkInsert(new List<ViewDocDocumentTransferFullObject> { input });
-        return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+        return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ViewDocDocumentTransferFullObject>> BulkInsert(List<ViewDocDocumentTransferFullObject> input) => _mapper.Map<List<ViewDocDocumentTransferFullObject>>(await BulkInsert<ViewDocDocumentTransferFullObject>(input));

@@ -39,19 +39,19 @@ public class DocumentWorkorderDetailExpenseService : BaseRepository<GasDocumentW
         // The lookup is scoped to the current company (_global.Eid) and to active rows. An
         // inactive or foreign row reads as 404, the same as a missing id.
         IEnumerable<GasDocumentWorkorderDetailExpense> entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Status404NotFound);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGasDocumentWorkorderDetailExpenseObject> GetFullById(int id)
     {
         IEnumerable<ViewGasDocumentWorkorderDetailExpense> entities = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Status404NotFound);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGasDocumentWorkorderDetailExpenseBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewGasDocumentWorkorderDetailExpenseBase> entities = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Status404NotFound);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<GasDocumentWorkorderDetailExpenseObject>> GetSetByIds(List<int> ids)
@@ -123,7 +123,7 @@ public class DocumentWorkorderDetailExpenseService : BaseRepository<GasDocumentW
         // The single item goes through the bulk path. An empty result is reported as 400 rather
         // than returning null.
         List<GasDocumentWorkorderDetailExpenseObject> entitiesAdded = await BulkInsert([input]);
-        return entitiesAdded.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Status400BadRequest);
+        return entitiesAdded.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GasDocumentWorkorderDetailExpenseObject>> BulkInsert(List<GasDocumentWorkorderDetailExpenseObject> input)

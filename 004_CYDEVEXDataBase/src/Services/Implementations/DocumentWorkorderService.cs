@@ -41,7 +41,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The tenant and active filters are part of every lookup, so a record of another
             // tenant reads the same as a missing one: NotFound404.
             var query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -51,13 +51,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentWorkorderObject> GetFullById(int id)
         {
             var query = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentWorkorderBaseObject> GetBaseById(int id)
         {
             var query = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<ViewDocDocumentWorkorderFullObject>> GetSetByIds(List<int> ids)
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var result = await BulkInsert(new List<ViewDocDocumentWorkorderFullObject> { input });
             // An empty insert result is reported as BadRequest400, not as a null return.
-            return result.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest400);
+            return result.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ViewDocDocumentWorkorderFullObject>> BulkInsert(List<ViewDocDocumentWorkorderFullObject> input)

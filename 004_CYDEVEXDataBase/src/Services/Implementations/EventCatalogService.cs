@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -36,7 +36,7 @@ public class EventCatalogService(ILogger<EventCatalogService> logger, CYDEVEXCon
         // Every single-id lookup filters on the current tenant's Eid and Active, so an existing id
         // belonging to another tenant or switched off returns 404 just like an unknown id.
         var entries = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundNumber_404);
+        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ public class EventCatalogService(ILogger<EventCatalogService> logger, CYDEVEXCon
     public async Task<ViewDisEventCatalogObject> GetFullById(int id)
     {
         var entries = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundNumber_404);
+        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -58,7 +58,7 @@ public class EventCatalogService(ILogger<EventCatalogService> logger, CYDEVEXCon
     public async Task<ViewDisEventCatalogBaseObject> GetBaseById(int id)
     {
         var entries = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundNumber_404);
+        return entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -166,7 +166,7 @@ public class EventCatalogService(ILogger<EventCatalogService> logger, CYDEVEXCon
         // The single entry is wrapped in a one-item list and sent through the bulk path; an empty
         // result from it is reported as 400 rather than 404.
         var entity = await BulkInsert([input]);
-        return entity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequestNumber_400);
+        return entity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

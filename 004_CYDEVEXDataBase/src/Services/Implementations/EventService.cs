@@ -56,7 +56,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // If several rows match, only the first is returned. The G04_NotFound exception is the
             // only outcome when nothing matches, never null.
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var model = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var model = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // than one active event of the tenant returns just the first.
             var model = await GetFilteredAsync(x => x.EventCode == code && x.Eid == _global.Eid && x.Active == true);
 
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var model = await GetViewFilteredAsync(x => x.EventCode == code && x.Eid == _global.Eid && x.Active == true);
 
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var model = await GetViewBaseFilteredAsync(x => x.EventCode == code && x.Eid == _global.Eid && x.Active == true);
 
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G04_NotFound);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #endregion GetByCode
 
@@ -237,7 +237,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert goes through the bulk path as a one-item list. An empty result is
             // treated as a failed insert and reported as G02_BadRequest.
             var model = await BulkInsert([input]);
-            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.G02_BadRequest);
+            return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Services.Profile;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetFilteredAsync(x => x.Id == id
                                                                && x.Eid == _global.Eid
                                                                && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -55,7 +55,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetViewFilteredAsync(x => x.Id == id
                                                                    && x.Eid == _global.Eid
                                                                    && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -64,7 +64,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetViewBaseFilteredAsync(x => x.Id == id
                                                                        && x.Eid == _global.Eid
                                                                        && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -128,7 +128,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetFilteredAsync(x => x.ExecutorsCode == code
                                                                && x.Eid == _global.Eid
                                                                && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -137,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetViewFilteredAsync(x => x.ExecutorsCode == code
                                                                    && x.Eid == _global.Eid
                                                                    && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -146,7 +146,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var executorsObject = (await GetViewBaseFilteredAsync(x => x.ExecutorsCode == code
                                                                        && x.Eid == _global.Eid
                                                                        && x.Active == true))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return executorsObject;
         }
 
@@ -184,7 +184,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             List<ProExecutorsObject> entityObject = await BulkInsert([input]);
             // BulkInsert with a single item should return one record; an empty result is reported
             // as 400.
-            return entityObject.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return entityObject.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ProExecutorsObject>> BulkInsert(List<ProExecutorsObject> input)

@@ -45,7 +45,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Filters by company and Active, so a fee of another company or an inactive one reads
             // as NotFound404, never as a separate error.
             return (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatFeeObject> GetFullById(int id)
         {
             return (await this.GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatFeeBaseObject> GetBaseById(int id)
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // When more than one active fee of the company has the same code, the first one
             // returned by GetFilteredAsync is taken.
             return (await this.GetFilteredAsync(x => x.FeeCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatFeeObject> GetFullByCode(string code)
         {
             return (await this.GetViewFilteredAsync(x => x.FeeCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatFeeBaseObject> GetBaseByCode(string code)
         {
             return (await this.GetViewBaseFilteredAsync(x => x.FeeCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion CRUD Operations By Code
@@ -194,7 +194,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert goes through BulkInsert; an empty result is reported as
             // BadRequest400.
             var feeObject = (await BulkInsert(new List<CatFeeObject> { input })).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
             return feeObject;
         }

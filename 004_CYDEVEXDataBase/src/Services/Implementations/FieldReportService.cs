@@ -39,19 +39,19 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
         // Every lookup filters on id, the current tenant's Eid and Active together, so another
         // tenant's or a deactivated record is reported exactly like a missing one.
         var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullById(int id)
     {
         var crsRes = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseById(int id)
     {
         var crsRes = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<RepFieldReportObject>> GetSetByIds(List<int> ids)
@@ -93,19 +93,19 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // FirstOrDefault takes the first match if several active records share a code.
         var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullByCode(string code)
     {
         var crsRes = await GetViewFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseByCode(string code)
     {
         var crsRes = await GetViewBaseFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<RepFieldReportObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -128,7 +128,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
         // A single record goes through the bulk path as a one-item list; if nothing comes back,
         // BadRequest400 is raised.
         var result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<RepFieldReportObject>> BulkInsert(List<RepFieldReportObject> input)

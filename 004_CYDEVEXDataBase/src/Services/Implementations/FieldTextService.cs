@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -46,7 +46,7 @@ public class FieldTextService :
                 x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGuiFieldTextObject> GetFullById(int id)
@@ -57,7 +57,7 @@ public class FieldTextService :
             x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGuiFieldTextBaseObject> GetBaseById(int id)
@@ -68,7 +68,7 @@ public class FieldTextService :
             x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ public class FieldTextService :
                 x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGuiFieldTextObject> GetFullByCode(string code)
@@ -140,7 +140,7 @@ public class FieldTextService :
             x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGuiFieldTextBaseObject> GetBaseByCode(string code)
@@ -151,7 +151,7 @@ public class FieldTextService :
             x.Active);
         var item = query
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e404);
+        return item ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<GuiFieldTextObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -189,7 +189,7 @@ public class FieldTextService :
     {
         var item = (await BulkInsert(new List<GuiFieldTextObject> { input }))
             .FirstOrDefault();
-        return item ?? throw new ApiException(StatusCodeEnum.e400);
+        return item ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GuiFieldTextObject>> BulkInsert(List<GuiFieldTextObject> input)

@@ -39,19 +39,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task<GenFormCatalogEquipmentObject> GetById(int id)
 		{
 			var formCatalogEquipment = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewGenFormCatalogEquipmentObject> GetFullById(int id)
 		{
 			var formCatalogEquipment = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 		
 		public async Task<ViewGenFormCatalogEquipmentBaseObject> GetBaseById(int id)
 		{
 			var formCatalogEquipment = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public Task<List<GenFormCatalogEquipmentObject>> GetSetByIds(List<int> ids)
@@ -137,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// A single insert goes through the bulk path. An empty result from that path is
 			// reported as BadRequest.
-			return (await BulkInsert(new List<GenFormCatalogEquipmentObject>{input})).FirstOrDefault()  ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+			return (await BulkInsert(new List<GenFormCatalogEquipmentObject>{input})).FirstOrDefault()  ?? throw new ApiException(StatusCodeEnum.BadRequest);
 		}
 		
 		public async Task<List<GenFormCatalogEquipmentObject>> BulkInsert(List<GenFormCatalogEquipmentObject> input)
@@ -177,7 +177,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 			// Several links can share a catalog entry. Only the first match is returned, in
 			// whatever order the store yields.
 			var formCatalogEquipment = await GetFilteredAsync(x => x.IdCatalogEquipment == idCatalogEquipment && x.Eid == _global.Eid && x.Active);
-			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return formCatalogEquipment.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		#endregion

@@ -49,20 +49,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // FirstOrDefault plus the throw turns an empty result into NOTFOUND. Callers never
             // receive null, and many methods below call this only to get that check.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
 
         public async Task<ViewGenFormObject> GetFullById(int id)
         {
             return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenFormBaseObject> GetBaseById(int id)
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         #endregion Get
@@ -115,20 +115,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenFormObject> GetByCode(string code)
         {
             return (await GetFilteredAsync(x => x.FormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
 
         public async Task<ViewGenFormObject> GetFullByCode(string code)
         {
             return (await GetViewFilteredAsync(x => x.FormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenFormBaseObject> GetBaseByCode(string code)
         {
             return (await GetViewBaseFilteredAsync(x => x.FormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
 
         #endregion GetByCode
@@ -163,7 +163,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Wrapping the single item in a list reuses the bulk path. An empty result from it is
             // reported as BAD_REQUEST, not as null.
             return (await BulkInsert(new List<GenFormObject> { input })).FirstOrDefault()
-                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BAD_REQUEST);
+                ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GenFormObject>> BulkInsert(List<GenFormObject> input)
@@ -245,7 +245,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // If the requested form is not among the returned rows, the call counts as NOTFOUND,
             // even when other rows came back.
-            if (!result.Any(x => x.Id == id)) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+            if (!result.Any(x => x.Id == id)) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return _mapper.Map<List<GenFormObject>>(result);
         }
@@ -260,7 +260,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result becomes NOTFOUND. When several rows come back, only the first is
             // mapped.
-            if(result.Count == 0) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NOTFOUND);
+            if(result.Count == 0) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return _mapper.Map<GenFormObject>(result.FirstOrDefault());
         }

@@ -47,7 +47,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Any record that does not match id, current tenant and Active gives null and is
             // turned into a 404, whether it is missing, inactive or belongs to another tenant.
             var findValue = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same tenant and Active filter as GetById, read from the full view.
             var findValue = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same tenant and Active filter as GetById, read from the basic view.
             var findValue = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // If several active sessions of the tenant share a code, only the first one returned
             // is used. No match gives a 404.
             var findValue = (await GetFilteredAsync(x => x.GroupSessionCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same code lookup as GetByCode, against the full view.
             var findValue = (await GetViewFilteredAsync(x => x.GroupSessionCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same code lookup as GetByCode, against the basic view.
             var findValue = (await GetViewBaseFilteredAsync(x => x.GroupSessionCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E404_NotFound) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.NotFound) : findValue;
         }
 
 
@@ -210,7 +210,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // back, it is reported as 400 rather than 404, because the failure concerns the
             // submitted data.
             var findValue = (await BulkInsert([input])).FirstOrDefault();
-            return findValue == null ? throw new ApiException(StatusCodeEnum.E400_BadRequest) : findValue;
+            return findValue == null ? throw new ApiException(StatusCodeEnum.BadRequest) : findValue;
         }
 
         /// <summary>

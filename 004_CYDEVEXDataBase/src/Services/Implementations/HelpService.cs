@@ -276,7 +276,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // An empty result from the bulk insert is reported as a generic Error rather than
             // NotFound.
             return response.FirstOrDefault()
-                        ?? throw new ApiException(ResponseCode.StatusCodeEnum.Error);
+                        ?? throw new ApiException(ResponseCode.StatusCodeEnum.InternalServerError);
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         x.Id == id && x.Eid == _global.Eid && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -67,7 +67,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         x.Id == id && x.Eid == _global.Eid && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -80,7 +80,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         x.Id == id && x.Eid == _global.Eid && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -167,7 +167,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -182,7 +182,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -197,7 +197,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         && x.Active == true
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return entity;
         }
@@ -256,7 +256,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // request rather than as not found.
             var entityCreated =
                 (await BulkInsert([input])).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
             return entityCreated;
         }

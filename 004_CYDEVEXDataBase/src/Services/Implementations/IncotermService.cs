@@ -44,19 +44,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // FirstOrDefault picks the match, and null becomes a 404, so callers never receive
             // null.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocIncotermObject> GetFullById(int id)
         {
             var result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocIncotermBaseObject> GetBaseById(int id)
         {
             var result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<DocIncotermObject>> GetSetByIds(List<int> ids)
@@ -99,19 +99,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The code is compared exactly as given. If more than one active record shares it, the
             // first one returned wins.
             var result = await GetFilteredAsync(x => x.IncotermCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocIncotermObject> GetFullByCode(string code)
         {
             var result = await GetViewFilteredAsync(x => x.IncotermCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocIncotermBaseObject> GetBaseByCode(string code)
         {
             var result = await GetViewBaseFilteredAsync(x => x.IncotermCode == code && x.Eid == _global.Eid && x.Active);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C404NotFound);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert goes through the bulk path as a one-item list. An empty result is
             // reported as a bad request.
             var result = await BulkInsert([input]);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C400BadRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocIncotermObject>> BulkInsert(List<DocIncotermObject> input)

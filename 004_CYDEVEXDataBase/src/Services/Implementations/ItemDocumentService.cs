@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Services.Contracts;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq.Expressions;
 
 namespace CYDEVEX.DataBase.Services.Implementations

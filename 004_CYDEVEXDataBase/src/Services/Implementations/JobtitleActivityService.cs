@@ -36,21 +36,21 @@ public class JobtitleActivityService(
         // Anything else counts as not found and throws 404.
         var useCase = await GetFilteredAsync(x => x.Id == id
                                                   && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Code404NotFound);
+        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSegJobtitleActivityObject> GetFullById(int id)
     {
         var useCase = await GetViewFilteredAsync(x => x.Id == id
                                                       && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Code404NotFound);
+        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSegJobtitleActivityBaseObject> GetBaseById(int id)
     {
         var useCase = await GetViewBaseFilteredAsync(x => x.Id == id
                                                           && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Code404NotFound);
+        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<SegJobtitleActivityObject>> GetSetByIds(List<int> ids)
@@ -122,7 +122,7 @@ public class JobtitleActivityService(
         var useCaseAddModel =
             await BulkInsert([input]);
         return useCaseAddModel.FirstOrDefault() ??
-               throw new ApiException(ResponseCode.StatusCodeEnum.Code400BadRequest);
+               throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<SegJobtitleActivityObject>> BulkInsert(List<SegJobtitleActivityObject> input)

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Utility;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -58,7 +58,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
         var enumerable = q as SegJobtitleShipmentMail[] ?? q.ToArray();
         // Only the first match is used. An empty result becomes NotFound404 and never a null.
         SegJobtitleShipmentMail obj = enumerable.FirstOrDefault() ??
-                                     throw new ApiException(StatusCodeEnum.NotFound404);
+                                     throw new ApiException(StatusCodeEnum.NotFound);
         return obj;
     }
 
@@ -75,7 +75,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
                                           && x.Active);
         var enumerable = q as ViewSegJobtitleShipmentMail[] ?? q.ToArray();
         ViewSegJobtitleShipmentMail obj = enumerable.FirstOrDefault() ??
-                                         throw new ApiException(StatusCodeEnum.NotFound404);
+                                         throw new ApiException(StatusCodeEnum.NotFound);
         return obj;
     }
 
@@ -92,7 +92,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
                                                    && x.Active);
         ViewSegJobtitleShipmentMailBase[] enumerable = q as ViewSegJobtitleShipmentMailBase[] ?? q.ToArray();
         ViewSegJobtitleShipmentMailBase obj = enumerable.FirstOrDefault() ??
-                                  throw new ApiException(StatusCodeEnum.NotFound404);
+                                  throw new ApiException(StatusCodeEnum.NotFound);
         return obj;
     }
 
@@ -217,7 +217,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
         var list = await BulkInsert(new List<SegJobtitleShipmentMailObject>(1) { input });
         // If the bulk insert returns no rows, the result is reported as BadRequest400 instead of
         // null.
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

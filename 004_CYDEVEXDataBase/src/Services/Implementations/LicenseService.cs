@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Collections.Generic;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -44,19 +44,19 @@ public class LicenseService : BaseRepository<LicLicense, ViewLicLicense, ViewLic
     public async Task<LicLicenseObject> GetById(int id)
     {
         // Inactive or other-tenant rows give NotFound404, the same as an unknown id.
-        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewLicLicenseObject> GetFullById(int id)
     {
         return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.NotFound404);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewLicLicenseBaseObject> GetBaseById(int id)
     {
         return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.NotFound404);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<LicLicenseObject>> GetSetByIds(List<int> ids)
@@ -113,19 +113,19 @@ public class LicenseService : BaseRepository<LicLicense, ViewLicLicense, ViewLic
     {
         // A code is treated as unique per tenant. If several active rows share it, only the first
         // returned row is used.
-        return (await GetFilteredAsync(x => x.LicenseCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetFilteredAsync(x => x.LicenseCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewLicLicenseObject> GetFullByCode(string code)
     {
         return (await GetViewFilteredAsync(x => x.LicenseCode == code && x.Eid == _global.Eid && x.Active))
-        .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewLicLicenseBaseObject> GetBaseByCode(string code)
     {
         return (await GetViewBaseFilteredAsync(x => x.LicenseCode == code && x.Eid == _global.Eid && x.Active))
-        .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<LicLicenseObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -152,7 +152,7 @@ public class LicenseService : BaseRepository<LicLicense, ViewLicLicense, ViewLic
     {
         var response = await BulkInsert([input]);
         // An empty result from the bulk insert is reported as BadRequest400.
-        return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<LicLicenseObject>> BulkInsert(List<LicLicenseObject> input)

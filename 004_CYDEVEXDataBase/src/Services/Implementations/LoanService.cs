@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq.Expressions;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -47,7 +47,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -65,7 +65,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -83,7 +83,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -153,7 +153,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -168,7 +168,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -183,7 +183,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             if (entity == null)
             {
-                throw new ApiException(StatusCodeEnum.C404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return entity;
@@ -217,7 +217,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// empty result from it becomes a bad-request error.
         /// </summary>
         public async Task<EquLoanObject> Insert(EquLoanObject input) =>
-            (await BulkInsert(new List<EquLoanObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.C400_BadRequest);
+            (await BulkInsert(new List<EquLoanObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         public async Task<List<EquLoanObject>> BulkInsert(List<EquLoanObject> input)
         {

@@ -46,7 +46,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
     {
         // A missing row, a row of another tenant and an inactive row all give the same
         // NotFound404, so callers can't tell them apart.
-        GenLocalizationItemDocument data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        GenLocalizationItemDocument data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -54,7 +54,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
     public async Task<ViewGenLocalizationItemDocumentObject> GetFullById(int id)
     {
         ViewGenLocalizationItemDocument data =
-            (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -62,7 +62,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
     public async Task<ViewGenLocalizationItemDocumentBaseObject> GetBaseById(int id)
     {
         ViewGenLocalizationItemDocumentBase data =
-            (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         return data;
     }
@@ -161,7 +161,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
         // An empty result from the bulk insert is reported as BadRequest400 rather than returning
         // null.
         GenLocalizationItemDocumentObject output = (await BulkInsert(new List<GenLocalizationItemDocumentObject>(1) { input }))
-            .FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            .FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
 
         return output;
     }

@@ -43,19 +43,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Tenant and active filters are part of every lookup, so a record of another tenant or
             // a switched-off record reads the same as a missing one and raises NotExist.
             IEnumerable<GenLocalization?> serviceCategory = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenLocalizationObject> GetFullById(int id)
         {
             IEnumerable<ViewGenLocalization?> serviceCategory = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenLocalizationBaseObject> GetBaseById(int id)
         {
             IEnumerable<ViewGenLocalizationBase?> serviceCategory = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<GenLocalizationObject>> GetSetByIds(List<int> ids)
@@ -101,19 +101,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenLocalizationObject> GetByCode(string code)
         {
             IEnumerable<GenLocalization?> serviceCategory = await GetFilteredAsync(x => x.LocalizationCode == code && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenLocalizationObject> GetFullByCode(string code)
         {
             IEnumerable<ViewGenLocalization?> serviceCategory = await GetViewFilteredAsync(x => x.LocalizationCode == code && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenLocalizationBaseObject> GetBaseByCode(string code)
         {
             IEnumerable<ViewGenLocalizationBase?> serviceCategory = await GetViewBaseFilteredAsync(x => x.LocalizationCode == code && x.Eid == _global.Eid && x.Active);
-            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotExist);
+            return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>

@@ -51,19 +51,19 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
     {
         // Lookups only see rows of the current tenant (Eid) that are active, so an inactive
         // location reports 404 the same as a missing one.
-        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
     public async Task<ViewGeoLocationObject> GetFullById(int id)
     {
-        var data = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
     public async Task<ViewGeoLocationBaseObject> GetBaseById(int id)
     {
-        var data = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
@@ -119,19 +119,19 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
     {
         // With more than one active row sharing a code, whichever comes first is returned, so
         // codes are best kept unique per tenant.
-        var data = (await GetFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
     public async Task<ViewGeoLocationObject> GetFullByCode(string code)
     {
-        var data = (await GetViewFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetViewFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
     public async Task<ViewGeoLocationBaseObject> GetBaseByCode(string code)
     {
-        var data = (await GetViewBaseFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status404NotFound);
+        var data = (await GetViewBaseFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
     }
 
@@ -158,7 +158,7 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
     {
         // Single insert reuses the bulk path with a one-item list, and an empty result is reported
         // as 400.
-        var data = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Status400BadRequest);
+        var data = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         return data;
     }
 

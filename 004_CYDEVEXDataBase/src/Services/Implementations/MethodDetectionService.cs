@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -55,7 +55,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -72,7 +72,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -85,7 +85,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -142,7 +142,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -155,7 +155,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -168,7 +168,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Active == true
             ))
             .FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundCode);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -207,7 +207,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Wraps the single record in a one-element list. An empty result from the bulk insert
             // is reported as BadRequest, not as a null return.
             return (await BulkInsert([input])).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.BadRequestCode);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DisMethodDetectionObject>> BulkInsert(List<DisMethodDetectionObject> input)

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             return (
                     await GetFilteredAsync((x) => x.Id == id && x.Eid == _global.Eid && x.Active)
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProMilestoneObject> GetFullById(int id)
@@ -48,7 +48,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             return (
                     await GetViewFilteredAsync((x) => x.Id == id && x.Eid == _global.Eid && x.Active)
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProMilestoneBaseObject> GetBaseById(int id)
@@ -58,7 +58,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         (x) => x.Id == id && x.Eid == _global.Eid && x.Active
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         (x) => x.MilestoneCode == code && x.Eid == _global.Eid && x.Active
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProMilestoneObject> GetFullByCode(string code)
@@ -127,7 +127,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         (x) => x.MilestoneCode == code && x.Eid == _global.Eid && x.Active
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProMilestoneBaseObject> GetBaseByCode(string code)
@@ -137,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                         (x) => x.MilestoneCode == code && x.Eid == _global.Eid && x.Active
                     )
                 ).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert reuses the bulk path with a one-item list. An empty result is
             // reported as 400 rather than returning null.
             return (await BulkInsert([input])).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ProMilestoneObject>> BulkInsert(List<ProMilestoneObject> input)

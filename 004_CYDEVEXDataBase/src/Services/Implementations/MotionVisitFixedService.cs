@@ -45,7 +45,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<CntMotionVisitFixed> willReturn =
                 await base.GetFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         
         /// <summary>
@@ -57,7 +57,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<ViewCntMotionVisitFixed> willReturn =
                 await base.GetViewFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<ViewCntMotionVisitFixedBase> willReturn =
                 await base.GetViewBaseFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<CntMotionVisitFixedObject>> GetSetByIds(List<int> ids)
@@ -132,7 +132,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Codes are matched only among active records of the current tenant. If several match,
             // the first one returned is used.
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         
         public async Task<ViewCntMotionVisitFixedObject> GetFullByCode(string code)
@@ -140,7 +140,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<ViewCntMotionVisitFixed> willReturn =
                 await base.GetViewFilteredAsync(expression: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         
         public async Task<ViewCntMotionVisitFixedBaseObject> GetBaseByCode(string code)
@@ -148,7 +148,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<ViewCntMotionVisitFixedBase> willReturn =
                 await base.GetViewBaseFilteredAsync(expression: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
-                ?? throw new ApiException(ResponseCode.NotFound);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         
         /// <summary>
@@ -180,7 +180,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             IEnumerable<CntMotionVisitFixedObject> willReturn= await this.BulkInsert(new List<CntMotionVisitFixedObject>(1) { input});
             // An empty result from the bulk insert is reported as BadRequest rather than NotFound.
             return willReturn.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.BadRequest);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CntMotionVisitFixedObject>> BulkInsert(List<CntMotionVisitFixedObject> input)

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq;
 
 
@@ -55,21 +55,21 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
         var result = await GetFilteredAsync(x => x.Id == id &&
                                                  x.Eid == _global.Eid &&
                                                  x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerNatureThirdObject> GetFullById(int id)
     {
         var result = await GetViewFilteredAsync(x => x.Id == id &&
                                                      x.Eid == _global.Eid &&
                                                      x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerNatureThirdBaseObject> GetBaseById(int id)
     {
         var result = await GetViewBaseFilteredAsync(x => x.Id == id &&
                                                      x.Eid == _global.Eid &&
                                                      x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -119,21 +119,21 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
         var result = await GetFilteredAsync(x => x.NatureThirdCode == code &&
                                                  x.Eid == _global.Eid &&
                                                  x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerNatureThirdObject> GetFullByCode(string code)
     {
         var result = await GetViewFilteredAsync(x => x.NatureThirdCode == code &&
                                                      x.Eid == _global.Eid &&
                                                      x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewTerNatureThirdBaseObject> GetBaseByCode(string code)
     {
         var result = await GetViewBaseFilteredAsync(x => x.NatureThirdCode == code &&
                                                      x.Eid == _global.Eid &&
                                                      x.Active == true);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -170,7 +170,7 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     public async Task<TerNatureThirdObject> Insert(TerNatureThirdObject input)
     {
         var result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<TerNatureThirdObject>> BulkInsert(List<TerNatureThirdObject> input)

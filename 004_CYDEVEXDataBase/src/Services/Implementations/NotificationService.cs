@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetFilteredAsync(x => x.Id == id
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenNotificationObject> GetFullById(int id)
@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetViewFilteredAsync(x => x.Id == id
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenNotificationBaseObject> GetBaseById(int id)
@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetViewBaseFilteredAsync(x => x.Id == id
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetFilteredAsync(x => x.NotificationCode == code
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenNotificationObject> GetFullByCode(string code)
@@ -103,7 +103,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetViewFilteredAsync(x => x.NotificationCode == code
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenNotificationBaseObject> GetBaseByCode(string code)
@@ -111,7 +111,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetViewBaseFilteredAsync(x => x.NotificationCode == code
                                            && x.Eid == _global.Eid
                                            && x.Active);
-            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
 
@@ -142,7 +142,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The single record goes through the bulk path. An empty result from that path becomes
             // a bad-request error rather than a null return.
-            return ( await BulkInsert(new List<GenNotificationObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return ( await BulkInsert(new List<GenNotificationObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
         public async Task<List<GenNotificationObject>> BulkInsert(List<GenNotificationObject> input)
         {
@@ -198,7 +198,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The filter is evaluated once and the result is reused for both the Any check and the
             // list. A recipient with no active notifications in this tenant gives not-found, not
             // an empty list.
-            return notifications.Any() ? notifications.ToList() : throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.Any() ? notifications.ToList() : throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetFilteredAsync(x => ids.Contains(x.Id.ToString())
                                                            && x.Eid == _global.Eid
                                                            && x.Active);
-            return notifications.Any() ? notifications.ToList() : throw new ApiException(StatusCodeEnum.NotFound404);
+            return notifications.Any() ? notifications.ToList() : throw new ApiException(StatusCodeEnum.NotFound);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquOptionAttributeObject> GetFullById(int id)
@@ -54,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id && x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquOptionAttributeBaseObject> GetBaseById(int id)
@@ -63,7 +63,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id && x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<EquOptionAttributeObject>> GetSetByIds(List<int> ids)
@@ -120,7 +120,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                             x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquOptionAttributeObject> GetFullByCode(string code)
@@ -129,7 +129,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.OptionAttributeCode == code && x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquOptionAttributeBaseObject> GetBaseByCode(string code)
@@ -138,7 +138,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.OptionAttributeCode == code && x.Eid == _global.Eid && x.Active);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.E404NotFound);
+                   throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<EquOptionAttributeObject>> GetAll(
@@ -179,7 +179,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // bad request error.
             var result = (await BulkInsert(new List<EquOptionAttributeObject>() { input })).FirstOrDefault();
             return result ??
-                   throw new ApiException(StatusCodeEnum.E400BadRequest);
+                   throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<EquOptionAttributeObject>> BulkInsert(List<EquOptionAttributeObject> input)
@@ -269,7 +269,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result is reported as not found instead of an empty list, unlike
             // GetByIdAttribute and GetByIdForm, which return empty lists.
-            throw new ApiException(StatusCodeEnum.E404NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<EquOptionAttributeObject>> GetByIdForm(int idForm)

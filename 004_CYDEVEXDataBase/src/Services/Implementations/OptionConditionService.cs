@@ -9,7 +9,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Models.Response.Doc;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -39,19 +39,19 @@ public class OptionConditionService(
         // Inactive records count as missing, so a deactivated id raises NoData404 here just as an
         // unknown one does.
         var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocOptionConditionObject> GetFullById(int id)
     {
         var result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocOptionConditionBaseObject> GetBaseById(int id)
     {
         var result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<DocOptionConditionObject>> GetSetByIds(List<int> ids)
@@ -91,19 +91,19 @@ public class OptionConditionService(
         // If more than one active row in the company shares the code, only the first returned is
         // used.
         var result = await GetFilteredAsync(x => x.OptionConditionCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocOptionConditionObject> GetFullByCode(string code)
     {
         var result = await GetViewFilteredAsync(x => x.OptionConditionCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocOptionConditionBaseObject> GetBaseByCode(string code)
     {
         var result = await GetViewBaseFilteredAsync(x => x.OptionConditionCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NoData404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<DocOptionConditionObject>> GetAll(string? cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -128,7 +128,7 @@ public class OptionConditionService(
         // Single insert goes through the bulk path with a one-element list; an empty result is
         // turned into UnableAdd400 so callers never receive null.
         var data = await BulkInsert(new List<DocOptionConditionObject> { input });
-        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.UnableAdd400);
+        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<DocOptionConditionObject>> BulkInsert(List<DocOptionConditionObject> input)

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Models.Objects;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.Extensions.Logging;
 using AutoMapper;
 

@@ -62,7 +62,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Only active records of the current tenant (Eid) are matched, so an inactive or
             // other-tenant id gets the same 404 as a missing one. If several rows match, the first
             // one returned is used.
-            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -76,7 +76,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             
             // Same tenant and Active filter as GetById, applied to the full view's columns.
-            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.NotFound);
             
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewEquOverhallBaseObject> GetBaseById(int id)
         {
             // Same tenant and Active filter as GetById, applied to the base view's columns.
-            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -170,7 +170,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Lookup by OverhallCode with the same tenant and Active filters as GetById. A code
             // shared by several active rows returns only the first.
-            return (await GetFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -185,7 +185,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // Full-view lookup by code. A record that is inactive or belongs to another tenant
             // gives 404.
-            return (await GetViewFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetViewFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
         /// <summary>
@@ -198,7 +198,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Base-view lookup by code, with the same tenant and Active rules as the other code
             // lookups.
-            return (await GetViewBaseFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.F404_NotFound);
+            return (await GetViewBaseFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -260,7 +260,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // A single insert goes through the bulk path as a one-element list. If that call
             // returns no element, 400 is thrown instead of returning null.
-            return (await BulkInsert(new List<EquOverhallObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.F400_BadRequest);
+            return (await BulkInsert(new List<EquOverhallObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         }
 

@@ -109,7 +109,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var query = await BulkInsert([input]);
             // A single insert goes through the bulk path. An empty result is reported as a
             // processing error rather than returning null.
-            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.ErrorProcessingRequest);
+            return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError);
         }
         public async Task<List<EquPayRentalObject>> BulkInsert(List<EquPayRentalObject> input) => _mapper.Map<List<EquPayRentalObject>>(await BulkInsert<EquPayRentalObject>(input));
 

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -46,19 +46,19 @@ public class PaymentsContractService
         // A record of another tenant or an inactive one is reported as NotFound, exactly like a
         // missing id.
         var res = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCntPaymentsContractObject> GetFullById(int id)
     {
         var res = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewCntPaymentsContractBaseObject> GetBaseById(int id)
     {
         var res = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public Task<List<CntPaymentsContractObject>> GetSetByIds(List<int> ids)
     {
@@ -116,19 +116,19 @@ public class PaymentsContractService
         // If several active records of the tenant share the code, only the first one returned is
         // used.
         var res = await GetFilteredAsync(x => x.PaymentsContractCode == code  && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCntPaymentsContractObject> GetFullByCode(string code)
     {
         var res = await GetViewFilteredAsync(x => x.PaymentsContractCode == code  && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewCntPaymentsContractBaseObject> GetBaseByCode(string code)
     {
         var res = await GetViewBaseFilteredAsync(x => x.PaymentsContractCode == code  && x.Eid == _global.Eid && x.Active);
-        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return res.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<List<CntPaymentsContractObject>> GetAll(string cmmKeyword, string spName = null
         , int? foreignValue = null)
@@ -152,7 +152,7 @@ public class PaymentsContractService
         // Goes through the bulk path with a one-item list. An empty result is reported as
         // BadRequest.
         var result = await BulkInsert(new List<CntPaymentsContractObject>() { input });
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CntPaymentsContractObject>> BulkInsert(List<CntPaymentsContractObject> input)

@@ -38,17 +38,17 @@ public class PendingDocumentService : BaseRepository<DocPendingDocument, ViewDoc
         var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         // DataNotFound is the only signal of absence; callers such as Update and SetActiveById
         // depend on this throw to stop before writing.
-        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 public async Task<ViewDocPendingDocumentObject> GetFullById(int id)
 {
 var data = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 }
 public async Task<ViewDocPendingDocumentBaseObject> GetBaseById(int id)
 {
 var data = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 }
     public Task<List<DocPendingDocumentObject>> GetSetByIds(List<int> ids)
     {
@@ -83,17 +83,17 @@ return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFou
         // Codes are matched only within the current company, so the same code may exist under
         // another Eid; if several active rows match, the first one returned is used.
         var data = await GetFilteredAsync(x => x.PendingDocumentCode == code && x.Eid == _global.Eid && x.Active);
-        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 public async Task<ViewDocPendingDocumentObject> GetFullByCode(string code)
 {
 var data = await GetViewFilteredAsync(x => x.PendingDocumentCode == code && x.Eid == _global.Eid && x.Active);
-return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 }
 public async Task<ViewDocPendingDocumentBaseObject> GetBaseByCode(string code)
 {
 var data = await GetViewBaseFilteredAsync(x => x.PendingDocumentCode == code && x.Eid == _global.Eid && x.Active);
-return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.DataNotFound);
+return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 }
     public async Task<List<DocPendingDocumentObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
     {

@@ -44,7 +44,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                 && x.Eid == _global.Eid
                                                 && x.Active
                                           )
-              ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+              ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntPeriodContractObject> GetFullById(int id)
@@ -54,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                         && x.Eid == _global.Eid
                                                         && x.Active
                                               )
-                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntPeriodContractBaseObject> GetBaseById(int id)
@@ -64,7 +64,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                         && x.Eid == _global.Eid
                                                         && x.Active
                                                   )
-                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                 && x.Eid == _global.Eid
                                                 && x.Active
                                           )
-                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntPeriodContractObject> GetFullByCode(string code)
@@ -138,7 +138,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                                 && x.Eid == _global.Eid
                                                                 && x.Active
                                               )
-                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntPeriodContractBaseObject> GetBaseByCode(string code)
@@ -149,7 +149,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                         && x.Eid == _global.Eid
                                                         && x.Active
                                               )
-                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFund);
+                  ).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result from the bulk insert is reported as a bad request, not as a missing
             // record.
-            return insertedEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400_BadRequest);
+            return insertedEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CntPeriodContractObject>> BulkInsert(List<CntPeriodContractObject> input)

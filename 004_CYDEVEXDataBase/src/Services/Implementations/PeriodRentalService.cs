@@ -33,19 +33,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<AlqPeriodRentalObject> GetById(int id)
         {
             var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqPeriodRentalObject> GetFullById(int id)
         {
             var data = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqPeriodRentalBaseObject> GetBaseById(int id)
         {
             var data = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -92,19 +92,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<AlqPeriodRentalObject> GetByCode(string code)
         {
             var data = await GetFilteredAsync(x => x.PeriodRentalCode == code && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqPeriodRentalObject> GetFullByCode(string code)
         {
             var data = await GetViewFilteredAsync(x => x.PeriodRentalCode == code && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqPeriodRentalBaseObject> GetBaseByCode(string code)
         {
             var data = await GetViewBaseFilteredAsync(x => x.PeriodRentalCode == code && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var data = await BulkInsert([input]);
             // An empty result from BulkInsert is reported as 400 rather than returning null.
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<AlqPeriodRentalObject>> BulkInsert(List<AlqPeriodRentalObject> input)

@@ -25,16 +25,16 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     {
         // Null from FirstOrDefault means no active record for this id in the current tenant,
         // reported as NotFound404.
-        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewSynPointIntegrationObject> GetFullById(int id)
     {
-        return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSynPointIntegrationBaseObject> GetBaseById(int id)
     {
-        return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<SynPointIntegrationObject>> GetSetByIds(List<int> ids)
@@ -78,16 +78,16 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     {
         // If codes are not unique within a tenant, the first match is taken and others are
         // ignored.
-        return (await GetFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSynPointIntegrationObject> GetFullByCode(string code)
     {
-        return (await GetViewFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewSynPointIntegrationBaseObject> GetBaseByCode(string code)
     {
-        return (await GetViewBaseFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return (await GetViewBaseFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     #endregion
 
@@ -112,7 +112,7 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     {
         // An empty result from the bulk insert is reported as BadRequest400 rather than returning
         // null.
-        return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
     public async Task<List<SynPointIntegrationObject>> BulkInsert(List<SynPointIntegrationObject> input)
     {

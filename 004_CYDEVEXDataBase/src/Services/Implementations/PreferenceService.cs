@@ -40,7 +40,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
             // record that exists but is inactive or belongs to another tenant is therefore
             // indistinguishable from a missing one, and both give 404.
             var preference = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -48,7 +48,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
         public async Task<ViewSegPreferenceObject> GetFullById(int id)
         {
             var preference = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -56,7 +56,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
         public async Task<ViewSegPreferenceBaseObject> GetBaseById(int id)
         {
             var preference = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -113,7 +113,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
             // When several active rows of the tenant share a code, only the first returned is
             // used.
             var preference = (await GetFilteredAsync(x => x.PreferenceCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -121,7 +121,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
         public async Task<ViewSegPreferenceObject> GetFullByCode(string code)
         {
             var preference = (await GetViewFilteredAsync(x => x.PreferenceCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -129,7 +129,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
         public async Task<ViewSegPreferenceBaseObject> GetBaseByCode(string code)
         {
             var preference = (await GetViewBaseFilteredAsync(x => x.PreferenceCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return preference;
         }
@@ -157,7 +157,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
         {
             // Wraps the single item in a one-element bulk insert. An empty result is reported as a
             // bad request rather than returning null.
-            var toReturn = (await BulkInsert(new List<SegPreferenceObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            var toReturn = (await BulkInsert(new List<SegPreferenceObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return toReturn;
         }
 
@@ -214,7 +214,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
 
             if (preference == null)
             {
-                throw new ApiException(StatusCodeEnum.NotFound404);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return preference;

@@ -50,19 +50,19 @@ public class PriorityDocumentService : BaseRepository<DocPriorityDocument, ViewD
     public async Task<DocPriorityDocumentObject> GetById(int id)
     {
         IEnumerable<DocPriorityDocument> priorityDocuments = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocPriorityDocumentObject> GetFullById(int id)
     {
         IEnumerable<ViewDocPriorityDocument> priorityDocuments = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocPriorityDocumentBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewDocPriorityDocumentBase> priorityDocuments = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -120,19 +120,19 @@ public class PriorityDocumentService : BaseRepository<DocPriorityDocument, ViewD
     public async Task<DocPriorityDocumentObject> GetByCode(string code)
     {
         IEnumerable<DocPriorityDocument> priorityDocuments = await GetFilteredAsync(x => x.PriorityDocumentCode == code && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocPriorityDocumentObject> GetFullByCode(string code)
     {
         IEnumerable<ViewDocPriorityDocument> priorityDocuments = await GetViewFilteredAsync(x => x.PriorityDocumentCode == code && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocPriorityDocumentBaseObject> GetBaseByCode(string code)
     {
         IEnumerable<ViewDocPriorityDocumentBase> priorityDocuments = await GetViewBaseFilteredAsync(x => x.PriorityDocumentCode == code && x.Eid == _global.Eid && x.Active);
-        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return priorityDocuments.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ public class PriorityDocumentService : BaseRepository<DocPriorityDocument, ViewD
     public async Task<DocPriorityDocumentObject> Insert(DocPriorityDocumentObject input)
     {
         var result = await BulkInsert(new List<DocPriorityDocumentObject> { input });
-        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest_400);
+        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<DocPriorityDocumentObject>> BulkInsert(List<DocPriorityDocumentObject> input)

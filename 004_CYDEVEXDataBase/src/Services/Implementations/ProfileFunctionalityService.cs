@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id
                 && x.Eid == _global.Eid
                 && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -57,7 +57,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id
                 && x.Eid == _global.Eid
                 && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -70,7 +70,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id
                 && x.Eid == _global.Eid
                 && x.Active)).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -134,7 +134,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Goes through the bulk path with a single-item list. An empty result becomes a 400,
             // so the caller always gets the inserted object or an exception.
             return (await BulkInsert([input])).FirstOrDefault()
-                ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<SegProfileFunctionalityObject>> BulkInsert(List<SegProfileFunctionalityObject> input)

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -42,7 +42,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var profileSubtypeDocument = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var enumerable = profileSubtypeDocument.ToList();
             return enumerable.FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewSegProfileSubtypeDocumentObject> GetFullById(int id)
@@ -53,7 +53,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                                          && x.Active);
             var enumerable = profileSubtypeDocument.ToList();
             return enumerable.FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewSegProfileSubtypeDocumentBaseObject> GetBaseById(int id)
@@ -63,7 +63,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                                              x.Active);
             var enumerable = profileSubtypeDocument.ToList();
             return enumerable.FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<SegProfileSubtypeDocumentObject>> GetSetByIds(List<int> ids)
@@ -144,7 +144,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var result = await BulkInsert([input]);
 
             return result.FirstOrDefault() ??
-                   throw new ApiException(StatusCodeEnum.BadRequest400);
+                   throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<SegProfileSubtypeDocumentObject>> BulkInsert(

@@ -38,7 +38,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A record from another company or an inactive one is treated exactly like a missing
             // id and raises NotFound.
             var specificStructure = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewProQualityObject> GetFullById(int id)
         {
             var specificStructure = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -54,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewProQualityBaseObject> GetBaseById(int id)
         {
             var specificStructure = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -102,7 +102,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // If several active records of the company share a code, the first row returned is
             // used. No ordering is applied, so which one wins is not fixed.
             var specificStructure = (await GetFilteredAsync(x => x.QualityCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -110,7 +110,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewProQualityObject> GetFullByCode(string code)
         {
             var specificStructure = (await GetViewFilteredAsync(x => x.QualityCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -118,7 +118,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewProQualityBaseObject> GetBaseByCode(string code)
         {
             var specificStructure = (await GetViewBaseFilteredAsync(x => x.QualityCode == code && x.Eid == _global.Eid && x.Active))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return specificStructure;
         }
@@ -153,7 +153,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The single insert goes through the bulk path as a one-element list. An empty result
             // from it is reported as BadRequest.
             var newObject = (await BulkInsert([input]))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
             return newObject;
         }

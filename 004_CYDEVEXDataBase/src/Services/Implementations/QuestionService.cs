@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // record of another tenant reads the same as a missing one and gives OP404.
             var DocQuestion = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #endregion
         #region GetFullById
@@ -54,14 +54,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var DocQuestion = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocQuestionBaseObject> GetBaseById(int id)
         {
             var DocQuestion = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -122,7 +122,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // first one returned is used.
             var DocQuestion = await GetFilteredAsync(x => x.QuestionCode == code && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #endregion
         #region GetFullByCode
@@ -130,14 +130,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var DocQuestion = await GetViewFilteredAsync(x => x.QuestionCode == code && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocQuestionBaseObject> GetBaseByCode(string code)
         {
             var DocQuestion = await GetViewBaseFilteredAsync(x => x.QuestionCode == code && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP404);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         #endregion
 
@@ -169,7 +169,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // rather than returning null.
             var inserted = await BulkInsert(new List<DocQuestionObject> { input });
             return inserted.FirstOrDefault()
-                ?? throw new ApiException(ResponseCode.StatusCodeEnum.OP400);
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocQuestionObject>> BulkInsert(List<DocQuestionObject> input)

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -31,13 +31,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         #region BASE
         public async Task<SegRecordIntegrationObject> GetById(int id)
-        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewSegRecordIntegrationObject> GetFullById(int id)
-        => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewSegRecordIntegrationBaseObject> GetBaseById(int id)
-        => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public Task<List<SegRecordIntegrationObject>> GetSetByIds(List<int> ids) => Task.FromResult(_mapper.Map<List<SegRecordIntegrationObject>>(_context.Set<SegRecordIntegration>()
                                                                                                                                          .Join(ids, recordIntegration => recordIntegration.Id, idsObject => idsObject, (recordIntegration, idsObject) => new { recordIntegration, idsObject })
@@ -55,13 +55,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                                                                                                          .Select(x => x.recordIntegration)));
 
         public async Task<SegRecordIntegrationObject> GetByCode(string code)
-        => (await GetFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewSegRecordIntegrationObject> GetFullByCode(string code)
-        => (await GetViewFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetViewFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<ViewSegRecordIntegrationBaseObject> GetBaseByCode(string code)
-        => (await GetViewBaseFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        => (await GetViewBaseFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         public async Task<List<SegRecordIntegrationObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null) => _mapper.Map<List<SegRecordIntegrationObject>>(await this.GetAllData<SegRecordIntegration>(spName, foreignValue, cmmKeyword));
 
@@ -69,7 +69,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<List<ViewSegRecordIntegrationBaseObject>> GetAllBase(string cmmKeyword, string? spName = null, int? foreignValue = null) => _mapper.Map<List<ViewSegRecordIntegrationBaseObject>>(await this.GetAllData<ViewSegRecordIntegrationBase>(spName, foreignValue, cmmKeyword));
 
-        public async Task<SegRecordIntegrationObject> Insert(SegRecordIntegrationObject input) => (await BulkInsert(new List<SegRecordIntegrationObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+        public async Task<SegRecordIntegrationObject> Insert(SegRecordIntegrationObject input) => (await BulkInsert(new List<SegRecordIntegrationObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         public async Task<List<SegRecordIntegrationObject>> BulkInsert(List<SegRecordIntegrationObject> input) => _mapper.Map<List<SegRecordIntegrationObject>>(await this.BulkInsert<SegRecordIntegrationObject>(input));
 

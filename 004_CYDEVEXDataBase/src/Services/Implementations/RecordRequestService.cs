@@ -11,7 +11,7 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.RecordRequest;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Repository.Entities;
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -46,7 +46,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
         // Every single-record lookup adds the current Eid and Active to the key. A record outside
         // the caller's company and an inactive record both fail with the same 404.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -54,7 +54,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
     public async Task<ViewSegRecordRequestObject> GetFullById(int id)
     {
         var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -62,7 +62,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
     public async Task<ViewSegRecordRequestBaseObject> GetBaseById(int id)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -106,7 +106,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
     public async Task<SegRecordRequestObject> GetByCode(string code)
     {
         var entity = (await GetFilteredAsync(x => x.RecordRequestCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -114,7 +114,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
     public async Task<ViewSegRecordRequestObject> GetFullByCode(string code)
     {
         var entity = (await GetViewFilteredAsync(x => x.RecordRequestCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -122,7 +122,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
     public async Task<ViewSegRecordRequestBaseObject> GetBaseByCode(string code)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.RecordRequestCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -154,7 +154,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
         // A single insert is sent as a one-element bulk insert; an empty result means nothing was
         // inserted and is reported as 400.
         var response = (await BulkInsert([input])).FirstOrDefault() 
-            ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
             
         return response;
     }
@@ -218,7 +218,7 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
         // return is treated as a failed update and reported as 400.
         search = await UpdateAsync(_mapper.Map<SegRecordRequest>(search));
         if (search == null)
-        { throw new ApiException(StatusCodeEnum.E400BadRequest); }
+        { throw new ApiException(StatusCodeEnum.BadRequest); }
 
     }
 

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,19 +36,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenRecordShipmentObject> GetById(int id)
         {
             GenRecordShipment entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenRecordShipmentObject> GetFullById(int id)
         {
             ViewGenRecordShipment entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenRecordShipmentBaseObject> GetBaseById(int id)
         {
             ViewGenRecordShipmentBase entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<GenRecordShipmentObject>> GetSetByIds(List<int> ids)
@@ -84,19 +84,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenRecordShipmentObject> GetByCode(string code)
         {
             GenRecordShipment entity = (await GetFilteredAsync(x => x.RecordShipmentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenRecordShipmentObject> GetFullByCode(string code)
         {
             ViewGenRecordShipment entity = (await GetViewFilteredAsync(x => x.RecordShipmentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenRecordShipmentBaseObject> GetBaseByCode(string code)
         {
             ViewGenRecordShipmentBase entity = (await GetViewBaseFilteredAsync(x => x.RecordShipmentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+            return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<GenRecordShipmentObject>> GetAll(string cmmKeyword, string spName = null, int? foreignValue = null)
@@ -120,7 +120,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenRecordShipmentObject> Insert(GenRecordShipmentObject input)
         {
             List<GenRecordShipmentObject> response = await BulkInsert([input]);
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GenRecordShipmentObject>> BulkInsert(List<GenRecordShipmentObject> input)

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -41,7 +41,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqRentalDetailItemdocumentObject?> GetFullById(int id)
@@ -50,7 +50,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewAlqRentalDetailItemdocumentBaseObject?> GetBaseById(int id)
@@ -59,7 +59,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 && x.Eid == _global.Eid
                 && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFoundRequest);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>

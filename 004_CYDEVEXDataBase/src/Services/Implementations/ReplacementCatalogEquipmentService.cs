@@ -34,18 +34,18 @@ public class ReplacementCatalogEquipmentService : BaseRepository<CatReplacementC
         // Every single-record read filters by id, the current company (Eid) and Active. A record
         // outside that scope is treated as not found.
         var replacementCatalogEquipment = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     public async Task<ViewCatReplacementCatalogEquipmentObject> GetFullById(int id)
     {
         var replacementCatalogEquipment = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatReplacementCatalogEquipmentBaseObject> GetBaseById(int id)
     {
         var replacementCatalogEquipment = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<CatReplacementCatalogEquipmentObject>> GetSetByIds(List<int> ids)
@@ -113,7 +113,7 @@ public class ReplacementCatalogEquipmentService : BaseRepository<CatReplacementC
         var replacementCatalogEquipment = await BulkInsert([input]);
 
         // An empty result from the bulk path is reported as 400 rather than returning null.
-        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+        return replacementCatalogEquipment.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CatReplacementCatalogEquipmentObject>> BulkInsert(List<CatReplacementCatalogEquipmentObject> input)

@@ -28,19 +28,19 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
         // If no row matches the id, active and company filter, NotFound404 is thrown. If several
         // match, the first one returned is used.
         var reportActivity = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProReportActivityObject> GetFullById(int id)
     {
         var reportActivity = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProReportActivityBaseObject> GetBaseById(int id)
     {
         var reportActivity = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<ProReportActivityObject>> GetSetByIds(List<int> ids)
@@ -97,19 +97,19 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
         // The code must match exactly. When more than one active row of the company has the same
         // code, only the first returned is used.
         var reportActivity = await GetFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProReportActivityObject> GetFullByCode(string code)
     {
         var reportActivity = await GetViewFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProReportActivityBaseObject> GetBaseByCode(string code)
     {
         var reportActivity = await GetViewBaseFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid && x.Active);
-        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
         // A single insert is sent as a one-element bulk insert. If nothing comes back,
         // BadRequest400 is raised.
         var result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ProReportActivityObject>> BulkInsert(List<ProReportActivityObject> input)

@@ -35,21 +35,21 @@ public class ReportCategoryService : BaseRepository<RepReportCategory, ViewRepRe
         // same as missing ones: both give 404.
         var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepReportCategoryObject> GetFullById(int id)
     {
         var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepReportCategoryBaseObject> GetBaseById(int id)
     {
         var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<RepReportCategoryObject>> GetSetByIds(List<int> ids)
@@ -119,7 +119,7 @@ public class ReportCategoryService : BaseRepository<RepReportCategory, ViewRepRe
         // than null.
         var result = (await BulkInsert(new List<RepReportCategoryObject> { input })).FirstOrDefault();
 
-        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+        return result ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<RepReportCategoryObject>> BulkInsert(List<RepReportCategoryObject> input)

@@ -36,17 +36,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<OrtReportTechnicalObject> GetById(int id)
         {
-            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtReportTechnicalObject> GetFullById(int id)
         {
-            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtReportTechnicalBaseObject> GetBaseById(int id)
         {
-            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -97,17 +97,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<OrtReportTechnicalObject> GetByCode(string code)
         {
-            return (await GetFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtReportTechnicalObject> GetFullByCode(string code)
         {
-            return (await GetViewFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetViewFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtReportTechnicalBaseObject> GetBaseByCode(string code)
         {
-            return (await GetViewBaseFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return (await GetViewBaseFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<OrtReportTechnicalObject> Insert(OrtReportTechnicalObject input)
         {
             var inputs = await BulkInsert(new List<OrtReportTechnicalObject> { input });
-            return inputs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+            return inputs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<OrtReportTechnicalObject>> BulkInsert(List<OrtReportTechnicalObject> input)

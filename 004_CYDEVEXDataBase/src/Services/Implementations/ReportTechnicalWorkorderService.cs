@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -40,21 +40,21 @@ public class ReportTechnicalWorkorderService(
         // becomes 404 instead of null.
         var objectEntities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewOrtReportTechnicalWorkorderObject> GetFullById(int id)
     {
         var objectEntities = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewOrtReportTechnicalWorkorderBaseObject> GetBaseById(int id)
     {
         var objectEntities = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return objectEntities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<OrtReportTechnicalWorkorderObject>> GetSetByIds(List<int> ids)
@@ -173,7 +173,7 @@ public class ReportTechnicalWorkorderService(
 
         // An empty result from the bulk insert is reported as a bad request rather than returning
         // null.
-        return objectInsert ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return objectInsert ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<OrtReportTechnicalWorkorderObject>> BulkInsert(List<OrtReportTechnicalWorkorderObject> input)

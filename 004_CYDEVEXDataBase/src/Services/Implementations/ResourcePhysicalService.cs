@@ -39,19 +39,19 @@ public class ResourcePhysicalService(
     {
         var entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         // More than one match takes the first one. No match throws a 404 ApiException.
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProResourcePhysicalObject> GetFullById(int id)
     {
         var entities = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProResourcePhysicalBaseObject> GetBaseById(int id)
     {
         var entities = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<ProResourcePhysicalObject>> GetSetByIds(List<int> ids)
@@ -103,19 +103,19 @@ public class ResourcePhysicalService(
     {
         // Code matching is the equality test the database applies to ResourcePhysicalCode.
         var entities = await GetFilteredAsync(x => x.ResourcePhysicalCode == code && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProResourcePhysicalObject> GetFullByCode(string code)
     {
         var entities = await GetViewFilteredAsync(x => x.ResourcePhysicalCode == code && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProResourcePhysicalBaseObject> GetBaseByCode(string code)
     {
         var entities = await GetViewBaseFilteredAsync(x => x.ResourcePhysicalCode == code && x.Eid == _global.Eid && x.Active);
-        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
 
@@ -144,7 +144,7 @@ public class ResourcePhysicalService(
     {
         // A single insert goes through the bulk path. If no row comes back, the result is reported
         // as 400 instead of null.
-        var result = (await BulkInsert(new List<ProResourcePhysicalObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest_400);
+        var result = (await BulkInsert(new List<ProResourcePhysicalObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         return result;
     }
 

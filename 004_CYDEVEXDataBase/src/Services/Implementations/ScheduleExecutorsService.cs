@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -36,19 +36,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var item = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             // No match throws NotFound404. If several rows match, only the first is returned.
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProScheduleExecutorsObject> GetFullById(int id)
         {
             var item = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProScheduleExecutorsBaseObject> GetBaseById(int id)
         {
             var item = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -107,19 +107,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Codes are matched exactly within the tenant. When more than one active row shares a
             // code, only the first is returned.
             var item = await GetFilteredAsync(x => x.ScheduleExecutorsCode == code && x.Eid == _global.Eid && x.Active);
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProScheduleExecutorsObject> GetFullByCode(string code)
         {
             var item = await GetViewFilteredAsync(x => x.ScheduleExecutorsCode == code && x.Eid == _global.Eid && x.Active);
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewProScheduleExecutorsBaseObject> GetBaseByCode(string code)
         {
             var item = await GetViewBaseFilteredAsync(x => x.ScheduleExecutorsCode == code && x.Eid == _global.Eid && x.Active);
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<ProScheduleExecutorsObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -145,7 +145,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var item = await BulkInsert([input]);
             // An empty result from the bulk insert is reported as BadRequest400 rather than
             // returning null.
-            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<ProScheduleExecutorsObject>> BulkInsert(List<ProScheduleExecutorsObject> input)

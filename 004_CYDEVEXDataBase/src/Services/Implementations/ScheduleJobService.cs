@@ -35,21 +35,21 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
         // tenants and inactive rows look the same as missing ones: NotFound404.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProScheduleJobObject> GetFullById(int id)
     {
         var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProScheduleJobBaseObject> GetBaseById(int id)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<ProScheduleJobObject>> GetSetByIds(List<int> ids)
@@ -91,7 +91,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
         var entity = (await GetFilteredAsync(x => x.ScheduleJobCode == code && x.Eid == _global.Eid &&
                                                   x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProScheduleJobObject> GetFullByCode(string code)
@@ -99,7 +99,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
         var entity = (await GetViewFilteredAsync(x =>
                 x.ScheduleJobCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProScheduleJobBaseObject> GetBaseByCode(string code)
@@ -107,7 +107,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
         var entity = (await GetViewBaseFilteredAsync(x =>
                 x.ScheduleJobCode == code && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<ProScheduleJobObject>?> GetAll(string cmmKeyword, string? spName = null,
@@ -138,7 +138,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
         // Single insert reuses the bulk path with a one-item list; an empty result is reported as
         // BadRequest400 rather than NotFound.
         var entity = (await BulkInsert([input])).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return entity ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ProScheduleJobObject>> BulkInsert(List<ProScheduleJobObject> input)

@@ -49,7 +49,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
         // The tenant (Eid) and Active filters mean that a record of another tenant, or one
         // switched off, is reported as NotFound404, exactly like an id that does not exist.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -61,7 +61,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<ViewGenSectionFormObject> GetFullById(int id)
     {
         var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<ViewGenSectionFormBaseObject> GetBaseById(int id)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     #endregion
 
@@ -144,7 +144,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
         // When more than one active section of the tenant has this code, FirstOrDefault takes
         // whichever row the query returns first, with no explicit ordering.
         var entity = (await GetFilteredAsync(x => x.SectionFormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<ViewGenSectionFormObject> GetFullByCode(string code)
     {
         var entity = (await GetViewFilteredAsync(x => x.SectionFormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -168,7 +168,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<ViewGenSectionFormBaseObject> GetBaseByCode(string code)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.SectionFormCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+        return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     #endregion
 
@@ -223,7 +223,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
         // Single insert goes through the bulk path with a one-item list. An empty result is
         // reported as BadRequest400, since nothing was inserted.
         var result = await BulkInsert(new List<GenSectionFormObject> { input });
-        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

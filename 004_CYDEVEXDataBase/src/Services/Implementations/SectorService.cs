@@ -49,19 +49,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // sector belonging to another tenant, or one that is inactive, raises the same 404 as
             // a missing id.
             var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerSectorObject> GetFullById(int id)
         {
             var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerSectorBaseObject> GetBaseById(int id)
         {
             var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<TerSectorObject>> GetSetByIds(List<int> ids)
@@ -111,19 +111,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<TerSectorObject> GetByCode(string code)
         {
             var result = (await GetFilteredAsync(x => x.SectorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerSectorObject> GetFullByCode(string code)
         {
             var result = (await GetViewFilteredAsync(x => x.SectorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewTerSectorBaseObject> GetBaseByCode(string code)
         {
             var result = (await GetViewBaseFilteredAsync(x => x.SectorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return result ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A one-item list goes through the bulk path; if it comes back empty, the insert is
             // reported as a 400 rather than returning null.
             var result = (await BulkInsert(new List<TerSectorObject> { input })).FirstOrDefault();
-            return result ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return result ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<TerSectorObject>> BulkInsert(List<TerSectorObject> input)

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,17 +44,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 				// Only a record that matches the id, belongs to the caller's tenant and is active
 				// counts. Anything else becomes NotFound.
-				return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+				return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
     public async Task<ViewGenSenderMailObject> GetFullById(int id)
     {
-      return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+      return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenSenderMailBaseObject> GetBaseById(int id)
     {
-      return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+      return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<GenSenderMailObject>> GetSetByIds(List<int> ids)
@@ -93,17 +93,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// If more than one active record in the tenant shares this code, the first one
 			// returned is used.
-			return (await GetFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return (await GetFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
     public async Task<ViewGenSenderMailObject> GetFullByCode(string code)
 	 {
-			return (await GetViewFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return (await GetViewFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewGenSenderMailBaseObject> GetBaseByCode(string code)
 	  {
-			return (await GetViewBaseFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			return (await GetViewBaseFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 		#region GetAll
 		public async Task<List<GenSenderMailObject>> GetAll(string cmmKeyword, string spName = null, int? foreignValue = null)
@@ -127,7 +127,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// Wraps the single record in a one-item bulk call. An empty result is reported as
 			// BadRequest rather than returning null.
-			return (await BulkInsert(new() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+			return (await BulkInsert(new() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 		}
 		public async Task<List<GenSenderMailObject>> BulkInsert(List<GenSenderMailObject> input)
 		{

@@ -166,7 +166,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task<ProSessionActivityObject> Insert(ProSessionActivityObject input)
 		{
 			var data = await BulkInsert([input]);
-			return data.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.Error);
+			return data.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.InternalServerError);
 		}
 		public async Task<List<ProSessionActivityObject>> BulkInsert(List<ProSessionActivityObject> input)
 		{

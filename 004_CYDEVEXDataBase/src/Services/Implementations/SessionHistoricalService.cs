@@ -32,19 +32,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Inactive rows and rows of another tenant are reported as not found (404), the same
             // as an id that does not exist.
-            var historical = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.E404NotFound);
+            var historical = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return historical;
         }
 
         public async Task<ViewSegSessionHistoricalObject> GetFullById(int id)
         {
-            var region = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.E404NotFound);
+            var region = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return region;
         }
 
         public async Task<ViewSegSessionHistoricalBaseObject> GetBaseById(int id)
         {
-            var region = (await GetViewBaseFilteredAsync(x=> x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.E404NotFound);
+            var region = (await GetViewBaseFilteredAsync(x=> x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return region;
         }
 
@@ -132,7 +132,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result from the bulk insert is treated as a rejected input and reported as
             // 400.
-            return task ?? throw new ApiException(ResponseCode.StatusCodeEnum.E400BadRequest);
+            return task ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<SegSessionHistoricalObject>> BulkInsert(List<SegSessionHistoricalObject> input)

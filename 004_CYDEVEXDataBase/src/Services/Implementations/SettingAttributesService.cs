@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -33,19 +33,19 @@ public class SettingAttributesService(
         // Every single-record lookup filters on the caller's tenant and on Active, so a record
         // from another tenant and an inactive one both surface as the same NotFound.
         var settingAttributes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenSettingAttributesObject> GetFullById(int id)
     {
         var settingAttributes = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenSettingAttributesBaseObject> GetBaseById(int id)
     {
         var settingAttributes = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<GenSettingAttributesObject>> GetSetByIds(List<int> ids)
@@ -85,21 +85,21 @@ public class SettingAttributesService(
         // query sets no order.
         var settingAttributes =
             await GetFilteredAsync(x => x.SettingAttributesCode == code && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenSettingAttributesObject> GetFullByCode(string code)
     {
         var settingAttributes =
             await GetViewFilteredAsync(x => x.SettingAttributesCode == code && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenSettingAttributesBaseObject> GetBaseByCode(string code)
     {
         var settingAttributes =
             await GetViewBaseFilteredAsync(x => x.SettingAttributesCode == code && x.Eid == _global.Eid && x.Active);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -132,7 +132,7 @@ public class SettingAttributesService(
         // A single insert reuses the bulk path with a one-item list; an empty result is reported
         // as BadRequest rather than NotFound.
         var settingAttributes = await BulkInsert([input]);
-        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GenSettingAttributesObject>> BulkInsert(List<GenSettingAttributesObject> input)

@@ -45,7 +45,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
         // Every lookup also filters on the current company and on Active, so a record of another
         // company or an inactive one is reported as NotFound, the same as a missing id.
         var items = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     public async Task<ViewCntSettingProjectionObject> GetFullById(int id)
     {
         var items = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     public async Task<ViewCntSettingProjectionBaseObject> GetBaseById(int id)
     {
         var items = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -135,7 +135,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
         // Codes are not shown to be unique; if several active records of the company share a code,
         // the first one the query returns wins.
         var items = await GetFilteredAsync(x => x.SettingProjectionCode == code && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     public async Task<ViewCntSettingProjectionObject> GetFullByCode(string code)
     {
         var items = await GetViewFilteredAsync(x => x.SettingProjectionCode == code && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -153,7 +153,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     public async Task<ViewCntSettingProjectionBaseObject> GetBaseByCode(string code)
     {
         var items = await GetViewBaseFilteredAsync(x => x.SettingProjectionCode == code && x.Eid == _global.Eid && x.Active);
-        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+        return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -193,7 +193,7 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
         // A single insert goes through the bulk path; an empty result is reported as BadRequest
         // rather than returning null.
         var result = await BulkInsert(new List<CntSettingProjectionObject> { input });
-        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest_400);
+        return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

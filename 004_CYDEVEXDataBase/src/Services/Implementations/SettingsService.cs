@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq.Expressions;
 
 
@@ -66,7 +66,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // Only the first match is returned. The filter is on Id, so more than one row is not
             // expected.
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Eid == this._global.Eid &&
                 x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Eid == this._global.Eid &&
                 x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active);
 
             // A missing or inactive code surfaces as Not Found, never as null.
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Eid == this._global.Eid &&
                 x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Eid == this._global.Eid &&
                 x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G04_Not_Found);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var response = await this.BulkInsert(new List<GenSettingsObject> { input });
             // A single insert goes through the bulk path. An empty result is reported as Bad
             // Request rather than returning null.
-            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.G00_Bad_Request);
+            return response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         /// <summary>

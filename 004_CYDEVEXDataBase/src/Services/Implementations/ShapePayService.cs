@@ -46,19 +46,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every single-record lookup filters on the current tenant Eid and Active, so records
             // of another tenant and inactive ones both surface as 404.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocShapePayObject> GetFullById(int id)
         {
             var result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
 		public async Task<ViewDocShapePayBaseObject> GetBaseById(int id)
 		{
 		    var result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
         public Task<List<DocShapePayObject>> GetSetByIds(List<int> ids)
@@ -117,19 +117,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		    // A code is not assumed unique here; when several active rows of the tenant share it,
 		    // the first returned is used.
 		    var result = await GetFilteredAsync(x => x.ShapePayCode == code && x.Eid == _global.Eid && x.Active == true);
-		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewDocShapePayObject> GetFullByCode(string code)
 		{
 		    var result = await GetViewFilteredAsync(x => x.ShapePayCode == code && x.Eid == _global.Eid && x.Active == true);
-		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		public async Task<ViewDocShapePayBaseObject> GetBaseByCode(string code)
 		{
 		    var result = await GetViewBaseFilteredAsync(x => x.ShapePayCode == code && x.Eid == _global.Eid && x.Active == true);
-		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+		    return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 		}
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 	        var result = await BulkInsert(new List<DocShapePayObject>(1) { input });
 	        // An empty result from the bulk insert is reported as 400 rather than returning null
 	        // to the caller.
-	        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+	        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocShapePayObject>> BulkInsert(List<DocShapePayObject> input)

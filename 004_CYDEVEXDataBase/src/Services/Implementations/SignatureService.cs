@@ -55,7 +55,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // is thrown, so this never returns null despite the nullable return type.
             return (await GetFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             return (await GetViewFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -136,21 +136,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // wins.
             return (await GetFilteredAsync(x => x.SignatureCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenSignatureObject?> GetFullByCode(string code)
         {
             return (await GetViewFilteredAsync(x => x.SignatureCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGenSignatureBaseObject?> GetBaseByCode(string code)
         {
             return (await GetViewBaseFilteredAsync(x => x.SignatureCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -188,7 +188,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Wraps the single input in a one-item bulk insert. If the bulk call returns null or
             // an empty list, Bad_Request is thrown, so a successful call always returns the
             // inserted object.
-            return (await BulkInsert(new List<GenSignatureObject>() { input }))?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Bad_Request);
+            return (await BulkInsert(new List<GenSignatureObject>() { input }))?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GenSignatureObject>?> BulkInsert(List<GenSignatureObject> input)
@@ -248,7 +248,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Not_Found is thrown.
             return (await GetFilteredAsync(x => x.HashSignature == hash
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Not_Found);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion

@@ -47,7 +47,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProStageObject> GetFullById(int id)
@@ -58,7 +58,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProStageBaseObject> GetBaseById(int id)
@@ -69,7 +69,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -144,7 +144,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProStageObject> GetFullByCode(String code)
@@ -155,7 +155,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProStageBaseObject> GetBaseByCode(String code)
@@ -166,7 +166,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
                  x.Active);
 
         return entities.FirstOrDefault() ??
-               throw new ApiException(StatusCodeEnum.E404NotFound);
+               throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -209,7 +209,7 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
             {
                 input
             }
-        )).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+        )).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<ProStageObject>> BulkInsert(List<ProStageObject> input)

@@ -6,7 +6,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.Extensions.Logging;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -38,21 +38,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // that does not exist.
             return (await GetFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquStateEquipmentObject> GetFullById(int id)
         {
             return (await GetViewFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquStateEquipmentBaseObject> GetBaseById(int id)
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<EquStateEquipmentObject>> GetSetByIds(List<int> ids)
@@ -98,21 +98,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // used.
             return (await GetFilteredAsync(x => x.StateEquipmentCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquStateEquipmentObject> GetFullByCode(string code)
         {
             return (await GetViewFilteredAsync(x => x.StateEquipmentCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquStateEquipmentBaseObject> GetBaseByCode(string code)
         {
             return (await GetViewBaseFilteredAsync(x => x.StateEquipmentCode == code
             && x.Eid == _global.Eid
-            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<EquStateEquipmentObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -134,7 +134,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The single record goes through the bulk path. An empty result is turned into a
             // bad-request error rather than null.
-            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<EquStateEquipmentObject>> BulkInsert(List<EquStateEquipmentObject> input)

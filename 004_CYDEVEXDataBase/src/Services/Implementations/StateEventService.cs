@@ -42,21 +42,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result throws a 404 rather than returning null. Callers never receive null
             // from this method.
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisStateEventObject> GetFullById(int id)
         {
             IEnumerable<ViewDisStateEvent> result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisStateEventBaseObject> GetBaseById(int id)
         {
             IEnumerable<ViewDisStateEventBase> result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<DisStateEventObject>> GetSetByIds(List<int> ids)
@@ -118,21 +118,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // returned is taken.
             IEnumerable<DisStateEvent> result = await GetFilteredAsync(x => x.StateEventCode == code && x.Eid == _global.Eid && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisStateEventObject> GetFullByCode(string code)
         {
             IEnumerable<ViewDisStateEvent> result = await GetViewFilteredAsync(x => x.StateEventCode == code && x.Eid == _global.Eid && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisStateEventBaseObject> GetBaseByCode(string code)
         {
             IEnumerable<ViewDisStateEventBase> result = await GetViewBaseFilteredAsync(x => x.StateEventCode == code && x.Eid == _global.Eid && x.Active);
 
-            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             => _mapper.Map<List<ViewDisStateEventBaseObject>>(await base.GetAllData<ViewDisStateEventBase>(spName, foreignValue, cmmKeyword));
 
         public async Task<DisStateEventObject> Insert(DisStateEventObject input)
-            => (await BulkInsert(new List<DisStateEventObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            => (await BulkInsert(new List<DisStateEventObject> { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
 
         public async Task<List<DisStateEventObject>> BulkInsert(List<DisStateEventObject> input)
             => _mapper.Map<List<DisStateEventObject>>(await base.BulkInsert(input));

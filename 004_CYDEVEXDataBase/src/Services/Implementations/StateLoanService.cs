@@ -43,20 +43,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The filter on Eid keeps the lookup inside the current tenant, and inactive rows are
             // treated as not found.
             var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewEquStateLoanObject> GetFullById(int id)
         {
             var data = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         public async Task<ViewEquStateLoanBaseObject> GetBaseById(int id)
         {
             var data = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<EquStateLoanObject>> GetSetByIds(List<int> ids)
@@ -122,19 +122,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // first one returned.
             var data = await GetFilteredAsync(x => x.StateLoanCode == code && x.Eid == _global.Eid && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         public async Task<ViewEquStateLoanObject> GetFullByCode(string code)
         {
             var data = await GetViewFilteredAsync(x => x.StateLoanCode == code && x.Eid == _global.Eid && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         public async Task<ViewEquStateLoanBaseObject> GetBaseByCode(string code)
         {
             var data = await GetViewBaseFilteredAsync(x => x.StateLoanCode == code && x.Eid == _global.Eid && x.Active);
 
-            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         /// <summary>
         /// spName and foreignValue are passed to the base query unchanged, and when both are null
@@ -164,7 +164,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var result = await BulkInsert(new List<EquStateLoanObject> { input });
             // A single item goes through the bulk path, and an empty result is reported as 400
             // rather than returning null.
-            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+            return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<EquStateLoanObject>> BulkInsert(List<EquStateLoanObject> input)

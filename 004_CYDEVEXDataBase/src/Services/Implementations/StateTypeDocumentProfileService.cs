@@ -47,7 +47,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
                                                        && x.Active);
 
         // A record that does not match the filters becomes NotFound404 instead of null.
-        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -58,7 +58,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
                                                            && x.Eid == _global.Eid
                                                            && x.Active);
 
-        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -68,7 +68,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
                                                                && x.Eid == _global.Eid
                                                                && x.Active);
 
-        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
     }
@@ -158,7 +158,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
         // A single insert goes through the bulk path. An empty result is reported as BadRequest400
         // rather than returning null.
         var resul = await BulkInsert(new List<DocStateTypeDocumentProfileObject> { input });
-        return resul.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return resul.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
     public async Task<List<DocStateTypeDocumentProfileObject>> BulkInsert(List<DocStateTypeDocumentProfileObject> input)
     {

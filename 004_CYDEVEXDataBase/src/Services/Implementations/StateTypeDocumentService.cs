@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Utility;
 using AutoMapper;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Repository.Entities;
 

@@ -50,7 +50,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchById.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -66,7 +66,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchById.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -82,7 +82,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchById.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -155,7 +155,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchByCode.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -171,7 +171,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchByCode.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -187,7 +187,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = searchByCode.FirstOrDefault();
 
         if (storage is null)
-            throw new ApiException(StatusCodeEnum.E404_NotFound);
+            throw new ApiException(StatusCodeEnum.NotFound);
 
         return storage;
     }
@@ -254,7 +254,7 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
         var storage = await BulkInsert([input]);
         
         return storage.FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.E400_BadRequest);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
     
     public async Task<List<GenStorageObject>> BulkInsert(List<GenStorageObject> input)

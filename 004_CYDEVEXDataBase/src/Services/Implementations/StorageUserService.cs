@@ -38,21 +38,21 @@ public class StorageUserService : BaseRepository<GenStorageUser, ViewGenStorageU
     {
         IEnumerable<GenStorageUser> genStorageUser = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.HTTP_404_NOT_FOUND);
+        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenStorageUserObject> GetFullById(int id)
     {
         IEnumerable<ViewGenStorageUser> genStorageUser = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.HTTP_404_NOT_FOUND);
+        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenStorageUserBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewGenStorageUserBase> genStorageUser = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.HTTP_404_NOT_FOUND);
+        return genStorageUser.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<GenStorageUserObject>> GetSetByIds(List<int> ids)
@@ -121,7 +121,7 @@ public class StorageUserService : BaseRepository<GenStorageUser, ViewGenStorageU
     /// An empty result from the bulk call becomes a 400 instead of a null return.
     /// </summary>
     public async Task<GenStorageUserObject> Insert(GenStorageUserObject input)
-        => (await BulkInsert(new List<GenStorageUserObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.HTTP_400_BAD_REQUEST);
+        => (await BulkInsert(new List<GenStorageUserObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
 
     public async Task<List<GenStorageUserObject>> BulkInsert(List<GenStorageUserObject> input)
         => _mapper.Map<List<GenStorageUserObject>>(await BulkInsert<GenStorageUserObject>(input));

@@ -9,7 +9,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using Microsoft.EntityFrameworkCore;
 
 
@@ -40,19 +40,19 @@ public class StrategyPriorityService : BaseRepository<DocStrategyPriority, ViewD
         // Because the Eid and Active filters are part of the match, a record that exists but is
         // inactive or belongs to another tenant cannot be told apart from a missing one.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocStrategyPriorityObject> GetFullById(int id)
     {
         var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocStrategyPriorityBaseObject> GetBaseById(int id)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
      public Task<List<DocStrategyPriorityObject>> GetSetByIds(List<int> ids)
@@ -98,19 +98,19 @@ public class StrategyPriorityService : BaseRepository<DocStrategyPriority, ViewD
         // FirstOrDefault picks one match if several active records of the tenant share a code, so
         // codes are expected to be unique per tenant.
         var entity = (await GetFilteredAsync(x => x.StrategyPriorityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocStrategyPriorityObject> GetFullByCode(string code)
     {
         var entity = (await GetViewFilteredAsync(x => x.StrategyPriorityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewDocStrategyPriorityBaseObject> GetBaseByCode(string code)
     {
         var entity = (await GetViewBaseFilteredAsync(x => x.StrategyPriorityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return entity ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+        return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<DocStrategyPriorityObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -138,7 +138,7 @@ public class StrategyPriorityService : BaseRepository<DocStrategyPriority, ViewD
         });
         // An empty result from the bulk insert is reported as 400, since no row came back for the
         // one input.
-        return values.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+        return values.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
     
     public async Task<List<DocStrategyPriorityObject>> BulkInsert(List<DocStrategyPriorityObject> input)

@@ -34,17 +34,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Inactive entries and entries of another tenant are not matched, so they get the same
             // 404 as a missing id.
-            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
         public async Task<ViewCatSubtypeCatalogObject> GetFullById(int id)
         {
-            var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
         public async Task<ViewCatSubtypeCatalogBaseObject> GetBaseById(int id)
         {
-            var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
         public Task<List<CatSubtypeCatalogObject>> GetSetByIds(List<int> ids)
@@ -77,17 +77,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatSubtypeCatalogObject> GetByCode(string code)
         {
             // If several active rows of the tenant share a code, the first one returned is used.
-            var entity = (await GetFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
         public async Task<ViewCatSubtypeCatalogObject> GetFullByCode(string code)
         {
-            var entity = (await GetViewFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetViewFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
         public async Task<ViewCatSubtypeCatalogBaseObject> GetBaseByCode(string code)
         {
-            var entity = (await GetViewBaseFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            var entity = (await GetViewBaseFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -114,7 +114,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatSubtypeCatalogObject> Insert(CatSubtypeCatalogObject input)
         {
             // The single entry goes through the bulk path; an empty result becomes a 400.
-            var entity = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            var entity = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return entity;
         }
 

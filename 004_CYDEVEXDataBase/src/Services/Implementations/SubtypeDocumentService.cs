@@ -42,19 +42,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // returned.
             var entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             // An empty result becomes a NotFound404 ApiException, so callers never receive null.
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSubtypeDocumentObject> GetFullById(int id)
         {
             var entities = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSubtypeDocumentBaseObject> GetBaseById(int id)
         {
             var entities = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -97,19 +97,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Code is matched together with tenant and Active; if several active rows share a code
             // for one tenant, only the first returned is used.
             var entities = await GetFilteredAsync(x => x.SubtypeDocumentCode == code && x.Eid == _global.Eid && x.Active);
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSubtypeDocumentObject> GetFullByCode(string code)
         {
             var entities = await GetViewFilteredAsync(x => x.SubtypeDocumentCode == code && x.Eid == _global.Eid && x.Active);
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSubtypeDocumentBaseObject> GetBaseByCode(string code)
         {
             var entities = await GetViewBaseFilteredAsync(x => x.SubtypeDocumentCode == code && x.Eid == _global.Eid && x.Active);
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -147,7 +147,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Single insert goes through the bulk path with a one-element list; an empty result is
             // treated as a bad request rather than returning null.
             var entities = await BulkInsert(new List<DocSubtypeDocumentObject> {input});
-            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocSubtypeDocumentObject>> BulkInsert(List<DocSubtypeDocumentObject> input)

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -32,13 +32,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<ProSuccessfactorObject> GetById(int id) =>
             (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         public async Task<ViewProSuccessfactorObject> GetFullById(int id) =>
             (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         public async Task<ViewProSuccessfactorBaseObject> GetBaseById(int id) =>
             (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         /// <summary>
         /// The join against the id list keeps only ids that exist, belong to the current tenant and
         /// are active. Unknown ids are dropped without error, and an empty list gives an empty
@@ -53,13 +53,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
             Task.FromResult(_mapper.Map<List<ViewProSuccessfactorBaseObject>>(_context.Set<ViewProSuccessfactorBase>().Join(ids, successfactor => successfactor.Id, idsObject => idsObject, (successfactor, idsObject) => new { successfactor, idsObject }).Where(h => h.successfactor.Eid == _global.Eid && h.successfactor.Active).Select(successfactor => successfactor.successfactor)));
         public async Task<ProSuccessfactorObject> GetByCode(string code) =>
             (await GetFilteredAsync(x => x.SuccessfactorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         public async Task<ViewProSuccessfactorObject> GetFullByCode(string code) =>
             (await GetViewFilteredAsync(x => x.SuccessfactorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         public async Task<ViewProSuccessfactorBaseObject> GetBaseByCode(string code) =>
             (await GetViewBaseFilteredAsync(x => x.SuccessfactorCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(StatusCodeEnum.E404_Not_Found);
+            throw new ApiException(StatusCodeEnum.NotFound);
         public async Task<List<ProSuccessfactorObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null) =>
           _mapper.Map<List<ProSuccessfactorObject>>(await GetAllData<ProSuccessfactor>(spName, foreignValue, cmmKeyword));
         public async Task<List<ViewProSuccessfactorObject>> GetAllFull(string cmmKeyword, string? spName = null, int? foreignValue = null) =>
@@ -73,7 +73,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ProSuccessfactorObject> Insert(ProSuccessfactorObject input) =>
             (await BulkInsert([input]))
                 .FirstOrDefault() ??
-                    throw new ApiException(StatusCodeEnum.E400_Bad_Request);
+                    throw new ApiException(StatusCodeEnum.BadRequest);
         public async Task<List<ProSuccessfactorObject>> BulkInsert(List<ProSuccessfactorObject> input) =>
             _mapper.Map<List<ProSuccessfactorObject>>(
                 await BulkInsert<ProSuccessfactorObject>(input));

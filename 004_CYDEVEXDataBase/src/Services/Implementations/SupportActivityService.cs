@@ -67,7 +67,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<CatSupportActivityObject> GetById(int id) =>
             (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Retrieves a Full Cat Support Activity by its ID. A Full Cat Support Activity contains entities from its foreign keys.
@@ -80,7 +80,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<ViewCatSupportActivityObject> GetFullById(int id) =>
             (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Retrieves a Base Full Cat Support Activity by its ID. A Base Full Cat Support Activity contains entities from its foreign keys with base models.
@@ -93,7 +93,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<ViewCatSupportActivityBaseObject> GetBaseById(int id) =>
             (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         #endregion
 
@@ -160,7 +160,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<CatSupportActivityObject> GetByCode(string code) =>
             (await GetFilteredAsync(x => x.SupportActivityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<ViewCatSupportActivityObject> GetFullByCode(string code) =>
             (await GetViewFilteredAsync(x => x.SupportActivityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         /// <summary>
         /// Retrieves a Base Full Cat Support Activity by its Code. A Base Full Cat Support Activity contains entities from its foreign keys with base models.
@@ -187,7 +187,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown when the Cat Support Activity is not found.</exception>
         public async Task<ViewCatSupportActivityBaseObject> GetBaseByCode(string code) =>
             (await GetViewBaseFilteredAsync(x => x.SupportActivityCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         #endregion
 
@@ -243,7 +243,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <returns>The inserted Cat Support Activity object.</returns>
         public async Task<CatSupportActivityObject> Insert(CatSupportActivityObject input) =>
             (await BulkInsert([input])).FirstOrDefault() ??
-            throw new ApiException(ResponseCode.StatusCodeEnum._400);
+            throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
 
         /// <summary>
         /// Inserts multiple Cat Support Activity objects into the database in bulk.

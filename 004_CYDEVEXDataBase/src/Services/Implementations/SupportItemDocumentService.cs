@@ -36,17 +36,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Every single lookup adds the tenant (Eid) and Active filters, and an empty result
             // becomes NotFound404 instead of null.
-            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSupportItemDocumentObject> GetFullById(int id)
         {
-            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSupportItemDocumentBaseObject> GetBaseById(int id)
         {
-            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<DocSupportItemDocumentObject>> GetSetByIds(List<int> ids)
@@ -75,17 +75,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // If several active records in the tenant share a code, the first one returned by the
             // filter wins.
-            return (await GetFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSupportItemDocumentObject> GetFullByCode(string code)
         {
-            return (await GetViewFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetViewFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocSupportItemDocumentBaseObject> GetBaseByCode(string code)
         {
-            return (await GetViewBaseFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return (await GetViewBaseFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<List<DocSupportItemDocumentObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -107,7 +107,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A single insert reuses the bulk path with a one-item list. An empty result from it
             // is reported as BadRequest400.
-            return (await BulkInsert(new List<DocSupportItemDocumentObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            return (await BulkInsert(new List<DocSupportItemDocumentObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DocSupportItemDocumentObject>> BulkInsert(List<DocSupportItemDocumentObject> input)

@@ -49,7 +49,7 @@ public class SystemCatalogEquipmentService(
         // from another tenant gives the same 404 as a missing id.
         return (await GetFilteredAsync(x => x.Id == id &&
             x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatSystemCatalogEquipmentObject>
@@ -57,7 +57,7 @@ public class SystemCatalogEquipmentService(
     {
         return (await GetViewFilteredAsync(x => x.Id == id &&
             x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatSystemCatalogEquipmentBaseObject>
@@ -65,7 +65,7 @@ public class SystemCatalogEquipmentService(
     {
         return (await GetViewBaseFilteredAsync(x => x.Id == id &&
             x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<CatSystemCatalogEquipmentObject>>
@@ -188,7 +188,7 @@ public class SystemCatalogEquipmentService(
         // An empty result from the bulk insert is reported as 400 rather than giving the caller
         // null.
         return (await BulkInsert(new List<CatSystemCatalogEquipmentObject> { input })).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CatSystemCatalogEquipmentObject>>

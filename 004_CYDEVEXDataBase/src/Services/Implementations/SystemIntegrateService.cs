@@ -50,7 +50,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Tenant (Eid) and Active are part of every lookup, so a record of another tenant
             // looks exactly like a missing one: both give NotFoundApi.
             var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -58,7 +58,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewSynSystemIntegrateObject> GetFullById(int id)
         {
             var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -66,7 +66,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewSynSystemIntegrateBaseObject> GetBaseById(int id)
         {
             var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -134,7 +134,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // If several active records of the tenant share the code, the first one returned by
             // the query is used.
             var result = (await GetFilteredAsync(x => x.SystemIntegrateCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -142,7 +142,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewSynSystemIntegrateObject> GetFullByCode(string code)
         {
             var result = (await GetViewFilteredAsync(x => x.SystemIntegrateCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -150,7 +150,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewSynSystemIntegrateBaseObject> GetBaseByCode(string code)
         {
             var result = (await GetViewBaseFilteredAsync(x => x.SystemIntegrateCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFoundApi);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             return result;
         }
@@ -196,7 +196,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // An empty or null result from the bulk insert is turned into BadRequestApi, so a
             // caller always receives the inserted record or an exception.
             var result = (await BulkInsert([input]))?.FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.BadRequestApi);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return result;
         }
 

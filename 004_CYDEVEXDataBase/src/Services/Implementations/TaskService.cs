@@ -45,19 +45,19 @@ public class TaskService : BaseRepository<DocTask, ViewDocTask, ViewDocTaskBase,
         // Every read is limited to the current tenant (_global.Eid) and to active rows. A task in
         // another tenant and an inactive task therefore both come back as 404.
         var list = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocTaskObject> GetFullById(int id)
     {
         var list = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocTaskBaseObject> GetBaseById(int id)
     {
         var list = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -104,19 +104,19 @@ public class TaskService : BaseRepository<DocTask, ViewDocTask, ViewDocTaskBase,
     public async Task<DocTaskObject> GetByCode(string? code)
     {
         var list = await GetFilteredAsync(x => x.TaskCode == code && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocTaskObject> GetFullByCode(string? code)
     {
         var list = await GetViewFilteredAsync(x => x.TaskCode == code && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewDocTaskBaseObject> GetBaseByCode(string? code)
     {
         var list = await GetViewBaseFilteredAsync(x => x.TaskCode == code && x.Eid == _global.Eid && x.Active);
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>Retrieve a list of all DocTask.</summary>
@@ -162,7 +162,7 @@ public class TaskService : BaseRepository<DocTask, ViewDocTask, ViewDocTaskBase,
         var list = await BulkInsert(new List<DocTaskObject>(1) { input });
         // When the base insert returns nothing for the single input, the result is reported as a
         // 400 rather than as null.
-        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+        return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<DocTaskObject>> BulkInsert(List<DocTaskObject> input)

@@ -30,19 +30,19 @@ public class TaxService(ILogger<TaxService> logger,  CYDEVEXContext context, Glo
         // Filters by id, company and active flag together, so a tax belonging to another company
         // gets the same 404 as a missing one.
         var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenTaxObject> GetFullById(int id)
     {
         var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenTaxBaseObject> GetBaseById(int id)
     {
         var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<GenTaxObject>> GetSetByIds(List<int> ids)
@@ -97,19 +97,19 @@ public class TaxService(ILogger<TaxService> logger,  CYDEVEXContext context, Glo
         // If several active taxes in the company share a code, FirstOrDefault picks one of them
         // with no defined order.
         var result = (await GetFilteredAsync(x => x.TaxCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenTaxObject> GetFullByCode(string code)
     {
         var result = (await GetViewFilteredAsync(x => x.TaxCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewGenTaxBaseObject> GetBaseByCode(string code)
     {
         var result = (await GetViewBaseFilteredAsync(x => x.TaxCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return result ?? throw new ApiException(StatusCodeEnum.Not_Found_404);
+        return result ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -140,7 +140,7 @@ public class TaxService(ILogger<TaxService> logger,  CYDEVEXContext context, Glo
         // Reuses the bulk path with a one-item list; an empty result is reported as 400 rather
         // than 404.
         var data = await BulkInsert([input]);
-        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Bad_Request_400);
+        return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GenTaxObject>> BulkInsert(List<GenTaxObject> input)

@@ -30,7 +30,7 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
             x =>
             x.Id == id &&
             x.Eid == _global.Eid &&
-            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatTestCheckListAttributeObject> GetFullById(int id)
@@ -39,7 +39,7 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
             x =>
             x.Id == id &&
             x.Eid == _global.Eid &&
-            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewCatTestCheckListAttributeBaseObject> GetBaseById(int id)
@@ -48,7 +48,7 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
             x =>
             x.Id == id &&
             x.Eid == _global.Eid &&
-            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
 
@@ -116,7 +116,7 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
     {
         // The single record goes through the bulk path. An empty result becomes 400 rather than a
         // null return.
-        return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<CatTestCheckListAttributeObject>> BulkInsert(List<CatTestCheckListAttributeObject> input)

@@ -35,15 +35,15 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
     /// </summary>
     public async Task<CatTestCheckListObject> GetById(int id) =>
         (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     public async Task<ViewCatTestCheckListObject> GetFullById(int id) =>
         (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     public async Task<ViewCatTestCheckListBaseObject> GetBaseById(int id) =>
         (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Builds one row per matching id, so a repeated id returns the same entry more than once. For
@@ -100,15 +100,15 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
     /// </summary>
     public async Task<CatTestCheckListObject> GetByCode(string code) =>
         (await GetFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     public async Task<ViewCatTestCheckListObject> GetFullByCode(string code) =>
         (await GetViewFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     public async Task<ViewCatTestCheckListBaseObject> GetBaseByCode(string code) =>
         (await GetViewBaseFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G04_NotFound);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// spName, foreignValue and cmmKeyword are passed straight to GetAllData. No company or active
@@ -129,7 +129,7 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
     /// </summary>
     public async Task<CatTestCheckListObject> Insert(CatTestCheckListObject input) =>
         (await BulkInsert(new List<CatTestCheckListObject> { input })).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.G02_BadRequest);
+            ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
     public async Task<List<CatTestCheckListObject>> BulkInsert(List<CatTestCheckListObject> input) =>
         _mapper.Map<List<CatTestCheckListObject>>(await BulkInsert<CatTestCheckListObject>(input));

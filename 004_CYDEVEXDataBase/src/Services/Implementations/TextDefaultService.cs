@@ -58,19 +58,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Rows of another tenant or switched off read as not found, so callers cannot tell
             // absence from inactivity.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGuiTextDefaultObject> GetFullById(int id)
         {
             return (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGuiTextDefaultBaseObject> GetBaseById(int id)
         {
             return (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
         
         public Task<List<GuiTextDefaultObject>> GetSetByIds(List<int> ids)
@@ -111,19 +111,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // first returned wins.
             return (await GetFilteredAsync(x => x.TextDefaultCode == code && x.Eid == _global.Eid && x.Active))
                 .FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGuiTextDefaultObject> GetFullByCode(string code)
         {
             return (await GetViewFilteredAsync(x => x.TextDefaultCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewGuiTextDefaultBaseObject> GetBaseByCode(string code)
         {
             return (await GetViewBaseFilteredAsync(x => x.TextDefaultCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-                   ?? throw new ApiException(StatusCodeEnum.E404NotFound);
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<GuiTextDefaultObject>> GetAll(
@@ -163,7 +163,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                     input
             })).FirstOrDefault()
 
-                ?? throw new ApiException(StatusCodeEnum.E400BadRequest);
+                ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<GuiTextDefaultObject>> BulkInsert(List<GuiTextDefaultObject> input)

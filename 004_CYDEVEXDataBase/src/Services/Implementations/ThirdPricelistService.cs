@@ -38,7 +38,7 @@ public class ThirdPricelistService : BaseRepository<TerThirdPricelist, ViewTerTh
         // Filtering on Eid and Active means a record of another establishment, or a deactivated
         // one, is reported as 404 just like a missing id.
         var dbTerThirdPricelist = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         return dbTerThirdPricelist;
     }
 
@@ -46,7 +46,7 @@ public class ThirdPricelistService : BaseRepository<TerThirdPricelist, ViewTerTh
     public async Task<ViewTerThirdPricelistObject> GetFullById(int id)
     {
         var dbTerThirdPricelistFull = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         return dbTerThirdPricelistFull;
     }
 
@@ -54,7 +54,7 @@ public class ThirdPricelistService : BaseRepository<TerThirdPricelist, ViewTerTh
     public async Task<ViewTerThirdPricelistBaseObject> GetBaseById(int id)
     {
         var dbTerThirdPricelistBase = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-            ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         return dbTerThirdPricelistBase;
     }
 
@@ -117,7 +117,7 @@ public class ThirdPricelistService : BaseRepository<TerThirdPricelist, ViewTerTh
         var insertedThirdPricelistObjects = await BulkInsert(new List<TerThirdPricelistObject> { input });
         // An empty result from the bulk insert becomes a 400 error instead of a null return.
         return insertedThirdPricelistObjects.FirstOrDefault()
-               ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+               ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     ///<summary>Création d'une liste d'enregistrements dans TerThirdPricelist</summary>

@@ -39,21 +39,21 @@ public class ThirdSectorService : BaseRepository<TerThirdSector, ViewTerThirdSec
         // A row of another tenant, or one switched inactive, gives 404 just like a missing id, so
         // callers cannot tell those cases apart.
         var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return result;
     }
 
     public async Task<ViewTerThirdSectorObject> GetFullById(int id)
     {
         var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return result;
     }
     
     public async Task<ViewTerThirdSectorBaseObject> GetBaseById(int id)
     {
         var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
-                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                     throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return result;
     }
 
@@ -139,7 +139,7 @@ public class ThirdSectorService : BaseRepository<TerThirdSector, ViewTerThirdSec
     public async Task<TerThirdSectorObject> Insert(TerThirdSectorObject input)
     {
         // Insert reuses the bulk path with a one-item list; an empty result is reported as 400.
-        var result = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest_400);
+        var result = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         return result;
     }
     

@@ -8,7 +8,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,19 +37,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The result is limited to the current tenant (_global.Eid) and to active rows. No
             // match throws BD404 rather than returning null.
             var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTimeResponseObject> GetFullById(int id)
         {
             var data = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTimeResponseBaseObject> GetBaseById(int id)
         {
             var data = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<CntTimeResponseObject>> GetSetByIds(List<int> ids)
@@ -95,19 +95,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // If more than one active row in the tenant shares this code, the first one returned
             // by the query is used.
             var data = (await GetFilteredAsync(x => x.TimeResponseCode == code && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTimeResponseObject> GetFullByCode(string code)
         {
             var data = (await GetViewFilteredAsync(x => x.TimeResponseCode == code && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTimeResponseBaseObject> GetBaseByCode(string code)
         {
             var data = (await GetViewBaseFilteredAsync(x => x.TimeResponseCode == code && x.Eid == _global.Eid && x.Active)) ?? null;
-            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD404);
+            return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Wraps the single item in a one-element bulk call. An empty result turns into BD400
             // instead of returning null.
-            return (await BulkInsert(new List<CntTimeResponseObject>() { input})).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BD400);
+            return (await BulkInsert(new List<CntTimeResponseObject>() { input})).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CntTimeResponseObject>> BulkInsert(List<CntTimeResponseObject> input)

@@ -36,21 +36,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The current tenant and active state are part of the filter, so an entry of another
             // tenant looks the same as a missing one. Both throw NotFound404.
             var dbResponse = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatTypeCatalogListPriceObject> GetFullById(int id)
         {
             // Same tenant and active filter as GetById, read from the full view.
             var dbResponse = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatTypeCatalogListPriceBaseObject> GetBaseById(int id)
         {
             // Same tenant and active filter, read from the summary view.
             var dbResponse = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
-            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<CatTypeCatalogListPriceObject>> GetSetByIds(List<int> ids)
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A single entry goes through the bulk path. An empty result is reported as
             // BadRequest400 rather than returning null.
-            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CatTypeCatalogListPriceObject>> BulkInsert(List<CatTypeCatalogListPriceObject> input)

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Objects;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entities = await GetFilteredAsync(x => x.Id == id && 
                                                        x.Eid == _global.Eid && x.Active);
             // Only the first match is used. Any absence becomes 404, and null is never returned.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -67,7 +67,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entities = await GetViewFilteredAsync(x => x.Id == id && 
                                                            x.Eid == _global.Eid && x.Active);
             // A missing, inactive or foreign-tenant row becomes 404.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -88,7 +88,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entities = await GetViewBaseFilteredAsync(x => x.Id == id && 
                                                                x.Eid == _global.Eid && x.Active);
             // A missing, inactive or foreign-tenant row becomes 404.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -183,7 +183,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                                                        x.Eid == _global.Eid && x.Active);
             // If several active rows share the code, only the first returned is used. No match
             // becomes 404.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -204,7 +204,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entities = await GetViewFilteredAsync(x => x.TypeCatalogCode == code && 
                                                            x.Eid == _global.Eid && x.Active);
             // Only the first match is kept. No match becomes 404.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -225,7 +225,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entities = await GetViewBaseFilteredAsync(x => x.TypeCatalogCode == code && 
                                                                x.Eid == _global.Eid && x.Active);
             // Only the first match is kept. No match becomes 404.
-            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._404NotFound);
+            var entity = entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entity;
         }
 
@@ -304,7 +304,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // The single entry goes through the bulk path as a one-element list. An empty result
             // is reported as 400 rather than 404, because nothing was looked up.
             var inserts = await BulkInsert([input]);
-            var insert = inserts.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum._400BadRequest);
+            var insert = inserts.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
             return insert;
         }
 

@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTypeContractObject> GetFullById(int id)
@@ -62,7 +62,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTypeContractBaseObject> GetBaseById(int id)
@@ -73,7 +73,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -138,7 +138,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTypeContractObject> GetFullByCode(string code)
@@ -149,7 +149,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCntTypeContractBaseObject> GetBaseByCode(string code)
@@ -160,7 +160,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Active))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -198,7 +198,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Routed through BulkInsert so single and bulk inserts share one path. An empty result
             // from the insert becomes a 400.
             return (await BulkInsert([input]))
-                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CntTypeContractObject>> BulkInsert(List<CntTypeContractObject> input)

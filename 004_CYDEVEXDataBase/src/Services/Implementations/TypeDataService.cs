@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.Id == id))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -78,7 +78,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
                 x.TypeDataCode == code))
                 .FirstOrDefault();
 
-            return data ?? throw new ApiException(StatusCodeEnum.NotFound_404);
+            return data ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         #endregion
@@ -100,7 +100,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<TypeDataObject> Insert(TypeDataObject input)
         {
             TypeDataObject result = await AddAsync(_mapper.Map<TypeData>(input));
-            return result ?? throw new ApiException(StatusCodeEnum.BadRequest_400);
+            return result ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         #endregion
@@ -116,7 +116,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             TypeDataObject result = await UpdateAsync(_mapper.Map<TypeData>(input));
             if (result == null)
             {
-                throw new ApiException(StatusCodeEnum.BadRequest_400);
+                throw new ApiException(StatusCodeEnum.BadRequest);
             }
         }
 

@@ -49,7 +49,7 @@ public class TypeDocumentService(
         var model = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
         // The first match is taken; if nothing matches, a 404 ApiException is thrown instead of
         // returning null.
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ public class TypeDocumentService(
     public async Task<ViewDocTypeDocumentObject> GetFullById(int id)
     {
         var model = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Retrieves the details of a type of document by its ID.
@@ -70,7 +70,7 @@ public class TypeDocumentService(
     public async Task<ViewDocTypeDocumentBaseObject> GetBaseById(int id)
     {
         var model = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ public class TypeDocumentService(
                       join idsObject in ids on typeDocument.Id equals idsObject
                       where typeDocument.Eid == _global.Eid && typeDocument.Active
                       select typeDocument).AsEnumerable()
-                   ?? throw new ApiException(StatusCodeEnum.InternalServerError500);
+                   ?? throw new ApiException(StatusCodeEnum.InternalServerError);
         var retours = _mapper.Map<List<DocTypeDocumentObject>>(result);
         // The work above runs synchronously on the calling thread, and Task.FromResult only wraps
         // the finished list so the signature stays asynchronous.
@@ -107,7 +107,7 @@ public class TypeDocumentService(
                       join idsObject in ids on typeDocument.Id equals idsObject
                       where typeDocument.Eid == _global.Eid && typeDocument.Active
                       select typeDocument).AsEnumerable()
-                   ?? throw new ApiException(StatusCodeEnum.InternalServerError500);
+                   ?? throw new ApiException(StatusCodeEnum.InternalServerError);
         var retours = _mapper.Map<List<ViewDocTypeDocumentObject>>(result);
         return Task.FromResult(retours);
     }
@@ -123,7 +123,7 @@ public class TypeDocumentService(
                       join idsObject in ids on typeDocument.Id equals idsObject
                       where typeDocument.Eid == _global.Eid && typeDocument.Active
                       select typeDocument).AsEnumerable()
-                   ?? throw new ApiException(StatusCodeEnum.InternalServerError500);
+                   ?? throw new ApiException(StatusCodeEnum.InternalServerError);
         var retours = _mapper.Map<List<ViewDocTypeDocumentBaseObject>>(result);
         return Task.FromResult(retours);
     }
@@ -138,7 +138,7 @@ public class TypeDocumentService(
         // Codes are compared by exact equality in the query. If several active rows in the tenant
         // share a code, FirstOrDefault picks one with no defined order.
         var model = (await GetFilteredAsync(x => x.TypeDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ public class TypeDocumentService(
     public async Task<ViewDocTypeDocumentObject> GetFullByCode(string code)
     {
         var model = (await GetViewFilteredAsync(x => x.TypeDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Retrieves the details of a type of document by its code.
@@ -159,7 +159,7 @@ public class TypeDocumentService(
     public async Task<ViewDocTypeDocumentBaseObject> GetBaseByCode(string code)
     {
         var model = (await GetViewBaseFilteredAsync(x => x.TypeDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-        return model ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return model ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     #endregion
 
@@ -214,7 +214,7 @@ public class TypeDocumentService(
         var result = await BulkInsert([input]);
         // A single-item insert goes through the bulk path. An empty result is reported as a bad
         // request rather than a server error.
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

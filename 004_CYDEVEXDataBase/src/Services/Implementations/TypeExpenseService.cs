@@ -10,7 +10,7 @@ using CYDEVEX.DataBase.Utility;
 
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -42,7 +42,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // (404). Inactive rows are hidden the same way.
         var typeExpense = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupèrer un type de dépense par son identifiant
@@ -55,7 +55,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // Same rule as GetById, on the view with all dependencies.
         var typeExpense = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupèrer un type de dépense par son identifiant
@@ -68,7 +68,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // Same rule as GetById, on the view with first-level dependencies.
         var typeExpense = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupère les types de dépenses du tableau spécifié
@@ -145,7 +145,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // organisation share a code, FirstOrDefault returns whichever the query yields first.
         var typeExpense = await GetFilteredAsync(x => x.TypeExpenseCode == code && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupèrer un type de dépense par son code
@@ -158,7 +158,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // Same lookup as GetByCode, on the view with all dependencies.
         var typeExpense = await GetViewFilteredAsync(x => x.TypeExpenseCode == code && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupèrer un type de dépense par son code
@@ -171,7 +171,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
         // Same lookup as GetByCode, on the view with first-level dependencies.
         var typeExpense = await GetViewBaseFilteredAsync(x => x.TypeExpenseCode == code && x.Eid == _global.Eid && x.Active);
 
-        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T404);
+        return typeExpense.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     /// <summary>
     /// Récupèrer tous les types de dépenses d'une entreprise
@@ -198,7 +198,7 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
     /// <returns>Le type de dépense créé</returns>
     /// <exception cref="ApiException">400 Le type de dépense n'a pas été créé en BDD pour une raison quelconque</exception>
     public async Task<GasTypeExpenseObject> Insert(GasTypeExpenseObject input) =>
-        (await BulkInsert(new List<GasTypeExpenseObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.T400);
+        (await BulkInsert(new List<GasTypeExpenseObject>() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     /// <summary>
     /// Insérer un type de dépense par lots pour une entreprise avec nos données gérées puis retourne les types de dépense créés
     /// </summary>

@@ -46,7 +46,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
         // tenant and deactivated ones both come back as not-found rather than as a distinct error.
         var model = (await GetFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     {
         var model = (await GetViewFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -72,7 +72,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     {
         var model = (await GetViewBaseFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -140,7 +140,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
         // taken.
         var model = (await GetFilteredAsync(x => (x.TypeFieldReportCode == code && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -153,7 +153,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     {
         var model = (await GetViewFilteredAsync(x => (x.TypeFieldReportCode == code && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -166,7 +166,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     {
         var model = (await GetViewBaseFilteredAsync(x => (x.TypeFieldReportCode == code && x.Eid == _global.Eid && x.Active)));
 
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error404NotFound);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -223,7 +223,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
         
         // A single insert that comes back with no row is reported as a bad request rather than
         // returning null.
-        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.Error400BadRequest);
+        return model.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

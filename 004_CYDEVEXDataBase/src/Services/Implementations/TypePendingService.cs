@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -41,17 +41,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// A missing id, another tenant's id or an inactive record all produce the same
 			// NotFound404.
-			var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		public async Task<ViewDocTypePendingObject> GetFullById(int id)
 		{
-			var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		public async Task<ViewDocTypePendingBaseObject> GetBaseById(int id)
 		{
-			var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		#endregion
@@ -84,17 +84,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// If several active records of the tenant share a code, the first one returned is
 			// used.
-			var result = (await GetFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		public async Task<ViewDocTypePendingObject> GetFullByCode(string code)
 		{
-			var result = (await GetViewFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetViewFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		public async Task<ViewDocTypePendingBaseObject> GetBaseByCode(string code)
 		{
-			var result = (await GetViewBaseFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+			var result = (await GetViewBaseFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
 		#endregion
@@ -122,7 +122,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
             // The single item goes through the bulk path. An empty result becomes BadRequest400
             // rather than null.
-            var data = (await BulkInsert(new List<DocTypePendingObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            var data = (await BulkInsert(new List<DocTypePendingObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 			return data;
 		}
 		public async Task<List<DocTypePendingObject>> BulkInsert(List<DocTypePendingObject> input)

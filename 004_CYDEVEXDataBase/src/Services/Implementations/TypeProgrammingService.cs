@@ -37,19 +37,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entityList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             // Several active rows with the same id would still give only the first one. No row
             // gives NotFound404 rather than null.
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtTypeProgrammingObject> GetFullById(int id)
         {
             var entityList = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtTypeProgrammingBaseObject> GetBaseById(int id)
         {
             var entityList = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<OrtTypeProgrammingObject>> GetSetByIds(List<int> ids)
@@ -115,19 +115,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // record of the tenant shares a code, which one comes back depends on the order the
             // query returns.
             var entityList = await GetFilteredAsync(x => x.TypeProgrammingCode == code && x.Eid == _global.Eid && x.Active);
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtTypeProgrammingObject> GetFullByCode(string code)
         {
             var entityList = await GetViewFilteredAsync(x => x.TypeProgrammingCode == code && x.Eid == _global.Eid && x.Active);
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewOrtTypeProgrammingBaseObject> GetBaseByCode(string code)
         {
             var entityList = await GetViewBaseFilteredAsync(x => x.TypeProgrammingCode == code && x.Eid == _global.Eid && x.Active);
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<List<OrtTypeProgrammingObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -156,7 +156,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var entityList = await BulkInsert([input]);
             // Insert wraps the single item as a one-element bulk call. An empty result is reported
             // as BadRequest400.
-            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest400);
+            return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<OrtTypeProgrammingObject>> BulkInsert(List<OrtTypeProgrammingObject> input)

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq.Expressions;
 
 namespace CYDEVEX.DataBase.Services.Implementations
@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // or an inactive one ends in 404 just like a missing id.
             var value = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var value = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var value = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         }
 
@@ -106,21 +106,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // is used.
             var value = (await GetFilteredAsync(x => x.TypeReplacementCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatTypeReplacementObject> GetFullByCode(string code)
         {
             var value = (await GetViewFilteredAsync(x => x.TypeReplacementCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatTypeReplacementBaseObject> GetBaseByCode(string code)
         {
             var value = (await GetViewBaseFilteredAsync(x => x.TypeReplacementCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
 
-            return value ?? throw new ApiException(StatusCodeEnum.NotFound404);
+            return value ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<List<CatTypeReplacementObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -147,7 +147,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The single entry goes through the bulk path; an empty result from it is reported as
             // 400, not 404.
-            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<CatTypeReplacementObject>> BulkInsert(List<CatTypeReplacementObject> input)

@@ -52,7 +52,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
         
         // If more than one row matches, the first one is returned. No match becomes a 404
         // ApiException instead of a null.
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
         // and the same 404 when nothing matches.
         IEnumerable<ViewEquTypeTraceability> typeTraceability = await this.GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
         // and the same 404 rule.
         IEnumerable<ViewEquTypeTraceabilityBase> typeTraceability = await this.GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
         IEnumerable<EquTypeTraceability> typeTraceability = await this.GetFilteredAsync(x => x.TypeTraceabilityCode == code && x.Eid == _global.Eid && x.Active);
         
         // An unknown, inactive or foreign code gives 404 rather than null.
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -167,7 +167,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
     {
         IEnumerable<ViewEquTypeTraceability> typeTraceability = await this.GetViewFilteredAsync(x => x.TypeTraceabilityCode == code && x.Eid == _global.Eid && x.Active);
         
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -179,7 +179,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
     {
         IEnumerable<ViewEquTypeTraceabilityBase> typeTraceability = await this.GetViewBaseFilteredAsync(x => x.TypeTraceabilityCode == code && x.Eid == _global.Eid && x.Active);
         
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_404_NotFound);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
     
     /// <summary>
@@ -240,7 +240,7 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
         List<EquTypeTraceabilityObject> typeTraceability = await this.BulkInsert(new List<EquTypeTraceabilityObject> {input});
         
         // An empty result from the bulk insert is reported as 400 rather than returned as null.
-        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.KO_400_BadRequest);
+        return typeTraceability.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
     
     /// <summary>

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 
@@ -38,21 +38,21 @@ public class UnitService : BaseRepository<GenUnit, ViewGenUnit, ViewGenUnitBase,
         // active rows. A missing, inactive or other-tenant unit gives NotFound, never null.
         var unit = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewGenUnitObject> GetFullById(int id)
     {
         var unit = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewGenUnitBaseObject> GetBaseById(int id)
     {
         var unit = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<GenUnitObject>> GetSetByIds(List<int> ids)
@@ -96,21 +96,21 @@ public class UnitService : BaseRepository<GenUnit, ViewGenUnit, ViewGenUnitBase,
         // A unit code can match more than one row. Only the first match is returned.
         var unit = await GetFilteredAsync(x => x.UnitCode == code && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewGenUnitObject> GetFullByCode(string code)
     {
         var unit = await GetViewFilteredAsync(x => x.UnitCode == code && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     
     public async Task<ViewGenUnitBaseObject> GetBaseByCode(string code)
     {
         var unit = await GetViewBaseFilteredAsync(x => x.UnitCode == code && x.Eid == _global.Eid && x.Active);
         
-        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return unit.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<GenUnitObject>> GetAll(string cmmKeyword, string? spName = null,
@@ -143,7 +143,7 @@ public class UnitService : BaseRepository<GenUnit, ViewGenUnit, ViewGenUnitBase,
         // nothing, the call fails with BadRequest rather than returning null.
         var unitObject = await BulkInsert(new List<GenUnitObject> { input });
         
-        return unitObject.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return unitObject.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

@@ -48,19 +48,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every single-record lookup is limited to the current company (Eid) and active rows.
             // Any other match is treated as not found.
             var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.ErrorEntityNotFound);
+            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatVersionEquipmentDetailMaintenanceroutineObject> GetFullById(int id)
         {
             var entity = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.ErrorEntityNotFound);
+            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewCatVersionEquipmentDetailMaintenanceroutineBaseObject> GetBaseById(int id)
         {
             var entity = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
-            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.ErrorEntityNotFound);
+            return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         public Task<List<CatVersionEquipmentDetailMaintenanceroutineObject>> GetSetByIds(List<int> ids)
@@ -151,7 +151,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var list = await BulkInsert(new List<CatVersionEquipmentDetailMaintenanceroutineObject> { input });
             // An insert that returns no row is reported as a database error rather than handed
             // back as null.
-            return list.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.ErrorDataBase);
+            return list.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.InternalServerError);
         }
 
         public async Task<List<CatVersionEquipmentDetailMaintenanceroutineObject>> BulkInsert(List<CatVersionEquipmentDetailMaintenanceroutineObject> input)

@@ -8,7 +8,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.EntityFrameworkCore;
 using AutoMapper.QueryableExtensions;
 using AutoMapper;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {
@@ -38,19 +38,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Eid and Active are part of the filter, so another company's entry or an inactive one
             // gives the same 404 as a missing id.
             var all = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisWorkCatalogObject> GetFullById(int id)
         {
             var all = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisWorkCatalogBaseObject> GetBaseById(int id)
         {
             var all = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E404_NotFound);
+            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<DisWorkCatalogObject>> GetSetByIds(List<int> ids)
@@ -108,7 +108,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var all = await BulkInsert(new List<DisWorkCatalogObject> { input });
             // A single insert goes through the bulk path. An empty result is reported as 400
             // rather than returning null.
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.E400_BadRequest);
+            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DisWorkCatalogObject>> BulkInsert(List<DisWorkCatalogObject> input)

@@ -5,7 +5,7 @@ using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Repository.Context;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -54,7 +54,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<DisWorkObject> GetById(int id)
         => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets a full view work by its identifier.
@@ -64,7 +64,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<ViewDisWorkObject> GetFullById(int id)
         => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets a base view work by its identifier.
@@ -74,7 +74,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<ViewDisWorkBaseObject> GetBaseById(int id)
         => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets a list of works by their identifiers.
@@ -140,7 +140,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<DisWorkObject> GetByCode(string code)
         => (await GetFilteredAsync(x => x.WorkCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets a full view work by its code.
@@ -150,7 +150,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<ViewDisWorkObject> GetFullByCode(string code)
         => (await GetViewFilteredAsync(x => x.WorkCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets a base view work by its code.
@@ -160,7 +160,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the work is not found.</exception>
     public async Task<ViewDisWorkBaseObject> GetBaseByCode(string code)
         => (await GetViewBaseFilteredAsync(x => x.WorkCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
-           ?? throw new ApiException(StatusCodeEnum.NotFound404);
+           ?? throw new ApiException(StatusCodeEnum.NotFound);
 
     /// <summary>
     /// Gets all works.
@@ -200,7 +200,7 @@ public class WorkService(
     /// <exception cref="ApiException">Thrown when the insert fails.</exception>
     public async Task<DisWorkObject> Insert(DisWorkObject input)
         => (await BulkInsert([input]))
-            .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+            .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
 
     /// <summary>

@@ -7,7 +7,7 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Linq.Expressions;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
@@ -42,7 +42,7 @@ public class ZoneService(
         // A zone that exists but is inactive or belongs to another tenant gives the same NotFound
         // as a missing id.
         IEnumerable<GenZone> result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ public class ZoneService(
     public async Task<ViewGenZoneObject> GetFullById(int id)
     {
         IEnumerable<ViewGenZone> result = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ public class ZoneService(
     public async Task<ViewGenZoneBaseObject> GetBaseById(int id)
     {
         IEnumerable<ViewGenZoneBase> result = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -126,7 +126,7 @@ public class ZoneService(
     {
         // If several active zones of the tenant share a code, only the first returned is used.
         IEnumerable<GenZone> result = await GetFilteredAsync(x => x.ZoneCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -135,7 +135,7 @@ public class ZoneService(
     public async Task<ViewGenZoneObject> GetFullByCode(string code)
     {
         IEnumerable<ViewGenZone> result = await GetViewFilteredAsync(x => x.ZoneCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ public class ZoneService(
     public async Task<ViewGenZoneBaseObject> GetBaseByCode(string code)
     {
         IEnumerable<ViewGenZoneBase> result = await GetViewBaseFilteredAsync(x => x.ZoneCode == code && x.Eid == _global.Eid && x.Active);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound404);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     #endregion
@@ -205,7 +205,7 @@ public class ZoneService(
     {
         // A single insert goes through the bulk path; an empty result is reported as BadRequest.
         List<GenZoneObject> result = await BulkInsert([input]);
-        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest400);
+        return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Net.Http;
 
 namespace CYDEVEX.Messenger.Services.Implementations
@@ -41,11 +41,11 @@ namespace CYDEVEX.Messenger.Services.Implementations
             //EXCEPTIONS
             if (response is null)
             {
-                throw new ApiException(StatusCodeEnum.API_409_CONFLICT, "No se pudo insertar la notificación");
+                throw new ApiException(StatusCodeEnum.Conflict, "No se pudo insertar la notificación");
             }
 
             //RESULT
-            return BuildResponse(StatusCodeEnum.API_200_OK, response);
+            return BuildResponse(StatusCodeEnum.OK, response);
         }
 
 
@@ -62,7 +62,7 @@ namespace CYDEVEX.Messenger.Services.Implementations
             //VALIDATE IF HAS NOTIFICATIONS
             if (notifications is null || notifications.Count == 0)
             {
-                return BuildResponse(StatusCodeEnum.API_404_NOT_FOUND, $"[NotificationService, GetAllNotificationByIdUserDestination] " +
+                return BuildResponse(StatusCodeEnum.NotFound, $"[NotificationService, GetAllNotificationByIdUserDestination] " +
                     $"El usuario {idUserDestination} no tiene notificaciones");
             }
 
@@ -84,7 +84,7 @@ namespace CYDEVEX.Messenger.Services.Implementations
 
 
             //RESULT
-            return BuildResponse(StatusCodeEnum.API_200_OK, notifications);
+            return BuildResponse(StatusCodeEnum.OK, notifications);
         }
 
 

@@ -2,7 +2,7 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
 {
     public class BaseBadRequestApiResponse : BaseApiResponse
     {
-        private string status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+        private string status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BadRequest];
 
         public override string Status
         {
@@ -16,9 +16,9 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
         /// </summary>
         public BaseBadRequestApiResponse()
         {
-            Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+            Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BadRequest];
             StatusCode = 400;
-            Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+            Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BadRequest];
         }
         public override int StatusCode { get; set; }
         public override string Message { get; set; }

@@ -8,9 +8,9 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
     {
         public BaseBadRequestApiResponseWithError()
         {
-            Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+            Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BadRequest];
             StatusCode = 400;
-            Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BAD_REQUEST];
+            Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BadRequest];
         }
 
         public override string Status { get; set; }

@@ -50,7 +50,7 @@ public class AccessFenvovelService : IAccessFenvovelService
         var result = id > 0 ? await _dataBaseRepository.GetById<GenAccessFenvovelObject>("access-fenvovel", id) : null;
         // The throw sits inside the null-coalescing branch, so it runs only when no record came
         // back and nullable is false.
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
@@ -59,14 +59,14 @@ public class AccessFenvovelService : IAccessFenvovelService
         // Same rule as GetById: a non-positive id never reaches the repository and counts as a
         // missing record.
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenAccessFenvovelObject>("access-fenvovel", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenAccessFenvovelBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenAccessFenvovelBaseObject>("access-fenvovel", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 
@@ -105,21 +105,21 @@ public class AccessFenvovelService : IAccessFenvovelService
         // The code is passed unchecked, so null or empty strings go to the repository as given.
         // Only a null result triggers the 404.
         var result = await _dataBaseRepository.GetByCode<GenAccessFenvovelObject>("access-fenvovel", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenAccessFenvovelObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewGenAccessFenvovelObject>("access-fenvovel", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenAccessFenvovelBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewGenAccessFenvovelBaseObject>("access-fenvovel", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 

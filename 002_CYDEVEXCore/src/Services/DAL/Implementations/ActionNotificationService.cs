@@ -50,7 +50,7 @@ public class ActionNotificationService : IActionNotificationService
         var result = id > 0 ? await _dataBaseRepository.GetById<GenActionNotificationObject>("action-notification", id) : null;
         // Nullable only turns a missing record into null; it never suppresses other failures from
         // the repository call.
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
@@ -59,14 +59,14 @@ public class ActionNotificationService : IActionNotificationService
         // A non-positive id short-circuits to null before the repository is called, matching
         // GetById.
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenActionNotificationObject>("action-notification", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenActionNotificationBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenActionNotificationBaseObject>("action-notification", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 
@@ -105,21 +105,21 @@ public class ActionNotificationService : IActionNotificationService
         // No guard on the code, unlike the id overloads: any string, including empty, reaches the
         // repository.
         var result = await _dataBaseRepository.GetByCode<GenActionNotificationObject>("action-notification", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenActionNotificationObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewGenActionNotificationObject>("action-notification", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewGenActionNotificationBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewGenActionNotificationBaseObject>("action-notification", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 

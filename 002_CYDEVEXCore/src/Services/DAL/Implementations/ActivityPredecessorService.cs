@@ -50,7 +50,7 @@ public class ActivityPredecessorService : IActivityPredecessorService
         var result = id > 0 ? await _dataBaseRepository.GetById<ProActivityPredecessorObject>("activity-predecessor", id) : null;
         // With nullable false, callers may assume a non-null result. With true, they must handle
         // null themselves.
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
@@ -58,14 +58,14 @@ public class ActivityPredecessorService : IActivityPredecessorService
     {
         // Same positive-id precondition as GetById; the repository never sees a non-positive id.
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewProActivityPredecessorObject>("activity-predecessor", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewProActivityPredecessorBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewProActivityPredecessorBaseObject>("activity-predecessor", id) : null;
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 
@@ -104,21 +104,21 @@ public class ActivityPredecessorService : IActivityPredecessorService
         // The code is not validated here; a null result from the repository is the only trigger
         // for 404.
         var result = await _dataBaseRepository.GetByCode<ProActivityPredecessorObject>("activity-predecessor", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewProActivityPredecessorObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewProActivityPredecessorObject>("activity-predecessor", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <inheritdoc />
     public async Task<ViewProActivityPredecessorBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewProActivityPredecessorBaseObject>("activity-predecessor", code);
-        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404));
+        return result ?? (nullable ? null : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
     #endregion
 

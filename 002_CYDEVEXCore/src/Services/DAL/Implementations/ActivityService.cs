@@ -73,7 +73,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // check the result.
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -89,7 +89,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -105,7 +105,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -148,7 +148,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -159,7 +159,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -170,7 +170,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }

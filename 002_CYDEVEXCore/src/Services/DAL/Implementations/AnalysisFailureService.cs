@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -81,7 +81,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -97,7 +97,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return result;
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -151,7 +151,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -162,7 +162,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (result == null && !nullable)
             {
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }

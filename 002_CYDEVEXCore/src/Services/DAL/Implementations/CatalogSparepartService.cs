@@ -87,7 +87,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var catalogSparepartObject = id > 0 ? (await _dataBaseRepository.GetById<ViewCatCatalogSparepartFullObject>("catalog-sparepart", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (catalogSparepartObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return catalogSparepartObject;
         }
@@ -107,7 +107,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var catalogSparepartObject = id > 0 ? (await _dataBaseRepository.GetFullById<ViewCatCatalogSparepartObject>("catalog-sparepart", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (catalogSparepartObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return catalogSparepartObject;
         }
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var catalogSparepartObject = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewCatCatalogSparepartBaseObject>("catalog-sparepart", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (catalogSparepartObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return catalogSparepartObject;
         }

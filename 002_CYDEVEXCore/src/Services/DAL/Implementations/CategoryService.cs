@@ -86,7 +86,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = id > 0 ? (await _dataBaseRepository.GetById<RepCategoryObject>("category", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }
@@ -106,7 +106,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = id > 0 ? (await _dataBaseRepository.GetFullById<ViewRepCategoryObject>("category", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }
@@ -125,7 +125,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewRepCategoryBaseObject>("category", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }
@@ -178,7 +178,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = await _dataBaseRepository.GetByCode<RepCategoryObject>("category", code);
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }
@@ -197,7 +197,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = await _dataBaseRepository.GetFullByCode<ViewRepCategoryObject>("category", code);
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }
@@ -216,7 +216,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var categoryObject = await _dataBaseRepository.GetBaseByCode<ViewRepCategoryBaseObject>("category", code);
             // Throw an exception if the result is null and nullable is false.
             if (categoryObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return categoryObject;
         }

@@ -86,7 +86,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = id > 0 ? (await _dataBaseRepository.GetById<DocCenterCostObject>("center-cost", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }
@@ -106,7 +106,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = id > 0 ? (await _dataBaseRepository.GetFullById<ViewDocCenterCostObject>("center-cost", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }
@@ -125,7 +125,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewDocCenterCostBaseObject>("center-cost", id)) : null;
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }
@@ -178,7 +178,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = await _dataBaseRepository.GetByCode<DocCenterCostObject>("center-cost", code);
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }
@@ -197,7 +197,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = await _dataBaseRepository.GetFullByCode<ViewDocCenterCostObject>("center-cost", code);
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }
@@ -216,7 +216,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var centerCostObject = await _dataBaseRepository.GetBaseByCode<ViewDocCenterCostBaseObject>("center-cost", code);
             // Throw an exception if the result is null and nullable is false.
             if (centerCostObject == null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // Return the result.
             return centerCostObject;
         }

@@ -43,7 +43,7 @@ public class ChannelAttentionService : IChannelAttentionService
         OrtChannelAttentionObject? res = id <= 0 ? null : await _dataBaseRepository.GetById<OrtChannelAttentionObject>("channel-attention", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // With nullable set to true this can return null even though the return type is
         // non-nullable. Callers that pass true must check for null.
@@ -57,7 +57,7 @@ public class ChannelAttentionService : IChannelAttentionService
         ViewOrtChannelAttentionObject? res = id <= 0 ? null : await _dataBaseRepository.GetFullById<ViewOrtChannelAttentionObject>("channel-attention", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -69,7 +69,7 @@ public class ChannelAttentionService : IChannelAttentionService
         ViewOrtChannelAttentionBaseObject? res = id <= 0 ? null : await _dataBaseRepository.GetBaseById<ViewOrtChannelAttentionBaseObject>("channel-attention", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -98,7 +98,7 @@ public class ChannelAttentionService : IChannelAttentionService
         OrtChannelAttentionObject? res = await _dataBaseRepository.GetByCode<OrtChannelAttentionObject>("channel-attention", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -107,7 +107,7 @@ public class ChannelAttentionService : IChannelAttentionService
         ViewOrtChannelAttentionObject? res = await _dataBaseRepository.GetFullByCode<ViewOrtChannelAttentionObject>("channel-attention", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -116,7 +116,7 @@ public class ChannelAttentionService : IChannelAttentionService
         ViewOrtChannelAttentionBaseObject? res = await _dataBaseRepository.GetBaseByCode<ViewOrtChannelAttentionBaseObject>("channel-attention", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }

@@ -6,7 +6,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations
 {
@@ -42,7 +42,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Ids of zero or below skip the repository call and are treated as not found.
             ColumnsObject? enity = id > 0 ? (await _dataBaseRepository.GetById<ColumnsObject>("columns", id)) : null;
             // Callers that pass nullable get null back instead of a 404 ApiException.
-            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound_404);
+            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
             return enity;
         }
 

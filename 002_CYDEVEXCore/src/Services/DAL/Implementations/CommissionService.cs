@@ -43,7 +43,7 @@ public class CommissionService : ICommissionService
         ComCommissionObject? res = id <= 0 ? null : await _dataBaseRepository.GetById<ComCommissionObject>("commission", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // When nullable is true a missing record comes back as null despite the non-nullable
         // return type.
@@ -54,7 +54,7 @@ public class CommissionService : ICommissionService
         ViewComCommissionObject? res = id <= 0 ? null : await _dataBaseRepository.GetFullById<ViewComCommissionObject>("commission", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -63,7 +63,7 @@ public class CommissionService : ICommissionService
         ViewComCommissionBaseObject? res = id <= 0 ? null : await _dataBaseRepository.GetBaseById<ViewComCommissionBaseObject>("commission", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -89,7 +89,7 @@ public class CommissionService : ICommissionService
         ComCommissionObject? res = await _dataBaseRepository.GetByCode<ComCommissionObject>("commission", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -98,7 +98,7 @@ public class CommissionService : ICommissionService
         ViewComCommissionObject? res = await _dataBaseRepository.GetFullByCode<ViewComCommissionObject>("commission", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -107,7 +107,7 @@ public class CommissionService : ICommissionService
         ViewComCommissionBaseObject? res = await _dataBaseRepository.GetBaseByCode<ViewComCommissionBaseObject>("commission", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }

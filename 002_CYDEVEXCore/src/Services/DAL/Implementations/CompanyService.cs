@@ -43,7 +43,7 @@ public class CompanyService : ICompanyService
         GenCompanyObject? res = id <= 0 ? null : await _dataBaseRepository.GetById<GenCompanyObject>("company", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // A null result is returned as is when nullable is true, so the caller must check it.
         return res!;
@@ -53,7 +53,7 @@ public class CompanyService : ICompanyService
         ViewGenCompanyObject? res = id <= 0 ? null : await _dataBaseRepository.GetFullById<ViewGenCompanyObject>("company", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -62,7 +62,7 @@ public class CompanyService : ICompanyService
         ViewGenCompanyBaseObject? res = id <= 0 ? null : await _dataBaseRepository.GetBaseById<ViewGenCompanyBaseObject>("company", id);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -87,7 +87,7 @@ public class CompanyService : ICompanyService
         GenCompanyObject? res = await _dataBaseRepository.GetByCode<GenCompanyObject>("company", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -96,7 +96,7 @@ public class CompanyService : ICompanyService
         ViewGenCompanyObject? res = await _dataBaseRepository.GetFullByCode<ViewGenCompanyObject>("company", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }
@@ -105,7 +105,7 @@ public class CompanyService : ICompanyService
         ViewGenCompanyBaseObject? res = await _dataBaseRepository.GetBaseByCode<ViewGenCompanyBaseObject>("company", code);
         if (res == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NOTFOUND_404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return res!;
     }

@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // With nullable false a missing record throws ApiException with NO_DATA_FOR_REQUEST;
             // with nullable true the caller gets null despite the non-nullable return type.
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -84,7 +84,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetFullById<ViewDocCostingObject>("costing", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -98,7 +98,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetBaseById<ViewDocCostingBaseObject>("costing", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
         /// <summary>
@@ -149,7 +149,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             DocCostingObject? obj = await this._dataBaseRepository.GetByCode<DocCostingObject>("costing", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -161,7 +161,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewDocCostingObject? obj = await this._dataBaseRepository.GetFullByCode<ViewDocCostingObject>("costing", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -173,7 +173,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewDocCostingBaseObject? obj = await this._dataBaseRepository.GetBaseByCode<ViewDocCostingBaseObject>("costing", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 

@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // A miss throws NO_DATA_FOR_REQUEST unless nullable is true, in which case null is
             // returned.
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetFullById<ViewGenCurrencyObject>("currency", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -74,7 +74,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetBaseById<ViewGenCurrencyBaseObject>("currency", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -116,7 +116,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             GenCurrencyObject? obj = await this._dataBaseRepository.GetByCode<GenCurrencyObject>("currency", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -125,7 +125,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewGenCurrencyObject? obj = await this._dataBaseRepository.GetFullByCode<ViewGenCurrencyObject>("currency", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -134,7 +134,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewGenCurrencyBaseObject? obj = await this._dataBaseRepository.GetBaseByCode<ViewGenCurrencyBaseObject>("currency", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 

@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // When nothing is found, nullable false throws ApiException with NO_DATA_FOR_REQUEST;
             // nullable true returns null even though the signature is non-nullable.
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -80,7 +80,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetFullById<ViewEquCycleHorometerObject>("cycle-horometer", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -94,7 +94,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                     : await this._dataBaseRepository.GetBaseById<ViewEquCycleHorometerBaseObject>("cycle-horometer", id);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
         public async Task<List<EquCycleHorometerObject>> GetSetByIds(List<int> ids)
@@ -135,7 +135,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             EquCycleHorometerObject? obj = await this._dataBaseRepository.GetByCode<EquCycleHorometerObject>("cycle-horometer", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -144,7 +144,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewEquCycleHorometerObject? obj = await this._dataBaseRepository.GetFullByCode<ViewEquCycleHorometerObject>("cycle-horometer", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 
@@ -153,7 +153,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewEquCycleHorometerBaseObject? obj = await this._dataBaseRepository.GetBaseByCode<ViewEquCycleHorometerBaseObject>("cycle-horometer", code);
 
             return (obj == null && !nullable)
-                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NO_DATA_FOR_REQUEST)
+                    ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)
                     : obj;
         }
 

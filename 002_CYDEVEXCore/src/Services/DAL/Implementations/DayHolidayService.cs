@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // that pass true must check for null.
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -74,7 +74,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -109,7 +109,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var result = await _dataBaseRepository.GetByCode<GenDayHolidayObject>("day-holiday", code);
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -119,7 +119,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var result = await _dataBaseRepository.GetFullByCode<ViewGenDayHolidayObject>("day-holiday", code);
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }
@@ -129,7 +129,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var result = await _dataBaseRepository.GetBaseByCode<ViewGenDayHolidayBaseObject>("day-holiday", code);
             if (result is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return result;
         }

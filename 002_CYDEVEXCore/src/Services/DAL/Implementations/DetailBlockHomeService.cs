@@ -6,7 +6,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -57,7 +57,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         // the 404.
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -75,7 +75,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         ViewGuiDetailBlockHomeObject? objToReturn = id > 0 ? await _dataBaseRepository.GetFullById<ViewGuiDetailBlockHomeObject>("detail-block-home", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -94,7 +94,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         ViewGuiDetailBlockHomeBaseObject? objToReturn = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGuiDetailBlockHomeBaseObject>("detail-block-home", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -153,7 +153,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         GuiDetailBlockHomeObject? objToReturn = await _dataBaseRepository.GetByCode<GuiDetailBlockHomeObject>("detail-block-home", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -171,7 +171,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         ViewGuiDetailBlockHomeObject? objToReturn = await _dataBaseRepository.GetFullByCode<ViewGuiDetailBlockHomeObject>("detail-block-home", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -189,7 +189,7 @@ public class DetailBlockHomeService : IDetailBlockHomeService
         ViewGuiDetailBlockHomeBaseObject? objToReturn = await _dataBaseRepository.GetBaseByCode<ViewGuiDetailBlockHomeBaseObject>("detail-block-home", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }

@@ -6,7 +6,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -57,7 +57,7 @@ public class DetailClearanceService : IDetailClearanceService
         // the 404.
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -75,7 +75,7 @@ public class DetailClearanceService : IDetailClearanceService
         ViewAlqDetailClearanceObject? objToReturn = id > 0 ? await _dataBaseRepository.GetFullById<ViewAlqDetailClearanceObject>("detail-clearance", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -94,7 +94,7 @@ public class DetailClearanceService : IDetailClearanceService
         ViewAlqDetailClearanceBaseObject? objToReturn = id > 0 ? await _dataBaseRepository.GetBaseById<ViewAlqDetailClearanceBaseObject>("detail-clearance", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -152,7 +152,7 @@ public class DetailClearanceService : IDetailClearanceService
         AlqDetailClearanceObject? objToReturn = await _dataBaseRepository.GetByCode<AlqDetailClearanceObject>("detail-clearance", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -170,7 +170,7 @@ public class DetailClearanceService : IDetailClearanceService
         ViewAlqDetailClearanceObject? objToReturn = await _dataBaseRepository.GetFullByCode<ViewAlqDetailClearanceObject>("detail-clearance", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -187,7 +187,7 @@ public class DetailClearanceService : IDetailClearanceService
         ViewAlqDetailClearanceBaseObject? objToReturn = await _dataBaseRepository.GetBaseByCode<ViewAlqDetailClearanceBaseObject>("detail-clearance", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }

@@ -6,7 +6,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -57,7 +57,7 @@ public class DetailExpenseService : IDetailExpenseService
         // the 404.
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -75,7 +75,7 @@ public class DetailExpenseService : IDetailExpenseService
         ViewGasDetailExpenseObject? objToReturn = id > 0 ? await _dataBaseRepository.GetFullById<ViewGasDetailExpenseObject>("detail-expense", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -94,7 +94,7 @@ public class DetailExpenseService : IDetailExpenseService
         ViewGasDetailExpenseBaseObject? objToReturn = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGasDetailExpenseBaseObject>("detail-expense", id) : null;
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         return objToReturn;
@@ -152,7 +152,7 @@ public class DetailExpenseService : IDetailExpenseService
         GasDetailExpenseObject? objToReturn = await _dataBaseRepository.GetByCode<GasDetailExpenseObject>("detail-expense", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -169,7 +169,7 @@ public class DetailExpenseService : IDetailExpenseService
         ViewGasDetailExpenseObject? objToReturn = await _dataBaseRepository.GetFullByCode<ViewGasDetailExpenseObject>("detail-expense", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }
@@ -186,7 +186,7 @@ public class DetailExpenseService : IDetailExpenseService
         ViewGasDetailExpenseBaseObject? objToReturn = await _dataBaseRepository.GetBaseByCode<ViewGasDetailExpenseBaseObject>("detail-expense", code);
         if (objToReturn == null && !nullable)
         {
-            throw new ApiException(StatusCodeEnum.NotFound404);
+            throw new ApiException(StatusCodeEnum.NotFound);
         }
         return objToReturn;
     }

@@ -44,19 +44,19 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
         var genDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetById<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", id: id) : null;
         // With nullable true the caller gets null despite the non-nullable return type, so it must
         // check for null itself.
-        return genDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return genDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentObject> GetFullById(int id, bool nullable = false)
     {
         var viewGenDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", id: id) : null;
-        return viewGenDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewGenDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var viewGenDetailRecordShipmentBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", id: id) : null;
-        return viewGenDetailRecordShipmentBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewGenDetailRecordShipmentBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>
@@ -79,19 +79,19 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     public async Task<GenDetailRecordShipmentObject> GetByCode(string code, bool nullable = false)
     {
         var genDetailRecordShipmentObject = await _dataBaseRepository.GetByCode<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", code: code);
-        return genDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return genDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentObject> GetFullByCode(string code, bool nullable = false)
     {
         var viewGenDetailRecordShipmentObject = await _dataBaseRepository.GetFullByCode<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", code: code);
-        return viewGenDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewGenDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var viewGenDetailRecordShipmentBaseObject = await _dataBaseRepository.GetBaseByCode<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", code: code);
-        return viewGenDetailRecordShipmentBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewGenDetailRecordShipmentBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>

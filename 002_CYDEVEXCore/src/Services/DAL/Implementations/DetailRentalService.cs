@@ -42,19 +42,19 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
         var equDetailRental = id > 0 ? await _dataBaseRepository.GetById<EquDetailRentalObject>(tableName: "detail-rental", id: id) : null;
         // A nullable miss returns null through a non-nullable signature; callers that pass true
         // must null-check.
-        return equDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return equDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalObject> GetFullById(int id, bool nullable = false)
     {
         var viewEquDetailRental = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquDetailRentalObject>(tableName: "detail-rental", id: id) : null;
-        return viewEquDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewEquDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var viewEquDetailRentalBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", id: id) : null;
-        return viewEquDetailRentalBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewEquDetailRentalBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>
@@ -77,19 +77,19 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
     public async Task<EquDetailRentalObject> GetByCode(string code, bool nullable = false)
     {
         var equDetailRentalObject = await _dataBaseRepository.GetByCode<EquDetailRentalObject>(tableName: "detail-rental", code: code);
-        return equDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return equDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalObject> GetFullByCode(string code, bool nullable = false)
     {
         var viewEquDetailRentalObject = await _dataBaseRepository.GetFullByCode<ViewEquDetailRentalObject>(tableName: "detail-rental", code: code);
-        return viewEquDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewEquDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var viewEquDetailRentalBaseObject = await _dataBaseRepository.GetBaseByCode<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", code: code);
-        return viewEquDetailRentalBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewEquDetailRentalBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>

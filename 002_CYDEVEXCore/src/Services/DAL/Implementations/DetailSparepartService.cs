@@ -42,19 +42,19 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
         var catDetailSparepart = id > 0 ? await _dataBaseRepository.GetById<CatDetailSparepartObject>(tableName: "detail-sparepart", id: id) : null;
         // With nullable true a miss yields null despite the declared non-null type; callers must
         // handle it.
-        return catDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return catDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartObject> GetFullById(int id, bool nullable = false)
     {
         var viewCatDetailSparepart = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", id: id) : null;
-        return viewCatDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewCatDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var viewCatDetailSparepartBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", id: id) : null;
-        return viewCatDetailSparepartBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewCatDetailSparepartBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>
@@ -76,19 +76,19 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     public async Task<CatDetailSparepartObject> GetByCode(string code, bool nullable = false)
     {
         var catDetailSparepartObject = await _dataBaseRepository.GetByCode<CatDetailSparepartObject>(tableName: "detail-sparepart", code: code);
-        return catDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return catDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartObject> GetFullByCode(string code, bool nullable = false)
     {
         var viewCatDetailSparepartObject = await _dataBaseRepository.GetFullByCode<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", code: code);
-        return viewCatDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewCatDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var viewCatDetailSparepartBaseObject = await _dataBaseRepository.GetBaseByCode<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", code: code);
-        return viewCatDetailSparepartBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404));
+        return viewCatDetailSparepartBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     /// <summary>

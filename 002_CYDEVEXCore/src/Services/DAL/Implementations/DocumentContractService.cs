@@ -6,7 +6,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations
 {
@@ -44,21 +44,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewDocDocumentContractFullObject? enity = id > 0 ? (await _dataBaseRepository.GetById<ViewDocDocumentContractFullObject>("document-contract", id)) : null;
             // Missing records raise a 404 ApiException unless nullable is set, in which case null
             // is returned.
-            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound_404);
+            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
             return enity;
         }
 
         public async Task<ViewDocDocumentContractObject?> GetFullById(int id, bool nullable = false)
         {
             ViewDocDocumentContractObject? enity = id > 0 ? (await _dataBaseRepository.GetFullById<ViewDocDocumentContractObject>("document-contract", id)) : null;
-            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound_404);
+            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
             return enity;
         }
 
         public async Task<ViewDocDocumentContractBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             ViewDocDocumentContractBaseObject? enity = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewDocDocumentContractBaseObject>("document-contract", id)) : null;
-            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound_404);
+            if (enity == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
             return enity;
         }
 

@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Callers that pass nullable = true must handle a null result; with the default false
             // a missing record never returns null.
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>
@@ -63,14 +63,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocDocumentDispatchObject>("document-dispatch", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         public async Task<ViewDocDocumentDispatchBaseObject> GetBaseById(int id, bool nullable = false)
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocDocumentDispatchBaseObject>("document-dispatch", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>

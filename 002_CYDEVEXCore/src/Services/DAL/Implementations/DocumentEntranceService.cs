@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // With nullable = true the caller receives null for a missing record; with the default
             // false, null never leaves this method.
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>
@@ -62,14 +62,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocDocumentEntranceObject>("document-entrance", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         public async Task<ViewDocDocumentEntranceBaseObject> GetBaseById(int id, bool nullable = false)
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocDocumentEntranceBaseObject>("document-entrance", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>

@@ -52,7 +52,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Only nullable = true lets a missing record return null; the default turns every
             // miss, including a non-positive id, into NOT_FOUND.
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>
@@ -63,14 +63,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocDocumentExpenseObject>("document-expense", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         public async Task<ViewDocDocumentExpenseBaseObject> GetBaseById(int id, bool nullable = false)
         {
             var doc = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocDocumentExpenseBaseObject>("document-expense", id) : null;
             if (doc is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return doc;
         }
         /// <summary>

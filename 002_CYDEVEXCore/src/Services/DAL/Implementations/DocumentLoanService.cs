@@ -45,7 +45,7 @@ public class DocumentLoanService : IDocumentLoanService
         // in which case null is returned.
         return result switch
         {
-            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404),
+            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound),
             _ => result
         };
     }
@@ -56,7 +56,7 @@ public class DocumentLoanService : IDocumentLoanService
 
         return result switch
         {
-            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404),
+            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound),
             _ => result
         };
     }
@@ -67,7 +67,7 @@ public class DocumentLoanService : IDocumentLoanService
 
         return result switch
         {
-            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404),
+            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound),
             _ => result
         };
     }

@@ -48,7 +48,7 @@ public class DocumentOrderPurchaseService : IDocumentOrderPurchaseService
         // Callers that pass nullable must handle null themselves.
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // The null-forgiving operator only silences the compiler. A null really is returned when
         // nullable is true.
@@ -68,7 +68,7 @@ public class DocumentOrderPurchaseService : IDocumentOrderPurchaseService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }
@@ -84,7 +84,7 @@ public class DocumentOrderPurchaseService : IDocumentOrderPurchaseService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }

@@ -47,7 +47,7 @@ public class DocumentProjectService : IDocumentProjectService
         // This one check covers both a skipped lookup and a null returned by the repository.
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // When nullable is true this can still be null, despite the null-forgiving operator.
         return retour!;
@@ -67,7 +67,7 @@ public class DocumentProjectService : IDocumentProjectService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }
@@ -85,7 +85,7 @@ public class DocumentProjectService : IDocumentProjectService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }

@@ -47,7 +47,7 @@ public class DocumentQuotationService : IDocumentQuotationService
         // Both a skipped lookup and a null repository result reach this check.
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         // With nullable true this returns null even though the operator hides it from the
         // compiler.
@@ -68,7 +68,7 @@ public class DocumentQuotationService : IDocumentQuotationService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }
@@ -86,7 +86,7 @@ public class DocumentQuotationService : IDocumentQuotationService
 
         if (retour == null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.NotFoundStatus404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         return retour!;
     }

@@ -48,7 +48,7 @@ public class DocumentRentalService : IDocumentRentalService
         // GetById(0) throws a 404 unless nullable is true.
         var dto = id > 0 ? await _dataBaseRepository.GetById<ViewDocDocumentRentalFullObject>("document-rental", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -64,7 +64,7 @@ public class DocumentRentalService : IDocumentRentalService
         // type, so the method names and the type names do not line up one to one.
         var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocDocumentRentalObject>("document-rental", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -80,7 +80,7 @@ public class DocumentRentalService : IDocumentRentalService
         // throws unless the caller passes nullable as true.
         var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocDocumentRentalBaseObject>("document-rental", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 

@@ -47,7 +47,7 @@ public class DocumentRequestService : IDocumentRequestService
         // -1 throws a 404 unless nullable is true.
         var dto = id > 0 ? await _dataBaseRepository.GetById<ViewDocDocumentRequestFullObject>("document-request", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -64,7 +64,7 @@ public class DocumentRequestService : IDocumentRequestService
         // name.
         var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocDocumentRequestObject>("document-request", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -80,7 +80,7 @@ public class DocumentRequestService : IDocumentRequestService
         // both end in a 404 when nullable is false.
         var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocDocumentRequestBaseObject>("document-request", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 

@@ -47,7 +47,7 @@ public class DocumentRequisitionService : IDocumentRequisitionService
         // which then produces a 404 unless nullable is true.
         var dto = id > 0 ? await _dataBaseRepository.GetById<ViewDocDocumentRequisitionFullObject>("document-requisition", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -63,7 +63,7 @@ public class DocumentRequisitionService : IDocumentRequisitionService
         // FullObject type; the naming mismatch is the same in all three services.
         var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocDocumentRequisitionObject>("document-requisition", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 
@@ -79,7 +79,7 @@ public class DocumentRequisitionService : IDocumentRequisitionService
         // id or from the repository, throws unless nullable is true.
         var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocDocumentRequisitionBaseObject>("document-requisition", id) : null;
         if (dto is null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum.E_404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return dto;
     }
 

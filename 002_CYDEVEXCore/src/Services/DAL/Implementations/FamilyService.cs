@@ -42,7 +42,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por ID
         public async Task<GenFamilyObject> GetById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetById<GenFamilyObject>("family", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// As with GetById, an id of zero or less never reaches the repository and counts as not
@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewGenFamilyObject> GetFullById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetFullById<ViewGenFamilyObject>("family", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same not-found rule as GetFullById, for the base view. For example, GetBaseById(0, true)
@@ -59,7 +59,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewGenFamilyBaseObject> GetBaseById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenFamilyBaseObject>("family", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a conjuntos de entidades por IDs
         public async Task<List<GenFamilyObject>> GetSetByIds(List<int> ids) =>
@@ -83,7 +83,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por código
         public async Task<GenFamilyObject> GetByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetByCode<GenFamilyObject>("family", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Unlike the id lookups, a code is never checked here, so null or empty codes still go to
@@ -91,14 +91,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewGenFamilyObject> GetFullByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetFullByCode<ViewGenFamilyObject>("family", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same rule as GetFullByCode: a null result throws ObjectNotExist unless nullable is true.
         /// </summary>
         public async Task<ViewGenFamilyBaseObject> GetBaseByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetBaseByCode<ViewGenFamilyBaseObject>("family", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a la lista de entidades completa, opcionalmente filtrada
         public async Task<List<GenFamilyObject>> GetAll(string cmmKeyword = null) =>

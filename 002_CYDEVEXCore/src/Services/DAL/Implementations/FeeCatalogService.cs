@@ -42,7 +42,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por ID
         public async Task<CatFeeCatalogObject> GetById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetById<CatFeeCatalogObject>("fee-catalog", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// An id of zero or less skips the repository and is treated as missing. Missing means
@@ -50,14 +50,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewCatFeeCatalogObject> GetFullById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetFullById<ViewCatFeeCatalogObject>("fee-catalog", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same rule for the base view. GetBaseById(-1, true) returns null and never queries.
         /// </summary>
         public async Task<ViewCatFeeCatalogBaseObject> GetBaseById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatFeeCatalogBaseObject>("fee-catalog", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a conjuntos de entidades por IDs
         public async Task<List<CatFeeCatalogObject>> GetSetByIds(List<int> ids) =>
@@ -79,7 +79,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por código
         public async Task<CatFeeCatalogObject> GetByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetByCode<CatFeeCatalogObject>("fee-catalog", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Codes are not validated before the query, so a null code reaches the repository. A null
@@ -87,14 +87,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewCatFeeCatalogObject> GetFullByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetFullByCode<ViewCatFeeCatalogObject>("fee-catalog", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same not-found rule as GetFullByCode, for the base view.
         /// </summary>
         public async Task<ViewCatFeeCatalogBaseObject> GetBaseByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetBaseByCode<ViewCatFeeCatalogBaseObject>("fee-catalog", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a la lista de entidades completa, opcionalmente filtrada
         public async Task<List<CatFeeCatalogObject>> GetAll(string cmmKeyword = null) =>

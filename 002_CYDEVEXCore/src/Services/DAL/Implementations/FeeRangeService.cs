@@ -42,7 +42,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por ID
         public async Task<CatFeeRangeObject> GetById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetById<CatFeeRangeObject>("fee-range", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Ids of zero or below are never queried and count as not found. Not found throws
@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewCatFeeRangeObject> GetFullById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetFullById<ViewCatFeeRangeObject>("fee-range", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same rule for the base view. GetBaseById(0, false) throws ObjectNotExist without
@@ -58,7 +58,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewCatFeeRangeBaseObject> GetBaseById(int id, bool nullable = false) =>
             (id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatFeeRangeBaseObject>("fee-range", id) : null) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a conjuntos de entidades por IDs
         public async Task<List<CatFeeRangeObject>> GetSetByIds(List<int> ids) =>
@@ -80,7 +80,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         // Métodos relacionados a la entidad por código
         public async Task<CatFeeRangeObject> GetByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetByCode<CatFeeRangeObject>("fee-range", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// No check is made on the code, so null or empty values are queried as they are. Only a
@@ -88,14 +88,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewCatFeeRangeObject> GetFullByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetFullByCode<ViewCatFeeRangeObject>("fee-range", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         /// <summary>
         /// Same not-found rule as GetFullByCode, for the base view.
         /// </summary>
         public async Task<ViewCatFeeRangeBaseObject> GetBaseByCode(string code, bool nullable = false) =>
             await _dataBaseRepository.GetBaseByCode<ViewCatFeeRangeBaseObject>("fee-range", code) ??
-            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.ObjectNotExist) : null);
+            (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
 
         // Métodos relacionados a la lista de entidades completa, opcionalmente filtrada
         public async Task<List<CatFeeRangeObject>> GetAll(string cmmKeyword = null) =>

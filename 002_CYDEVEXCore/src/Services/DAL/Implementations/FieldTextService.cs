@@ -68,7 +68,7 @@ public class FieldTextService : IFieldTextService
         // With nullable true a missing record returns null even though the declared return type is
         // non-nullable, so callers using that flag must check for null.
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         // Respond
         return doResult;
@@ -88,7 +88,7 @@ public class FieldTextService : IFieldTextService
             ? await _dataBaseRepository.GetFullById<ViewGuiFieldTextObject>("field-text", id) 
             : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -106,7 +106,7 @@ public class FieldTextService : IFieldTextService
         ViewGuiFieldTextBaseObject? doResult = 
             id > 0 ? await _dataBaseRepository.GetBaseById<ViewGuiFieldTextBaseObject>("field-text", id) : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -154,7 +154,7 @@ public class FieldTextService : IFieldTextService
         // still goes to the repository and its result decides the 404.
         GuiFieldTextObject? doResult = await _dataBaseRepository.GetByCode<GuiFieldTextObject>("field-text", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -172,7 +172,7 @@ public class FieldTextService : IFieldTextService
         ViewGuiFieldTextObject? doResult =
             await _dataBaseRepository.GetFullByCode<ViewGuiFieldTextObject>("field-text", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -190,7 +190,7 @@ public class FieldTextService : IFieldTextService
         ViewGuiFieldTextBaseObject? doResult =
             await _dataBaseRepository.GetBaseByCode<ViewGuiFieldTextBaseObject>("field-text", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }

@@ -60,7 +60,7 @@ public class FileService : IFileService
             id > 0 ? await _dataBaseRepository.GetById<GenFileObject>("file", id) : null;
         // With nullable true the caller can get null despite the non-nullable return type.
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         // Respond
         return doResult;
@@ -80,7 +80,7 @@ public class FileService : IFileService
             ? await _dataBaseRepository.GetFullById<ViewGenFileObject>("file", id) 
             : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -98,7 +98,7 @@ public class FileService : IFileService
         ViewGenFileBaseObject? doResult = 
             id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenFileBaseObject>("file", id) : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -146,7 +146,7 @@ public class FileService : IFileService
         // 404.
         GenFileObject? doResult = await _dataBaseRepository.GetByCode<GenFileObject>("file", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -164,7 +164,7 @@ public class FileService : IFileService
         ViewGenFileObject? doResult =
             await _dataBaseRepository.GetFullByCode<ViewGenFileObject>("file", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -182,7 +182,7 @@ public class FileService : IFileService
         ViewGenFileBaseObject? doResult =
             await _dataBaseRepository.GetBaseByCode<ViewGenFileBaseObject>("file", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }

@@ -67,7 +67,7 @@ public class FlowDocumentService : IFlowDocumentService
         // With nullable true a null result is returned even though the signature says
         // non-nullable.
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         // Respond
         return doResult;
@@ -87,7 +87,7 @@ public class FlowDocumentService : IFlowDocumentService
             ? await _dataBaseRepository.GetFullById<ViewDocFlowDocumentObject>("flow-document", id) 
             : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -105,7 +105,7 @@ public class FlowDocumentService : IFlowDocumentService
         ViewDocFlowDocumentBaseObject? doResult = 
             id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocFlowDocumentBaseObject>("flow-document", id) : null;
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -152,7 +152,7 @@ public class FlowDocumentService : IFlowDocumentService
         // The code goes to the repository unchecked; a miss gives 404 unless nullable.
         DocFlowDocumentObject? doResult = await _dataBaseRepository.GetByCode<DocFlowDocumentObject>("flow-document", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -170,7 +170,7 @@ public class FlowDocumentService : IFlowDocumentService
         ViewDocFlowDocumentObject? doResult =
             await _dataBaseRepository.GetFullByCode<ViewDocFlowDocumentObject>("flow-document", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }
@@ -188,7 +188,7 @@ public class FlowDocumentService : IFlowDocumentService
         ViewDocFlowDocumentBaseObject? doResult =
             await _dataBaseRepository.GetBaseByCode<ViewDocFlowDocumentBaseObject>("flow-document", code);
         if (doResult == null && !nullable)
-            throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         // Respond
         return doResult;
     }

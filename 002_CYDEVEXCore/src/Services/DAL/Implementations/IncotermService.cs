@@ -53,7 +53,7 @@ public class IncotermService : IIncotermService
         {
             // Zero or negative ids never reach the repository, so they land here as not found, the
             // same as a real miss; with nullable set the caller gets null instead.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -74,7 +74,7 @@ public class IncotermService : IIncotermService
         // Control item null
         if (outputItem is null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -94,7 +94,7 @@ public class IncotermService : IIncotermService
         // Control item null
         if (outputItem is null && !nullable)
         {
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -153,7 +153,7 @@ public class IncotermService : IIncotermService
         {
             // Unlike the id lookups, the code is passed through unchecked, so null or empty codes
             // are left to the repository.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -172,7 +172,7 @@ public class IncotermService : IIncotermService
         if (outputItem is null && !nullable)
         {
             // With nullable false the caller never receives null from this method.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -191,7 +191,7 @@ public class IncotermService : IIncotermService
         if (outputItem is null && !nullable)
         {
             // A miss throws not found unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result

@@ -52,7 +52,7 @@ public class IndicatorService : IIndicatorService
         {
             // Ids of zero or below skip the repository and are treated as missing, so they throw
             // here unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -73,7 +73,7 @@ public class IndicatorService : IIndicatorService
         if (outputItem is null && !nullable)
         {
             // Null is returned only when the caller passed nullable as true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -94,7 +94,7 @@ public class IndicatorService : IIndicatorService
         if (outputItem is null && !nullable)
         {
             // A miss or non-positive id throws unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -153,7 +153,7 @@ public class IndicatorService : IIndicatorService
         {
             // The code is not validated here, so null or blank codes go straight to the
             // repository; a miss throws unless nullable.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -172,7 +172,7 @@ public class IndicatorService : IIndicatorService
         if (outputItem is null && !nullable)
         {
             // With nullable false the result is never null.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -191,7 +191,7 @@ public class IndicatorService : IIndicatorService
         if (outputItem is null && !nullable)
         {
             // Thrown for a miss unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result

@@ -53,7 +53,7 @@ public class ItemDocumentService : IItemDocumentService
         {
             // Ids of zero or less never query the repository and end here as not found unless
             // nullable is true, so callers cannot tell a bad id from a missing row.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -74,7 +74,7 @@ public class ItemDocumentService : IItemDocumentService
         if (outputItem is null && !nullable)
         {
             // Null comes back only when nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -95,7 +95,7 @@ public class ItemDocumentService : IItemDocumentService
         if (outputItem is null && !nullable)
         {
             // A miss or a non-positive id throws unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -154,7 +154,7 @@ public class ItemDocumentService : IItemDocumentService
         {
             // The code is forwarded unchecked, so null or empty codes depend on the repository; a
             // miss throws unless nullable.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -173,7 +173,7 @@ public class ItemDocumentService : IItemDocumentService
         if (outputItem is null && !nullable)
         {
             // With nullable false this method never returns null.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result
@@ -192,7 +192,7 @@ public class ItemDocumentService : IItemDocumentService
         if (outputItem is null && !nullable)
         {
             // Thrown for a miss unless nullable is true.
-            throw new ApiException(ResponseCode.StatusCodeEnum.E404_NotFound);
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         // return result

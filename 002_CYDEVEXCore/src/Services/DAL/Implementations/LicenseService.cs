@@ -48,19 +48,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // For example, GetById(0) throws 404, and GetById(0, true) returns null.
             LicLicenseObject item = id > 0 ? await _dataBaseRepository.GetById<LicLicenseObject>("license", id) : null;
             // With nullable true the caller gets null instead of a 404 and must check for it.
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewLicLicenseObject> GetFullById(int id, bool nullable = false)
         {
             ViewLicLicenseObject item = id > 0 ? await _dataBaseRepository.GetFullById<ViewLicLicenseObject>("license", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewLicLicenseBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewLicLicenseBaseObject item = id > 0 ? await _dataBaseRepository.GetBaseById<ViewLicLicenseBaseObject>("license", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<List<LicLicenseObject>> GetSetByIds(List<int> ids)
@@ -85,19 +85,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The code is passed to the repository unchecked, so a null or empty code is handled
             // by the repository alone. The only rule applied here is the 404-unless-nullable rule.
             LicLicenseObject item = await _dataBaseRepository.GetByCode<LicLicenseObject>("license", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewLicLicenseObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewLicLicenseObject item = await _dataBaseRepository.GetFullByCode<ViewLicLicenseObject>("license", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewLicLicenseBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewLicLicenseBaseObject item = await _dataBaseRepository.GetBaseByCode<ViewLicLicenseBaseObject>("license", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         /// <summary>

@@ -47,19 +47,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             CatListPriceObject item = id > 0 ? await _dataBaseRepository.GetById<CatListPriceObject>("list-price", id) : null;
             // The nullable flag only turns the 404 into a null return. It does not change how the
             // lookup is done.
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewCatListPriceObject> GetFullById(int id, bool nullable = false)
         {
             ViewCatListPriceObject item = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatListPriceObject>("list-price", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewCatListPriceBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewCatListPriceBaseObject item = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatListPriceBaseObject>("list-price", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<List<CatListPriceObject>> GetSetByIds(List<int> ids)
@@ -85,19 +85,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // with a null or blank code decides the outcome, and after that a null result still
             // means 404 unless nullable.
             CatListPriceObject item = await _dataBaseRepository.GetByCode<CatListPriceObject>("list-price", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewCatListPriceObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewCatListPriceObject item = await _dataBaseRepository.GetFullByCode<ViewCatListPriceObject>("list-price", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewCatListPriceBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewCatListPriceBaseObject item = await _dataBaseRepository.GetBaseByCode<ViewCatListPriceBaseObject>("list-price", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<List<CatListPriceObject>> GetAll(string cmmKeyword = null)

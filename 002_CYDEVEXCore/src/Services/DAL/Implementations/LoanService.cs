@@ -46,19 +46,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // throws 404, and GetById(0, true) returns null.
             EquLoanObject item = id > 0 ? await _dataBaseRepository.GetById<EquLoanObject>("loan", id) : null;
             // Callers that pass nullable true take on the null check themselves.
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewEquLoanObject> GetFullById(int id, bool nullable = false)
         {
             ViewEquLoanObject item = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquLoanObject>("loan", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewEquLoanBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewEquLoanBaseObject item = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquLoanBaseObject>("loan", id) : null;
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<List<EquLoanObject>> GetSetByIds(List<int> ids)
@@ -83,19 +83,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The code goes to the repository without validation. A null result becomes 404 unless
             // nullable is true.
             EquLoanObject item = await _dataBaseRepository.GetByCode<EquLoanObject>("loan", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewEquLoanObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewEquLoanObject item = await _dataBaseRepository.GetFullByCode<ViewEquLoanObject>("loan", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<ViewEquLoanBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewEquLoanBaseObject item = await _dataBaseRepository.GetBaseByCode<ViewEquLoanBaseObject>("loan", code);
-            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum._404);
+            if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return item;
         }
         public async Task<List<EquLoanObject>> GetAll(string cmmKeyword = null)

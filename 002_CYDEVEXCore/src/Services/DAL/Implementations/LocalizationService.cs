@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // A missing record becomes a 404 ApiException unless the caller asked for a nullable
             // result. In that case null is returned, even though the declared return type is
             // non-nullable.
-            if (genLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (genLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             // The null-forgiving operator only silences the compiler. Callers passing nullable
             // true must check for null themselves.
             return genLocalizationObject!;
@@ -89,7 +89,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // Not-found rule shared by every single-record lookup: throw a 404, or return null
             // only when nullable is true.
-            if (viewGenLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocalizationObject!;
         }
 
@@ -106,7 +106,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 ? await _dataBaseRepository.GetBaseById<ViewGenLocalizationBaseObject>("localization", id)
                 : null;
 
-            if (viewGenLocalizationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocalizationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocalizationBaseObject!;
         }
 
@@ -162,7 +162,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Code lookups have no local guard, unlike the id lookups. Any code, empty included,
             // goes straight to the repository, and only a null result triggers the not-found rule.
             GenLocalizationObject? genLocalizationObject = await _dataBaseRepository.GetByCode<GenLocalizationObject>("localization", code);
-            if (genLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (genLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return genLocalizationObject!;
         }
 
@@ -174,7 +174,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenLocalizationObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewGenLocalizationObject? viewGenLocalizationObject = await _dataBaseRepository.GetFullByCode<ViewGenLocalizationObject>("localization", code);
-            if (viewGenLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocalizationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocalizationObject!;
         }
 
@@ -186,7 +186,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenLocalizationBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewGenLocalizationBaseObject? viewGenLocalizationBaseObject = await _dataBaseRepository.GetBaseByCode<ViewGenLocalizationBaseObject>("localization", code);
-            if (viewGenLocalizationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocalizationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocalizationBaseObject!;
         }
 

@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // A null result throws a 404 ApiException unless nullable is true, in which case null
             // is returned despite the non-nullable signature.
-            if (genLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (genLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return genLocationObject!;
         }
 
@@ -81,7 +81,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 ? await _dataBaseRepository.GetFullById<ViewGeoLocationObject>("location", id)
                 : null;
 
-            if (viewGenLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocationObject!;
         }
 
@@ -97,7 +97,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 ? await _dataBaseRepository.GetBaseById<ViewGeoLocationBaseObject>("location", id)
                 : null;
 
-            if (viewGenLocationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocationBaseObject!;
         }
 
@@ -152,7 +152,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // outcome, and only null leads to the 404 below.
             GeoLocationObject? genLocationObject = await _dataBaseRepository.GetByCode<GeoLocationObject>("location", code);
             // With nullable false, a code that matches nothing always ends in a 404 ApiException.
-            if (genLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (genLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return genLocationObject!;
         }
 
@@ -164,7 +164,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGeoLocationObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewGeoLocationObject? viewGenLocationObject = await _dataBaseRepository.GetFullByCode<ViewGeoLocationObject>("location", code);
-            if (viewGenLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocationObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocationObject!;
         }
 
@@ -176,7 +176,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGeoLocationBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewGeoLocationBaseObject? viewGenLocationBaseObject = await _dataBaseRepository.GetBaseByCode<ViewGeoLocationBaseObject>("location", code);
-            if (viewGenLocationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewGenLocationBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewGenLocationBaseObject!;
         }
 

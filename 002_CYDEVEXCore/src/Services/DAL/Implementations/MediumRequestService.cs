@@ -66,7 +66,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // Throw a 404 when nothing is found, unless nullable is true. A caller opting in
             // receives null through a non-nullable return type.
-            if (docMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (docMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return docMediumRequestObject!;
         }
 
@@ -83,7 +83,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 ? await _dataBaseRepository.GetFullById<ViewDocMediumRequestObject>("medium-request", id)
                 : null;
 
-            if (viewDocMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewDocMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewDocMediumRequestObject!;
         }
 
@@ -99,7 +99,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 ? await _dataBaseRepository.GetBaseById<ViewDocMediumRequestBaseObject>("medium-request", id)
                 : null;
 
-            if (viewDocMediumRequestBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewDocMediumRequestBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewDocMediumRequestBaseObject!;
         }
 
@@ -153,7 +153,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The code is not validated locally. Only a null repository result is treated as not
             // found.
             DocMediumRequestObject? docMediumRequestObject = await _dataBaseRepository.GetByCode<DocMediumRequestObject>("medium-request", code);
-            if (docMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (docMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return docMediumRequestObject!;
         }
 
@@ -167,7 +167,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Full-detail code lookup. It follows the same rule of a 404 unless nullable, with
             // null passed back when nullable is true.
             ViewDocMediumRequestObject? viewDocMediumRequestObject = await _dataBaseRepository.GetFullByCode<ViewDocMediumRequestObject>("medium-request", code);
-            if (viewDocMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewDocMediumRequestObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewDocMediumRequestObject!;
         }
 
@@ -180,7 +180,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Base-detail code lookup with the same not-found rule as the other code lookups.
             ViewDocMediumRequestBaseObject? viewDocMediumRequestBaseObject = await _dataBaseRepository.GetBaseByCode<ViewDocMediumRequestBaseObject>("medium-request", code);
-            if (viewDocMediumRequestBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.E404_NotFound); }
+            if (viewDocMediumRequestBaseObject == null && !nullable) { throw new ApiException(StatusCodeEnum.NotFound); }
             return viewDocMediumRequestBaseObject!;
         }
 

@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // themselves. Everyone else gets an ApiException with 404.
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetFullById<ViewDisMethodDetectionObject>("method-detection", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -73,7 +73,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDisMethodDetectionBaseObject>("method-detection", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -119,7 +119,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetByCode<DisMethodDetectionObject>("method-detection", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -129,7 +129,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetFullByCode<ViewDisMethodDetectionObject>("method-detection", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -139,7 +139,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetBaseByCode<ViewDisMethodDetectionBaseObject>("method-detection", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;

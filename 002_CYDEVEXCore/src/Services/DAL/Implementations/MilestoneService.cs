@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // caller receives null and must handle it.
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -61,7 +61,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetFullById<ViewProMilestoneObject>("milestone", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -72,7 +72,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetBaseById<ViewProMilestoneBaseObject>("milestone", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -118,7 +118,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetByCode<ProMilestoneObject>("milestone", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -128,7 +128,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetFullByCode<ViewProMilestoneObject>("milestone", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -138,7 +138,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetBaseByCode<ViewProMilestoneBaseObject>("milestone", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;

@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // exception, so callers must check it themselves.
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -61,7 +61,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetFullById<ViewCntMotionVisitFixedObject>("motion-visit-fixed", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -72,7 +72,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCntMotionVisitFixedBaseObject>("motion-visit-fixed", id) : null;
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -117,7 +117,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetByCode<CntMotionVisitFixedObject>("motion-visit-fixed", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -127,7 +127,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetFullByCode<ViewCntMotionVisitFixedObject>("motion-visit-fixed", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;
@@ -137,7 +137,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var mpObject = await _dataBaseRepository.GetBaseByCode<ViewCntMotionVisitFixedBaseObject>("motion-visit-fixed", code);
             if (mpObject is null && nullable is false)
             {
-                throw new ApiException(StatusCodeEnum.N404_NotFound);
+                throw new ApiException(StatusCodeEnum.NotFound);
             }
 
             return mpObject;

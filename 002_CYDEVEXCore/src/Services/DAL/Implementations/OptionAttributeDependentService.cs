@@ -61,7 +61,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // With nullable = true a missing record comes back as null, and the caller must handle
             // it.
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -73,7 +73,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -85,7 +85,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -122,7 +122,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetByCode<EquOptionAttributeDependentObject>("option-attribute-dependent", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -131,7 +131,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetFullByCode<ViewEquOptionAttributeDependentObject>("option-attribute-dependent", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetBaseByCode<ViewEquOptionAttributeDependentBaseObject>("option-attribute-dependent", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }

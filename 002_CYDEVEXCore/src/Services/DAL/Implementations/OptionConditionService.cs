@@ -58,7 +58,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // With nullable = true a missing record is returned as null instead of throwing.
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -69,7 +69,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -80,7 +80,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -117,7 +117,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetByCode<DocOptionConditionObject>("option-condition", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetFullByCode<ViewDocOptionConditionObject>("option-condition", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }
@@ -135,7 +135,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectRequest = await _dataBaseRepository.GetBaseByCode<ViewDocOptionConditionBaseObject>("option-condition", code);
             
             if (objectRequest is null && !nullable)
-                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.E404_NotFound);
+                throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             return objectRequest;
         }

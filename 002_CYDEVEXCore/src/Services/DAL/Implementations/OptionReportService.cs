@@ -48,7 +48,7 @@ public class OptionReportService : IOptionReportService
             id))! : null!;
         // The nullable flag only decides whether absence throws. When true, callers must expect a
         // null return despite the non-nullable return type.
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -57,7 +57,7 @@ public class OptionReportService : IOptionReportService
         ViewRepOptionReportObject item = (id > 0) ? (await _dataBaseRepository.GetFullById<ViewRepOptionReportObject>(
             "option-report",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -66,7 +66,7 @@ public class OptionReportService : IOptionReportService
         ViewRepOptionReportBaseObject item = (id > 0) ? (await _dataBaseRepository.GetBaseById<ViewRepOptionReportBaseObject>(
             "option-report",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -103,7 +103,7 @@ public class OptionReportService : IOptionReportService
         RepOptionReportObject item = (await _dataBaseRepository.GetByCode<RepOptionReportObject>(
             "option-report",
             code))!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -112,7 +112,7 @@ public class OptionReportService : IOptionReportService
         ViewRepOptionReportObject item = (await _dataBaseRepository.GetFullByCode<ViewRepOptionReportObject>(
             "option-report",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -121,7 +121,7 @@ public class OptionReportService : IOptionReportService
         ViewRepOptionReportBaseObject item = (await _dataBaseRepository.GetBaseByCode<ViewRepOptionReportBaseObject>(
             "option-report",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 

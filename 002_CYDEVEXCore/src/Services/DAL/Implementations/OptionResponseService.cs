@@ -47,7 +47,7 @@ public class OptionResponseService : IOptionResponseService
             id))! : null!;
         // With nullable true, a missing record comes back as null even though the signature does
         // not say so.
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -56,7 +56,7 @@ public class OptionResponseService : IOptionResponseService
         ViewDocOptionResponseObject item = (id > 0) ? (await _dataBaseRepository.GetFullById<ViewDocOptionResponseObject>(
             "option-response",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -65,7 +65,7 @@ public class OptionResponseService : IOptionResponseService
         ViewDocOptionResponseBaseObject item = (id > 0) ? (await _dataBaseRepository.GetBaseById<ViewDocOptionResponseBaseObject>(
             "option-response",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -102,7 +102,7 @@ public class OptionResponseService : IOptionResponseService
         DocOptionResponseObject item = (await _dataBaseRepository.GetByCode<DocOptionResponseObject>(
             "option-response",
             code))!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -111,7 +111,7 @@ public class OptionResponseService : IOptionResponseService
         ViewDocOptionResponseObject item = (await _dataBaseRepository.GetFullByCode<ViewDocOptionResponseObject>(
             "option-response",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -120,7 +120,7 @@ public class OptionResponseService : IOptionResponseService
         ViewDocOptionResponseBaseObject item = (await _dataBaseRepository.GetBaseByCode<ViewDocOptionResponseBaseObject>(
             "option-response",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 

@@ -43,7 +43,7 @@ public class OriginDataService : IOriginDataService
             id))! : null!;
         // Callers passing nullable true must null-check the result, since the return type does not
         // mark it nullable.
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -52,7 +52,7 @@ public class OriginDataService : IOriginDataService
         ViewRepOriginDataObject item = (id > 0) ? (await _dataBaseRepository.GetFullById<ViewRepOriginDataObject>(
             "origin-data",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -61,7 +61,7 @@ public class OriginDataService : IOriginDataService
         ViewRepOriginDataBaseObject item = (id > 0) ? (await _dataBaseRepository.GetBaseById<ViewRepOriginDataBaseObject>(
             "origin-data",
             id)!) : null!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -98,7 +98,7 @@ public class OriginDataService : IOriginDataService
         RepOriginDataObject item = (await _dataBaseRepository.GetByCode<RepOriginDataObject>(
             "origin-data",
             code))!;
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -107,7 +107,7 @@ public class OriginDataService : IOriginDataService
         ViewRepOriginDataObject item = (await _dataBaseRepository.GetFullByCode<ViewRepOriginDataObject>(
             "origin-data",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 
@@ -116,7 +116,7 @@ public class OriginDataService : IOriginDataService
         ViewRepOriginDataBaseObject item = (await _dataBaseRepository.GetBaseByCode<ViewRepOriginDataBaseObject>(
             "origin-data",
             code)!);
-        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND);
+        if (item == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         return item;
     }
 

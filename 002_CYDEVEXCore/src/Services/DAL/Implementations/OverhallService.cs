@@ -76,7 +76,7 @@ public class OverhallService : IOverhallService
             : null;
         // When nullable is false, a missing record becomes a 404 ApiException. When it is true,
         // the caller gets null and must handle it.
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -87,7 +87,7 @@ public class OverhallService : IOverhallService
         var result = id > 0
             ? await _dataBaseRepository.GetFullById<TransverseObjects.ViewEquOverhallObject>("overhall", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -98,7 +98,7 @@ public class OverhallService : IOverhallService
         var result = id > 0
             ? await _dataBaseRepository.GetBaseById<TransverseObjects.ViewEquOverhallBaseObject>("overhall", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -138,21 +138,21 @@ public class OverhallService : IOverhallService
         // The code goes to the repository unchecked, with no guard like the id > 0 check, so any
         // filtering of blank or null codes happens there.
         var result = await _dataBaseRepository.GetByCode<TransverseObjects.EquOverhallObject>("overhall", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewEquOverhallObject?> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<TransverseObjects.ViewEquOverhallObject>("overhall", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewEquOverhallBaseObject?> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<TransverseObjects.ViewEquOverhallBaseObject>("overhall", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
 

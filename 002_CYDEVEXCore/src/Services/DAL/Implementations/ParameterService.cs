@@ -75,7 +75,7 @@ public class ParameterService : IParameterService
             : null;
         // The nullable flag is the only switch between a 404 ApiException and a null return for a
         // missing parameter.
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -84,7 +84,7 @@ public class ParameterService : IParameterService
         var result = id > 0
             ? await _dataBaseRepository.GetFullById<TransverseObjects.ViewLicParameterObject>("parameter", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -93,7 +93,7 @@ public class ParameterService : IParameterService
         var result = id > 0
             ? await _dataBaseRepository.GetBaseById<TransverseObjects.ViewLicParameterBaseObject>("parameter", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -133,21 +133,21 @@ public class ParameterService : IParameterService
         // Code lookups have no guard before the repository call, and null or blank codes are sent
         // as given.
         var result = await _dataBaseRepository.GetByCode<TransverseObjects.LicParameterObject>("parameter", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewLicParameterObject?> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<TransverseObjects.ViewLicParameterObject>("parameter", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewLicParameterBaseObject?> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<TransverseObjects.ViewLicParameterBaseObject>("parameter", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
 

@@ -41,7 +41,7 @@ public class PayRentalService : IPayRentalService
                                 await _dataBaseRepository.GetById<EquPayRentalObject>("pay-rental", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         // The null-forgiving operator only silences the compiler: with nullable true the caller
         // can still receive null despite the non-nullable return type.
@@ -54,7 +54,7 @@ public class PayRentalService : IPayRentalService
                                 await _dataBaseRepository.GetFullById<ViewEquPayRentalObject>("pay-rental", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -65,7 +65,7 @@ public class PayRentalService : IPayRentalService
                                 await _dataBaseRepository.GetBaseById<ViewEquPayRentalBaseObject>("pay-rental", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -108,7 +108,7 @@ public class PayRentalService : IPayRentalService
         // to the repository and whatever it returns decides the outcome.
         var f_objectResult = await _dataBaseRepository.GetByCode<EquPayRentalObject>("pay-rental", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -117,7 +117,7 @@ public class PayRentalService : IPayRentalService
     {
         var f_objectResult = await _dataBaseRepository.GetFullByCode<ViewEquPayRentalObject>("pay-rental", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -126,7 +126,7 @@ public class PayRentalService : IPayRentalService
     {
         var f_objectResult = await _dataBaseRepository.GetBaseByCode<ViewEquPayRentalBaseObject>("pay-rental", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }

@@ -76,7 +76,7 @@ public class PaymentsContractService : IPaymentsContractService
             : null;
         // A record missing from the repository also throws 404 unless the caller set nullable, in
         // which case null comes back.
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -85,7 +85,7 @@ public class PaymentsContractService : IPaymentsContractService
         var result = id > 0
             ? await _dataBaseRepository.GetFullById<TransverseObjects.ViewCntPaymentsContractObject>("payments-contract", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -94,7 +94,7 @@ public class PaymentsContractService : IPaymentsContractService
         var result = id > 0
             ? await _dataBaseRepository.GetBaseById<TransverseObjects.ViewCntPaymentsContractBaseObject>("payments-contract", id)
             : null;
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
@@ -134,21 +134,21 @@ public class PaymentsContractService : IPaymentsContractService
         // Unlike the id lookups, the code is forwarded without any pre-check, and a null result
         // follows the same nullable rule.
         var result = await _dataBaseRepository.GetByCode<TransverseObjects.CntPaymentsContractObject>("payments-contract", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewCntPaymentsContractObject?> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<TransverseObjects.ViewCntPaymentsContractObject>("payments-contract", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
     /// <inheritdoc/>
     public async Task<TransverseObjects.ViewCntPaymentsContractBaseObject?> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<TransverseObjects.ViewCntPaymentsContractBaseObject>("payments-contract", code);
-        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404) : null);
+        return result ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null);
     }
 
 

@@ -40,7 +40,7 @@ public class PendingDocumentService : IPendingDocumentService
                                 await _dataBaseRepository.GetById<DocPendingDocumentObject>("pending-document", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         // With nullable true this can return null even though the signature says otherwise, so
         // callers passing true must check.
@@ -53,7 +53,7 @@ public class PendingDocumentService : IPendingDocumentService
                                 await _dataBaseRepository.GetFullById<ViewDocPendingDocumentObject>("pending-document", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -64,7 +64,7 @@ public class PendingDocumentService : IPendingDocumentService
                                 await _dataBaseRepository.GetBaseById<ViewDocPendingDocumentBaseObject>("pending-document", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -105,7 +105,7 @@ public class PendingDocumentService : IPendingDocumentService
         // The code is not validated here; null or blank values are left to the repository.
         var f_objectResult = await _dataBaseRepository.GetByCode<DocPendingDocumentObject>("pending-document", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -114,7 +114,7 @@ public class PendingDocumentService : IPendingDocumentService
     {
         var f_objectResult = await _dataBaseRepository.GetFullByCode<ViewDocPendingDocumentObject>("pending-document", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -123,7 +123,7 @@ public class PendingDocumentService : IPendingDocumentService
     {
         var f_objectResult = await _dataBaseRepository.GetBaseByCode<ViewDocPendingDocumentBaseObject>("pending-document", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }

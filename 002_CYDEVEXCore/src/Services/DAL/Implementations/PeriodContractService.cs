@@ -40,7 +40,7 @@ public class PeriodContractService : IPeriodContractService
                                 await _dataBaseRepository.GetById<CntPeriodContractObject>("period-contract", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         // The null-forgiving operator hides the fact that nullable true lets null escape through a
         // non-nullable return type.
@@ -53,7 +53,7 @@ public class PeriodContractService : IPeriodContractService
                                 await _dataBaseRepository.GetFullById<ViewCntPeriodContractObject>("period-contract", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -64,7 +64,7 @@ public class PeriodContractService : IPeriodContractService
                                 await _dataBaseRepository.GetBaseById<ViewCntPeriodContractBaseObject>("period-contract", id) :
                                 null;
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -106,7 +106,7 @@ public class PeriodContractService : IPeriodContractService
         // unchanged.
         var f_objectResult = await _dataBaseRepository.GetByCode<CntPeriodContractObject>("period-contract", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -115,7 +115,7 @@ public class PeriodContractService : IPeriodContractService
     {
         var f_objectResult = await _dataBaseRepository.GetFullByCode<ViewCntPeriodContractObject>("period-contract", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }
@@ -124,7 +124,7 @@ public class PeriodContractService : IPeriodContractService
     {
         var f_objectResult = await _dataBaseRepository.GetBaseByCode<ViewCntPeriodContractBaseObject>("period-contract", code);
 
-        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.FunctionalNotFound); }
+        if (f_objectResult == null && nullable == false) { throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound); }
 
         return f_objectResult!;
     }

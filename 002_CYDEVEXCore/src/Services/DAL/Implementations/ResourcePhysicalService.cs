@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The 404 is raised only when the caller has not allowed null; with nullable true a
             // miss comes back as null and the caller must check for it.
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -69,7 +69,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -82,7 +82,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -120,7 +120,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // is passed straight to the repository and only a null result leads to the 404.
             var data = await _dataBaseRepository.GetByCode<ProResourcePhysicalObject>("resource-physical", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -130,7 +130,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetFullByCode<ViewProResourcePhysicalObject>("resource-physical", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetBaseByCode<ViewProResourcePhysicalBaseObject>("resource-physical", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }

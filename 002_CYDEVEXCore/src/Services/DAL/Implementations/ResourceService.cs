@@ -52,7 +52,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // With nullable true a miss returns null rather than throwing, so callers that opt in
             // must handle a null record.
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -78,7 +78,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -116,7 +116,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // repository; only a null result is turned into a 404.
             var data = await _dataBaseRepository.GetByCode<GenResourceObject>("resource", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetFullByCode<ViewGenResourceObject>("resource", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -136,7 +136,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetBaseByCode<ViewGenResourceBaseObject>("resource", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }

@@ -52,7 +52,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The 404 applies only when nullable is false; otherwise a missing role is returned as
             // null.
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -78,7 +78,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                 : null;
 
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -116,7 +116,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // only a null record leads to the 404.
             var data = await _dataBaseRepository.GetByCode<ProRoleObject>("role", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetFullByCode<ViewProRoleObject>("role", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }
@@ -136,7 +136,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             var data = await _dataBaseRepository.GetBaseByCode<ViewProRoleBaseObject>("role", code);
             if (data == null && !nullable)
-                throw new ApiException(StatusCodeEnum.NotFound_404);
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             return data;
         }

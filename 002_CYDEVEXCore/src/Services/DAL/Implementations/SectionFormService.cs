@@ -66,7 +66,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // repository call still propagate.
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -86,7 +86,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -106,7 +106,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -169,7 +169,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -189,7 +189,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -209,7 +209,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;

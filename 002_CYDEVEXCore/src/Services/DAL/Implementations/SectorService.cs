@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // repository still reach the caller.
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -84,7 +84,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -103,7 +103,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -165,7 +165,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -185,7 +185,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;
@@ -205,7 +205,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (oUserInfo == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NOT_FOUND_404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return oUserInfo;

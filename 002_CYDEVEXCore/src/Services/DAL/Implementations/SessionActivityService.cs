@@ -51,17 +51,17 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ProSessionActivityObject> GetById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetById<ProSessionActivityObject>("session-activity", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewProSessionActivityObject> GetFullById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetFullById<ViewProSessionActivityObject>("session-activity", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewProSessionActivityBaseObject> GetBaseById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetBaseById<ViewProSessionActivityBaseObject>("session-activity", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         /// <summary>
         /// An empty id list returns a new empty list without calling the repository. A null list
@@ -85,15 +85,15 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ProSessionActivityObject> GetByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetByCode<ProSessionActivityObject>("session-activity", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewProSessionActivityObject> GetFullByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetFullByCode<ViewProSessionActivityObject>("session-activity", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewProSessionActivityBaseObject> GetBaseByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetBaseByCode<ViewProSessionActivityBaseObject>("session-activity", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         /// <summary>
         /// No not-found handling here: a null keyword is passed on as is, and the ! assumes the

@@ -45,17 +45,17 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<SegSessionHistoricalObject> GetById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetById<SegSessionHistoricalObject>("session-historical", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionHistoricalObject> GetFullById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetFullById<ViewSegSessionHistoricalObject>("session-historical", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionHistoricalBaseObject> GetBaseById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetBaseById<ViewSegSessionHistoricalBaseObject>("session-historical", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         /// <summary>
         /// An empty id list short-circuits to a new empty list. A null list throws on Count before

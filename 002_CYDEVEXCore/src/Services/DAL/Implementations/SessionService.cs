@@ -45,17 +45,17 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<SegSessionObject> GetById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetById<SegSessionObject>("session", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionObject> GetFullById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetFullById<ViewSegSessionObject>("session", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionBaseObject> GetBaseById(int id, bool nullable = false) => ((id > 0
             ? await _dataBaseRepository.GetBaseById<ViewSegSessionBaseObject>("session", id)
             : null)
-                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+                ?? (!nullable ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         /// <summary>
         /// An empty id list returns an empty list with no repository call; a null list throws
@@ -79,15 +79,15 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<SegSessionObject> GetByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetByCode<SegSessionObject>("session", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionObject> GetFullByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetFullByCode<ViewSegSessionObject>("session", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         public async Task<ViewSegSessionBaseObject> GetBaseByCode(string code, bool nullable = false) => ((await _dataBaseRepository
             .GetBaseByCode<ViewSegSessionBaseObject>("session", code)) ?? (!nullable
-            ? throw new ApiException(ResponseCode.StatusCodeEnum.Http404NotFound) : null))!;
+            ? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound) : null))!;
 
         /// <summary>
         /// The keyword is forwarded unchanged, including null. No 404 is raised, and the ! assumes

@@ -58,7 +58,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             GenSettingAttributesObject? gen = id > 0 ? await _dataBaseRepository.GetById<GenSettingAttributesObject>("setting-attributes", id) : null;
             // The nullable flag decides whether absence is an error. The default is a 404
             // ApiException, which callers rely on to stop the request.
-            if (gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return gen;
         }
 
@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenSettingAttributesObject?> GetFullById(int id, bool nullable = false)
         {
             ViewGenSettingAttributesObject? view_gen = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenSettingAttributesObject>("setting-attributes", id) : null;
-            if (view_gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_gen;
         }
 
@@ -78,7 +78,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenSettingAttributesBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             ViewGenSettingAttributesBaseObject? view_gen_base = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenSettingAttributesBaseObject>("setting-attributes", id) : null;
-            if (view_gen_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_gen_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_gen_base;
         }
 
@@ -112,21 +112,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<GenSettingAttributesObject?> GetByCode(string code, bool nullable = false)
         {
             var gen = await _dataBaseRepository.GetByCode<GenSettingAttributesObject>("setting-attributes", code);
-            if (gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return gen;
         }
 
         public async Task<ViewGenSettingAttributesObject?> GetFullByCode(string code, bool nullable = false)
         {
             var view_gen = await _dataBaseRepository.GetFullByCode<ViewGenSettingAttributesObject>("setting-attributes", code);
-            if (view_gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_gen == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_gen;
         }
 
         public async Task<ViewGenSettingAttributesBaseObject?> GetBaseByCode(string code, bool nullable = false)
         {
             var view_gen_base = await _dataBaseRepository.GetBaseByCode<ViewGenSettingAttributesBaseObject>("setting-attributes", code);
-            if (view_gen_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_gen_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_gen_base;
         }
 

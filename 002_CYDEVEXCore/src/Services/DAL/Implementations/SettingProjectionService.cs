@@ -58,7 +58,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             CntSettingProjectionObject? cnt = id > 0 ? await _dataBaseRepository.GetById<CntSettingProjectionObject>("setting-projection", id) : null;
             // The nullable flag decides whether absence is an error. The default is a 404
             // ApiException.
-            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return cnt;
         }
 
@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCntSettingProjectionObject?> GetFullById(int id, bool nullable = false)
         {
             ViewCntSettingProjectionObject? view_cnt = id > 0 ? await _dataBaseRepository.GetFullById<ViewCntSettingProjectionObject>("setting-projection", id) : null;
-            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt;
         }
 
@@ -78,7 +78,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCntSettingProjectionBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             ViewCntSettingProjectionBaseObject? view_cnt_base = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCntSettingProjectionBaseObject>("setting-projection", id) : null;
-            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt_base;
         }
 
@@ -112,21 +112,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<CntSettingProjectionObject?> GetByCode(string code, bool nullable = false)
         {
             var cnt = await _dataBaseRepository.GetByCode<CntSettingProjectionObject>("setting-projection", code);
-            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return cnt;
         }
 
         public async Task<ViewCntSettingProjectionObject?> GetFullByCode(string code, bool nullable = false)
         {
             var view_cnt = await _dataBaseRepository.GetFullByCode<ViewCntSettingProjectionObject>("setting-projection", code);
-            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt;
         }
 
         public async Task<ViewCntSettingProjectionBaseObject?> GetBaseByCode(string code, bool nullable = false)
         {
             var view_cnt_base = await _dataBaseRepository.GetBaseByCode<ViewCntSettingProjectionBaseObject>("setting-projection", code);
-            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt_base;
         }
 

@@ -55,7 +55,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // "settings-contract" is the key the repository uses for this kind of record; this
             // class offers no lookup by code.
             CntSettingsContractObject? cnt = id > 0 ? await _dataBaseRepository.GetById<CntSettingsContractObject>("settings-contract", id) : null;
-            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return cnt;
         }
 
@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCntSettingsContractObject?> GetFullById(int id, bool nullable = false)
         {
             ViewCntSettingsContractObject? view_cnt = id > 0 ? await _dataBaseRepository.GetFullById<ViewCntSettingsContractObject>("settings-contract", id) : null;
-            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt;
         }
 
@@ -75,7 +75,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCntSettingsContractBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             ViewCntSettingsContractBaseObject? view_cnt_base = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCntSettingsContractBaseObject>("settings-contract", id) : null;
-            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound_404);
+            if (view_cnt_base == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return view_cnt_base;
         }
 

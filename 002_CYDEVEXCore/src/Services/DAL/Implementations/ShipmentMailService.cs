@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // method never returns null.
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -63,7 +63,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -75,7 +75,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -117,7 +117,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -129,7 +129,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -141,7 +141,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;

@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // result is never altered.
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -63,7 +63,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -75,7 +75,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -116,7 +116,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -128,7 +128,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;

@@ -50,7 +50,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // callers cannot tell them apart.
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -74,7 +74,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -114,7 +114,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;
@@ -138,7 +138,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             if (item == null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
             return item;

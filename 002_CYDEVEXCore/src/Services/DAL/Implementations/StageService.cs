@@ -54,7 +54,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // operator only silences the compiler, so callers passing true must check for null
             // themselves.
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewProStageObject> GetFullById(int id, bool nullable = false)
@@ -64,7 +64,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewProStageBaseObject> GetBaseById(int id, bool nullable = false)
@@ -74,7 +74,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 
@@ -114,7 +114,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ProStageObject? entity = await _dataBaseRepository.GetByCode<ProStageObject>("stage", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewProStageObject> GetFullByCode(string code, bool nullable = false)
@@ -122,7 +122,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewProStageObject? entity = await _dataBaseRepository.GetFullByCode<ViewProStageObject>("stage", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewProStageBaseObject> GetBaseByCode(string code, bool nullable = false)
@@ -130,7 +130,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewProStageBaseObject? entity = await _dataBaseRepository.GetBaseByCode<ViewProStageBaseObject>("stage", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 

@@ -53,7 +53,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The nullable flag lets callers probe for existence without catching an exception.
             // With true, the result may be null despite the declared type.
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewEquStateEquipmentObject> GetFullById(int id, bool nullable = false)
@@ -63,7 +63,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewEquStateEquipmentBaseObject> GetBaseById(int id, bool nullable = false)
@@ -73,7 +73,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 
@@ -113,7 +113,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             EquStateEquipmentObject? entity = await _dataBaseRepository.GetByCode<EquStateEquipmentObject>("state-equipment", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewEquStateEquipmentObject> GetFullByCode(string code, bool nullable = false)
@@ -121,7 +121,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewEquStateEquipmentObject? entity = await _dataBaseRepository.GetFullByCode<ViewEquStateEquipmentObject>("state-equipment", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewEquStateEquipmentBaseObject> GetBaseByCode(string code, bool nullable = false)
@@ -129,7 +129,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewEquStateEquipmentBaseObject? entity = await _dataBaseRepository.GetBaseByCode<ViewEquStateEquipmentBaseObject>("state-equipment", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 

@@ -52,7 +52,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Returns null only when the caller passed nullable true. Otherwise a miss becomes a
             // 404 ApiException.
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewDisStateEventObject> GetFullById(int id, bool nullable = false)
@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewDisStateEventBaseObject> GetBaseById(int id, bool nullable = false)
@@ -72,7 +72,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
                                 : null;
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 
@@ -112,7 +112,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             DisStateEventObject? entity = await _dataBaseRepository.GetByCode<DisStateEventObject>("state-event", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewDisStateEventObject> GetFullByCode(string code, bool nullable = false)
@@ -120,7 +120,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewDisStateEventObject? entity = await _dataBaseRepository.GetFullByCode<ViewDisStateEventObject>("state-event", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
         public async Task<ViewDisStateEventBaseObject> GetBaseByCode(string code, bool nullable = false)
@@ -128,7 +128,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             ViewDisStateEventBaseObject? entity = await _dataBaseRepository.GetBaseByCode<ViewDisStateEventBaseObject>("state-event", code);
 
             return entity == null && !nullable
-                ? throw new ApiException(StatusCodeEnum.NotFound404)
+                ? throw new ApiException(StatusCodeEnum.NotFound)
                 : entity!;
         }
 

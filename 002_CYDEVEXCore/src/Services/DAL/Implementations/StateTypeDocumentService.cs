@@ -45,7 +45,7 @@ public class StateTypeDocumentService : IStateTypeDocumentService
 
         // With nullable false, a missing row becomes a NotFound404 ApiException. With nullable
         // true, the caller gets null and must handle it.
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewDocStateTypeDocumentObject> GetFullById(int id, bool nullable = false)
@@ -54,7 +54,7 @@ public class StateTypeDocumentService : IStateTypeDocumentService
             ? await _dataBaseRepository.GetFullById<ViewDocStateTypeDocumentObject>("state-type-document", id)
             : null;
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewDocStateTypeDocumentBaseObject> GetBaseById(int id, bool nullable = false)
@@ -63,7 +63,7 @@ public class StateTypeDocumentService : IStateTypeDocumentService
             ? await _dataBaseRepository.GetBaseById<ViewDocStateTypeDocumentBaseObject>("state-type-document", id)
             : null;
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<List<DocStateTypeDocumentObject>> GetSetByIds(List<int> ids)
@@ -94,21 +94,21 @@ public class StateTypeDocumentService : IStateTypeDocumentService
         // Code lookups have no guard, so an empty or null code is passed as is to the repository.
         var value = await _dataBaseRepository.GetByCode<DocStateTypeDocumentObject>("state-type-document", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewDocStateTypeDocumentObject> GetFullByCode(string code, bool nullable = false)
     {
         var value = await _dataBaseRepository.GetFullByCode<ViewDocStateTypeDocumentObject>("state-type-document", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewDocStateTypeDocumentBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var value = await _dataBaseRepository.GetBaseByCode<ViewDocStateTypeDocumentBaseObject>("state-type-document", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ public class StorageService : IStorageService
             : null;
 
         // Without nullable, a miss raises NotFound404. With nullable, it returns null.
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenStorageObject> GetFullById(int id, bool nullable = false)
@@ -53,7 +53,7 @@ public class StorageService : IStorageService
             ? await _dataBaseRepository.GetFullById<ViewGenStorageObject>("storage", id)
             : null;
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenStorageBaseObject> GetBaseById(int id, bool nullable = false)
@@ -62,7 +62,7 @@ public class StorageService : IStorageService
             ? await _dataBaseRepository.GetBaseById<ViewGenStorageBaseObject>("storage", id)
             : null;
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<List<GenStorageObject>> GetSetByIds(List<int> ids)
@@ -91,21 +91,21 @@ public class StorageService : IStorageService
     {
         var value = await _dataBaseRepository.GetByCode<GenStorageObject>("storage", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenStorageObject> GetFullByCode(string code, bool nullable = false)
     {
         var value = await _dataBaseRepository.GetFullByCode<ViewGenStorageObject>("storage", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenStorageBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var value = await _dataBaseRepository.GetBaseByCode<ViewGenStorageBaseObject>("storage", code);
 
-        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound404));
+        return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 
     public async Task<List<GenStorageObject>> GetAll(string cmmKeyword = null) =>

@@ -45,7 +45,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // A missing record raises a 404 ApiException unless the caller passes nullable, in
             // which case null is returned.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocSubtypeReadingObject>("subtype-reading", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -67,7 +67,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocSubtypeReadingBaseObject>("subtype-reading", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -99,7 +99,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // A missing code raises a 404 unless nullable is set.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -109,7 +109,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetFullByCode<ViewDocSubtypeReadingObject>("subtype-reading", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -119,7 +119,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetBaseByCode<ViewDocSubtypeReadingBaseObject>("subtype-reading", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }

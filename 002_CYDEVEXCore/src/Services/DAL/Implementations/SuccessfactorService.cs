@@ -45,7 +45,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // Absence becomes a 404 ApiException. With nullable true, null is returned instead.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewProSuccessfactorObject>("successfactor", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -67,7 +67,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewProSuccessfactorBaseObject>("successfactor", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -98,7 +98,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // Not found by code raises a 404 unless nullable is requested.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -108,7 +108,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetFullByCode<ViewProSuccessfactorObject>("successfactor", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -118,7 +118,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetBaseByCode<ViewProSuccessfactorBaseObject>("successfactor", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }

@@ -45,7 +45,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // Callers that accept absence pass nullable true and must handle a null return.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewCatSupportActivityObject>("support-activity", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -67,7 +67,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewCatSupportActivityBaseObject>("support-activity", id) : null;
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -97,7 +97,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
 
             // A missing code raises a 404 ApiException unless nullable is set.
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -107,7 +107,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetFullByCode<ViewCatSupportActivityObject>("support-activity", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }
@@ -117,7 +117,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var r = await _dataBaseRepository.GetBaseByCode<ViewCatSupportActivityBaseObject>("support-activity", code);
 
             if (r is null && !nullable)
-                throw new ApiException(ResponseCode.StatusCodeEnum._404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             return r;
         }

@@ -38,7 +38,7 @@ public class TablesService : ITablesService
         
         return result switch
         {
-            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404),
+            null when !nullable => throw new ApiException(ResponseCode.StatusCodeEnum.NotFound),
             _ => result
         };
     }

@@ -50,21 +50,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var dto = id > 0 ? await _dataBaseRepository.GetById<GuiTextDefaultObject>("text-default", id) : null;
             // With nullable set, a miss returns null instead of throwing. The caller must then
             // handle the null.
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewGuiTextDefaultObject?> GetFullById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewGuiTextDefaultObject>("text-default", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewGuiTextDefaultBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGuiTextDefaultBaseObject>("text-default", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
@@ -103,21 +103,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<GuiTextDefaultObject?> GetByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetByCode<GuiTextDefaultObject>("text-default", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewGuiTextDefaultObject?> GetFullByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetFullByCode<ViewGuiTextDefaultObject>("text-default", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewGuiTextDefaultBaseObject?> GetBaseByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetBaseByCode<ViewGuiTextDefaultBaseObject>("text-default", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 

@@ -49,7 +49,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<TerThirdObject?> GetById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetById<TerThirdObject>("third", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
@@ -60,14 +60,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewTerThirdObject?> GetFullById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewTerThirdObject>("third", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewTerThirdBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewTerThirdBaseObject>("third", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
@@ -106,21 +106,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<TerThirdObject?> GetByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetByCode<TerThirdObject>("third", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewTerThirdObject?> GetFullByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetFullByCode<ViewTerThirdObject>("third", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewTerThirdBaseObject?> GetBaseByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetBaseByCode<ViewTerThirdBaseObject>("third", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 

@@ -51,21 +51,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var dto = id > 0 ? await _dataBaseRepository.GetById<CntTimeResponseObject>("time-response", id) : null;
             // Keep this check after the lookup, since both the guarded null and a repository miss
             // must reach it.
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewCntTimeResponseObject?> GetFullById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetFullById<ViewCntTimeResponseObject>("time-response", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewCntTimeResponseBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             var dto = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCntTimeResponseBaseObject>("time-response", id) : null;
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
@@ -105,21 +105,21 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<CntTimeResponseObject?> GetByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetByCode<CntTimeResponseObject>("time-response", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewCntTimeResponseObject?> GetFullByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetFullByCode<ViewCntTimeResponseObject>("time-response", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 
         public async Task<ViewCntTimeResponseBaseObject?> GetBaseByCode(string code, bool nullable = false)
         {
             var dto = await _dataBaseRepository.GetBaseByCode<ViewCntTimeResponseBaseObject>("time-response", code);
-            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.StatusCode404NotFound);
+            if (dto == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return dto;
         }
 

@@ -4,7 +4,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -39,21 +39,21 @@ public class TypeFileService : CYDEVEX.Core.Services.DAL.Interfaces.ITypeFileSer
 
         // A missing record throws ApiException with 404 by default; callers that pass nullable =
         // true get null and must check it.
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeFileObject> GetFullById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenTypeFileObject>("type-file", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeFileBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenTypeFileBaseObject>("type-file", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>
@@ -83,21 +83,21 @@ public class TypeFileService : CYDEVEX.Core.Services.DAL.Interfaces.ITypeFileSer
     {
         var result = await _dataBaseRepository.GetByCode<GenTypeFileObject>("type-file", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeFileObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewGenTypeFileObject>("type-file", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeFileBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewGenTypeFileBaseObject>("type-file", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>

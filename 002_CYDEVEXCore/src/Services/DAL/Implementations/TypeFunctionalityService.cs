@@ -4,7 +4,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -39,21 +39,21 @@ public class TypeFunctionalityService : CYDEVEX.Core.Services.DAL.Interfaces.ITy
 
         // A missing record throws ApiException with 404 by default; with nullable = true the
         // caller gets null instead and must handle it.
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGuiTypeFunctionalityObject> GetFullById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewGuiTypeFunctionalityObject>("type-functionality", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGuiTypeFunctionalityBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGuiTypeFunctionalityBaseObject>("type-functionality", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>
@@ -83,21 +83,21 @@ public class TypeFunctionalityService : CYDEVEX.Core.Services.DAL.Interfaces.ITy
     {
         var result = await _dataBaseRepository.GetByCode<GuiTypeFunctionalityObject>("type-functionality", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGuiTypeFunctionalityObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewGuiTypeFunctionalityObject>("type-functionality", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGuiTypeFunctionalityBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewGuiTypeFunctionalityBaseObject>("type-functionality", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>

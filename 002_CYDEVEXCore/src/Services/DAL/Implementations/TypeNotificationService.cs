@@ -4,7 +4,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 
@@ -39,21 +39,21 @@ public class TypeNotificationService : CYDEVEX.Core.Services.DAL.Interfaces.ITyp
 
         // A missing record throws ApiException with 404 by default; nullable = true returns null
         // so the caller can decide.
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeNotificationObject> GetFullById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenTypeNotificationObject>("type-notification", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeNotificationBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var result = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenTypeNotificationBaseObject>("type-notification", id) : null;
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>
@@ -83,21 +83,21 @@ public class TypeNotificationService : CYDEVEX.Core.Services.DAL.Interfaces.ITyp
     {
         var result = await _dataBaseRepository.GetByCode<GenTypeNotificationObject>("type-notification", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeNotificationObject> GetFullByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetFullByCode<ViewGenTypeNotificationObject>("type-notification", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     public async Task<ViewGenTypeNotificationBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var result = await _dataBaseRepository.GetBaseByCode<ViewGenTypeNotificationBaseObject>("type-notification", code);
 
-        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.Notfound404) : result;
+        return result == null && !nullable ? throw new ApiException(StatusCodeEnum.NotFound) : result;
     }
 
     /// <summary>

@@ -48,19 +48,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
            DocTypePendingObject data = id > 0 ? await _dataBaseRepository.GetById<DocTypePendingObject>("type-pending", id) : null;
            // With nullable set, a missing record returns null to the caller; otherwise it becomes
            // a 404 ApiException. GetById(0) therefore throws unless nullable is true.
-           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewDocTypePendingObject> GetFullById(int id, bool nullable = false)
         {
             ViewDocTypePendingObject data = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocTypePendingObject>("type-pending", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewDocTypePendingBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewDocTypePendingBaseObject data = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocTypePendingBaseObject>("type-pending", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>
@@ -89,19 +89,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<DocTypePendingObject> GetByCode(string code, bool nullable = false)
         {
             DocTypePendingObject data = await _dataBaseRepository.GetByCode<DocTypePendingObject>("type-pending", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewDocTypePendingObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewDocTypePendingObject data = await _dataBaseRepository.GetFullByCode<ViewDocTypePendingObject>("type-pending", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewDocTypePendingBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewDocTypePendingBaseObject data = await _dataBaseRepository.GetBaseByCode<ViewDocTypePendingBaseObject>("type-pending", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>

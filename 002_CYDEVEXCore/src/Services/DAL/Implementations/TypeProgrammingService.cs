@@ -48,19 +48,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
            OrtTypeProgrammingObject data = id > 0 ? await _dataBaseRepository.GetById<OrtTypeProgrammingObject>("type-programming", id) : null;
            // A missing record yields null only when nullable is true; by default it raises a 404
            // ApiException, so callers probing for optional records must pass nullable explicitly.
-           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewOrtTypeProgrammingObject> GetFullById(int id, bool nullable = false)
         {
             ViewOrtTypeProgrammingObject data = id > 0 ? await _dataBaseRepository.GetFullById<ViewOrtTypeProgrammingObject>("type-programming", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewOrtTypeProgrammingBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewOrtTypeProgrammingBaseObject data = id > 0 ? await _dataBaseRepository.GetBaseById<ViewOrtTypeProgrammingBaseObject>("type-programming", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>
@@ -89,19 +89,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<OrtTypeProgrammingObject> GetByCode(string code, bool nullable = false)
         {
             OrtTypeProgrammingObject data = await _dataBaseRepository.GetByCode<OrtTypeProgrammingObject>("type-programming", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewOrtTypeProgrammingObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewOrtTypeProgrammingObject data = await _dataBaseRepository.GetFullByCode<ViewOrtTypeProgrammingObject>("type-programming", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewOrtTypeProgrammingBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewOrtTypeProgrammingBaseObject data = await _dataBaseRepository.GetBaseByCode<ViewOrtTypeProgrammingBaseObject>("type-programming", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>

@@ -49,19 +49,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
            CatTypeReplacementObject data = id > 0 ? await _dataBaseRepository.GetById<CatTypeReplacementObject>("type-replacement", id) : null;
            // Missing data becomes a 404 ApiException unless nullable is true, in which case null
            // is returned. Example: GetById(-1, true) returns null, GetById(-1) throws.
-           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+           return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewCatTypeReplacementObject> GetFullById(int id, bool nullable = false)
         {
             ViewCatTypeReplacementObject data = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatTypeReplacementObject>("type-replacement", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewCatTypeReplacementBaseObject> GetBaseById(int id, bool nullable = false)
         {
             ViewCatTypeReplacementBaseObject data = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatTypeReplacementBaseObject>("type-replacement", id) : null;
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>
@@ -90,19 +90,19 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<CatTypeReplacementObject> GetByCode(string code, bool nullable = false)
         {
             CatTypeReplacementObject data = await _dataBaseRepository.GetByCode<CatTypeReplacementObject>("type-replacement", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewCatTypeReplacementObject> GetFullByCode(string code, bool nullable = false)
         {
             ViewCatTypeReplacementObject data = await _dataBaseRepository.GetFullByCode<ViewCatTypeReplacementObject>("type-replacement", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         public async Task<ViewCatTypeReplacementBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             ViewCatTypeReplacementBaseObject data = await _dataBaseRepository.GetBaseByCode<ViewCatTypeReplacementBaseObject>("type-replacement", code);
-            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound404));
+            return data ?? (nullable ? data : throw new ApiException(StatusCodeEnum.NotFound));
         }
 
         /// <summary>

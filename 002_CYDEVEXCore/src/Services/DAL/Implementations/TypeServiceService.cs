@@ -46,7 +46,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // not-found error; callers that pass true must check for null.
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenTypeServiceObject>("type-service", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -66,7 +66,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenTypeServiceBaseObject>("type-service", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -100,7 +100,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetByCode<GenTypeServiceObject>("type-service", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -110,7 +110,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetFullByCode<ViewGenTypeServiceObject>("type-service", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -120,7 +120,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetBaseByCode<ViewGenTypeServiceBaseObject>("type-service", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }

@@ -46,7 +46,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // caller gets null back.
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -57,7 +57,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquTypeTraceabilityObject>("type-traceability", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquTypeTraceabilityBaseObject>("type-traceability", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -100,7 +100,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetByCode<EquTypeTraceabilityObject>("type-traceability", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -110,7 +110,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetFullByCode<ViewEquTypeTraceabilityObject>("type-traceability", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -120,7 +120,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetBaseByCode<ViewEquTypeTraceabilityBaseObject>("type-traceability", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }

@@ -46,7 +46,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // must handle.
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenUnitObject>("unit", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -66,7 +66,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenUnitBaseObject>("unit", id) : null;
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -98,7 +98,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetByCode<GenUnitObject>("unit", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -108,7 +108,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetFullByCode<ViewGenUnitObject>("unit", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }
@@ -118,7 +118,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var objectServiced = await _dataBaseRepository.GetBaseByCode<ViewGenUnitBaseObject>("unit", code);
             if (objectServiced is null && !nullable)
             {
-                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound404);
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
             return objectServiced;
         }

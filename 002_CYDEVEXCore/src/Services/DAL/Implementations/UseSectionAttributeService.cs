@@ -50,7 +50,7 @@ public class UseSectionAttributeService : IUseSectionAttributeService
         // Ids of zero or below skip the repository call and count as not found, so with nullable
         // false they raise NotFound404.
         var element = id > 0 ? await _dataBaseRepository.GetById<CatUseSectionAttributeObject>("use-section-attribute", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
@@ -60,14 +60,14 @@ public class UseSectionAttributeService : IUseSectionAttributeService
     public async Task<ViewCatUseSectionAttributeObject> GetFullById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatUseSectionAttributeObject>("use-section-attribute", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewCatUseSectionAttributeBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatUseSectionAttributeBaseObject>("use-section-attribute", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
@@ -101,21 +101,21 @@ public class UseSectionAttributeService : IUseSectionAttributeService
     public async Task<CatUseSectionAttributeObject> GetByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetByCode<CatUseSectionAttributeObject>("use-section-attribute", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewCatUseSectionAttributeObject> GetFullByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetFullByCode<ViewCatUseSectionAttributeObject>("use-section-attribute", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewCatUseSectionAttributeBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetBaseByCode<ViewCatUseSectionAttributeBaseObject>("use-section-attribute", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
     #endregion

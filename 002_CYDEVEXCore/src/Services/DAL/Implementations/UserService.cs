@@ -51,21 +51,21 @@ public class UserService : IUserService
         // Ids of zero or below skip the repository call and count as not found, so with nullable
         // false they raise NotFound404.
         var element = id > 0 ? await _dataBaseRepository.GetById<SegUserObject>("user", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewSegUserObject> GetFullById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetFullById<ViewSegUserObject>("user", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewSegUserBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetBaseById<ViewSegUserBaseObject>("user", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
@@ -97,21 +97,21 @@ public class UserService : IUserService
         // The code goes to the repository as given, even when null or empty, so whether such a
         // code matches is up to the repository.
         var element = await _dataBaseRepository.GetByCode<SegUserObject>("user", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewSegUserObject> GetFullByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetFullByCode<ViewSegUserObject>("user", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewSegUserBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetBaseByCode<ViewSegUserBaseObject>("user", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
     #endregion

@@ -49,21 +49,21 @@ public class ValeService : IValeService
     {
         // Ids of zero or below never reach the repository and count as not found.
         var element = id > 0 ? await _dataBaseRepository.GetById<OrtValeObject>("vale", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewOrtValeObject> GetFullById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetFullById<ViewOrtValeObject>("vale", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewOrtValeBaseObject> GetBaseById(int id, bool nullable = false)
     {
         var element = id > 0 ? await _dataBaseRepository.GetBaseById<ViewOrtValeBaseObject>("vale", id) : null;
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
@@ -94,21 +94,21 @@ public class ValeService : IValeService
     {
         // The code is passed as given, so a null or empty code reaches the repository.
         var element = await _dataBaseRepository.GetByCode<OrtValeObject>("vale", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewOrtValeObject> GetFullByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetFullByCode<ViewOrtValeObject>("vale", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
 
     public async Task<ViewOrtValeBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
         var element = await _dataBaseRepository.GetBaseByCode<ViewOrtValeBaseObject>("vale", code);
-        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound404);
+        if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
     }
     #endregion

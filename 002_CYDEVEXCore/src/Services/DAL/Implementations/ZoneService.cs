@@ -52,7 +52,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             var zone = id > 0 ? await _dataBaseRepository.GetById<GenZoneObject>("zone", id) : null;
             // The nullable flag only decides between throwing and returning null; a missing zone
             // is never replaced by a default object, so callers passing true must handle null.
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion
@@ -65,7 +65,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // Same rule as GetById: a non-positive id short-circuits to null before the full view
             // with its dependants is loaded.
             var zone = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenZoneObject>("zone", id) : null;
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion
@@ -77,7 +77,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Same rule as GetById, applied to the base view.
             var zone = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenZoneBaseObject>("zone", id) : null;
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion
@@ -120,7 +120,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
             // The code is passed to the repository unchecked, so null or empty codes go to the
             // query as they are; only a null result triggers the not-found rule below.
             var zone = await _dataBaseRepository.GetByCode<GenZoneObject>("zone", code);
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion
@@ -131,7 +131,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenZoneObject> GetFullByCode(string code, bool nullable = false)
         {
             var zone = await _dataBaseRepository.GetFullByCode<ViewGenZoneObject>("zone", code);
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion
@@ -142,7 +142,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenZoneBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             var zone = await _dataBaseRepository.GetBaseByCode<ViewGenZoneBaseObject>("zone", code);
-            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.ENTITY_NOT_FOUND);
+            if (zone == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             return zone;
         }
         #endregion

@@ -4,10 +4,9 @@ using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.BaseCustomData;
-using CYDEVEX.Transverse.Models.Endpoints.CustomData.Accessor;
 using CYDEVEX.Transverse.Models.Endpoints.CustomData.Resources;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Transverse.Abstracts
 {
@@ -51,7 +50,7 @@ namespace CYDEVEX.Transverse.Abstracts
 
             var response = await _customDataHttpService.RestAsync<BaseApiResponseWithData<GetResourceByGroupAndCodeResponse>>(url: url, httpMethod: HttpMethod.Get, statusCodesExpected: statusCodesExpected, body: null, headers: headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data.Resource,
                 _ => code,
@@ -80,7 +79,7 @@ namespace CYDEVEX.Transverse.Abstracts
 
             var response = await _customDataHttpService.RestAsync<BaseApiResponseWithData<GetResourceByGroupResponse>>(url: url, httpMethod: HttpMethod.Get, statusCodesExpected: statusCodesExpected, body: null, headers: headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data.Resources.Select(x => new Resource { Code = x.Code, Value = x.Resource }).ToList(),
                 _ => [],
@@ -112,7 +111,7 @@ namespace CYDEVEX.Transverse.Abstracts
 
             var response = await _customDataHttpService.RestAsync<BaseApiResponseWithData<Models.Endpoints.CustomData.Preferences.GetPreferencesByIdFunctionalityResponse>>(url: url, httpMethod: HttpMethod.Get, statusCodesExpected: statusCodesExpected, body: null, headers: headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data.Preferences,
                 _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),

@@ -1,6 +1,6 @@
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using System.Net.Http;
 using System;
 using System.Collections.Generic;
@@ -89,16 +89,16 @@ namespace CYDEVEX.Transverse.Abstracts
         /// <summary>
         /// Insert expects 201 Created but also accepts 200.
         /// </summary>
-        public async Task<T> Insert<T>(string entity, object content = null) where T : class => await Post<T>($"{entity}/insert", StatusCodeEnum.CREATED, content);
-        public async Task<T> BulkInsert<T>(string entity, object content = null) where T : class => await Post<T>($"{entity}/insert/bulk", StatusCodeEnum.CREATED, content);
+        public async Task<T> Insert<T>(string entity, object content = null) where T : class => await Post<T>($"{entity}/insert", StatusCodeEnum.Created, content);
+        public async Task<T> BulkInsert<T>(string entity, object content = null) where T : class => await Post<T>($"{entity}/insert/bulk", StatusCodeEnum.Created, content);
         #endregion
 
         #region Update
         /// <summary>
         /// Update expects 204 No Content only; any other status, 200 included, throws.
         /// </summary>
-        public async Task<bool> Update(string entity, object content = null) => await Put($"{entity}/update", StatusCodeEnum.NO_CONTENT, content);
-        public async Task<bool> BulkUpdate(string entity, object content = null) => await Put($"{entity}/update/bulk", StatusCodeEnum.NO_CONTENT, content);
+        public async Task<bool> Update(string entity, object content = null) => await Put($"{entity}/update", StatusCodeEnum.NoContent, content);
+        public async Task<bool> BulkUpdate(string entity, object content = null) => await Put($"{entity}/update/bulk", StatusCodeEnum.NoContent, content);
         #endregion
 
 
@@ -116,7 +116,7 @@ namespace CYDEVEX.Transverse.Abstracts
             return response.StatusCode switch
             {
                 (int)StatusCodeEnum.OK => response.Data,
-                (int)StatusCodeEnum.NOT_FOUND => default,
+                (int)StatusCodeEnum.NotFound => default,
                 _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
@@ -171,7 +171,7 @@ namespace CYDEVEX.Transverse.Abstracts
             var statusCodesExpected = new List<StatusCodeEnum>();
             // 204 is left out of the expected list, so for Update and BulkUpdate the list passed
             // is empty.
-            if (statusCodeExpected != StatusCodeEnum.NO_CONTENT) statusCodesExpected.Add(statusCodeExpected);
+            if (statusCodeExpected != StatusCodeEnum.NoContent) statusCodesExpected.Add(statusCodeExpected);
 
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(url, HttpMethod.Put, statusCodesExpected, content, _authHeaders);
             // Only the exact given status counts; 200 is not accepted here, unlike in the POST

@@ -37,12 +37,12 @@ namespace CYDEVEX.Transverse.Abstracts
         public async Task<UploadFileResponse> UploadFile(UploadFileRequest input)
         {
             var url = $"files/upload-file";
-            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.CREATED };
+            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.Created };
             var response = await _fileStorageHttpService.RestAsync<BaseApiResponseWithData<UploadFileResponse>>(url, HttpMethod.Post, statusCodesExpected, input, _authHeaders, HttpContentTypeEnum.FormData);
 
             return response.StatusCode switch
             {
-                (int)StatusCodeEnum.CREATED => response.Data,
+                (int)StatusCodeEnum.Created => response.Data,
                 _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
@@ -56,7 +56,7 @@ namespace CYDEVEX.Transverse.Abstracts
             // "files/hash/{hash}/download-file-web-storage".
             var url = $"files/{"hash/{hash}/download-file-web-storage".Format(hash)}";
             var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.OK };
-            var response = await _fileStorageHttpService.RestAsync<BaseApiResponseWithData<byte[]>>(url, HttpMethod.Get, statusCodesExpected, null, _authHeaders, HttpContentTypeEnum.Json, ResponseTypeEnum.Byte);
+            var response = await _fileStorageHttpService.RestAsync<BaseApiResponseWithData<byte[]>>(url, HttpMethod.Get, statusCodesExpected, null, _authHeaders, HttpContentTypeEnum.Application_Json, ResponseTypeEnum.Byte);
 
             return response.StatusCode switch
             {

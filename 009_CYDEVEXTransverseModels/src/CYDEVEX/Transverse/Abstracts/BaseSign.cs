@@ -37,12 +37,12 @@ namespace CYDEVEX.Transverse.Abstracts
         public async Task<InsertSignatureResponse> Insert(InsertSignatureRequest input)
         {
             var url = $"signature/insert";
-            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.CREATED };
+            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.Created };
             var response = await _signHttpService.RestAsync<BaseApiResponseWithData<InsertSignatureResponse>>(url, HttpMethod.Post, statusCodesExpected, input, _authHeaders);
 
             return response.StatusCode switch
             {
-                (int)StatusCodeEnum.CREATED => response.Data,
+                (int)StatusCodeEnum.Created => response.Data,
                 _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
@@ -54,12 +54,12 @@ namespace CYDEVEX.Transverse.Abstracts
         public async Task<List<InsertSignatureResponse>> Insert(List<InsertSignatureRequest> input)
         {
             var url = $"signature/insert/bulk";
-            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.CREATED };
-            var response = await _signHttpService.RestAsync<BaseApiResponseWithData<List<InsertSignatureResponse>>>(url, HttpMethod.Post, statusCodesExpected, input, _authHeaders, HttpContentTypeEnum.Json, ResponseTypeEnum.JsonString);
+            var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.Created };
+            var response = await _signHttpService.RestAsync<BaseApiResponseWithData<List<InsertSignatureResponse>>>(url, HttpMethod.Post, statusCodesExpected, input, _authHeaders, HttpContentTypeEnum.Application_Json, ResponseTypeEnum.JsonString);
 
             return response.StatusCode switch
             {
-                (int)StatusCodeEnum.CREATED => response.Data,
+                (int)StatusCodeEnum.Created => response.Data,
                 _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }

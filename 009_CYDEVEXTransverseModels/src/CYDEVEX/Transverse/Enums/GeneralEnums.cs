@@ -24,5 +24,23 @@ namespace CYDEVEX.Transverse.Enums
             Boolean = 14,
             DateOnly = 15,
         }
+
+        /// <summary>
+        /// How the body of an outgoing request is written.
+        /// </summary>
+        public enum HttpContentTypeEnum
+        {
+            Application_Json = 1,
+            FormData = 2,
+        }
+
+        /// <summary>
+        /// How the body of an answer is read: as JSON text, or as the raw bytes of a file.
+        /// </summary>
+        public enum ResponseTypeEnum
+        {
+            JsonString = 1,
+            Byte = 2,
+        }
     }
 }

@@ -31,14 +31,14 @@ namespace CYDEVEX.Transverse.Exceptions
         /// way to pair a body with another status.
         /// </summary>
         public ApiException(object bodyError) :
-            base(ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BAD_REQUEST]) =>
-            (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BAD_REQUEST, bodyError);
+            base(ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BadRequest]) =>
+            (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BadRequest, bodyError);
 
         public ApiException(object bodyError, string message) :
-            base(message) => (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BAD_REQUEST, bodyError);
+            base(message) => (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BadRequest, bodyError);
 
         public ApiException(object bodyError, string message, Exception exception) :
             base(message, exception) =>
-            (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BAD_REQUEST, bodyError);
+            (StatusCode, BodyError) = (ResponseCode.StatusCodeEnum.BadRequest, bodyError);
     }
 }

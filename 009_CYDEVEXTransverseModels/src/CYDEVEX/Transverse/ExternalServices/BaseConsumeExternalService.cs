@@ -2,6 +2,7 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Enums.GeneralEnums;
 
 namespace CYDEVEX.Transverse.ExternalServices
 {
@@ -27,8 +28,10 @@ namespace CYDEVEX.Transverse.ExternalServices
             string url,
             HttpMethod httpMethod,
             List<StatusCodeEnum> statusCodesExpected,
-            object? content = null,
-            List<KeyValuePair<string, string>>? headers = null
+            object? body = null,
+            List<KeyValuePair<string, string>>? headers = null,
+            HttpContentTypeEnum httpContentType = HttpContentTypeEnum.Application_Json,
+            ResponseTypeEnum responseType = ResponseTypeEnum.JsonString
         ) where T : class
         {
             string? response;
@@ -47,13 +50,24 @@ namespace CYDEVEX.Transverse.ExternalServices
                         httpRequestMessage.Headers.Add(header.Key, header.Value);
                 }
                 // Add a content
-                if (content != null)
-                    httpRequestMessage.Content = content.CreateHttpContent();
+                if (body != null)
+                    httpRequestMessage.Content = httpContentType == HttpContentTypeEnum.FormData
+                        ? body.CreateFormDataContent()
+                        : body.CreateHttpContent();
 
                 // Send request
                 HttpResponseMessage httpResponseMessage = await _httpClient.SendAsync(httpRequestMessage);
 
-                response = await httpResponseMessage.Content.ReadAsStringAsync();
+                // A file answer is wrapped in the usual envelope, its bytes as the data.
+                response = responseType == ResponseTypeEnum.Byte && httpResponseMessage.IsSuccessStatusCode
+                    ? new BaseApiResponseWithData<byte[]>()
+                    {
+                        Status = httpResponseMessage.StatusCode.ToString(),
+                        Message = httpResponseMessage.StatusCode.ToString(),
+                        StatusCode = (int)httpResponseMessage.StatusCode,
+                        Data = await httpResponseMessage.Content.ReadAsByteArrayAsync()
+                    }.ToJson()
+                    : await httpResponseMessage.Content.ReadAsStringAsync();
 
                 // Any status not in the expected list discards the reply body and substitutes a
                 // response whose status and message are the status name.
@@ -64,14 +78,14 @@ namespace CYDEVEX.Transverse.ExternalServices
                         Message = httpResponseMessage.StatusCode.ToString(),
                         StatusCode = (int)httpResponseMessage.StatusCode
                     }
-                        .ToJson(indented: false);
+                        .ToJson();
             }
             catch (Exception e)
             {
                 _logger.LogError($"{nameof(ExternalHttpService)}: Internal Server Error {e}");
                 response = ResponseHelper
                     .SetInternalServerErrorResponse(e.Message)
-                    .ToJson(indented: false);
+                    .ToJson();
             }
 
             // The log prefix is always ExternalHttpService, whichever subclass made the call.

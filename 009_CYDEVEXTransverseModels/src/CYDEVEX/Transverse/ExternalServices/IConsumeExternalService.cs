@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Enums.GeneralEnums;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Transverse.ExternalServices
 {
@@ -18,7 +19,9 @@ namespace CYDEVEX.Transverse.ExternalServices
             string url,
             HttpMethod httpMethod,
             List<StatusCodeEnum> statusCodesExpected,
-            object content = null,
-            List<KeyValuePair<string, string>> headers = null) where T : class;
+            object body = null,
+            List<KeyValuePair<string, string>> headers = null,
+            HttpContentTypeEnum httpContentType = HttpContentTypeEnum.Application_Json,
+            ResponseTypeEnum responseType = ResponseTypeEnum.JsonString) where T : class;
     }
 }

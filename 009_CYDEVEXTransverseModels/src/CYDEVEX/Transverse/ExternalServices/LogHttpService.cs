@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using CYDEVEX.Transverse.Models.Config.ExternalServices.LogAPI;
 
 namespace CYDEVEX.Transverse.ExternalServices
 {

@@ -1,13 +1,11 @@
 using Microsoft.Extensions.Logging;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Authentication.ValidateBearerToken;
-using CYDEVEX.Transverse.Models.Authentication.ValidateBearerTokenIntegrity;
-using CYDEVEX.Transverse.Models.Authentication.ValidateEmpresa;
+using CYDEVEX.Transverse.Models.Authentication;
 using CYDEVEX.Transverse.Models.Endpoints.Authentication.Authentication;
 using CYDEVEX.Transverse.Models.Endpoints.Authentication.Company;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.Transverse.Helpers;
 
@@ -63,7 +61,7 @@ public class AuthenticationHelper
                 Uid = response.Data.Uid,
                 IsPublicUser = response.Data.IsPublicUser
             },
-            StatusCodeEnum.UNAUTHORIZED => null,
+            StatusCodeEnum.Unauthorized => null,
             _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
         };
 
@@ -98,7 +96,7 @@ public class AuthenticationHelper
                 Eid = response.Data.Eid,
                 Uid = response.Data.Uid
             },
-            StatusCodeEnum.UNAUTHORIZED => null,
+            StatusCodeEnum.Unauthorized => null,
             _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
         };
 
@@ -130,7 +128,7 @@ public class AuthenticationHelper
                 Id = response.Data.Id,
                 Name = response.Data.Name
             },
-            StatusCodeEnum.UNAUTHORIZED => null,
+            StatusCodeEnum.Unauthorized => null,
             _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
         };
 

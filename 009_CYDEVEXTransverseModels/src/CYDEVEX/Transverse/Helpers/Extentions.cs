@@ -79,6 +79,23 @@ public static class Extentions
         return new StringContent(content as string ?? content.ToJson(), Encoding.UTF8, "application/json");
     }
 
+    /// <summary>
+    /// Multipart form: a file property goes as a file part, any other non-null property as a field.
+    /// </summary>
+    public static MultipartFormDataContent CreateFormDataContent(this object content)
+    {
+        var formData = new MultipartFormDataContent();
+        foreach (var property in content.GetType().GetProperties())
+        {
+            var value = property.GetValue(content);
+            if (value is Microsoft.AspNetCore.Http.IFormFile file)
+                formData.Add(new StreamContent(file.OpenReadStream()), property.Name, file.FileName);
+            else if (value != null)
+                formData.Add(new StringContent(value.ToString()!), property.Name);
+        }
+        return formData;
+    }
+
     public static string WriteToFile(this string text, string pathFolderDestination, string fileName, bool isAppend = false)
     {
         try

@@ -36,7 +36,7 @@ namespace CYDEVEX.Transverse.Helpers
                 }
 
                 // With toPascal false, the key is the camel-cased property name.
-                newEntity[toPascal ? item.Name : item.Name.ToCamelCase()] = defaultValue;
+                newEntity[toPascal ? item.Name : item.Name.ToCamelCase()] = System.Text.Json.JsonSerializer.SerializeToNode(defaultValue);
             }
 
             return Task.FromResult(newEntity);
@@ -67,6 +67,16 @@ namespace CYDEVEX.Transverse.Helpers
             }
 
             throw new ArgumentNullException(constantName);
+        }
+
+        /// <summary>
+        /// Reads a boolean written as true/false or as 1/0.
+        /// </summary>
+        public static bool TryParseBool(string value, out bool result)
+        {
+            if (bool.TryParse(value, out result)) return true;
+            result = value?.Trim() == "1";
+            return result || value?.Trim() == "0";
         }
 
         public static string TransformTableToEntity(string tableName)

@@ -170,7 +170,7 @@ namespace CYDEVEX.Transverse.Helpers
 
         public static BaseApiResponse SetBadRequestResponse(string? message = null)
         {
-            message ??= StatusMessage[StatusCodeEnum.BAD_REQUEST];
+            message ??= StatusMessage[StatusCodeEnum.BadRequest];
 
             return new BaseBadRequestApiResponse()
             {
@@ -185,7 +185,7 @@ namespace CYDEVEX.Transverse.Helpers
             T error,
             string? message = null)
         {
-            message ??= StatusMessage[StatusCodeEnum.BAD_REQUEST];
+            message ??= StatusMessage[StatusCodeEnum.BadRequest];
 
             return new BaseBadRequestApiResponseWithError<T>()
             {
@@ -201,8 +201,8 @@ namespace CYDEVEX.Transverse.Helpers
             return new BaseApiResponse()
             {
                 StatusCode = 500,
-                Status = Status[StatusCodeEnum.INTERNAL_SERVER_ERROR],
-                Message = message ?? StatusMessage[StatusCodeEnum.INTERNAL_SERVER_ERROR],
+                Status = Status[StatusCodeEnum.InternalServerError],
+                Message = message ?? StatusMessage[StatusCodeEnum.InternalServerError],
             };
         }
     }

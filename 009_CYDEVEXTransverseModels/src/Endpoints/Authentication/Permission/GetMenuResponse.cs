@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Constants;
 using System.Collections.Generic;
 
 namespace CYDEVEX.Transverse.Models.Endpoints.Authentication.Permission

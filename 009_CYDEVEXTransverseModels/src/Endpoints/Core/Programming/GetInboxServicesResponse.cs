@@ -1,3 +1,5 @@
+using CYDEVEX.Transverse.Models.Endpoints.Core.Schedule;
+
 namespace CYDEVEX.Transverse.Models.Endpoints.Core.Programming
 {
     public class GetInboxServicesResponse

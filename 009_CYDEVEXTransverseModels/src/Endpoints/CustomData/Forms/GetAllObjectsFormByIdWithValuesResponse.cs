@@ -1,4 +1,3 @@
-using CYDEVEX.Transverse.Models.Middleware;
 
 namespace CYDEVEX.Transverse.Models.Endpoints.CustomData.Forms
 {

@@ -64,7 +64,7 @@ public class ReportTechnicalService : DAL.Implementations.ReportTechnicalService
         var technicalReports = technicalReportsTask.Result;
         var mainTechnicalReport = technicalReports.MainTechnicalReport;
         if (stateTypeDocumentTask.Result is null)
-            throw new ApiException(ResponseCode.StatusCodeEnum.Entry_NotFound, nameof(request.IdStateTypeDocumentDestination));
+            throw new ApiException(ResponseCode.StatusCodeEnum.NotFound, nameof(request.IdStateTypeDocumentDestination));
 
         // Child orders are created before the parent is added, so the schedule call gets one entry
         // per component plus the main report against the parent order.

@@ -88,7 +88,7 @@ namespace CYDEVEX.Core.Services.BLL.Schedule.Implementations
         {
             // Work-order generation is delegated to the repository's configured endpoint, which is
             // expected to answer with 201 Created.
-            await _dataBaseRepository.Post(_cydevexDataBaseOptions.GenerateProgrammingByWorkOrders, Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK201, _mapper.Map<Transverse.Models.Endpoints.DataBase.Programming.GenerateByWorkordersRequest>(request));
+            await _dataBaseRepository.Post(_cydevexDataBaseOptions.GenerateProgrammingByWorkOrders, Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, _mapper.Map<Transverse.Models.Endpoints.DataBase.Programming.GenerateByWorkordersRequest>(request));
         }
     }
 }
