@@ -61,7 +61,7 @@ namespace CYDEVEX.Messenger.Repository
         {
             return new BaseApiResponseWithData<object?>()
             {
-                StatusCode = statusCode,
+                StatusCode = (int)statusCode,
                 Data = data
             };
         }

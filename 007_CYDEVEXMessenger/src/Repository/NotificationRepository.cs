@@ -41,16 +41,16 @@ namespace CYDEVEX.Messenger.Repository
             string uri = _cydevexMicroservicesOptions.DataBase.InsertNotification;
             HttpMethod httpMethod = HttpMethod.Post;
             List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum>() { StatusCodeEnum.Created };
-            Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
+            List<KeyValuePair<string, string>> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<GenNotificationObject?>>(uri, httpMethod, successfulResponseCodes,
                                                     input, headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.Created => response.Data,
-                _ => throw new ApiException(response.StatusCode, response.Message),
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),
             };
         }
 
@@ -63,17 +63,17 @@ namespace CYDEVEX.Messenger.Repository
             string uri = String.Format(_cydevexMicroservicesOptions.DataBase.GetAllNotificationByIdUserDestination, idUserDestination);
             HttpMethod httpMethod = HttpMethod.Get;
             List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
-            Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
+            List<KeyValuePair<string, string>> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<List<ViewGenNotificationObject>?>>(uri, httpMethod,
                                                 successfulResponseCodes, null, headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data,
                 StatusCodeEnum.NotFound => new List<ViewGenNotificationObject>(),
-                _ => throw new ApiException(response.StatusCode, response.Message),
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),
             };
         }
 
@@ -91,17 +91,17 @@ namespace CYDEVEX.Messenger.Repository
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetActionNotificationByIdsTypeNotification, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
             List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
-            Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
+            List<KeyValuePair<string, string>> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<List<GenActionNotificationObject>?>>(uri, httpMethod,
                     successfulResponseCodes, null, headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data,
                 StatusCodeEnum.NotFound => new(),
-                _ => throw new ApiException(response.StatusCode, response.Message),
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),
             };
         }
         public async Task<List<GenNotificationObject>> GetNotificactionesById(List<int> idsNotificationes)
@@ -111,17 +111,17 @@ namespace CYDEVEX.Messenger.Repository
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetNotificationByIds, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
             List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
-            Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
+            List<KeyValuePair<string, string>> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<List<GenNotificationObject>?>>(uri, httpMethod,
                     successfulResponseCodes, null, headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data,
                 StatusCodeEnum.NotFound => new List<GenNotificationObject>(),
-                _ => throw new ApiException(response.StatusCode, response.Message),
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),
             };
         }
 
@@ -132,17 +132,17 @@ namespace CYDEVEX.Messenger.Repository
             string uri = string.Format(_cydevexMicroservicesOptions.DataBase.GetActionNotificationByIds, conditions);
             HttpMethod httpMethod = HttpMethod.Get;
             List<StatusCodeEnum> successfulResponseCodes = new List<StatusCodeEnum> { StatusCodeEnum.OK };
-            Dictionary<string, string> headers = _global.GetAuthorizationHeaders();
+            List<KeyValuePair<string, string>> headers = _global.GetAuthorizationHeaders();
 
             //FIND DATA ON API
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<List<ViewGenActionNotificationObject>?>>(uri, httpMethod,
                                                     successfulResponseCodes, null, headers);
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data,
                 StatusCodeEnum.NotFound => new List<ViewGenActionNotificationObject>(),
-                _ => throw new ApiException(response.StatusCode, response.Message),
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message),
             };
         }
     }

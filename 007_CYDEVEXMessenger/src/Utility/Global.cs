@@ -2,12 +2,11 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Options;
 using CYDEVEX.Authentication.Utility.SettingsFiles;
 using CYDEVEX.Messenger.Models.Methods.ExternalRepository;
-using CYDEVEX.Transverse.Enums.GeneralEnums;
 using CYDEVEX.Transverse.Helpers;
 
 namespace CYDEVEX.Messenger.Utility
 {
-    public class Global
+    public partial class Global
     {
         //INJECTED OBJECTS
         private readonly ILogger<Global> _logger;
@@ -19,6 +18,7 @@ namespace CYDEVEX.Messenger.Utility
                             IOptions<ProjectSettings> projectSettingsOptions,
                             IHttpContextAccessor httpContextAccesor,
                             AuthenticationHelper authenticationHelper)
+            : base(httpContextAccesor.HttpContext!.Items)
         {
             ////INITIALIZE VARIABLES
             _logger = logger ?? throw new ArgumentNullException(nameof(logger));
@@ -50,10 +50,6 @@ namespace CYDEVEX.Messenger.Utility
                 _ => HttpMethod.Get, //DEFAULT
             };
         }
-
-
-        public Dictionary<string, string> GetAuthorizationHeaders() =>
-            _authenticationHelper.GetAuthorizationHeaders();
     }
 
 

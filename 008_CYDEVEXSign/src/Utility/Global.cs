@@ -8,4 +8,11 @@ namespace CYDEVEX.Sign.Utility;
 public class Global : BaseGlobal
 {
     private readonly IDictionary<object, object> _items;
+
+    /// <summary>
+    /// Reads the caller set on the request's items by PrivateIdentifierFilter.
+    /// </summary>
+    public Global(IHttpContextAccessor httpContextAccessor) : base(httpContextAccessor.HttpContext!.Items)
+    {
+    }
 }

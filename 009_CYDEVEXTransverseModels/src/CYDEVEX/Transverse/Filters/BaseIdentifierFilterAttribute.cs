@@ -11,11 +11,13 @@ namespace CYDEVEX.Transverse.Filters;
 /// Checks the request's bearer token with the Authentication service and puts who is calling
 /// (user, profile, company, user code, token, application) into the request's items, where each
 /// service's Global reads them. A missing, refused or, where public users are not let in, public
-/// token ends the request as Unauthorized.
+/// token ends the request as Unauthorized. It runs as a resource filter, before the controller
+/// and the services it is built with, which read the caller from Global.
 /// </summary>
-public abstract class BaseIdentifierFilterAttribute(bool allowPublicUser) : ActionFilterAttribute
+[AttributeUsage(AttributeTargets.Class | AttributeTargets.Method)]
+public abstract class BaseIdentifierFilterAttribute(bool allowPublicUser) : Attribute, IAsyncResourceFilter
 {
-    public override async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
+    public async Task OnResourceExecutionAsync(ResourceExecutingContext context, ResourceExecutionDelegate next)
     {
         var httpContext = context.HttpContext;
         string token = httpContext.Request.Headers.Authorization.ToString();

@@ -68,6 +68,44 @@ public class AuthenticationHelper
         return output;
     }
     /// <summary>
+    /// Same contract as ValidateBearerTokenIntegrity, and also tells whether the caller may use
+    /// the control (create, update, delete…) of the form.
+    /// </summary>
+    public async Task<ValidateBearerTokenIntegrityAndAccessForm.Output?> ValidateBearerTokenIntegrityAndAccessForm(ValidateBearerTokenIntegrityAndAccessForm.Input input)
+    {
+        var url = "authentication/validate/bearer-token/integrity/form-access";
+        var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.OK };
+        var headers = new List<KeyValuePair<string, string>>()
+        {
+            new KeyValuePair<string, string>("Authorization", input.BearerToken)
+        };
+        var body = new ValidateIntegrityAndFormAccessRequest { IdForm = input.IdForm, Control = input.Control };
+
+        var response = await _authenticationHttpService.RestAsync<BaseApiResponseWithData<ValidateIntegrityAndFormAccessResponse>>(
+            url, HttpMethod.Post, statusCodesExpected, body, headers);
+
+        var output = (StatusCodeEnum)response.StatusCode switch
+        {
+            StatusCodeEnum.OK => new ValidateBearerTokenIntegrityAndAccessForm.Output
+            {
+                IdUser = response.Data.IdUser,
+                User = response.Data.User,
+                IdProfile = response.Data.IdProfile,
+                IdThird = response.Data.IdThird,
+                Version = response.Data.Version,
+                App = response.Data.App,
+                Eid = response.Data.Eid,
+                Uid = response.Data.Uid,
+                IsPublicUser = response.Data.IsPublicUser,
+                HasAccess = response.Data.HasAccess
+            },
+            StatusCodeEnum.Unauthorized => null,
+            _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
+        };
+
+        return output;
+    }
+    /// <summary>
     /// Same contract as ValidateBearerTokenIntegrity: null on UNAUTHORIZED, exception on other
     /// failures.
     /// </summary>

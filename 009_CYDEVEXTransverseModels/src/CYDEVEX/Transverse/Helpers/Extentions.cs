@@ -360,4 +360,12 @@ public static class Extentions
     {
         return System.Text.Encoding.UTF8.GetString(value);
     }
+
+    /// <summary>
+    /// Name of the data service's controller for a table, as GeneralHelper.TransformTableToEntity.
+    /// </summary>
+    public static string TransformTableToEntity(this string tableName)
+    {
+        return GeneralHelper.TransformTableToEntity(tableName);
+    }
 }

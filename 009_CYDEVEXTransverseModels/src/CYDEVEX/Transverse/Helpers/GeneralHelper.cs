@@ -1,3 +1,4 @@
+using System.Data;
 using System.Reflection;
 using System.Text.Json.Nodes;
 
@@ -40,6 +41,29 @@ namespace CYDEVEX.Transverse.Helpers
             }
 
             return Task.FromResult(newEntity);
+        }
+
+        /// <summary>
+        /// Builds an empty table of the named type, one column per public property, typed as the
+        /// property (Nullable unwrapped); only non-nullable value types refuse DBNull. An unknown
+        /// type yields a completed task whose result is null, as in ClassToJson.
+        /// </summary>
+        public static Task<DataTable?> ClassToDataTable(string namespaceName, string className)
+        {
+            Type? typeObj = Type.GetType(namespaceName + "." + className);
+            if (typeObj == null) return Task.FromResult<DataTable?>(null);
+
+            DataTable dataTable = new DataTable(className);
+            foreach (var item in typeObj.GetProperties())
+            {
+                Type? underlyingType = Nullable.GetUnderlyingType(item.PropertyType);
+                dataTable.Columns.Add(new DataColumn(item.Name, underlyingType ?? item.PropertyType)
+                {
+                    AllowDBNull = underlyingType != null || !item.PropertyType.IsValueType
+                });
+            }
+
+            return Task.FromResult<DataTable?>(dataTable);
         }
 
         /// <summary>

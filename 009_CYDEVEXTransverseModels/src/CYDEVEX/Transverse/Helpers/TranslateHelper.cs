@@ -58,6 +58,32 @@ namespace CYDEVEX.Transverse.Helpers
         }
 
         /// <summary>
+        /// Translates a table or column identifier back from English to Spanish, word by word
+        /// with the same dictionary and delimiters as TranslateDBProperties; a word with no entry
+        /// is kept. With toLowerCase the result is lower-cased, e.g. "DocumentWorkorder" gives
+        /// "documentoot".
+        /// </summary>
+        public static string TranslateDBToSpanish(string text, bool toLowerCase = false)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return text;
+
+            string delimiterPattern = string.Join("|", Array.ConvertAll(new[] { '.', '_', '-', ' ' }, d => Regex.Escape(d.ToString())));
+            var words = Regex.Split(text, $@"({delimiterPattern})|(?<!^)(?=[A-Z])")
+                .Where(x => !string.IsNullOrEmpty(x))
+                .Select(word => Regex.IsMatch(word, delimiterPattern) ? word : EnglishToSpanish(word));
+
+            string translation = string.Join(string.Empty, words);
+            return toLowerCase ? translation.ToLower() : translation;
+        }
+
+        /// <summary>
+        /// The first Spanish word the dictionary translates to the given English word, or the word
+        /// itself.
+        /// </summary>
+        private static string EnglishToSpanish(string word) =>
+            DataBaseDictionary.Dictionary.FirstOrDefault(x => x.Value.Equals(word, StringComparison.OrdinalIgnoreCase)).Key ?? word;
+
+        /// <summary>
         /// Traduce una palabra del español al inglés.
         /// </summary>
         /// <param name="word">La palabra en español a traducir.</param>

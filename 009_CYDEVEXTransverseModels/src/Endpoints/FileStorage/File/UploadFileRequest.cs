@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Http;
+using static CYDEVEX.Transverse.Enums.FileEnums;
 
 namespace CYDEVEX.Transverse.Models.Endpoints.FileStorage.File
 {
@@ -10,5 +11,9 @@ namespace CYDEVEX.Transverse.Models.Endpoints.FileStorage.File
     {
         public required string FileHash { get; set; }
         public required IFormFile File { get; set; }
+        /// <summary>
+        /// Where the file is kept: in a GenFile row of the DataBase service, or on the file storage's own disk.
+        /// </summary>
+        public StorageTypeEnum StorageType { get; set; }
     }
 }
