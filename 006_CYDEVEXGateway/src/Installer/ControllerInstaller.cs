@@ -22,6 +22,7 @@ namespace CYDEVEX.Gateway.Installer
             services.AddControllers();
 
             services.AddTransient<AuthenticationHelper>();
+            services.AddHttpContextAccessor();
 
             services.AddSingleton<IRecordRequestService, RecordRequestService>();
             services.AddSingleton<IAuthenticationService, AuthenticationService>();
