@@ -1,8 +1,7 @@
 using CYDEVEX.Authentication.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using Microsoft.Extensions.Options;
-using CYDEVEX.Authentication.Models.Methods.Authentication.ValidateUser;
-using CYDEVEX.Authentication.Models.Methods.Authentication.ValidateUserAuthentication;
+using CYDEVEX.Authentication.Models.Methods.Authentication;
 using CYDEVEX.Authentication.Repository;
 using CYDEVEX.Authentication.Services.Interfaces;
 using CYDEVEX.Authentication.Utility;
@@ -11,8 +10,6 @@ using CYDEVEX.Transverse.Models.Response.BaseApi;
 using System.Security.Claims;
 using CYDEVEX.Transverse.Models.Objects;
 using Microsoft.AspNetCore.Identity;
-using CYDEVEX.Authentication.Models.Methods.Authentication.ValidatePublicAuthentication;
-using CYDEVEX.Authentication.Models.Methods.Authentication.PreValidateAuthentication;
 
 namespace CYDEVEX.Authentication.Manager
 {
@@ -78,7 +75,7 @@ namespace CYDEVEX.Authentication.Manager
             if (validateUserOutput.IsValid)
             {
                 input.User.AttemptsFailed = 0;
-                input.User.NumberIncome = input.User.NumberIncome + 1;
+                input.User.NumberIncome = (input.User.NumberIncome ?? 0) + 1;
                 input.User.DateLastIncomeDh = DateTime.Now;
 
                 // The stored device is replaced only when the client sends one, so an empty
@@ -96,7 +93,7 @@ namespace CYDEVEX.Authentication.Manager
             }
             else
             {
-                input.User.AttemptsFailed = input.User.AttemptsFailed + 1;
+                input.User.AttemptsFailed = (input.User.AttemptsFailed ?? 0) + 1;
                 // The failure date is parsed back from its short date string, which keeps only the
                 // day and drops the time; the parse uses the current culture both ways.
                 input.User.DateTriedFailedDh = DateTime.Parse(DateTime.Now.ToShortDateString());
@@ -128,7 +125,7 @@ namespace CYDEVEX.Authentication.Manager
             // The password check is skipped here. The counters are reset exactly as on a
             // successful password sign-in.
             input.User.AttemptsFailed = 0;
-            input.User.NumberIncome = input.User.NumberIncome + 1;
+            input.User.NumberIncome = (input.User.NumberIncome ?? 0) + 1;
             input.User.DateLastIncomeDh = DateTime.Now;
 
             if (!string.IsNullOrEmpty(input.IdDevice))

@@ -1,4 +1,4 @@
-using CYDEVEX.Authentication.Models.Methods.Application.ValidateApplication;
+using static CYDEVEX.Authentication.Models.Methods.Application.ValidateApplication;
 
 namespace CYDEVEX.Authentication.Services.Interfaces
 {

@@ -1,5 +1,5 @@
 using AutoMapper;
-using CYDEVEX.Authentication.Models.Methods.BearerToken.GenerateToken;
+using static CYDEVEX.Authentication.Models.Methods.BearerToken.GenerateToken;
 using CYDEVEX.Transverse.Models.Endpoints.Authentication.Authentication;
 
 namespace CYDEVEX.Authentication.Utility.Profiles;
