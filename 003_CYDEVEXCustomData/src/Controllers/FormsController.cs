@@ -6,6 +6,7 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models;
 using CYDEVEX.Transverse.Models.Endpoints.CustomData.Forms;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
+using Error = CYDEVEX.Transverse.Models.Error;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -26,6 +26,9 @@ namespace CYDEVEX.CustomData.Installer
                 // Validation errors are handled by this filter, which is why the built-in
                 // invalid-model response is suppressed below.
                 options.Filters.Add(typeof(FluentValidationFilter));
+                // Optional parameters and fields (keyword, code, TextValue…) are written as
+                // non-nullable strings; only the validators and required members decide.
+                options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
             });
 
             services.AddFluentValidationAutoValidation();

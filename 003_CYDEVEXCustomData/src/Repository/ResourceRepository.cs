@@ -59,13 +59,13 @@ namespace CYDEVEX.CustomData.Repository
         }
 
         /// <summary>
-        /// Returns true whenever the post completes; any failure must surface as an exception from
-        /// Post, never as false.
+        /// Returns true whenever the put completes; any failure must surface as an exception from
+        /// Put, never as false.
         /// </summary>
         public async Task<bool> BulkInsertUpdate(BulkInsertUpdateRequest input)
         {
             var endpoint = _cydevexMicroservicesOptions.DataBase.BulkInsertUpdateResource;
-            await _dataBaseRepository.Post(endpoint, StatusCodeEnum.OK, input);
+            await _dataBaseRepository.Put(endpoint, StatusCodeEnum.OK, input);
             return true;
         }
     }

@@ -18,7 +18,7 @@ namespace CYDEVEX.CustomData.Repository
             Global global)
             : base(
                     signHttpService: signHttpService,
-                    headers: global?.GetAuthorizationHeaders() ?? [])
+                    authHeaders: global?.GetAuthorizationHeaders() ?? [])
         {
         }
     }

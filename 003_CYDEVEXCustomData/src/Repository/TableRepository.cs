@@ -3,6 +3,7 @@ using Microsoft.Extensions.Options;
 using CYDEVEX.Authentication.Utility.SettingsFiles;
 using CYDEVEX.CustomData.Utility;
 using CYDEVEX.Transverse.Enums;
+using static CYDEVEX.Transverse.Enums.GeneralEnums;
 using CYDEVEX.Transverse.ExternalServices;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
@@ -62,8 +63,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.OK],
+                httpMethod: HttpMethod.Get,
+                statusCodesExpected: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -77,11 +78,11 @@ namespace CYDEVEX.CustomData.Repository
             // The envelope's own status code decides the outcome, not only the HTTP status
             // accepted by RestAsync. The body is parsed a second time to pull "data" out as raw
             // JSON text.
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
                 StatusCodeEnum.NotFound => null,
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -94,8 +95,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.OK],
+                httpMethod: HttpMethod.Get,
+                statusCodesExpected: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -104,10 +105,10 @@ namespace CYDEVEX.CustomData.Repository
                 response.JsonToObject<BaseApiResponse>() ??
                 ResponseHelper.SetInternalServerErrorResponse(null);
 
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString() ?? "[]",
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -120,8 +121,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.OK],
+                httpMethod: HttpMethod.Post,
+                statusCodesExpected: [StatusCodeEnum.OK],
                 body: input,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -130,11 +131,11 @@ namespace CYDEVEX.CustomData.Repository
                 response.JsonToObject<BaseApiResponse>() ??
                 ResponseHelper.SetInternalServerErrorResponse(null);
 
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
                 StatusCodeEnum.NotFound => null,
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -146,8 +147,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.OK],
+                httpMethod: HttpMethod.Get,
+                statusCodesExpected: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json);
@@ -157,10 +158,10 @@ namespace CYDEVEX.CustomData.Repository
                 ResponseHelper.SetInternalServerErrorResponse(null);
 
             // Unlike the single-row reads, a 404 here throws instead of returning null.
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.OK => JsonNode.Parse(response)?["data"]?.ToString(),
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -195,8 +196,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.Created],
+                httpMethod: HttpMethod.Post,
+                statusCodesExpected: [StatusCodeEnum.Created],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
@@ -206,10 +207,10 @@ namespace CYDEVEX.CustomData.Repository
                 response.JsonToObject<BaseApiResponse>() ??
                 ResponseHelper.SetInternalServerErrorResponse(null);
 
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.Created => JsonNode.Parse(response)?["data"]?.ToString(),
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -223,8 +224,8 @@ namespace CYDEVEX.CustomData.Repository
 
             var response = await _dataBaseHttpService.RestAsync<string>(
                 url: endpoint,
-                method: HttpMethod.Post,
-                acceptedStatusCodes: [StatusCodeEnum.Created],
+                httpMethod: HttpMethod.Post,
+                statusCodesExpected: [StatusCodeEnum.Created],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
@@ -234,10 +235,10 @@ namespace CYDEVEX.CustomData.Repository
                 response.JsonToObject<BaseApiResponse>() ??
                 ResponseHelper.SetInternalServerErrorResponse(null);
 
-            return baseApiResponse.StatusCode switch
+            return (StatusCodeEnum)baseApiResponse.StatusCode switch
             {
                 StatusCodeEnum.Created => JsonNode.Parse(response)?["data"]?.ToString(),
-                _ => throw new ApiException(baseApiResponse.StatusCode, baseApiResponse.Message)
+                _ => throw new ApiException((StatusCodeEnum)baseApiResponse.StatusCode, baseApiResponse.Message)
             };
         }
 
@@ -249,17 +250,17 @@ namespace CYDEVEX.CustomData.Repository
             // envelope's code is checked; success is only 204.
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(
                 url: endpoint,
-                method: HttpMethod.Put,
-                acceptedStatusCodes: [],
+                httpMethod: HttpMethod.Put,
+                statusCodesExpected: [],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
             );
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.NoContent => true,
-                _ => throw new ApiException(response.StatusCode, response.Message)
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
 
@@ -270,17 +271,17 @@ namespace CYDEVEX.CustomData.Repository
             // Same contract as the bulk update: one row, success only on 204 No Content.
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(
                 url: endpoint,
-                method: HttpMethod.Put,
-                acceptedStatusCodes: [],
+                httpMethod: HttpMethod.Put,
+                statusCodesExpected: [],
                 body: input.ToString(),
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
             );
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.NoContent => true,
-                _ => throw new ApiException(response.StatusCode, response.Message)
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
 
@@ -291,17 +292,17 @@ namespace CYDEVEX.CustomData.Repository
             // Deletion uses PATCH with no body, and success here is 200 rather than 204.
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(
                 url: endpoint,
-                method: HttpMethod.Patch,
-                acceptedStatusCodes: [],
+                httpMethod: HttpMethod.Patch,
+                statusCodesExpected: [],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
             );
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => true,
-                _ => throw new ApiException(response.StatusCode, response.Message)
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
 
@@ -321,18 +322,18 @@ namespace CYDEVEX.CustomData.Repository
             var endpoint = string.Format(_cydevexMicroservicesOptions.DataBase.GetTableByCode, table, code);
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<JsonObject>>(
                 url: endpoint,
-                method: HttpMethod.Get,
-                acceptedStatusCodes: [StatusCodeEnum.OK],
+                httpMethod: HttpMethod.Get,
+                statusCodesExpected: [StatusCodeEnum.OK],
                 body: null,
                 headers: _global.GetAuthorizationHeaders(),
                 httpContentType: HttpContentTypeEnum.Application_Json
             );
 
-            return response.StatusCode switch
+            return (StatusCodeEnum)response.StatusCode switch
             {
                 StatusCodeEnum.OK => response.Data,
                 StatusCodeEnum.NotFound => null,
-                _ => throw new ApiException(response.StatusCode, response.Message)
+                _ => throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message)
             };
         }
 

@@ -14,4 +14,12 @@ public class Global : BaseGlobal
     /// Keys and values are untyped objects, so readers must cast what they take out.
     /// </summary>
     private readonly IDictionary<object, object> _items;
+
+    /// <summary>
+    /// Reads and writes the current request's items, where the identifier filters put the caller.
+    /// </summary>
+    public Global(IHttpContextAccessor httpContextAccessor) : base(httpContextAccessor.HttpContext!.Items!)
+    {
+        _items = httpContextAccessor.HttpContext.Items!;
+    }
 }

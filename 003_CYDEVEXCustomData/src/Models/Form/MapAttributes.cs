@@ -1,5 +1,4 @@
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.TableResultAttribute;
-using CYDEVEX.Transverse.Models.Endpoints.Forms;
 using CYDEVEX.Transverse.Models.Endpoints.Sign.Signature;
 using CYDEVEX.Transverse.Models.Error;
 using CYDEVEX.Transverse.Models.Objects;

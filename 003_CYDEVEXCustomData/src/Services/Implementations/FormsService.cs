@@ -4,7 +4,7 @@ using CYDEVEX.CustomData.Models.Form;
 using CYDEVEX.CustomData.Repository;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.CustomData.Utility.Extensions;
-using CYDEVEX.Transverse.Enums.GeneralEnums;
+using static CYDEVEX.Transverse.Enums.GeneralEnums;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.CustomData.Forms;
@@ -32,6 +32,7 @@ using MapAttributes = CYDEVEX.CustomData.Models.Form.MapAttributes;
 using MapMainObject = CYDEVEX.CustomData.Models.Form.MapMainObject;
 using MapObjectForm = CYDEVEX.CustomData.Models.Form.MapObjectForm;
 using ValidateUniqueData = CYDEVEX.CustomData.Models.Column.ValidateUniqueData;
+using UpdateCmmConfigurationRequest = CYDEVEX.Transverse.Models.Endpoints.CustomData.Forms.UpdateCmmConfigurationRequest;
 
 namespace CYDEVEX.CustomData.Services.Implementations;
 
@@ -419,7 +420,7 @@ public class FormsService : IFormsService
                             IdHeader = h.Id,
                             Order = h.Order,
                             Value = string.Empty,
-                            Type = nameof(TypeDataEnum.Text),
+                            Type = nameof(TypeDataEnum.ShortText),
                         })
                 );
 
@@ -745,7 +746,7 @@ public class FormsService : IFormsService
 
                 // A file attribute is returned as JSON holding the file code looked up by stored
                 // hash, plus the comment. If no code is found, the text is empty.
-                if (detailForm.IdTypeData == (int)TypeDataEnum.Archive)
+                if (detailForm.IdTypeData == (int)TypeDataEnum.File)
                 {
                     var fileValue = new FileTextValueModel
                     {
@@ -1157,7 +1158,7 @@ public class FormsService : IFormsService
                 {
                     switch (detailForm.IdTypeData)
                     {
-                        case (int)TypeDataEnum.Archive:
+                        case (int)TypeDataEnum.File:
                             var archive = GetFileValue(field?.TextValue);
                             text = archive?.Comment ?? string.Empty;
                             code = archive?.Code;
@@ -1215,7 +1216,7 @@ public class FormsService : IFormsService
             request.Add(new()
             {
                 HashSignature = hash,
-                Base64File = attributeData.TextValue
+                Binaryfile = Convert.FromBase64String(attributeData.TextValue)
             });
 
             // Replaces the submitted content with its hash. MapAttributes then stores the hash as
@@ -1235,17 +1236,17 @@ public class FormsService : IFormsService
         // The field is required when it is flagged mandatory, or when it maps to a non-nullable
         // column that has no default. The && binds tighter than ||, so the column rule only
         // applies when all three of its parts hold.
-        if (detailForm.IsMandatory || detailForm.IdColumn is > 0 and not null && !detailForm.ColumnsIsNullable && string.IsNullOrEmpty(detailForm.Default))
+        if (detailForm.IsMandatory || detailForm.IdColumn is > 0 && !detailForm.ColumnsIsNullable && string.IsNullOrEmpty(detailForm.Default))
         {
             switch (typeData)
             {
                 //Selects
-                case TypeDataEnum.AutocompleteSimple:
-                case TypeDataEnum.SelectSimple:
-                case TypeDataEnum.SelectSimpleExternal:
-                case TypeDataEnum.AutocompleteSimpleExternal:
-                case TypeDataEnum.SelectMultipleExternal:
-                case TypeDataEnum.SelectMultiple:
+                case TypeDataEnum.List:
+                case TypeDataEnum.ConditionalList:
+                case TypeDataEnum.ListNoComment:
+                case TypeDataEnum.ConditionalListNoComment:
+                case TypeDataEnum.MultipleSelectionNoComment:
+                case TypeDataEnum.MultipleSelection:
                     // A selection counts as missing when it is null, empty, or has only ids of
                     // zero or below.
                     if (field?.SelectedValue is null or { Count: 0 } || field.SelectedValue.All(x => x <= 0))
@@ -1255,12 +1256,11 @@ public class FormsService : IFormsService
                     break;
 
                 //Text inputs
-                case TypeDataEnum.Text:
-                case TypeDataEnum.Password:
+                case TypeDataEnum.ShortText:
                 case TypeDataEnum.Number:
                 case TypeDataEnum.DateTime:
-                case TypeDataEnum.TextArea:
-                case TypeDataEnum.CheckBox:
+                case TypeDataEnum.LongText:
+                case TypeDataEnum.Boolean:
                 case TypeDataEnum.DateOnly:
                     if (string.IsNullOrWhiteSpace(field?.TextValue))
                     {
@@ -1269,7 +1269,7 @@ public class FormsService : IFormsService
                     break;
 
                 //Files
-                case TypeDataEnum.Archive:
+                case TypeDataEnum.File:
                     var file = GetFileValue(field?.TextValue);
                     // A file counts as missing when its JSON cannot be parsed or when its Code is
                     // blank; the Comment alone does not satisfy the requirement.
@@ -1308,14 +1308,14 @@ public class FormsService : IFormsService
                     }
                     break;
 
-                case TypeDataEnum.CheckBox:
+                case TypeDataEnum.Boolean:
                     if (!bool.TryParse(field?.TextValue, out bool _))
                     {
                         errors.Add($"Must be a true or false value");
                     }
                     break;
 
-                case TypeDataEnum.Archive:
+                case TypeDataEnum.File:
                     if (GetFileValue(field?.TextValue) is null)
                     {
                         var jsonFormat = GetJsonFileValueFormat();
@@ -1326,11 +1326,11 @@ public class FormsService : IFormsService
         }
 
         //Num length
-        if (typeData is TypeDataEnum.Text or TypeDataEnum.TextArea)
+        if (typeData is TypeDataEnum.ShortText or TypeDataEnum.LongText)
         {
             // Length is only checked for column-backed fields. A value longer than ColumnsSize is
             // rejected, and a null value is never compared.
-            if (detailForm.IdColumn is > 0 and not null && detailForm.ColumnsSize < field?.TextValue?.Length)
+            if (detailForm.IdColumn is > 0 && detailForm.ColumnsSize < field?.TextValue?.Length)
             {
                 errors.Add($"Invalid size");
             }
@@ -1602,7 +1602,7 @@ public class FormsService : IFormsService
     {
         //GetFileNames
         var hashes = detailForms
-            .Where(x => x.IdTypeData == (int)TypeDataEnum.Archive)
+            .Where(x => x.IdTypeData == (int)TypeDataEnum.File)
             .Join(
                 tableResultAttributeObjects,
                 detailForm => detailForm.IdAttribute,

@@ -2,10 +2,9 @@ using AutoMapper;
 using ClosedXML.Excel;
 using Microsoft.AspNetCore.Http;
 using CYDEVEX.CustomData.Repository;
-using CYDEVEX.CustomData.Repository.DataBase;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.CustomData.Utility.Extensions;
-using CYDEVEX.Transverse.Enums.FileEnums;
+using static CYDEVEX.Transverse.Enums.FileEnums;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.FileStorage.File;
@@ -93,7 +92,7 @@ public class ImportService : IImportService
         {
             File = formFile,
             FileHash = fileHash,
-            StorageType = StorageTypeEnum.Azure,
+            StorageType = StorageTypeEnum.Local,
         });
 
         byte[] fileBytes;

@@ -3,8 +3,6 @@ using CYDEVEX.CustomData.Repository;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.CustomData.Utility.Extensions;
 using System.Text.Json;
-using CYDEVEX.Transverse.Enums.CustomData;
-using CYDEVEX.Transverse.Enums.Transversal.Form;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;

@@ -1,11 +1,7 @@
 using AutoMapper;
-using CYDEVEX.CustomData.Models.Resources;
 using CYDEVEX.CustomData.Repository;
-using CYDEVEX.CustomData.Repository.DataBase;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.CustomData.Utility.Extensions;
-using CYDEVEX.Transverse.Enums.CustomData;
-using CYDEVEX.Transverse.Enums.Transversal.Form;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;

@@ -271,7 +271,9 @@ public class SpreadsheetImportService : ISpreadsheetImportService
     private static async Task<ImportRowInfo.Output> GetRow(ImportRowInfo.Input input)
     {
         (bool isToUpdate, ImportInfoDataError? isToUpdateError) = (false, null);
-        DataRow newDataRow = input.Template.NewRow();
+        // Rows are built in parallel, and a DataTable gives out its new rows safely to one thread at a time.
+        DataRow newDataRow;
+        lock (input.Template) newDataRow = input.Template.NewRow();
         List<DataColumn> columnsTemplate = input.Template.Columns.Cast<DataColumn>().ToList();
         List<DataColumn> originalDataRowColumns = input.OriginalDataRow.Table.Columns.Cast<DataColumn>().Where(x => x.ColumnName != "row_number").ToList();
 
@@ -360,9 +362,10 @@ public class SpreadsheetImportService : ISpreadsheetImportService
             {
                 (DataWithStructure foreignTableStructure, ColumnsObject column) = input.ForeignValues.First(x => x.Item2.Column == input.Column.ColumnName);
                 string foreignTableIdentifier = GetIdentifierColumn(foreignTableStructure);
+                int? idToUpdate = null;
                 bool idToUpdateExists = foreignTableStructure.DataList
                     .GetByKeyValue(foreignTableIdentifier, text)?["id"]
-                    ?.TryGetValue(out int? idToUpdate) == true;
+                    ?.TryGetValue(out idToUpdate) == true;
 
                 if (idToUpdateExists)
                     value = idToUpdate!.Value;

@@ -1,6 +1,6 @@
 using Microsoft.Extensions.Logging;
 using CYDEVEX.CustomData.Models.Table;
-using CYDEVEX.CustomData.Models.Table.GetTable;
+using static CYDEVEX.CustomData.Models.Table.GetTable;
 using CYDEVEX.CustomData.Services.Interfaces;
 using System.Text.Json.Nodes;
 

@@ -1,7 +1,7 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.CustomData.Repository;
-using CYDEVEX.CustomData.Models.Table.GetTable;
+using static CYDEVEX.CustomData.Models.Table.GetTable;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;

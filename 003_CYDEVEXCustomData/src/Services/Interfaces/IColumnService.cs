@@ -1,4 +1,4 @@
-using CYDEVEX.CustomData.Models.Column.ValidateUniqueData;
+using static CYDEVEX.CustomData.Models.Column.ValidateUniqueData;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.CustomData.Services.Interfaces

@@ -1,5 +1,5 @@
 using System.Data;
-using CYDEVEX.CustomData.Models.Table.GetTable;
+using static CYDEVEX.CustomData.Models.Table.GetTable;
 
 namespace CYDEVEX.CustomData.Services.Interfaces
 {

@@ -28,7 +28,7 @@ namespace CYDEVEX.CustomData.Utility.Profiles
                      .ForMember(d => d.Default, s => s.MapFrom(src => src.Default))
                      .ForMember(d => d.Type, s => s.MapFrom(src => src.TypeDataTypeDataCode))
                      .ForMember(d => d.RegularExpression, s => s.MapFrom(src => src.ExpressionRegular))
-                     .ForMember(d => d.Order, s => s.MapFrom(src => src.ExpressionRegular))
+                     .ForMember(d => d.Order, s => s.MapFrom(src => src.Order))
                      .ForMember(d => d.IdResource, s => s.MapFrom(src => SetIdResource(src)))
                      .ForMember(d => d.IdColumn, s => s.MapFrom(src => src.IdColumn))
                      .ForMember(d => d.IdAttribute, s => s.MapFrom(src => src.IdAttribute))

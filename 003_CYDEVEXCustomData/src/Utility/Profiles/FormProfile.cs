@@ -1,8 +1,10 @@
 using AutoMapper;
 using CYDEVEX.CustomData.Models.Form;
-using CYDEVEX.CustomData.Models.Form.FormatAllObjectsValues;
-using CYDEVEX.CustomData.Models.Form.GetFieldsByForm;
-using CYDEVEX.CustomData.Models.Form.MapObjectForm;
+using static CYDEVEX.CustomData.Models.Form.FormatAllObjectsValues;
+using static CYDEVEX.CustomData.Models.Form.GetFieldsByForm;
+using static CYDEVEX.CustomData.Models.Form.MapObjectForm;
+using Input = CYDEVEX.CustomData.Models.Form.MapObjectForm.Input;
+using Output = CYDEVEX.CustomData.Models.Form.FormatAllObjectsValues.Output;
 using CYDEVEX.CustomData.Utility.Extensions;
 using CYDEVEX.Transverse.Enums;
 using CYDEVEX.Transverse.Models.Endpoints.CustomData.Forms;
