@@ -4,7 +4,7 @@ using FluentValidation.AspNetCore;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using CYDEVEX.Authentication.Extensions;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Authentication.Manager;
 using CYDEVEX.Authentication.Repository;
 using CYDEVEX.Authentication.Services;

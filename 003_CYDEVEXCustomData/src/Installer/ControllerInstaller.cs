@@ -9,6 +9,7 @@ using CYDEVEX.CustomData.Services.Implementations;
 using CYDEVEX.CustomData.Services.Interfaces;
 using CYDEVEX.CustomData.Utility;
 using CYDEVEX.CustomData.Utility.ActionFilters;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Transverse.Helpers;
 
 

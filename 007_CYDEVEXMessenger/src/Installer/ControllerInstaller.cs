@@ -7,6 +7,7 @@ using CYDEVEX.Messenger.Services.Implementations;
 using CYDEVEX.Messenger.Services.Interfaces;
 using CYDEVEX.Messenger.Utility;
 using CYDEVEX.Messenger.Utility.ActionFilters;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Transverse.Helpers;
 namespace CYDEVEX.Messenger.Installer
 {

@@ -1,8 +1,8 @@
-using CYDEVEX.Transverse.Helpers;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
+using CYDEVEX.Transverse.Helpers;
 
-namespace CYDEVEX.Authentication.Extensions
+namespace CYDEVEX.Transverse.Filters
 {
     /// <summary>
     /// Answers a request whose model failed validation (FluentValidation's automatic validation
