@@ -1,17 +1,11 @@
 global using AutoMapper;
 global using Microsoft.AspNetCore.Mvc;
-global using CYDEVEX.Core.Mapping;
 global using CYDEVEX.Core.Repository;
 global using CYDEVEX.Core.Services.DAL;
 global using CYDEVEX.Core.Services.DAL.Interfaces;
-global using CYDEVEX.Core.Services.DAL.Wrapper;
-global using CYDEVEX.Core.Services.EXP.Interfaces;
-global using CYDEVEX.Core.Services.EXP;
 global using CYDEVEX.Core.Utility.ActionFilters;
-global using CYDEVEX.Core.Utility.Configurations;
 global using CYDEVEX.Transverse.Constants;
 global using CYDEVEX.Transverse.Exceptions;
-global using CYDEVEX.Transverse.Extensions;
 global using CYDEVEX.Transverse.Helpers;
 global using CYDEVEX.Transverse.Models.DTOs;
 global using CYDEVEX.Transverse.Models.Objects;
@@ -22,6 +16,8 @@ global using System.Diagnostics.CodeAnalysis;
 global using Microsoft.AspNetCore.Diagnostics;
 using Microsoft.OpenApi.Models;
 using Serilog;
+using CYDEVEX.Core.Installer;
+using CYDEVEX.Core.Services.DAL.Implementations;
 
 #region Builder Creation
 
@@ -48,7 +44,7 @@ builder.Host.UseSerilog((context, loggerConfig) => loggerConfig.ReadFrom.Configu
 
 #region Add services to the container.
 
-builder.Services.AddControllers();
+builder.Services.InstallServiceAssembly(builder.Configuration);
 
 #endregion
 
@@ -93,35 +89,13 @@ builder.Services.AddSwaggerGen(options =>
 });
 #endregion
 
-#region Mapping Config
-
-// Scans the assembly containing MappingConfiguration for profiles; mappings defined in other
-// assemblies are not picked up.
-builder.Services.AddAutoMapper(cfg => { }, typeof(MappingConfiguration));
-
-#endregion
-
 #region Add Services
 
-    #region EXP
-
-    builder.Services.AddScoped<IClientService, ClientService>();
-    builder.Services.AddScoped<IOutilService, OutilService>();
-
-    #endregion
-
     #region DAL
-
-        #region Repository
-        builder.Services.AddRepository();
-        #endregion
-
 
         #region Service
         builder.Services.AddScoped<IParameterService, ParameterService>();
         #endregion
-
-    builder.Services.AddScoped<IDalService, DalService>();
 
     #endregion
 
@@ -133,7 +107,7 @@ var app = builder.Build();
 
 // Registered first so that exceptions thrown by every later middleware and by controllers pass
 // through it.
-app.UseMiddleware<ExceptionMiddleware>();
+app.ConfigureExceptionHandler("Core");
 app.UseHttpsRedirection();
 
 // No authentication middleware is registered, so authorization here cannot rely on an
@@ -155,14 +129,6 @@ app.UseSwaggerUI(options =>
 });
 #endregion
 
-// This factory sits outside the container and wraps the static Log.Logger, giving LogHelper a
-// logger for code that does not receive one by injection.
-var loggerFactory = LoggerFactory.Create(builder =>
-{
-    builder.AddSerilog(Log.Logger);
-});
-Microsoft.Extensions.Logging.ILogger logger = loggerFactory.CreateLogger<Program>();
-// Must be set before app.Run, since requests may reach LogHelper as soon as the server starts.
-LogHelper.Logger = logger;
-
 app.Run();
+
+public partial class Program { }

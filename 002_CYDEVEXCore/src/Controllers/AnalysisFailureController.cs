@@ -52,10 +52,9 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object?>> GetById(int id)
         {
-            // Single-record lookups pass getEquipments: false, so the related equipment list is
-            // not requested here; the batch and "all" endpoints do not pass this flag and take
-            // whatever the service does by default for it.
-            var response = _mapper.Map<EquAnalysisFailureDTO>(await _analysisFailureService.GetById(id, getEquipments: false));
+            // Single-record lookups pass nullable: false, so a missing record is answered as not
+            // found.
+            var response = _mapper.Map<EquAnalysisFailureDTO>(await _analysisFailureService.GetById(id, nullable: false));
             // Every action wraps its mapped result through
             // ResponseHelper.SetSuccessResponseWithData, so clients always get the uniform success
             // envelope declared in ProducesResponseType rather than a bare DTO.
@@ -77,7 +76,7 @@ namespace CYDEVEX.Core.Controllers
             // The full variant maps to ViewEquAnalysisFailureDTO, so the service result must have
             // an AutoMapper map to that type; a missing map surfaces as a 500 at run time, not at
             // compile time.
-            var response = _mapper.Map<ViewEquAnalysisFailureDTO>(await _analysisFailureService.GetFullById(id, getEquipments: false));
+            var response = _mapper.Map<ViewEquAnalysisFailureDTO>(await _analysisFailureService.GetFullById(id, nullable: false));
             return Ok(ResponseHelper.SetSuccessResponseWithData(response));
         }
 
@@ -96,7 +95,7 @@ namespace CYDEVEX.Core.Controllers
             // The base variant maps to ViewEquAnalysisFailureBaseDTO; the same map requirement
             // applies, and the three variants (standard, full, base) must stay consistent across
             // the id, code, batch and "all" endpoints.
-            var response = _mapper.Map<ViewEquAnalysisFailureBaseDTO>(await _analysisFailureService.GetBaseById(id, getEquipments: false));
+            var response = _mapper.Map<ViewEquAnalysisFailureBaseDTO>(await _analysisFailureService.GetBaseById(id, nullable: false));
             return Ok(ResponseHelper.SetSuccessResponseWithData(response));
         }
 
@@ -167,7 +166,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code comes straight from the route segment and is not trimmed or case-normalised
             // here, so matching rules are the service's.
-            var response = _mapper.Map<EquAnalysisFailureDTO>(await _analysisFailureService.GetByCode(code, getEquipments: false));
+            var response = _mapper.Map<EquAnalysisFailureDTO>(await _analysisFailureService.GetByCode(code, nullable: false));
             return Ok(ResponseHelper.SetSuccessResponseWithData(response));
         }
 
@@ -183,7 +182,7 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object?>> GetFullByCode(string code)
         {
-            var response = _mapper.Map<ViewEquAnalysisFailureDTO>(await _analysisFailureService.GetFullByCode(code, getEquipments: false));
+            var response = _mapper.Map<ViewEquAnalysisFailureDTO>(await _analysisFailureService.GetFullByCode(code, nullable: false));
             return Ok(ResponseHelper.SetSuccessResponseWithData(response));
         }
 
@@ -199,7 +198,7 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object?>> GetBaseByCode(string code)
         {
-            var response = _mapper.Map<ViewEquAnalysisFailureBaseDTO>(await _analysisFailureService.GetBaseByCode(code, getEquipments: false));
+            var response = _mapper.Map<ViewEquAnalysisFailureBaseDTO>(await _analysisFailureService.GetBaseByCode(code, nullable: false));
             return Ok(ResponseHelper.SetSuccessResponseWithData(response));
         }
 

@@ -2,13 +2,11 @@ using Microsoft.AspNetCore.Mvc;
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.Core.Services.DAL.Interfaces;
-using CYDEVEX.Core.Services.Utility.Interfaces;
-using CYDEVEX.Transverse.Models.CONSTS;
 using CYDEVEX.Transverse.Helpers;
 using System.ComponentModel.DataAnnotations;
 using CYDEVEX.Core.Utility.ActionFilters;
+using CYDEVEX.Transverse.Utilities;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Core.Utility.Constants;
 
 namespace CYDEVEX.Core.Controllers;
 
@@ -70,7 +68,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentFullDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -101,7 +99,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}/full")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -132,7 +130,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}/base")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentBaseDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -160,7 +158,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentFullDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -189,7 +187,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id/full")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -217,7 +215,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id/base")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentBaseDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -245,7 +243,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentFullDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
@@ -274,7 +272,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all/full")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
@@ -302,7 +300,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all/base")]
-    [Produces(HttpContentTypes.ApplicationJson)]
+    [Produces(ContentType.ApplicationJson)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentBaseDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]

@@ -7,7 +7,6 @@ using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Objects.ForeignKeyModel;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.Core.Controllers;

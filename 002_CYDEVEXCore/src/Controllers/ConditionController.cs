@@ -2,21 +2,10 @@ using AutoMapper;
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
-using CYDEVEX.Transverse.AppContext;
-using CYDEVEX.Transverse.Constants.Enumerators;
-using CYDEVEX.Transverse.Constants.StrValues;
-using CYDEVEX.Transverse.Exceptions.ApiExceptions;
-using CYDEVEX.Transverse.Exceptions.DALExceptions;
-using CYDEVEX.Transverse.Exceptions.ServiceExceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Loggers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Request.Batch;
-using CYDEVEX.Transverse.Models.Request.SimpleKey;
-using CYDEVEX.Transverse.Models.Request.Unique;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.Services;
 
 namespace CYDEVEX.Core.Controllers;
 

@@ -66,13 +66,12 @@ public class CurrencyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetById(int id)
     {
-        // Only the id is passed on, with distinct fixed at false; a lookup that finds nothing is
-        // not checked here, so whatever the service returns or throws decides the response before
-        // Ok is reached.
-        GenCurrencyDTO DTOResult = _mapper.Map<GenCurrencyDTO>(await _currencyService.GetById(id: id, distinct: false));
+        // Only the id is passed on, with nullable fixed at false, so a lookup that finds nothing
+        // makes the service throw not found before Ok is reached.
+        GenCurrencyDTO DTOResult = _mapper.Map<GenCurrencyDTO>(await _currencyService.GetById(id: id, nullable: false));
         // The DTO goes into the standard success envelope with no message description; a null DTO
         // is wrapped as it stands, since no null check stands between the mapping and this call.
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -90,8 +89,8 @@ public class CurrencyController : ControllerBase
     {
         // Full view by id; it follows the same flow as the plain lookup and differs only in the
         // service call and the DTO type.
-        ViewGenCurrencyDTO DTOResult = _mapper.Map<ViewGenCurrencyDTO>(await _currencyService.GetFullById(id: id, distinct: false));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        ViewGenCurrencyDTO DTOResult = _mapper.Map<ViewGenCurrencyDTO>(await _currencyService.GetFullById(id: id, nullable: false));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -107,9 +106,9 @@ public class CurrencyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
-        // Base view by id, with distinct fixed at false as in the other single-item lookups.
-        ViewGenCurrencyBaseDTO DTOResult = _mapper.Map<ViewGenCurrencyBaseDTO>(await _currencyService.GetBaseById(id: id, distinct: false));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        // Base view by id, with nullable fixed at false as in the other single-item lookups.
+        ViewGenCurrencyBaseDTO DTOResult = _mapper.Map<ViewGenCurrencyBaseDTO>(await _currencyService.GetBaseById(id: id, nullable: false));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     #endregion
@@ -133,7 +132,7 @@ public class CurrencyController : ControllerBase
         // duplicates, unknown ids and an empty list are passed on unchanged, and the count and
         // order of the result follow the service.
         List<GenCurrencyDTO> DTOResult = _mapper.Map<List<GenCurrencyDTO>>(await _currencyService.GetSetByIds(ids: ids));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -152,7 +151,7 @@ public class CurrencyController : ControllerBase
         // Same contract as the plain set lookup, mapped to the full view; an id that matches
         // nothing is dropped or kept according to the service, not here.
         List<ViewGenCurrencyDTO> DTOResult = _mapper.Map<List<ViewGenCurrencyDTO>>(await _currencyService.GetFullSetByIds(ids: ids));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -171,7 +170,7 @@ public class CurrencyController : ControllerBase
         // Same contract again for the base view, so the three set lookups differ only in the
         // service method and the DTO type.
         List<ViewGenCurrencyBaseDTO> DTOResult = _mapper.Map<List<ViewGenCurrencyBaseDTO>>(await _currencyService.GetBaseSetByIds(ids: ids));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     #endregion
@@ -193,8 +192,8 @@ public class CurrencyController : ControllerBase
     {
         // The code comes straight from the route segment with no trimming or case change, so any
         // such normalisation belongs to the service.
-        GenCurrencyDTO DTOResult = _mapper.Map<GenCurrencyDTO>(await _currencyService.GetByCode(code: code, distinct: false));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        GenCurrencyDTO DTOResult = _mapper.Map<GenCurrencyDTO>(await _currencyService.GetByCode(code: code, nullable: false));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -210,10 +209,10 @@ public class CurrencyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetFullByCode(string code)
     {
-        // Full view by code, with distinct false as in every single-item lookup in this
+        // Full view by code, with nullable false as in every single-item lookup in this
         // controller.
-        ViewGenCurrencyDTO DTOResult = _mapper.Map<ViewGenCurrencyDTO>(await _currencyService.GetFullByCode(code: code, distinct: false));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        ViewGenCurrencyDTO DTOResult = _mapper.Map<ViewGenCurrencyDTO>(await _currencyService.GetFullByCode(code: code, nullable: false));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -231,8 +230,8 @@ public class CurrencyController : ControllerBase
     {
         // Base view by code; the route differs from the full view only in its last segment, so
         // adding another suffix must avoid clashing with a code value.
-        ViewGenCurrencyBaseDTO DTOResult = _mapper.Map<ViewGenCurrencyBaseDTO>(await _currencyService.GetBaseByCode(code: code, distinct: false));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        ViewGenCurrencyBaseDTO DTOResult = _mapper.Map<ViewGenCurrencyBaseDTO>(await _currencyService.GetBaseByCode(code: code, nullable: false));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     #endregion
@@ -254,7 +253,7 @@ public class CurrencyController : ControllerBase
         // The keyword is optional and reaches the service as null when the query string omits it,
         // so the service decides whether null means no filter.
         List<GenCurrencyDTO> DTOResult = _mapper.Map<List<GenCurrencyDTO>>(await _currencyService.GetAll(cmmKeyword: cmmKeyword));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -271,7 +270,7 @@ public class CurrencyController : ControllerBase
     {
         // Full view of all currencies with the same optional keyword, passed on without change.
         List<ViewGenCurrencyDTO> DTOResult = _mapper.Map<List<ViewGenCurrencyDTO>>(await _currencyService.GetAllFull(cmmKeyword: cmmKeyword));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     /// <summary>
@@ -290,7 +289,7 @@ public class CurrencyController : ControllerBase
         // declare no 404 response, so an empty match should come back as an empty list inside the
         // success envelope.
         List<ViewGenCurrencyBaseDTO> DTOResult = _mapper.Map<List<ViewGenCurrencyBaseDTO>>(await _currencyService.GetAllBase(cmmKeyword: cmmKeyword));
-        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, messageDescription: null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(data: DTOResult, message: null));
     }
 
     #endregion

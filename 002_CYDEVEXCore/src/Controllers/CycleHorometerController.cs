@@ -80,12 +80,11 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
         public async Task<ActionResult<object>> GetById(int id)
         {
-            // The record is fetched with tracking left on, because returnNoTracking is passed as
-            // false. The entity is then mapped to the DTO, so only the mapped fields reach the
+            // nullable is passed as false, so a missing record is answered as not found. The entity is then mapped to the DTO, so only the mapped fields reach the
             // response.
             EquCycleHorometerDTO obj =
                 _mapper.Map<EquCycleHorometerDTO>(
-                    await _cycleHorometerService.GetById(id, returnNoTracking: false)
+                    await _cycleHorometerService.GetById(id, nullable: false)
                 );
 
             // Every action wraps its result in the same success envelope. A client reads the
@@ -120,7 +119,7 @@ namespace CYDEVEX.Core.Controllers
             // change with it.
             ViewEquCycleHorometerDTO obj =
                 _mapper.Map<ViewEquCycleHorometerDTO>(
-                    await _cycleHorometerService.GetFullById(id, returnNoTracking: false)
+                    await _cycleHorometerService.GetFullById(id, nullable: false)
                 );
 
             // The envelope shape is the same here as in GetById; only the payload type differs.
@@ -151,7 +150,7 @@ namespace CYDEVEX.Core.Controllers
             // DTO here would still compile but would read from a different source.
             ViewEquCycleHorometerBaseDTO obj =
                 _mapper.Map<ViewEquCycleHorometerBaseDTO>(
-                    await _cycleHorometerService.GetBaseById(id, returnNoTracking: false)
+                    await _cycleHorometerService.GetBaseById(id, nullable: false)
                 );
 
             // The envelope wraps the base DTO the same way.
@@ -281,7 +280,7 @@ namespace CYDEVEX.Core.Controllers
             // service unchanged, with tracking left on.
             EquCycleHorometerDTO obj =
                 _mapper.Map<EquCycleHorometerDTO>(
-                    await _cycleHorometerService.GetByCode(code, returnNoTracking: false)
+                    await _cycleHorometerService.GetByCode(code, nullable: false)
                 );
 
             // The envelope is the same as in the id lookups.
@@ -311,7 +310,7 @@ namespace CYDEVEX.Core.Controllers
             // This is the full view looked up by code. It reads the same route value as GetByCode.
             ViewEquCycleHorometerDTO obj =
                 _mapper.Map<ViewEquCycleHorometerDTO>(
-                    await _cycleHorometerService.GetFullByCode(code, returnNoTracking: false)
+                    await _cycleHorometerService.GetFullByCode(code, nullable: false)
                 );
 
             // The envelope wraps the full DTO.
@@ -341,7 +340,7 @@ namespace CYDEVEX.Core.Controllers
             // This is the base view looked up by code.
             ViewEquCycleHorometerBaseDTO obj =
                 _mapper.Map<ViewEquCycleHorometerBaseDTO>(
-                    await _cycleHorometerService.GetBaseByCode(code, returnNoTracking: false)
+                    await _cycleHorometerService.GetBaseByCode(code, nullable: false)
                 );
 
             // The envelope wraps the base DTO.

@@ -5,9 +5,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Filter;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Paginate;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.Core.Controllers;

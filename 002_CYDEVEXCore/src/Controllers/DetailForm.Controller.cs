@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Interfaces.Models.Notification;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

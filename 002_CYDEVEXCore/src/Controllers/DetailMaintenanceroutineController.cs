@@ -4,7 +4,6 @@ using Microsoft.Extensions.Logging;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Interfaces;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
@@ -99,7 +98,7 @@ namespace CYDEVEX.Core.Controllers
             // in step with the mapped type on the line above for Swagger to describe the body
             // correctly.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -127,7 +126,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The full view result is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -155,7 +154,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The base view result is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace CYDEVEX.Core.Controllers
             // The list is wrapped in the same envelope as single results, so clients read the data
             // field the same way in both cases.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
         
         /// <summary>
@@ -214,7 +213,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The full view set is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
         
         /// <summary>
@@ -241,7 +240,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The base view set is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -270,7 +269,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The code lookup result is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -298,7 +297,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The full view found by code is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -327,7 +326,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The base view found by code is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -356,7 +355,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The listing result shares the envelope used by the lookups.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -383,7 +382,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The full view listing is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
 
         /// <summary>
@@ -410,7 +409,7 @@ namespace CYDEVEX.Core.Controllers
             
             // The base view listing is returned in the shared envelope.
             return Ok(ResponseHelper.SetSuccessResponseWithData(
-                result: result )) ;
+                data: result )) ;
         }
         #endregion
     }

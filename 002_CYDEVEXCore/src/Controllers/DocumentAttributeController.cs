@@ -2,10 +2,8 @@ using AutoMapper;
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
-using CYDEVEX.Transverse.Exceptions.DAL;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.DTOs.GetParameters;
 using CYDEVEX.Transverse.Models.Response;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

@@ -4,12 +4,10 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Http.HttpResults;
 using Microsoft.AspNetCore.Mvc;
 using System.Net.Mime;
-using CYDEVEX.Core.Models.DbModels;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Enums;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

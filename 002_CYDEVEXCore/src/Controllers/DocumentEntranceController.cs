@@ -5,10 +5,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Enumerations;
-using CYDEVEX.Transverse.Models.Requests.DocDocumentEntrance;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.DocDocumentEntrance;
 
 namespace CYDEVEX.Core.Controllers;
 

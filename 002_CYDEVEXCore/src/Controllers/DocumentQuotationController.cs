@@ -4,7 +4,6 @@ namespace CYDEVEX.Core.Controllers
     using AutoMapper;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.OpenApi.Models;
-    using CYDEVEX.Core.Services.DAL.Filters;
     using CYDEVEX.Core.Services.DAL.Interfaces;
     using CYDEVEX.Core.Utility.ActionFilters;
     using CYDEVEX.Transverse.Helpers;

@@ -56,10 +56,10 @@ public class DocumentTransferController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetById(int id)
     {
-        // byPassError is passed as false so the service handles a missing record as an error
+        // nullable is passed as false so the service handles a missing record as an error
         // rather than returning a result. The 404 declared above comes from that path, not from
         // this method.
-        ViewDocDocumentTransferFullObject document = await _documentTransferService.GetById(id, byPassError: false);
+        ViewDocDocumentTransferFullObject document = await _documentTransferService.GetById(id, nullable: false);
         ViewDocDocumentTransferFullDTO documentDTO = _mapper.Map<ViewDocDocumentTransferFullDTO>(document);
         // Every action wraps its payload through ResponseHelper, so clients always get the same
         // success envelope. The declared 200 types assume this wrapper.
@@ -84,7 +84,7 @@ public class DocumentTransferController : ControllerBase
         // ViewDocDocumentTransferObject mapped to ViewDocDocumentTransferDTO, while GetById uses
         // the Full object and Full DTO. Keep each service call paired with its own DTO, since
         // AutoMapper resolves the map by these exact type pairs.
-        ViewDocDocumentTransferObject document = await _documentTransferService.GetFullById(id, byPassError: false);
+        ViewDocDocumentTransferObject document = await _documentTransferService.GetFullById(id, nullable: false);
         ViewDocDocumentTransferDTO documentDTO = _mapper.Map<ViewDocDocumentTransferDTO>(document);
         return Ok(ResponseHelper.SetSuccessResponseWithData(documentDTO));
     }
@@ -103,8 +103,8 @@ public class DocumentTransferController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
-        // Same byPassError rule as GetById, with the Base object / Base DTO pair.
-        ViewDocDocumentTransferBaseObject document = await _documentTransferService.GetBaseById(id, byPassError: false);
+        // Same nullable rule as GetById, with the Base object / Base DTO pair.
+        ViewDocDocumentTransferBaseObject document = await _documentTransferService.GetBaseById(id, nullable: false);
         ViewDocDocumentTransferBaseDTO documentDTO = _mapper.Map<ViewDocDocumentTransferBaseDTO>(document);
         return Ok(ResponseHelper.SetSuccessResponseWithData(documentDTO));
     }

@@ -23,7 +23,7 @@ public class EquEquipeController: ControllerBase
   /// </summary>
   private readonly ILogger<EquEquipeController> _logger;
   private readonly IMapper _mapper;
-  private readonly IEquEquipeService _equEquipeService;
+  private readonly IEquipmentService _equEquipeService;
 
   /// <summary>
   /// Constructeur du contrôleur EquEquipe.
@@ -32,7 +32,7 @@ public class EquEquipeController: ControllerBase
   public EquEquipeController(
     ILogger<EquEquipeController> logger,
     IMapper mapper,
-    IEquEquipeService equEquipeService
+    IEquipmentService equEquipeService
   ) {
     // The null checks make a missing dependency registration fail at construction, with the
     // parameter name, instead of as a null reference inside an action.
@@ -54,14 +54,14 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("{id}")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<EquEquipeDTO>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<EquEquipmentDTO>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetById(int id) {
-    // The standard form maps the service result to EquEquipeDTO. The id comes from the route and
+    // The standard form maps the service result to EquEquipmentDTO. The id comes from the route and
     // is bound as an int, so a non-numeric segment never reaches the service.
-    var dto = _mapper.Map<EquEquipeDTO>(await _equEquipeService.GetById(id));
+    var dto = _mapper.Map<EquEquipmentDTO>(await _equEquipeService.GetById(id));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -78,14 +78,14 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("{id}/full")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewEquEquipeDTO>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewEquEquipmentDTO>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetFullById(int id) {
-    // The "full" form calls a separate service method and maps to ViewEquEquipeDTO, so the two
+    // The "full" form calls a separate service method and maps to ViewEquEquipmentDTO, so the two
     // forms can differ in shape. Changing one mapping does not affect the other.
-    var dto = _mapper.Map<ViewEquEquipeDTO>(await _equEquipeService.GetFullById(id));
+    var dto = _mapper.Map<ViewEquEquipmentDTO>(await _equEquipeService.GetFullById(id));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -102,7 +102,7 @@ public class EquEquipeController: ControllerBase
   [HttpPost]
   [Route("get-set/id")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<EquEquipeDTO>>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<EquEquipmentDTO>>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
@@ -110,7 +110,7 @@ public class EquEquipeController: ControllerBase
     // Set lookups use POST so the id list travels in the body rather than the URL. An empty list
     // is passed to the service as it is, and whether duplicates or unknown ids are dropped depends
     // on the service.
-    var dto = _mapper.Map<List<EquEquipeDTO>>(await _equEquipeService.GetSetByIds(ids));
+    var dto = _mapper.Map<List<EquEquipmentDTO>>(await _equEquipeService.GetSetByIds(ids));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -127,14 +127,14 @@ public class EquEquipeController: ControllerBase
   [HttpPost]
   [Route("get-set/id/full")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewEquEquipeDTO>>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewEquEquipmentDTO>>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids) {
     // Same contract as the standard set lookup, but through the full service method and the view
     // DTO. The two set routes differ only by the trailing "full" segment.
-    var dto = _mapper.Map<List<ViewEquEquipeDTO>>(await _equEquipeService.GetFullSetByIds(ids));
+    var dto = _mapper.Map<List<ViewEquEquipmentDTO>>(await _equEquipeService.GetFullSetByIds(ids));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -151,14 +151,14 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("code/{code}")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<EquEquipeDTO>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<EquEquipmentDTO>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetByCode(string code) {
     // The code is a free string taken from the route and passed unchanged, so any trimming or case
     // rules belong to the service.
-    var dto = _mapper.Map<EquEquipeDTO>(await _equEquipeService.GetByCode(code));
+    var dto = _mapper.Map<EquEquipmentDTO>(await _equEquipeService.GetByCode(code));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -175,14 +175,14 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("code/{code}/full")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewEquEquipeDTO>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewEquEquipmentDTO>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetFullByCode(string code) {
     // The literal "code" segment keeps these routes apart from "{id}". Without it, "{id}" and
     // "code/{code}" would compete for single-segment paths.
-    var dto = _mapper.Map<ViewEquEquipeDTO>(await _equEquipeService.GetFullByCode(code));
+    var dto = _mapper.Map<ViewEquEquipmentDTO>(await _equEquipeService.GetFullByCode(code));
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -197,13 +197,13 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("all")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<EquEquipeDTO>>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<EquEquipmentDTO>>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<BaseBadRequestApiResponse>), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetAll() {
     // Unlike the loan list, the team list takes no keyword, so every record is returned and
     // mapped.
-    var dto = _mapper.Map<List<EquEquipeDTO>>(await _equEquipeService.GetAll());
+    var dto = _mapper.Map<List<EquEquipmentDTO>>(await _equEquipeService.GetAll());
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 
@@ -218,13 +218,13 @@ public class EquEquipeController: ControllerBase
   [HttpGet]
   [Route("all/full")]
   [Produces("application/json")]
-  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewEquEquipeDTO>>), StatusCodes.Status200OK)]
+  [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewEquEquipmentDTO>>), StatusCodes.Status200OK)]
   [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
   [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<BaseBadRequestApiResponse>), StatusCodes.Status500InternalServerError)]
   public async Task<ActionResult<object>> GetAllFull() {
     // The full list maps every record to the view DTO. Its declared 500 response type differs from
     // the by-id actions, which only affects the generated Swagger description.
-    var dto = _mapper.Map<List<ViewEquEquipeDTO>>(await _equEquipeService.GetAllFull());
+    var dto = _mapper.Map<List<ViewEquEquipmentDTO>>(await _equEquipeService.GetAllFull());
     return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
   }
 }

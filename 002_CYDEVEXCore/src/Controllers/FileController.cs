@@ -6,7 +6,6 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.Pagination;
 using CYDEVEX.Core.Utility.ActionFilters;
 
 namespace CYDEVEX.Core.Controllers

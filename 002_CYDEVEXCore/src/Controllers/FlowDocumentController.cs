@@ -5,11 +5,7 @@ using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.DTOs.Request.FlowDocument;
-using CYDEVEX.Transverse.Models.DTOs.Request.FlowDocument.EndWorkflow;
-using CYDEVEX.Transverse.Models.Exceptions;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.FlowDocument;
 
 namespace CYDEVEX.Core.Controllers;
 

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Core.Services.DAL.Interfaces;
-using CYDEVEX.Transverse.Attributes.Swagger;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Core.Utility.ActionFilters;
 

@@ -54,10 +54,9 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetById(int id)
         {
-            // The single-item lookups pass isReadOnly: false even though these routes only read.
-            // Whatever that flag changes inside the service is kept as it stands here.
+            // The single-item lookups pass nullable: false, so a missing record is not found.
             var objectResult = _mapper.Map<DisMethodDetectionDTO>(
-                await _methodDetectionService.GetById(id, isReadOnly: false));
+                await _methodDetectionService.GetById(id, nullable: false));
 
             // Success is always wrapped by ResponseHelper.SetSuccessResponseWithData, so clients
             // see one envelope shape. Nothing in this action returns the 404 or 400 declared
@@ -80,7 +79,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same flow as GetById, but it calls GetFullById and maps to the full-detail view DTO.
             var objectResult = _mapper.Map<ViewDisMethodDetectionDTO>(
-                await _methodDetectionService.GetFullById(id, isReadOnly: false));
+                await _methodDetectionService.GetFullById(id, nullable: false));
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(objectResult));
         }
@@ -100,7 +99,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same flow as GetById, but it calls GetBaseById and maps to the base-detail view DTO.
             var objectResult = _mapper.Map<ViewDisMethodDetectionBaseDTO>(
-                await _methodDetectionService.GetBaseById(id, isReadOnly: false));
+                await _methodDetectionService.GetBaseById(id, nullable: false));
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(objectResult));
         }
@@ -124,7 +123,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // This is a POST so the id list can travel in the body. The list goes to the service
             // as posted, so an empty list, duplicate ids or ids that do not exist are left to the
-            // service. The set lookups take no isReadOnly argument, unlike the single lookups.
+            // service. The set lookups take no nullable argument, unlike the single lookups.
             var objectResult = _mapper.Map<List<DisMethodDetectionDTO>>(
                 await _methodDetectionService.GetSetByIds(ids));
 
@@ -195,7 +194,7 @@ namespace CYDEVEX.Core.Controllers
             // The code comes from the route segment and is passed to the service unchanged, with
             // no trimming or case folding here.
             var objectResult = _mapper.Map<DisMethodDetectionDTO>(
-                await _methodDetectionService.GetByCode(code, isReadOnly: false));
+                await _methodDetectionService.GetByCode(code, nullable: false));
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(objectResult));
         }
@@ -216,7 +215,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // Full-detail counterpart of GetByCode, mapped to ViewDisMethodDetectionDTO.
             var objectResult = _mapper.Map<ViewDisMethodDetectionDTO>(
-                await _methodDetectionService.GetFullByCode(code, isReadOnly: false));
+                await _methodDetectionService.GetFullByCode(code, nullable: false));
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(objectResult));
         }
@@ -236,7 +235,7 @@ namespace CYDEVEX.Core.Controllers
         {
             // Base-detail counterpart of GetByCode, mapped to ViewDisMethodDetectionBaseDTO.
             var objectResult = _mapper.Map<ViewDisMethodDetectionBaseDTO>(
-                await _methodDetectionService.GetBaseByCode(code, isReadOnly: false));
+                await _methodDetectionService.GetBaseByCode(code, nullable: false));
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(objectResult));
         }

@@ -1,15 +1,10 @@
 using AutoMapper;
 using Microsoft.AspNetCore.Mvc;
-using CYDEVEX.Core.Configuration;
-using CYDEVEX.Core.Exceptions.ExceptionHandling.Api;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
-using CYDEVEX.Transverse.Entities.Views;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Objects.Details;
-using CYDEVEX.Transverse.Models.Requests.RequestFilter;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Utility;
 

@@ -34,9 +34,8 @@ public class OptionConditionController : ControllerBase
     }
     #region GET
     /// <summary>
-    /// The id lookups pass custOutput: false explicitly, so each result keeps the service's
-    /// non-custom shape; changing it here changes what AutoMapper receives for every
-    /// standard-detail id response.
+    /// The id lookups pass nullable: false explicitly, so a missing record is answered as not
+    /// found.
     /// </summary>
     [PrivateIdentifierFilter]
     [HttpGet("{id}"), Produces("application/json")]
@@ -48,7 +47,7 @@ public class OptionConditionController : ControllerBase
     {
         // The service result is mapped before wrapping, so the entity type never reaches the
         // response body; only DocOptionConditionDTO fields are serialized.
-        var dto = _mapper.Map<DocOptionConditionDTO>(await _optionConditionService.GetById(id, custOutput: false));
+        var dto = _mapper.Map<DocOptionConditionDTO>(await _optionConditionService.GetById(id, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<DocOptionConditionDTO>(dto));
     }
 
@@ -67,7 +66,7 @@ public class OptionConditionController : ControllerBase
     {
         // GetFullById is awaited before mapping so the mapper works on the completed result rather
         // than the task.
-        var dto = _mapper.Map<ViewDocOptionConditionDTO>(await _optionConditionService.GetFullById(id, custOutput: false));
+        var dto = _mapper.Map<ViewDocOptionConditionDTO>(await _optionConditionService.GetFullById(id, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<ViewDocOptionConditionDTO>(dto));
     }
 
@@ -79,7 +78,7 @@ public class OptionConditionController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
-        var dto = _mapper.Map<ViewDocOptionConditionBaseDTO>(await _optionConditionService.GetBaseById(id, custOutput: false));
+        var dto = _mapper.Map<ViewDocOptionConditionBaseDTO>(await _optionConditionService.GetBaseById(id, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<ViewDocOptionConditionBaseDTO>(dto));
     }
 
@@ -111,8 +110,7 @@ public class OptionConditionController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
     {
-        // The set variants take no custOutput argument, unlike the single lookups, so their output
-        // shape is whatever the service's set methods use by default.
+        // The set variants take no nullable argument, unlike the single lookups.
         var dto = _mapper.Map<List<ViewDocOptionConditionDTO>>(await _optionConditionService.GetFullSetByIds(ids));
         return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewDocOptionConditionDTO>>(dto));
     }
@@ -142,7 +140,7 @@ public class OptionConditionController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetByCode(string code)
     {
-        var dto = _mapper.Map<DocOptionConditionDTO>(await _optionConditionService.GetByCode(code, custOutput: false));
+        var dto = _mapper.Map<DocOptionConditionDTO>(await _optionConditionService.GetByCode(code, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<DocOptionConditionDTO>(dto));
     }
 
@@ -154,7 +152,7 @@ public class OptionConditionController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetFullByCode(string code)
     {
-        var dto = _mapper.Map<ViewDocOptionConditionDTO>(await _optionConditionService.GetFullByCode(code, custOutput: false));
+        var dto = _mapper.Map<ViewDocOptionConditionDTO>(await _optionConditionService.GetFullByCode(code, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<ViewDocOptionConditionDTO>(dto));
     }
 
@@ -166,7 +164,7 @@ public class OptionConditionController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetBaseByCode(string code)
     {
-        var dto = _mapper.Map<ViewDocOptionConditionBaseDTO>(await _optionConditionService.GetBaseByCode(code, custOutput: false));
+        var dto = _mapper.Map<ViewDocOptionConditionBaseDTO>(await _optionConditionService.GetBaseByCode(code, nullable: false));
         return Ok(ResponseHelper.SetSuccessResponseWithData<ViewDocOptionConditionBaseDTO>(dto));
     }
 

@@ -62,7 +62,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<RepOptionReportDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<ViewRepOptionReportDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<ViewRepOptionReportBaseDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<RepOptionReportDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<ViewRepOptionReportDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<ViewRepOptionReportBaseDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<RepOptionReportDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<ViewRepOptionReportDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<ViewRepOptionReportBaseDTO>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<RepOptionReportDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<ViewRepOptionReportDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace CYDEVEX.Core.Controllers
             var mappedResult = this._mapper.Map<List<ViewRepOptionReportBaseDTO>>(servCall);
 
             // Return
-            return Ok(ResponseHelper.SetSuccessResponseWithData(result: mappedResult));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: mappedResult));
         }
     }
 }

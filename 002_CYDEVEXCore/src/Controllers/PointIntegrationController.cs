@@ -5,7 +5,6 @@ using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.DTOs.Common;
 using CYDEVEX.Transverse.Models.Objects;
 
 

@@ -3,11 +3,8 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility;
 using CYDEVEX.Core.Utility.ActionFilters;
-using CYDEVEX.Transverse.Attributes;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Loggers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Requests;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.Core.Controllers

@@ -9,6 +9,7 @@ using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Endpoints.Core.ReportTechnical;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
+using IReportTechnicalService = CYDEVEX.Core.Services.BLL.Schedule.Interfaces.IReportTechnicalService;
 
 namespace CYDEVEX.Core.Controllers;
 

@@ -4,9 +4,6 @@ using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.Core;
-using CYDEVEX.Transverse.Models.StandardType;
-using CYDEVEX.Transverse.Utils;
 using IMapper = AutoMapper.IMapper;
 using Microsoft.AspNetCore.Mvc;
 

@@ -59,7 +59,7 @@ namespace CYDEVEX.Core.Controllers
             // No null check happens here, so what a missing id returns (null data or a 404)
             // depends on the service and the response helper, not this action.
             EquStateLoanDTO output = _mapper.Map<EquStateLoanDTO>(await _stateLoanService.GetById(id: id));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullById(int id)
         {
             ViewEquStateLoanDTO output = _mapper.Map<ViewEquStateLoanDTO>(await _stateLoanService.GetFullById(id: id));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -91,7 +91,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseById(int id)
         {
             ViewEquStateLoanBaseDTO output = _mapper.Map<ViewEquStateLoanBaseDTO>(await _stateLoanService.GetBaseById(id: id));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace CYDEVEX.Core.Controllers
             // Mapping to a List keeps the order and count the service returns, so any ordering or
             // de-duplication of ids is the service's job.
             List<EquStateLoanDTO> output = _mapper.Map<List<EquStateLoanDTO>>(await _stateLoanService.GetSetByIds(ids: ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -126,7 +126,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
         {
             List<ViewEquStateLoanDTO> output = _mapper.Map<List<ViewEquStateLoanDTO>>(await _stateLoanService.GetFullSetByIds(ids: ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             List<ViewEquStateLoanBaseDTO> output = _mapper.Map<List<ViewEquStateLoanBaseDTO>>(await _stateLoanService.GetBaseSetByIds(ids: ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetByCode(string code)
         {
             EquStateLoanDTO output = _mapper.Map<EquStateLoanDTO>(await _stateLoanService.GetByCode(code: code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -172,7 +172,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
             ViewEquStateLoanDTO output = _mapper.Map<ViewEquStateLoanDTO>(await _stateLoanService.GetFullByCode(code: code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -186,7 +186,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             ViewEquStateLoanBaseDTO output = _mapper.Map<ViewEquStateLoanBaseDTO>(await _stateLoanService.GetBaseByCode(code: code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace CYDEVEX.Core.Controllers
             // A null or absent cmmKeyword is forwarded as null, and the service decides whether
             // that means no filter.
             List<EquStateLoanDTO> output = _mapper.Map<List<EquStateLoanDTO>>(await _stateLoanService.GetAll(cmmKeyword: cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -218,7 +218,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
         {
             List<ViewEquStateLoanDTO> output = _mapper.Map<List<ViewEquStateLoanDTO>>(await _stateLoanService.GetAllFull(cmmKeyword: cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
 
         [PrivateIdentifierFilter]
@@ -231,7 +231,7 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
             List<ViewEquStateLoanBaseDTO> output = _mapper.Map<List<ViewEquStateLoanBaseDTO>>(await _stateLoanService.GetAllBase(cmmKeyword: cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(Data: output));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(data: output));
         }
         //endregion
     }

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Core.Utility;
 using AutoMapper;
-using CYDEVEX.Transverse.Models.Filters;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Core.Utility.ActionFilters;

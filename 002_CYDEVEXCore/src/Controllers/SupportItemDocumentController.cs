@@ -10,7 +10,6 @@ using CYDEVEX.Core.Utility.Validators;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Query;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using System;
 using System.Collections.Generic;

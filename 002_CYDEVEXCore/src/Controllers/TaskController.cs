@@ -2,7 +2,6 @@ using AutoMapper;
 
 using Microsoft.AspNetCore.Mvc;
 
-using CYDEVEX.Core.Mapper.Controller;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;

@@ -5,7 +5,6 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

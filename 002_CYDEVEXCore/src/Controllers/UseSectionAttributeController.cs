@@ -4,7 +4,6 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.DTOs;
-using CYDEVEX.Transverse.Models.Request.CategoriesAction;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.Core.Controllers

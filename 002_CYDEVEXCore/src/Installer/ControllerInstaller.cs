@@ -16,6 +16,7 @@ using CYDEVEX.Core.Services.BLL.Schedule.Interfaces;
 using CYDEVEX.Core.Services.DAL.Implementations;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.ActionFilters;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Utility;
@@ -152,6 +153,8 @@ public class ControllerInstaller : IInstaller
         services.AddScoped<ITypeReplacementService, TypeReplacementService>();
         services.AddScoped<IUseSectionAttributeService, UseSectionAttributeService>();
         services.AddScoped<IVersionEquipmentService, VersionEquipmentService>();
+        services.AddScoped<IColumnsService, ColumnsService>();
+        services.AddScoped<ITablesService, TablesService>();
         
         services.AddScoped<IContractService, ContractService>();
         services.AddScoped<IMotionVisitFixedService, MotionVisitFixedService>();
@@ -178,6 +181,8 @@ public class ControllerInstaller : IInstaller
         services.AddScoped<ICostingService, CostingService>();
         services.AddScoped<IDocumentAttributeService, DocumentAttributeService>();
         services.AddScoped<IDocumentCommentService, DocumentCommentService>();
+        services.AddScoped<IDocumentContractService, DocumentContractService>();
+        services.AddScoped<IDocumentLoanService, DocumentLoanService>();
         // The DAL document interfaces on this line, on the DocumentService line and on the
         // DocumentWorkorderService line need the alias. The Documents business namespace declares
         // the same names.

@@ -56,14 +56,14 @@ namespace CYDEVEX.Core.Repository
 
             // Created is the only success; any other status, including other 2xx codes, becomes an
             // ApiException carrying the service message.
-            switch (response.StatusCode)
+            switch ((StatusCodeEnum)response.StatusCode)
             {
                 case StatusCodeEnum.Created:
                     // Data is assumed present on Created; a body without data returns null despite
                     // the non-null assertion.
                     return response.Data!;
                 default:
-                    throw new ApiException(response.StatusCode, response.Message);
+                    throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             }
         }
     }

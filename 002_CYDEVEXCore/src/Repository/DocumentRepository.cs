@@ -51,7 +51,7 @@ namespace CYDEVEX.Core.Repository
                 this._global.GetAuthorizationHeaders()
             );
 
-            switch (response.StatusCode)
+            switch ((StatusCodeEnum)response.StatusCode)
             {
                 case StatusCodeEnum.Created:
                     // Data is assumed present on Created; a missing body yields null to the
@@ -60,7 +60,7 @@ namespace CYDEVEX.Core.Repository
                 default:
                     // The service status and message are passed through unchanged to the
                     // ApiException.
-                    throw new ApiException(response.StatusCode, response.Message);
+                    throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             }
         }
 

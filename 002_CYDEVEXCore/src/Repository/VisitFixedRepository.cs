@@ -59,12 +59,12 @@ namespace CYDEVEX.Core.Repository
                 this._global.GetAuthorizationHeaders()
             );
 
-            switch (response.StatusCode)
+            switch ((StatusCodeEnum)response.StatusCode)
             {
                 case StatusCodeEnum.OK:
                     return true;
                 default:
-                    throw new ApiException(response.StatusCode, response.Message);
+                    throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             }
         }
         /// <summary>
@@ -83,12 +83,12 @@ namespace CYDEVEX.Core.Repository
                 this._global.GetAuthorizationHeaders()
             );
 
-            switch (response.StatusCode)
+            switch ((StatusCodeEnum)response.StatusCode)
             {
                 case StatusCodeEnum.OK:
                     return response.Data!;
                 default:
-                    throw new ApiException(response.StatusCode, response.Message);
+                    throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             }
         }
 
@@ -107,13 +107,13 @@ namespace CYDEVEX.Core.Repository
                 this._global.GetAuthorizationHeaders()
             );
 
-            switch (response.StatusCode)
+            switch ((StatusCodeEnum)response.StatusCode)
             {
                 case StatusCodeEnum.OK:
                     // Data is assumed present on Ok; a missing body yields null.
                     return response.Data!;
                 default:
-                    throw new ApiException(response.StatusCode, response.Message);
+                    throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             }
         }
     }

@@ -6,12 +6,8 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Transverse.Abstracts;
-using CYDEVEX.Transverse.Contracts;
-using CYDEVEX.Transverse.Data;
-using CYDEVEX.Transverse.Data.MainDb;
 using CYDEVEX.Transverse.Enums;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Results;
 
 namespace CYDEVEX.Core.Utility
 {
@@ -22,5 +18,13 @@ namespace CYDEVEX.Core.Utility
         /// helper holds.
         /// </summary>
         private readonly IDictionary<object, object> _items;
+
+        /// <summary>
+        /// Reads and writes the current request's items, where PrivateIdentifierFilter puts the caller.
+        /// </summary>
+        public Global(IHttpContextAccessor httpContextAccessor) : base(httpContextAccessor.HttpContext!.Items!)
+        {
+            _items = httpContextAccessor.HttpContext.Items!;
+        }
     }
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
-using CYDEVEX.Core.Models.Document.Workorder.InstallItems;
+using static CYDEVEX.Core.Models.Document.Workorder.InstallItems;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.Core.Utility.Profiles;

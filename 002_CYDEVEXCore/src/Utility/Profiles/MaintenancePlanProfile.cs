@@ -1,5 +1,5 @@
 using AutoMapper;
-using CYDEVEX.Core.Models.MaintenancePlan.CreateConfigProjection;
+using static CYDEVEX.Core.Models.MaintenancePlan.CreateConfigProjection;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Document;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.VisitFixed;
 using CYDEVEX.Transverse.Models.Endpoints.Core.MaintenancePlan;

@@ -1,5 +1,4 @@
 using AutoMapper;
-using CYDEVEX.Transverse.Helpers.Functions;
 using CYDEVEX.Transverse.Models.Endpoints.Core.Programming;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Programming;
 
@@ -13,7 +12,7 @@ namespace CYDEVEX.Core.Utility.Profiles
             // the full namespace to pick the direction.
             CreateMap<GenerateScheduleByWorkordersRequest, GenerateByWorkordersRequest>();
             CreateMap<Transverse.Models.Endpoints.Core.Programming.GetInboxServicesRequest, Transverse.Models.Endpoints.DataBase.Programming.GetInboxServicesRequest>();
-            CreateMap<Transverse.Models.Endpoints.DataBase.Programming.InboxServiceGISR, Transverse.Models.Endpoints.Core.Programming.InboxServiceGISR>();
+            CreateMap<Transverse.Models.Endpoints.DataBase.Programming.InboxServiceGISR, Transverse.Models.Endpoints.Core.Schedule.InboxServiceGISR>();
             // Only IdForm, Date and IdTypeProgramming are mapped explicitly; other same-named
             // members still map by convention.
             CreateMap<ScheduleUsersRequest, GenerateUsersScheduleRequest>()

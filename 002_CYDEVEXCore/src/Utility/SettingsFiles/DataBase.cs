@@ -34,6 +34,8 @@ namespace CYDEVEX.Core.Utility.SettingsFiles
         public required string GetFormByIdFuctionalityAndIdObject { get; set; }
         public required string GetSubtypeDocumentToGenerate { get; set; }
         public required string GetCatalogsAllBaseFilter { get; set; }
+        public required string GetByIdForm { get; set; }
+        public required string GetTableByTable { get; set; }
 
         #endregion
     }

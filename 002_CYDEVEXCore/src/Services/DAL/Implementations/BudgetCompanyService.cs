@@ -2,14 +2,12 @@ using AutoMapper;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
-using CYDEVEX.Transverse.ApiConsumers.Models.Response.UsingsApi.CydevexCoreApi;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 
-using static CYDEVEX.Transverse.ApiConsumers.Models.Response.UsingsApi.CydevexCoreApi.GenBudgetCompanyResponse;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations;
 /// <summary>

@@ -6,7 +6,6 @@ using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Lookups.Equs;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

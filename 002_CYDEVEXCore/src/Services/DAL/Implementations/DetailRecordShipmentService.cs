@@ -41,7 +41,7 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     {
         // Ids of zero or below never reach the repository; they count as a miss and follow the
         // same nullable rule, so GetById(0) throws NotFound404 unless nullable is true.
-        var genDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetById<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", id: id) : null;
+        var genDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetById<GenDetailRecordShipmentObject>(entity: "detail-record-shipment", id: id) : null;
         // With nullable true the caller gets null despite the non-nullable return type, so it must
         // check for null itself.
         return genDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
@@ -49,13 +49,13 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
 
     public async Task<ViewGenDetailRecordShipmentObject> GetFullById(int id, bool nullable = false)
     {
-        var viewGenDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", id: id) : null;
+        var viewGenDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenDetailRecordShipmentObject>(entity: "detail-record-shipment", id: id) : null;
         return viewGenDetailRecordShipment ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentBaseObject> GetBaseById(int id, bool nullable = false)
     {
-        var viewGenDetailRecordShipmentBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", id: id) : null;
+        var viewGenDetailRecordShipmentBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenDetailRecordShipmentBaseObject>(entity: "detail-record-shipment", id: id) : null;
         return viewGenDetailRecordShipmentBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -64,13 +64,13 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     /// NullReferenceException on Count.
     /// </summary>
     public async Task<List<GenDetailRecordShipmentObject>> GetSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetSetByIds<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", ids: ids) : [];
+    await _dataBaseRepository.GetSetByIds<GenDetailRecordShipmentObject>(entity: "detail-record-shipment", ids: ids) : [];
 
     public async Task<List<ViewGenDetailRecordShipmentObject>> GetFullSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetFullSetByIds<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", ids: ids) : [];
+    await _dataBaseRepository.GetFullSetByIds<ViewGenDetailRecordShipmentObject>(entity: "detail-record-shipment", ids: ids) : [];
 
     public async Task<List<ViewGenDetailRecordShipmentBaseObject>> GetBaseSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetBaseSetByIds<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", ids: ids) : [];
+    await _dataBaseRepository.GetBaseSetByIds<ViewGenDetailRecordShipmentBaseObject>(entity: "detail-record-shipment", ids: ids) : [];
 
     /// <summary>
     /// Unlike the id lookups, the code is passed through unchecked, so a null or empty code goes
@@ -78,19 +78,19 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     /// </summary>
     public async Task<GenDetailRecordShipmentObject> GetByCode(string code, bool nullable = false)
     {
-        var genDetailRecordShipmentObject = await _dataBaseRepository.GetByCode<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", code: code);
+        var genDetailRecordShipmentObject = await _dataBaseRepository.GetByCode<GenDetailRecordShipmentObject>(entity: "detail-record-shipment", code: code);
         return genDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentObject> GetFullByCode(string code, bool nullable = false)
     {
-        var viewGenDetailRecordShipmentObject = await _dataBaseRepository.GetFullByCode<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", code: code);
+        var viewGenDetailRecordShipmentObject = await _dataBaseRepository.GetFullByCode<ViewGenDetailRecordShipmentObject>(entity: "detail-record-shipment", code: code);
         return viewGenDetailRecordShipmentObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewGenDetailRecordShipmentBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
-        var viewGenDetailRecordShipmentBaseObject = await _dataBaseRepository.GetBaseByCode<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", code: code);
+        var viewGenDetailRecordShipmentBaseObject = await _dataBaseRepository.GetBaseByCode<ViewGenDetailRecordShipmentBaseObject>(entity: "detail-record-shipment", code: code);
         return viewGenDetailRecordShipmentBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -100,19 +100,19 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     /// </summary>
     public async Task<List<GenDetailRecordShipmentObject>> GetAll(string? cmmKeyword = null)
     {
-        var genDetailRecordShipmentList = await _dataBaseRepository.GetAll<GenDetailRecordShipmentObject>(tableName: "detail-record-shipment", cmmKeyword: cmmKeyword);
+        var genDetailRecordShipmentList = await _dataBaseRepository.GetAll<GenDetailRecordShipmentObject>(entity: "detail-record-shipment", cmmKeyword: cmmKeyword);
         return genDetailRecordShipmentList;
     }
 
     public async Task<List<ViewGenDetailRecordShipmentObject>> GetAllFull(string? cmmKeyword = null)
     {
-        var viewGenDetailRecordShipmentList = await _dataBaseRepository.GetAllFull<ViewGenDetailRecordShipmentObject>(tableName: "detail-record-shipment", cmmKeyword: cmmKeyword);
+        var viewGenDetailRecordShipmentList = await _dataBaseRepository.GetAllFull<ViewGenDetailRecordShipmentObject>(entity: "detail-record-shipment", cmmKeyword: cmmKeyword);
         return viewGenDetailRecordShipmentList;
     }
 
     public async Task<List<ViewGenDetailRecordShipmentBaseObject>> GetAllBase(string? cmmKeyword = null)
     {
-        var viewGenDetailRecordShipmentBaseList = await _dataBaseRepository.GetAllBase<ViewGenDetailRecordShipmentBaseObject>(tableName: "detail-record-shipment", cmmKeyword: cmmKeyword);
+        var viewGenDetailRecordShipmentBaseList = await _dataBaseRepository.GetAllBase<ViewGenDetailRecordShipmentBaseObject>(entity: "detail-record-shipment", cmmKeyword: cmmKeyword);
         return viewGenDetailRecordShipmentBaseList;
     }
 }

@@ -39,7 +39,7 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
     {
         // Ids of zero or below skip the query and are handled as not found, so they throw unless
         // nullable is true.
-        var equDetailRental = id > 0 ? await _dataBaseRepository.GetById<EquDetailRentalObject>(tableName: "detail-rental", id: id) : null;
+        var equDetailRental = id > 0 ? await _dataBaseRepository.GetById<EquDetailRentalObject>(entity: "detail-rental", id: id) : null;
         // A nullable miss returns null through a non-nullable signature; callers that pass true
         // must null-check.
         return equDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
@@ -47,13 +47,13 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
 
     public async Task<ViewEquDetailRentalObject> GetFullById(int id, bool nullable = false)
     {
-        var viewEquDetailRental = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquDetailRentalObject>(tableName: "detail-rental", id: id) : null;
+        var viewEquDetailRental = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquDetailRentalObject>(entity: "detail-rental", id: id) : null;
         return viewEquDetailRental ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalBaseObject> GetBaseById(int id, bool nullable = false)
     {
-        var viewEquDetailRentalBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", id: id) : null;
+        var viewEquDetailRentalBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquDetailRentalBaseObject>(entity: "detail-rental", id: id) : null;
         return viewEquDetailRentalBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -62,13 +62,13 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
     /// list throws on Count.
     /// </summary>
     public async Task<List<EquDetailRentalObject>> GetSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetSetByIds<EquDetailRentalObject>(tableName: "detail-rental", ids: ids) : [];
+    await _dataBaseRepository.GetSetByIds<EquDetailRentalObject>(entity: "detail-rental", ids: ids) : [];
 
     public async Task<List<ViewEquDetailRentalObject>> GetFullSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetFullSetByIds<ViewEquDetailRentalObject>(tableName: "detail-rental", ids: ids) : [];
+    await _dataBaseRepository.GetFullSetByIds<ViewEquDetailRentalObject>(entity: "detail-rental", ids: ids) : [];
 
     public async Task<List<ViewEquDetailRentalBaseObject>> GetBaseSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetBaseSetByIds<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", ids: ids) : [];
+    await _dataBaseRepository.GetBaseSetByIds<ViewEquDetailRentalBaseObject>(entity: "detail-rental", ids: ids) : [];
 
     /// <summary>
     /// No guard on the code; null or empty values are sent to the repository and a miss then throws
@@ -76,19 +76,19 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
     /// </summary>
     public async Task<EquDetailRentalObject> GetByCode(string code, bool nullable = false)
     {
-        var equDetailRentalObject = await _dataBaseRepository.GetByCode<EquDetailRentalObject>(tableName: "detail-rental", code: code);
+        var equDetailRentalObject = await _dataBaseRepository.GetByCode<EquDetailRentalObject>(entity: "detail-rental", code: code);
         return equDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalObject> GetFullByCode(string code, bool nullable = false)
     {
-        var viewEquDetailRentalObject = await _dataBaseRepository.GetFullByCode<ViewEquDetailRentalObject>(tableName: "detail-rental", code: code);
+        var viewEquDetailRentalObject = await _dataBaseRepository.GetFullByCode<ViewEquDetailRentalObject>(entity: "detail-rental", code: code);
         return viewEquDetailRentalObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewEquDetailRentalBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
-        var viewEquDetailRentalBaseObject = await _dataBaseRepository.GetBaseByCode<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", code: code);
+        var viewEquDetailRentalBaseObject = await _dataBaseRepository.GetBaseByCode<ViewEquDetailRentalBaseObject>(entity: "detail-rental", code: code);
         return viewEquDetailRentalBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -98,19 +98,19 @@ public class DetailRentalService(ILogger<DetailRentalService> logger,
     /// </summary>
     public async Task<List<EquDetailRentalObject>> GetAll(string? cmmKeyword = null)
     {
-        var equDetailRentalList = await _dataBaseRepository.GetAll<EquDetailRentalObject>(tableName: "detail-rental", cmmKeyword: cmmKeyword);
+        var equDetailRentalList = await _dataBaseRepository.GetAll<EquDetailRentalObject>(entity: "detail-rental", cmmKeyword: cmmKeyword);
         return equDetailRentalList;
     }
 
     public async Task<List<ViewEquDetailRentalObject>> GetAllFull(string? cmmKeyword = null)
     {
-        var viewEquDetailRentalList = await _dataBaseRepository.GetAllFull<ViewEquDetailRentalObject>(tableName: "detail-rental", cmmKeyword: cmmKeyword);
+        var viewEquDetailRentalList = await _dataBaseRepository.GetAllFull<ViewEquDetailRentalObject>(entity: "detail-rental", cmmKeyword: cmmKeyword);
         return viewEquDetailRentalList;
     }
 
     public async Task<List<ViewEquDetailRentalBaseObject>> GetAllBase(string? cmmKeyword = null)
     {
-        var viewEquDetailRentalBaseList = await _dataBaseRepository.GetAllBase<ViewEquDetailRentalBaseObject>(tableName: "detail-rental", cmmKeyword: cmmKeyword);
+        var viewEquDetailRentalBaseList = await _dataBaseRepository.GetAllBase<ViewEquDetailRentalBaseObject>(entity: "detail-rental", cmmKeyword: cmmKeyword);
         return viewEquDetailRentalBaseList;
     }
 }

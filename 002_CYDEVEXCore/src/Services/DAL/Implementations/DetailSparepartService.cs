@@ -39,7 +39,7 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     {
         // Non-positive ids are treated as misses without a query, so GetById(-1) throws
         // NotFound404 unless nullable is true.
-        var catDetailSparepart = id > 0 ? await _dataBaseRepository.GetById<CatDetailSparepartObject>(tableName: "detail-sparepart", id: id) : null;
+        var catDetailSparepart = id > 0 ? await _dataBaseRepository.GetById<CatDetailSparepartObject>(entity: "detail-sparepart", id: id) : null;
         // With nullable true a miss yields null despite the declared non-null type; callers must
         // handle it.
         return catDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
@@ -47,13 +47,13 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
 
     public async Task<ViewCatDetailSparepartObject> GetFullById(int id, bool nullable = false)
     {
-        var viewCatDetailSparepart = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", id: id) : null;
+        var viewCatDetailSparepart = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatDetailSparepartObject>(entity: "detail-sparepart", id: id) : null;
         return viewCatDetailSparepart ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartBaseObject> GetBaseById(int id, bool nullable = false)
     {
-        var viewCatDetailSparepartBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", id: id) : null;
+        var viewCatDetailSparepartBase = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatDetailSparepartBaseObject>(entity: "detail-sparepart", id: id) : null;
         return viewCatDetailSparepartBase ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -61,13 +61,13 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     /// Zero ids return an empty list with no repository call; passing null throws on Count.
     /// </summary>
     public async Task<List<CatDetailSparepartObject>> GetSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetSetByIds<CatDetailSparepartObject>(tableName: "detail-sparepart", ids: ids) : [];
+    await _dataBaseRepository.GetSetByIds<CatDetailSparepartObject>(entity: "detail-sparepart", ids: ids) : [];
 
     public async Task<List<ViewCatDetailSparepartObject>> GetFullSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetFullSetByIds<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", ids: ids) : [];
+    await _dataBaseRepository.GetFullSetByIds<ViewCatDetailSparepartObject>(entity: "detail-sparepart", ids: ids) : [];
 
     public async Task<List<ViewCatDetailSparepartBaseObject>> GetBaseSetByIds(List<int> ids) => ids.Count > 0 ?
-    await _dataBaseRepository.GetBaseSetByIds<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", ids: ids) : [];
+    await _dataBaseRepository.GetBaseSetByIds<ViewCatDetailSparepartBaseObject>(entity: "detail-sparepart", ids: ids) : [];
 
     /// <summary>
     /// The code is forwarded without validation; only the repository result decides between
@@ -75,19 +75,19 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     /// </summary>
     public async Task<CatDetailSparepartObject> GetByCode(string code, bool nullable = false)
     {
-        var catDetailSparepartObject = await _dataBaseRepository.GetByCode<CatDetailSparepartObject>(tableName: "detail-sparepart", code: code);
+        var catDetailSparepartObject = await _dataBaseRepository.GetByCode<CatDetailSparepartObject>(entity: "detail-sparepart", code: code);
         return catDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartObject> GetFullByCode(string code, bool nullable = false)
     {
-        var viewCatDetailSparepartObject = await _dataBaseRepository.GetFullByCode<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", code: code);
+        var viewCatDetailSparepartObject = await _dataBaseRepository.GetFullByCode<ViewCatDetailSparepartObject>(entity: "detail-sparepart", code: code);
         return viewCatDetailSparepartObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
     public async Task<ViewCatDetailSparepartBaseObject> GetBaseByCode(string code, bool nullable = false)
     {
-        var viewCatDetailSparepartBaseObject = await _dataBaseRepository.GetBaseByCode<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", code: code);
+        var viewCatDetailSparepartBaseObject = await _dataBaseRepository.GetBaseByCode<ViewCatDetailSparepartBaseObject>(entity: "detail-sparepart", code: code);
         return viewCatDetailSparepartBaseObject ?? (nullable ? null! : throw new ApiException(ResponseCode.StatusCodeEnum.NotFound));
     }
 
@@ -97,19 +97,19 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     /// </summary>
     public async Task<List<CatDetailSparepartObject>> GetAll(string? cmmKeyword = null)
     {
-        var catDetailSparepartList = await _dataBaseRepository.GetAll<CatDetailSparepartObject>(tableName: "detail-sparepart", cmmKeyword: cmmKeyword);
+        var catDetailSparepartList = await _dataBaseRepository.GetAll<CatDetailSparepartObject>(entity: "detail-sparepart", cmmKeyword: cmmKeyword);
         return catDetailSparepartList;
     }
 
     public async Task<List<ViewCatDetailSparepartObject>> GetAllFull(string? cmmKeyword = null)
     {
-        var viewCatDetailSparepartList = await _dataBaseRepository.GetAllFull<ViewCatDetailSparepartObject>(tableName: "detail-sparepart", cmmKeyword: cmmKeyword);
+        var viewCatDetailSparepartList = await _dataBaseRepository.GetAllFull<ViewCatDetailSparepartObject>(entity: "detail-sparepart", cmmKeyword: cmmKeyword);
         return viewCatDetailSparepartList;
     }
 
     public async Task<List<ViewCatDetailSparepartBaseObject>> GetAllBase(string? cmmKeyword = null)
     {
-        var viewCatDetailSparepartBaseList = await _dataBaseRepository.GetAllBase<ViewCatDetailSparepartBaseObject>(tableName: "detail-sparepart", cmmKeyword: cmmKeyword);
+        var viewCatDetailSparepartBaseList = await _dataBaseRepository.GetAllBase<ViewCatDetailSparepartBaseObject>(entity: "detail-sparepart", cmmKeyword: cmmKeyword);
         return viewCatDetailSparepartBaseList;
     }
 }

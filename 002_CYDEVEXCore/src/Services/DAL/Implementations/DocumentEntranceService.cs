@@ -4,9 +4,7 @@ using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.MetaModel;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Request;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations

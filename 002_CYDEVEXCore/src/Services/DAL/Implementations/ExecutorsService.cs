@@ -8,7 +8,6 @@ using Microsoft.Extensions.Options;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.DAL.Interfaces;
-using CYDEVEX.Transverse.Models.Request.Base;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Response.BaseApi;

@@ -8,7 +8,6 @@ using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Tools;
 
 namespace CYDEVEX.Core.Services.DAL.Implementations
 {

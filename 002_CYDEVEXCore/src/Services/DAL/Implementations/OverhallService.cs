@@ -11,7 +11,6 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Objects.Sql.Common;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 // SYSTEM

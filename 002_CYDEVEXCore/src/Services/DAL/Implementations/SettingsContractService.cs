@@ -1,5 +1,4 @@
 using CYDEVEX.Core.Repository;
-using CYDEVEX.Core.Responses.Objects.From.CydevexDB;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Models.Objects;

@@ -1,4 +1,3 @@
-using CYDEVEX.Core.Services.DAL.Base;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.Core.Services.DAL.Interfaces;

@@ -368,4 +368,12 @@ public static class Extentions
     {
         return GeneralHelper.TransformTableToEntity(tableName);
     }
+
+    /// <summary>
+    /// Number of an enum value, such as a status code's HTTP code.
+    /// </summary>
+    public static int ToInt(this Enum value)
+    {
+        return Convert.ToInt32(value);
+    }
 }

@@ -156,7 +156,7 @@ namespace CYDEVEX.Transverse.Helpers
         }
 
         public static BaseApiResponse SetSuccessResponseWithData<T>(
-            this T data,
+            T data,
             string? message = null)
         {
             message ??= StatusMessage[StatusCodeEnum.OK];

@@ -2,7 +2,7 @@ using AutoMapper;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using CYDEVEX.Core.Models.Document;
-using CYDEVEX.Core.Models.Document.ChangeStatus;
+using static CYDEVEX.Core.Models.Document.ChangeStatus;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.DAL.Implementations;

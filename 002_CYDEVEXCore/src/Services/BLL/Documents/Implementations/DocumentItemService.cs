@@ -8,7 +8,6 @@ using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.DAL.Implementations;
 using CYDEVEX.Core.Services.DAL.Interfaces;
-using CYDEVEX.Transverse.Extensions;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.Core.Services.BLL.Documents.Implementations;

@@ -1,19 +1,19 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
-using CYDEVEX.Core.Models.Document.Workorder.InstallItems;
-using CYDEVEX.Core.Models.MaintenancePlan.MountingComponents;
+using static CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
+using static CYDEVEX.Core.Models.Document.Workorder.InstallItems;
+using static CYDEVEX.Core.Models.MaintenancePlan.MountingComponents;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.BLL.Documents.Implementations.Base;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces.Base;
 using CYDEVEX.Core.Services.BLL.Maintenance.Interfaces;
-using CYDEVEX.Core.Services.BLL.Workshop.Interfaces;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Models.Objects;
 using System.Collections.Generic;
+using IEquipmentService = CYDEVEX.Core.Services.BLL.Maintenance.Interfaces.IEquipmentService;
 
 namespace CYDEVEX.Core.Services.BLL.Documents.Implementations
 {

@@ -1,5 +1,5 @@
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Core.Models.Document.ChangeStatus;
+using static CYDEVEX.Core.Models.Document.ChangeStatus;
 using CYDEVEX.Core.Models.Document;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.DAL.Interfaces;

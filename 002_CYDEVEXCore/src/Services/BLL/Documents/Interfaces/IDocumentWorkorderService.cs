@@ -1,5 +1,5 @@
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Core.Models.Document.Workorder.InstallItems;
+using static CYDEVEX.Core.Models.Document.Workorder.InstallItems;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces.Base;
 

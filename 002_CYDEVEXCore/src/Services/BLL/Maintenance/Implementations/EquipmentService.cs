@@ -6,6 +6,7 @@ using CYDEVEX.Core.Services.BLL.Maintenance.Interfaces;
 using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Models.Objects;
+using IEquipmentService = CYDEVEX.Core.Services.BLL.Maintenance.Interfaces.IEquipmentService;
 
 namespace CYDEVEX.Core.Services.BLL.Maintenance.Implementations
 {

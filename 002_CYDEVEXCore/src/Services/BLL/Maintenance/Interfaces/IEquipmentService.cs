@@ -1,4 +1,4 @@
-using CYDEVEX.Core.Models.MaintenancePlan.MountingComponents;
+using static CYDEVEX.Core.Models.MaintenancePlan.MountingComponents;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.Core.Services.BLL.Maintenance.Interfaces;

@@ -20,6 +20,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Doc = CYDEVEX.Core.Models.Document.Workorder;
+using IReportTechnicalService = CYDEVEX.Core.Services.BLL.Schedule.Interfaces.IReportTechnicalService;
+using IDocumentWorkorderService = CYDEVEX.Core.Services.BLL.Documents.Interfaces.IDocumentWorkorderService;
 #endregion
 
 namespace CYDEVEX.Core.Services.BLL.Schedule.Implementations;
@@ -116,13 +118,13 @@ public class ReportTechnicalService : DAL.Implementations.ReportTechnicalService
 
     public async Task<OrtReportTechnicalObject> Insert(OrtReportTechnicalObject input)
     {
-        var response = await _dataBaseRepository.Insert<OrtReportTechnicalObject>(route: "report-technical", body: input);
+        var response = await _dataBaseRepository.Insert<OrtReportTechnicalObject>(entity: "report-technical", content: input);
         return response;
     }
 
     public async Task<bool> Update(OrtReportTechnicalObject input)
     {
-        var response = await _dataBaseRepository.Update(route: "report-technical", body: input);
+        var response = await _dataBaseRepository.Update(entity: "report-technical", content: input);
         return response;
     }
 
@@ -173,7 +175,7 @@ public class ReportTechnicalService : DAL.Implementations.ReportTechnicalService
 
         var response = new TechnicalReportByForm
         {
-            MainTechnicalReport = mainTechnicalReport
+            MainTechnicalReport = mainTechnicalReport, CatalogEquipmentReports = []
         };
 
         response.CatalogEquipmentReports = [.. technicalReports.Select(report => new TechnicalReportByForm.TechicalReport

@@ -8,6 +8,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Models.Endpoints.Core.Schedule;
 using CYDEVEX.Transverse.Models.Objects;
+using ICatalogService = CYDEVEX.Core.Services.BLL.Inventory.Interfaces.ICatalogService;
 
 namespace CYDEVEX.Core.Services.BLL.Schedule.Implementations
 {

@@ -1,4 +1,4 @@
-using CYDEVEX.Core.Models.Schedule.AddTechnicalReportsSchedules;
+using static CYDEVEX.Core.Models.Schedule.AddTechnicalReportsSchedules;
 using CYDEVEX.Transverse.Models.Endpoints.Core.Schedule;
 using CYDEVEX.Transverse.Models.Objects;
 

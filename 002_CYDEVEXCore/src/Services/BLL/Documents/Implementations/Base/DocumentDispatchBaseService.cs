@@ -1,9 +1,8 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using CYDEVEX.Core.Models.Document.ChangeStatus;
-using CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
-using CYDEVEX.Core.Models.Document.Dispatch.FindReportsTechnicalDispatch;
+using static CYDEVEX.Core.Models.Document.ChangeStatus;
+using static CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
 using CYDEVEX.Core.Repository;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces.Base;
@@ -12,6 +11,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Core.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Models.Objects;
 using System.Net.WebSockets;
+using IStorageService = CYDEVEX.Core.Services.BLL.Inventory.Interfaces.IStorageService;
 
 namespace CYDEVEX.Core.Services.BLL.Documents.Implementations.Base
 {

@@ -1,5 +1,5 @@
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
+using static CYDEVEX.Core.Models.Document.Dispatch.AddDispatchment;
 using CYDEVEX.Core.Services.BLL.Documents.Interfaces;
 using CYDEVEX.Core.Models.Document;
 using CYDEVEX.Core.Services.DAL.Interfaces;
