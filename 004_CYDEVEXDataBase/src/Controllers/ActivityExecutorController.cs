@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Commons.BaseConstant;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

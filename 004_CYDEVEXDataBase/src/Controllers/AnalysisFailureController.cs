@@ -360,7 +360,7 @@ namespace CYDEVEX.DataBase.Controllers
             // This returns 201 with a body built by SetResponseWithData, not
             // SetSuccessResponseWithData. The envelope's own status is set to Created so that it
             // matches the HTTP status. If you change one of the two, keep them in step.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCode: Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, Data: createdModel));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(statusCode: Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data: createdModel));
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace CYDEVEX.DataBase.Controllers
             // affects the others is decided there, not here.
             var createdModels = await _analysisFailureService.BulkInsert(analysisFailures);
             // The same 201 envelope as Insert, but its data is the list of created models.
-            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCode: Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, Data: createdModels));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(statusCode: Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data: createdModels));
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using System.Net.Mime;

@@ -1,9 +1,7 @@
 using Microsoft.AspNetCore.Http.Extensions;
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.DataBase.Utility.ControllerUtilities;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;

@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Mvc;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

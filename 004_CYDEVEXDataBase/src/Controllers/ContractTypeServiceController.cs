@@ -7,7 +7,6 @@ namespace CYDEVEX.DataBase.Controllers
     using CYDEVEX.Transverse.Helpers;
     using CYDEVEX.Transverse.Models.Objects;
     using CYDEVEX.Transverse.Models.Response.BaseApi;
-    using CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
     /// <summary>
     /// Controlador de la tabla <c>CNT_CONTRACT_TYPE_SERVICE</c>

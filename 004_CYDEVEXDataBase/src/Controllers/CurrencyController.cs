@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.Transverse.Constantes;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;

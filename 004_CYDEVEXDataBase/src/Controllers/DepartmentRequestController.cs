@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

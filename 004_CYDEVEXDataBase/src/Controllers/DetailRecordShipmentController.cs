@@ -1,11 +1,9 @@
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Parameters;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using StatusCodeEnum = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum;
 

@@ -4,7 +4,6 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Query.BaseQuery;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.DataBase.Controllers;

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Exception;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.DataBase.Controllers

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Request.Filter;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;

@@ -6,7 +6,6 @@ using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.Models.Response.BaseClasses;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using System.Collections.Generic;

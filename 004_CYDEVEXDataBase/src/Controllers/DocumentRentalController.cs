@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.Transverse.Extensions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Requests;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using CYDEVEX.DataBase.Utility.ActionFilters;

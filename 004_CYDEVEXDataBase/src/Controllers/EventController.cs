@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Utility;
 using Microsoft.AspNetCore.Authorization;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

@@ -201,7 +201,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> Insert([FromBody] GenFamilyObject family)
         {
-            var obj = await _familyService.Insert(family: family);
+            var obj = await _familyService.Insert(input: family);
             // Insert answers 201 with the record the service returns, which may hold values the
             // database filled in, such as a generated id. StatusCode is used directly because no
             // Location route is built.
@@ -218,7 +218,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // Bulk insert returns the whole inserted list in one 201 response. Whether a failing
             // item undoes the others is decided inside the service.
-            var objs = await _familyService.BulkInsert(familys: familys);
+            var objs = await _familyService.BulkInsert(input: familys);
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, data: objs));
         }
 
@@ -233,7 +233,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // Update returns 204 with no body, so callers receive nothing back; unlike insert,
             // they must fetch again if they need the stored state.
-            await _familyService.Update(family: family);
+            await _familyService.Update(input: family);
             return NoContent();
         }
 
@@ -246,7 +246,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> BulkUpdate([FromBody] List<GenFamilyObject> familys)
         {
-            await _familyService.BulkUpdate(familys: familys);
+            await _familyService.BulkUpdate(input: familys);
             return NoContent();
         }
 

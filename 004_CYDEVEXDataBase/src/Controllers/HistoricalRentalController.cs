@@ -5,7 +5,6 @@ using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Request.Base.Crud;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
@@ -262,14 +261,14 @@ namespace CYDEVEX.DataBase.Controllers
 			// The object passed to the service is the body as bound. The response is whatever the
 			// service returns, which may differ from the input, for example in generated fields.
 			var response = await _historicalRentalService.Insert(
-				historicalRental: historicalRental);
+				input: historicalRental);
 			// StatusCode is used instead of CreatedAtAction, so the 201 carries no Location
 			// header. The created record is only available in the body, through
 			// ResponseHelper.SetResponseWithData with code _201.
 			return StatusCode(
 				statusCode: StatusCodes.Status201Created,
 				value: ResponseHelper.SetResponseWithData(
-					code: StatusCodeEnum.Created,
+					statusCode: StatusCodeEnum.Created,
 					data: response));
 		}
 
@@ -286,11 +285,11 @@ namespace CYDEVEX.DataBase.Controllers
 			// The whole list goes to the service in one call. Whether a failure part-way rolls
 			// back the earlier rows depends on the service.
 			var response = await _historicalRentalService.BulkInsert(
-				historicalRentals: historicalRentals);
+				input: historicalRentals);
 			return StatusCode(
 				statusCode: StatusCodes.Status201Created,
 				value: ResponseHelper.SetResponseWithData(
-					code: StatusCodeEnum.Created,
+					statusCode: StatusCodeEnum.Created,
 					data: response));
 		}
 
@@ -308,7 +307,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// The result of Update is not returned. Callers that need the stored record must fetch
 			// it again.
 			await _historicalRentalService.Update(
-				historicalRental: historicalRental);
+				input: historicalRental);
 			// The 204 has no body even though the action declares JSON, so clients must not try to
 			// parse one on success.
 			return NoContent();
@@ -328,7 +327,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// As with single update, any record that cannot be found is reported by the service
 			// throwing, not by a return value.
 			await _historicalRentalService.BulkUpdate(
-				historicalRentals: historicalRentals);
+				input: historicalRentals);
 			return NoContent();
 		}
 
@@ -348,7 +347,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// accepted or rejected is decided by the service.
 			await _historicalRentalService.SetActiveById(
 				id: id,
-				isActive: isActive);
+				active: isActive);
 			// Unlike Update, this returns 200 with a success envelope and no data, so clients of
 			// the two PATCH routes and the PUT routes see different success shapes.
 			return Ok(ResponseHelper.SetSuccessResponse());
@@ -370,7 +369,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// record and reports an unknown code itself.
 			await _historicalRentalService.SetActiveByCode(
 				code: code,
-				isActive: isActive);
+				active: isActive);
 			return Ok(ResponseHelper.SetSuccessResponse());
 		}
 	}

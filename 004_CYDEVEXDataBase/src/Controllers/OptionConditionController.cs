@@ -1,14 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 
-using CYDEVEX.DataBase.DatabaseDbContext.Intity;
-using CYDEVEX.DataBase.DatabaseDbContext.View;
-using CYDEVEX.DataBase.Mapper.CommonMapper;
-using CYDEVEX.DataBase.Models.Request.DataBase;
-using CYDEVEX.DataBase.Models.Response.DataBase.OptionCondition;
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.DataBase.Utility.ActionResults;
 
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;

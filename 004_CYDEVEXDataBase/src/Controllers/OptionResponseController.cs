@@ -1,12 +1,9 @@
 using FluentValidation;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using CYDEVEX.DataBase.Requests.OptionResponseRequests;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.DataBase.Utility.ControllerUtility;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Common;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

@@ -4,14 +4,10 @@ using Microsoft.AspNetCore.Mvc.Controllers;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Constants.DataBase;
-using CYDEVEX.Transverse.Models.Constants.Transverse;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using Microsoft.Extensions.Logging;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.Models.Constants.Validation;
-using CYDEVEX.Transverse.Models.Descriptions.DataBase;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.OriginData;
 
 namespace CYDEVEX.DataBase.Controllers

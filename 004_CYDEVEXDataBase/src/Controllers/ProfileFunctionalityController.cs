@@ -1,9 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.Transverse.Extensions;
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Middlewares.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 

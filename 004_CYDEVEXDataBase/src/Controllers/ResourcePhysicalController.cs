@@ -1,11 +1,9 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
-using CYDEVEX.Transverse.Constants.Messages;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.Models.Response.BaseApi.StatusCode;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 
 namespace CYDEVEX.DataBase.Controllers

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Services.Implementations;
 
 using CYDEVEX.Transverse.Helpers;
-using CYDEVEX.Transverse.Models.Exceptions;
 
 namespace CYDEVEX.DataBase.Controllers
 {

@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Mvc;
-using CYDEVEX.DataBase.Context.Entities;
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;

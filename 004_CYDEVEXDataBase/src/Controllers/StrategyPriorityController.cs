@@ -10,7 +10,6 @@ namespace CYDEVEX.DataBase.Controllers
     #region ---------- Usings des API -------------
     using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
     using StatusCodeEnum = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum;
-    using CYDEVEX.DataBase.Services.Interfaces;
     using Microsoft.AspNetCore.Routing;
     #endregion
 

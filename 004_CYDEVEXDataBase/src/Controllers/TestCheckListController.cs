@@ -351,7 +351,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The object returned by the service is what goes back to the caller, not the request
             // body. Values the service sets, such as an identifier, appear only in that returned
             // object.
-            CatTestCheckListObject catTestCheckListObject = await this._testCheckListService.Insert(testCheckList: testCheckList);
+            CatTestCheckListObject catTestCheckListObject = await this._testCheckListService.Insert(input: testCheckList);
 
             // Status 201 is set through StatusCode rather than CreatedAtAction, so no Location
             // header is produced. The envelope is built with StatusCodeEnum.Created to match the
@@ -376,7 +376,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The whole list goes to the service in one call. Any all-or-nothing or partial-insert
             // behavior depends on the service, not on this action.
-            List<CatTestCheckListObject> catTestCheckListObjects = await this._testCheckListService.BulkInsert(testCheckLists: testCheckLists);
+            List<CatTestCheckListObject> catTestCheckListObjects = await this._testCheckListService.BulkInsert(input: testCheckLists);
 
             // This follows the same 201 and Created pairing as the single insert. The returned
             // list comes from the service, not from the request body.
@@ -399,7 +399,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The identifier of the row to change is carried inside the body object, since the
             // route has no id segment.
-            await this._testCheckListService.Update(testCheckList: testCheckList);
+            await this._testCheckListService.Update(input: testCheckList);
             // A successful update returns 204 with no body and no success envelope, unlike the
             // other write routes in this controller.
             return NoContent();
@@ -424,7 +424,7 @@ namespace CYDEVEX.DataBase.Controllers
 
             // The whole list is forwarded to the service in a single call. This action does not
             // check for duplicate identifiers.
-            await this._testCheckListService.BulkUpdate(testCheckLists: testCheckLists);
+            await this._testCheckListService.BulkUpdate(input: testCheckLists);
             // As with a single update, success returns no body.
             return NoContent();
         }
@@ -449,7 +449,7 @@ namespace CYDEVEX.DataBase.Controllers
             // Both route values must bind: id as an int and isActive as a bool, for example "true"
             // or "false". Any other text fails binding and is answered with 400 before this line
             // runs.
-            await this._testCheckListService.SetActiveById(id: id, isActive: isActive);
+            await this._testCheckListService.SetActiveById(id: id, active: isActive);
             // This returns the envelope without data, so callers see only success and not the
             // updated record.
             return Ok(ResponseHelper.SetSuccessResponse());
@@ -473,7 +473,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<Microsoft.AspNetCore.Mvc.ActionResult<object>> SetActiveByCode(string code, bool isActive)
         {
             // This mirrors SetActiveById, except that the record is found by its code.
-            await this._testCheckListService.SetActiveByCode(code: code, isActive: isActive);
+            await this._testCheckListService.SetActiveByCode(code: code, active: isActive);
             // This returns the same data-less success envelope as SetActiveById.
             return Ok(ResponseHelper.SetSuccessResponse());
         }

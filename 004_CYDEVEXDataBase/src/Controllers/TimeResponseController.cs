@@ -1,9 +1,7 @@
 using CYDEVEX.DataBase.Services.Implementations;
 using CYDEVEX.DataBase.Utility.ActionFilters;
-using CYDEVEX.Transverse.Extensions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Requests;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using Microsoft.AspNetCore.Mvc;
 using System.Net.Mime;

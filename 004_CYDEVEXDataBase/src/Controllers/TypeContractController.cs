@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.Extensions;
-using CYDEVEX.DataBase.Services.IServices;
 using CYDEVEX.DataBase.Utility.ActionFilters;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Objects;

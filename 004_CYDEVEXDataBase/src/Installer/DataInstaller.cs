@@ -87,6 +87,7 @@ namespace CYDEVEX.DataBase.Installer
             services.AddTransient<DocumentCatalogMaintenanceroutineService>();
             services.AddTransient<DocumentCommentService>();
             services.AddTransient<DocumentContactService>();
+            services.AddTransient<DocumentContractService>();
             services.AddTransient<DocumentDispatchService>();
             services.AddTransient<DocumentEntranceService>();
             services.AddTransient<DocumentExpenseService>();

@@ -1,6 +1,5 @@
 using CYDEVEX.Transverse.Models.Objects;
 using System.Collections.Generic;
-using CYDEVEX.DataBase.Repository.Business;
 
 namespace CYDEVEX.DataBase.Repository.Entities;
 

@@ -1,5 +1,4 @@
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.DataBase.Repository.Business;
 
 namespace CYDEVEX.DataBase.Repository.Entities;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.DataBase.Repository.Business;
 
 namespace CYDEVEX.DataBase.Repository.Entities;
 

@@ -7,9 +7,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Settings;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.DataBase.Services.Interfaces;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Services.Implementations;

@@ -6,11 +6,8 @@ using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Constant;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Request.BaseApi;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Extensions;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {

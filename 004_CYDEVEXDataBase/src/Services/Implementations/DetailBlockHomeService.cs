@@ -8,14 +8,11 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Enums;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Parsers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static CYDEVEX.Transverse.Models.Request.RequestHandler.MedInuApi;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using static CYDEVEX.Transverse.Models.Response.ResponseHandler.MedInuApi;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
 	/// <summary>

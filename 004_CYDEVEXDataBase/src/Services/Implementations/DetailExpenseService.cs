@@ -4,7 +4,6 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Constants.EntityStatus.Base;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

@@ -271,7 +271,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // NotFound instead of returning an empty list.
             if (objs.Any())
             {
-                return objs.ToList();
+                return objs.ToList<GenDetailFormObject>();
             }
 
             throw new ApiException(StatusCodeEnum.NotFound);
@@ -289,7 +289,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var objs = await GetViewFilteredAsync(x => x.IdForm == idForm && x.Eid == _global.Eid && x.Active);
             if (objs.Any())
             {
-                return objs.ToList();
+                return objs.ToList<ViewGenDetailFormObject>();
             }
 
             throw new ApiException(StatusCodeEnum.NotFound);

@@ -7,7 +7,6 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.Implementation;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

@@ -2,8 +2,6 @@ using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
-using CYDEVEX.DataBase.Repository.Helper;
-using CYDEVEX.DataBase.Repository.Interfaces;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;

@@ -33,9 +33,9 @@ public class DocumentContractService : BaseRepository<ViewDocDocumentContractFul
     /// Only rows of the current tenant that are still active count; a missing, inactive or
     /// other-tenant id throws not found, so the nullable result is never null.
     /// </summary>
-    public async Task<ViewDocDocumentContractFullObject?> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(STATUS_CODE_NOT_FOUND);
-    public async Task<ViewDocDocumentContractObject?> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(STATUS_CODE_NOT_FOUND);
-    public async Task<ViewDocDocumentContractBaseObject?> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(STATUS_CODE_NOT_FOUND);
+    public async Task<ViewDocDocumentContractFullObject?> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+    public async Task<ViewDocDocumentContractObject?> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+    public async Task<ViewDocDocumentContractBaseObject?> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     public Task<List<ViewDocDocumentContractFullObject>> GetSetByIds(List<int> ids)
     {
         // The id list joins the set in memory, so every row of the set is read before matching;
@@ -93,7 +93,7 @@ public class DocumentContractService : BaseRepository<ViewDocDocumentContractFul
     /// A single insert goes through the bulk path; an empty result is reported as invalid
     /// arguments.
     /// </summary>
-    public async Task<ViewDocDocumentContractFullObject> Insert(ViewDocDocumentContractFullObject input) => (await BulkInsert(new() { input })).FirstOrDefault() ?? throw new ApiException(STATUS_CODE_INVALID_ARGUMENTS);
+    public async Task<ViewDocDocumentContractFullObject> Insert(ViewDocDocumentContractFullObject input) => (await BulkInsert(new() { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     public async Task<List<ViewDocDocumentContractFullObject>> BulkInsert(List<ViewDocDocumentContractFullObject> input)
     {
         var values = await BulkInsert<ViewDocDocumentContractFullObject>(input);

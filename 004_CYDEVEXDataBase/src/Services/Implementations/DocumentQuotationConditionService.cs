@@ -6,8 +6,6 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Constants.SqlParameters;
-using CYDEVEX.Transverse.Constants.SqlProcedures;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;

@@ -2,7 +2,6 @@ using AutoMapper;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
-using CYDEVEX.DataBase.Repository.Interface;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
@@ -142,7 +141,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task BulkUpdate(List<DocDocumentStateTypeDocumentObject> input)
         {
-            _ = await BulkUpdate<DocDocumentStateTypeDocumentObject>(input);
+            await BulkUpdate<DocDocumentStateTypeDocumentObject>(input);
         }
 
         public async Task SetActiveById(int id, bool active)

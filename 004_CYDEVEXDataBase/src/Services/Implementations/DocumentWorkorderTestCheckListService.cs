@@ -8,6 +8,7 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using System.Linq.Expressions;
+using R = CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

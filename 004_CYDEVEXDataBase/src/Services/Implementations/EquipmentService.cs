@@ -178,7 +178,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<List<EquEquipmentObject>> GetComponentsByIdEquipment(int id)
         {
-            return (await GetFilteredAsync(x => x.IdEquipment == id && x.Eid == _global.Eid && x.Active)).ToList();
+            return (await GetFilteredAsync(x => x.IdEquipment == id && x.Eid == _global.Eid && x.Active)).ToList<EquEquipmentObject>();
         }
         #endregion
     }

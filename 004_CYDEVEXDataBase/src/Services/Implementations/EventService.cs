@@ -4,11 +4,9 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
-using CYDEVEX.DataBase.SPModels;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Queries.Filters;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.DataBase.Services.Implementations

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CYDEVEX.DataBase.Services.Base;
 using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Repository.Entities;
@@ -18,7 +17,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 /// </summary>
 public class ExecutorsFileService(ILogger<ExecutorsFileService> logger, CYDEVEXContext context, Global global, IMapper mapper) :
 	BaseRepository<ProExecutorsFile, ViewProExecutorsFile, ViewProExecutorsFileBase, CYDEVEXContext>(
-		context: context, globalUtilityComponent: global)
+		context: context, global: global)
 {
 	private readonly ILogger<ExecutorsFileService> _logger = logger ?? throw new ArgumentNullException(nameof(logger));
 	private readonly CYDEVEXContext _context = context ?? throw new ArgumentNullException(nameof(context));

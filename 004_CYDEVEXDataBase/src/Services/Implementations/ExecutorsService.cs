@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
-using CYDEVEX.DataBase.Services.Profile;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

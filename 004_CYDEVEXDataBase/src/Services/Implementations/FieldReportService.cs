@@ -5,7 +5,6 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using Microsoft.Extensions.Logging;
-using CYDEVEX.DataBase.Services.Interfaces;
 using StatusCodeEnum = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum;
 using AutoMapper;
 

@@ -1,7 +1,6 @@
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Repository.Context;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using AutoMapper;
 using CYDEVEX.Transverse.Exceptions;

@@ -1,7 +1,6 @@
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using CYDEVEX.DataBase.Repository.Context;
-using CYDEVEX.DataBase.Repository.Contracts;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Services.Contracts;

@@ -6,10 +6,9 @@ using CYDEVEX.DataBase.Utility;
 using System.Linq.Expressions;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.Transverse.Exceptions;
-using CYDEVEX.Transverse.Models.Enums;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using ResponseCode = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum;
+using ResponseCode = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.Transverse.Utility;
 using CYDEVEX.DataBase.Repository.Manager;
 
@@ -43,7 +42,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every lookup also filters on the current tenant's Eid and on Active, so a record of
             // another tenant or an inactive one is reported as NotFound, the same as a missing id.
             IEnumerable<CntMotionVisitFixed> willReturn =
-                await base.GetFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
+                await base.GetFilteredAsync(filter: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -55,7 +54,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCntMotionVisitFixedObject> GetFullById(int id)
         {
             IEnumerable<ViewCntMotionVisitFixed> willReturn =
-                await base.GetViewFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
+                await base.GetViewFilteredAsync(filter: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -67,7 +66,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCntMotionVisitFixedBaseObject> GetBaseById(int id)
         {
             IEnumerable<ViewCntMotionVisitFixedBase> willReturn =
-                await base.GetViewBaseFilteredAsync(expression: x => x.Id == id && x.Eid == _global.Eid && x.Active);
+                await base.GetViewBaseFilteredAsync(filter: x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -128,7 +127,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CntMotionVisitFixedObject> GetByCode(string code)
         {
             IEnumerable<CntMotionVisitFixed> willReturn =
-                await base.GetFilteredAsync(expression: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
+                await base.GetFilteredAsync(filter: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
             // Codes are matched only among active records of the current tenant. If several match,
             // the first one returned is used.
             return willReturn.FirstOrDefault() 
@@ -138,7 +137,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCntMotionVisitFixedObject> GetFullByCode(string code)
         {
             IEnumerable<ViewCntMotionVisitFixed> willReturn =
-                await base.GetViewFilteredAsync(expression: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
+                await base.GetViewFilteredAsync(filter: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -146,7 +145,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCntMotionVisitFixedBaseObject> GetBaseByCode(string code)
         {
             IEnumerable<ViewCntMotionVisitFixedBase> willReturn =
-                await base.GetViewBaseFilteredAsync(expression: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
+                await base.GetViewBaseFilteredAsync(filter: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid && x.Active);
             return willReturn.FirstOrDefault() 
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }

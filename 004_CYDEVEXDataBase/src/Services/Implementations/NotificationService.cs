@@ -213,7 +213,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var notifications = await GetFilteredAsync(x => ids.Contains(x.Id.ToString())
                                                            && x.Eid == _global.Eid
                                                            && x.Active);
-            return notifications.Any() ? notifications.ToList() : throw new ApiException(StatusCodeEnum.NotFound);
+            return notifications.Any() ? notifications.ToList<GenNotificationObject>() : throw new ApiException(StatusCodeEnum.NotFound);
         }
     }
 }

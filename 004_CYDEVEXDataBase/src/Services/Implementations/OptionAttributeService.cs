@@ -231,7 +231,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             var result =
                 await GetFilteredAsync(x => x.IdAttribute == idAttribute && x.Eid == _global.Eid && x.Active);
 
-            return result.ToList();
+            return result.ToList<EquOptionAttributeObject>();
         }
 
         public async Task<List<GetByIdAttributeAndIdFormResponse>> GetByIdAttributeAndIdForm(int idAttribute, int idForm)

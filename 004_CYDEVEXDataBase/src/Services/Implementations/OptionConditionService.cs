@@ -10,7 +10,6 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.Models.Response.Doc;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

@@ -5,10 +5,8 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Attributes;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
-using CYDEVEX.Transverse.Models.Requests;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
 
 namespace CYDEVEX.DataBase.Services.Implementations

@@ -157,12 +157,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// listing routine, which decides how each one filters the rows.
         /// </summary>
         public async Task<List<CntPeriodContractObject>> GetAll(string? cmmKeyword, string? spName = null, int? foreignValue = null)
-        => _mapper.Map<List<CntPeriodContractObject>>(await GetAllData<CntPeriodContract>(spName: spName, foreignValue: foreignValue, lookupFilter: cmmKeyword));
+        => _mapper.Map<List<CntPeriodContractObject>>(await GetAllData<CntPeriodContract>(spName: spName, foreignValue: foreignValue, cmmKeyword: cmmKeyword));
 
         public async Task<List<ViewCntPeriodContractObject>> GetAllFull(string? cmmKeyword, string? spName = null, int? foreignValue = null)
-        => _mapper.Map<List<ViewCntPeriodContractObject>>(await GetAllData<ViewCntPeriodContract>(spName: spName, foreignValue: foreignValue, lookupFilter: cmmKeyword));
+        => _mapper.Map<List<ViewCntPeriodContractObject>>(await GetAllData<ViewCntPeriodContract>(spName: spName, foreignValue: foreignValue, cmmKeyword: cmmKeyword));
         public async Task<List<ViewCntPeriodContractBaseObject>> GetAllBase(string? cmmKeyword, string? spName = null, int? foreignValue = null)
-        => _mapper.Map<List<ViewCntPeriodContractBaseObject>>(await GetAllData<ViewCntPeriodContractBase>(spName: spName, foreignValue: foreignValue, lookupFilter: cmmKeyword));
+        => _mapper.Map<List<ViewCntPeriodContractBaseObject>>(await GetAllData<ViewCntPeriodContractBase>(spName: spName, foreignValue: foreignValue, cmmKeyword: cmmKeyword));
 
 
         #endregion Get

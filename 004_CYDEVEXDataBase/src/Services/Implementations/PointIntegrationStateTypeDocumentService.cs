@@ -5,7 +5,6 @@ using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.PagedResult;
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Utility;
 using Microsoft.EntityFrameworkCore;

@@ -5,11 +5,9 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Constants.Exceptions;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using ResponseCode = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.DataBase.Repository.UnitOfWork;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {

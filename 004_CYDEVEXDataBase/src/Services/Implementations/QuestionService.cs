@@ -8,7 +8,6 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.TableTypes;
 
 namespace CYDEVEX.DataBase.Services.Implementations
 {

@@ -6,13 +6,11 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Constants.Errors;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.DataBase.Resource;
 using CYDEVEX.Transverse.Models.Objects;
 using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
-using CYDEVEX.Transverse.StoreProcedure;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Logging;
 using CYDEVEX.DataBase.Repository.Context;
-using CYDEVEX.DataBase.Services.Interfaces;
 using CYDEVEX.DataBase.Utility;
 using AutoMapper;
 using CYDEVEX.Transverse.Exceptions;

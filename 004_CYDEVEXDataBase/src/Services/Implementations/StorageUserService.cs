@@ -149,5 +149,23 @@ public class StorageUserService : BaseRepository<GenStorageUser, ViewGenStorageU
         await Active(genStorageUser.Id, active);
     }
 
+    /// <summary>
+    /// Active storages of the current tenant linked, by an active link, to any of the users; each
+    /// storage once.
+    /// </summary>
+    public async Task<List<GenStorageObject>> GetStoragesByIdsUser(List<int> idsUser)
+    {
+        List<GenStorage> storages = await _context.Set<GenStorageUser>()
+            .Where(storageUser => idsUser.Contains(storageUser.IdUser) && storageUser.Eid == _global.Eid && storageUser.Active)
+            .Join(_context.Set<GenStorage>().Where(storage => storage.Eid == _global.Eid && storage.Active),
+                storageUser => storageUser.IdStorage,
+                storage => storage.Id,
+                (storageUser, storage) => storage)
+            .Distinct()
+            .ToListAsync();
+
+        return _mapper.Map<List<GenStorageObject>>(storages);
+    }
+
     #endregion
 }

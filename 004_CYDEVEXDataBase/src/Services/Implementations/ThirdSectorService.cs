@@ -7,9 +7,7 @@ using CYDEVEX.DataBase.Utility;
 using CYDEVEX.Transverse.Exceptions;
 using CYDEVEX.Transverse.Models.Objects;
 using CYDEVEX.Transverse.Models.Response.BaseApi;
-using CYDEVEX.Transverse.Models.Response.Parameters;
 using AutoMapper;
-using CYDEVEX.Transverse.Models.TechnicalObject;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

@@ -11,7 +11,6 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
 using Microsoft.Extensions.Logging;
-using CYDEVEX.Transverse.Services.Interfaces;
 
 namespace CYDEVEX.DataBase.Services.Implementations;
 

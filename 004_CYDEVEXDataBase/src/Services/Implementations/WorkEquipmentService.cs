@@ -5,7 +5,6 @@ using CYDEVEX.DataBase.Repository.Context;
 using CYDEVEX.DataBase.Repository.Entities;
 using CYDEVEX.DataBase.Repository.Manager;
 using CYDEVEX.DataBase.Utility;
-using CYDEVEX.Transverse.Models.CommonKeyword.BaseApi;
 using CYDEVEX.Transverse.Models.Objects;
 
 namespace CYDEVEX.DataBase.Services.Implementations;

@@ -1,0 +1,13 @@
+global using AutoMapper;
+global using Microsoft.AspNetCore.Mvc;
+global using CYDEVEX.DataBase.Repository.Context;
+global using CYDEVEX.DataBase.Repository.Entities;
+global using CYDEVEX.DataBase.Repository.Manager;
+global using CYDEVEX.DataBase.Services.Implementations;
+global using CYDEVEX.DataBase.Utility;
+global using CYDEVEX.DataBase.Utility.ActionFilters;
+global using CYDEVEX.Transverse.Exceptions;
+global using CYDEVEX.Transverse.Helpers;
+global using CYDEVEX.Transverse.Models.Objects;
+global using CYDEVEX.Transverse.Models.Response.BaseApi;
+global using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;

@@ -1,0 +1,165 @@
+using System.Data;
+using System.Net;
+using CYDEVEX.DataBase.Repository.Entities;
+
+namespace CYDEVEX.DataBase.Tests;
+
+/// <summary>
+/// Routes run through controller, service and repository to the command sent to SQL Server.
+/// </summary>
+[Collection(nameof(DataBaseHost))]
+public class JobTests
+{
+    private readonly DataBaseHost _host;
+
+    public JobTests(DataBaseHost host)
+    {
+        _host = host;
+        host.Reset();
+    }
+
+    private SentCommand Single(string text) => Assert.Single(_host.Sql.Commands, c => c.Text.Contains(text));
+
+    private static object Form(int id = 0) => new { id, form = "Main", formCode = "F1", condition = "", cmm = "", eid = "E1", uid = "U1" };
+
+    [Fact]
+    public async Task GetByIdReadsTheActiveRowOfTheCallersCompany()
+    {
+        _host.Sql.Rows.Add(("FROM [gen_formulario]", typeof(GenForm), new() { ["id"] = 5, ["formulario"] = "Main", ["active"] = true }));
+
+        var (status, body) = await _host.SendAsync(HttpMethod.Get, "form/5");
+
+        Assert.Equal(HttpStatusCode.OK, status);
+        Assert.Equal("Main", (string?)body!["data"]!["form"]);
+        var query = Single("FROM [gen_formulario]");
+        Assert.Contains(query.Parameters.Values, p => Equals(p.Value, 5));
+        Assert.Contains(query.Parameters.Values, p => Equals(p.Value, "E1"));
+    }
+
+    [Fact]
+    public async Task MissingRowIsNotFoundAndIsNeitherUpdatedNorSwitched()
+    {
+        var (status, body) = await _host.SendAsync(HttpMethod.Get, "form/5/full");
+        Assert.Equal(HttpStatusCode.NotFound, status);
+        Assert.Equal(404, (int)body!["statusCode"]!);
+
+        Assert.Equal(HttpStatusCode.NotFound, (await _host.SendAsync(HttpMethod.Put, "form/update", Form(5))).Status);
+        Assert.Equal(HttpStatusCode.NotFound, (await _host.SendAsync(HttpMethod.Patch, "form/5/active/false")).Status);
+        Assert.DoesNotContain(_host.Sql.Commands, c => c.Text.StartsWith("EXEC"));
+    }
+
+    [Theory]
+    [InlineData("all", 0)]
+    [InlineData("all/full", 1)]
+    [InlineData("all/base", 2)]
+    public async Task ListsGoThroughTheListProcedureOfTheTable(string route, int shape)
+    {
+        _host.Sql.Rows.Add(("sel_", route == "all" ? typeof(GenForm) : route == "all/full" ? typeof(ViewGenForm) : typeof(ViewGenFormBase), null));
+        var (status, _) = await _host.SendAsync(HttpMethod.Get, "form/" + route + "?cmmKeyword=pump");
+
+        Assert.Equal(HttpStatusCode.OK, status);
+        var command = Single("sel_gen_formularios_m");
+        Assert.Equal("EXEC sel_gen_formularios_m @p_eid = @p_eid, @p_cmm = @p_cmm, @p_retorno = @p_retorno", command.Text.Trim());
+        Assert.Equal("E1", command.Parameters["p_eid"].Value);
+        Assert.Equal("pump", command.Parameters["p_cmm"].Value);
+        Assert.Equal(shape, command.Parameters["p_retorno"].Value);
+    }
+
+    [Fact]
+    public async Task ListsGoThroughTheNamedProcedureWithTheForeignValue()
+    {
+        _host.Sql.Rows.Add(("sel_", typeof(GenForm), null));
+        await _host.SendAsync(HttpMethod.Get, "form/all?spName=sel_formularios_by_tabla&foreignValue=9");
+
+        var command = Single("sel_formularios_by_tabla");
+        Assert.Equal(9, command.Parameters["p_id"].Value);
+        Assert.Equal(DBNull.Value, command.Parameters["p_cmm"].Value);
+    }
+
+    [Fact]
+    public async Task InsertUpdateAndActiveGoThroughTheTablesProcedures()
+    {
+        _host.Sql.Rows.Add(("gen_formulario", typeof(GenForm), new() { ["id"] = 5, ["formulario"] = "Main", ["active"] = true }));
+
+        var (status, body) = await _host.SendAsync(HttpMethod.Post, "form/insert", Form());
+        Assert.Equal(HttpStatusCode.Created, status);
+        Assert.Equal(5, (int)body!["data"]!["id"]!);
+        var insert = Single("EXEC ins_gen_formulario_bulk");
+        Assert.Equal("typ_gen_formulario", insert.Parameters["p_gen_formulario"].TypeName);
+        Assert.Equal("Main", ((DataTable)insert.Parameters["p_gen_formulario"].Value).Rows[0]["Form"]);
+        Assert.Equal(("U1", "E1", 7), (insert.Parameters["p_uid"].Value, insert.Parameters["p_eid"].Value, insert.Parameters["p_id_usuario"].Value));
+
+        await _host.SendAsync(HttpMethod.Put, "form/update", Form(5));
+        Assert.Equal("typ_gen_formulario", Single("EXEC upd_gen_formulario_bulk").Parameters["p_gen_formulario"].TypeName);
+
+        await _host.SendAsync(HttpMethod.Patch, "form/5/active/false");
+        var active = Single("EXEC act_gen_formulario");
+        Assert.Equal((false, 5, 7), (active.Parameters["p_active"].Value, active.Parameters["p_id"].Value, active.Parameters["p_id_usuario_modifico"].Value));
+    }
+
+    [Fact]
+    public async Task AFullViewIsWrittenThroughItsTablesProcedures()
+    {
+        _host.Sql.Rows.Add(("ins_", typeof(ViewDocDocumentRentalFull), new() { ["id"] = 8 }));
+
+        var (status, _) = await _host.SendAsync(HttpMethod.Post, "document-rental/insert",
+            new { cmm = "", eid = "E1", uid = "U1", prefix = "AL", identifier = "1", documentCode = "AL-1", observations = "", documentRental = "R" });
+
+        Assert.Equal(HttpStatusCode.Created, status);
+        Assert.Equal("typ_doc_documento_alquiler", Single("EXEC ins_doc_documento_alquiler_bulk").Parameters["p_doc_documento_alquiler"].TypeName);
+    }
+
+    [Fact]
+    public async Task AnInsertThatGivesNoRowIsABadRequest()
+    {
+        _host.Sql.Rows.Add(("ins_", typeof(GenForm), null));
+        var (status, _) = await _host.SendAsync(HttpMethod.Post, "form/insert", Form());
+
+        Assert.Equal(HttpStatusCode.BadRequest, status);
+    }
+
+    [Fact]
+    public async Task ExistingSessionIsLookedUpWithTheCallersTokenAndIdentity()
+    {
+        _host.Sql.Rows.Add(("_GetExistingSesion", typeof(SegSession), null));
+        var (status, _) = await _host.SendAsync(HttpMethod.Get, "session/existing");
+        Assert.Equal(HttpStatusCode.NotFound, status);
+        var command = Single("_GetExistingSesion");
+        Assert.Equal(["good", 7, 3, "E1", "U1"], command.Parameters.Values.Select(p => p.Value));
+
+        _host.Sql.Rows[0] = ("_GetExistingSesion", typeof(SegSession), new() { ["Id"] = 11 });
+        Assert.Equal(HttpStatusCode.OK, (await _host.SendAsync(HttpMethod.Get, "session/existing")).Status);
+    }
+
+    [Fact]
+    public async Task ThisCompanyIsTheOneTheEidHeaderNames()
+    {
+        await _host.SendAsync(HttpMethod.Get, "company/this", headers: ("Eid", "E2"));
+        Assert.Contains(Single("FROM [GenCompany]").Parameters.Values, p => Equals(p.Value, "E2"));
+
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _host.SendAsync(HttpMethod.Get, "company/this")).Status);
+    }
+
+    [Fact]
+    public async Task ACallerWithoutAnAcceptedTokenIsUnauthorized()
+    {
+        var (status, body) = await _host.SendAsync(HttpMethod.Get, "form/5", token: null);
+        Assert.Equal(HttpStatusCode.Unauthorized, status);
+        Assert.Equal("Unauthorized", (string?)body!["status"]);
+
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _host.SendAsync(HttpMethod.Get, "form/5", token: "expired")).Status);
+        Assert.Empty(_host.Sql.Commands);
+    }
+
+    [Fact]
+    public async Task UniqueDataIsReadFromTheProceduresJsonOutput()
+    {
+        _host.Sql.Outputs["@OUT_JSON"] = "[4,9]";
+
+        var (status, body) = await _host.SendAsync(HttpMethod.Post, "columns/valdiate/uniques", new { data = new[] { new { idColumn = 4, value = "A-1" } } });
+
+        Assert.Equal(HttpStatusCode.OK, status);
+        Assert.Equal([4, 9], body!["data"]!["columns"]!.AsArray().Select(n => (int)n!));
+        Assert.StartsWith("EXEC _ValidateValoresUnicos @Datos = @Datos, @Eid = @Eid, @Uid = @Uid, @OUT_JSON = @OUT_JSON OUTPUT", Single("_ValidateValoresUnicos").Text);
+    }
+}
