@@ -20,7 +20,8 @@ public class JobTests
 
     private SentCommand Single(string text) => Assert.Single(_host.Sql.Commands, c => c.Text.Contains(text));
 
-    private static object Form(int id = 0) => new { id, form = "Main", formCode = "F1", condition = "", cmm = "", eid = "E1", uid = "U1" };
+    // Only what a caller knows: the optional strings (condition, cmm, eid, uid) are left out.
+    private static object Form(int id = 0) => new { id, form = "Main", formCode = "F1" };
 
     [Fact]
     public async Task GetByIdReadsTheActiveRowOfTheCallersCompany()

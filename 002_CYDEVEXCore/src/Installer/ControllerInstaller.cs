@@ -55,6 +55,9 @@ public class ControllerInstaller : IInstaller
         {
             //FluentValidation validator filter.
             options.Filters.Add(typeof(FluentValidationFilter));
+            // Optional fields of the shared models are written as non-nullable strings; only the
+            // validators and required members decide what a request must carry.
+            options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
         });
 
         //FluentValidation

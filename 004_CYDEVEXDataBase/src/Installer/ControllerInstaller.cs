@@ -9,7 +9,9 @@ public class ControllerInstaller : IInstaller
 {
     public void InstallServices(IServiceCollection services, IConfiguration configuration)
     {
-        services.AddControllers();
+        // Optional fields of the shared models are written as non-nullable strings; only the
+        // validators and required members decide what a request must carry.
+        services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
 
         services.AddHttpContextAccessor();
         // Global is scoped, so the caller the filters put in it lasts only for one request.

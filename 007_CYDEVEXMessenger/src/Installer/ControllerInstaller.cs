@@ -20,6 +20,9 @@ namespace CYDEVEX.Messenger.Installer
             _ = services.AddControllers(options =>
             {
                 options.Filters.Add(typeof(FluentValidationFilter));
+                // Optional fields of the shared models are written as non-nullable strings; only the
+                // validators and required members decide what a request must carry.
+                options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
             });
 
             //FLUENT VALIDATION
