@@ -163,4 +163,31 @@ public class JobTests
         Assert.Equal([4, 9], body!["data"]!["columns"]!.AsArray().Select(n => (int)n!));
         Assert.StartsWith("EXEC _ValidateValoresUnicos @Datos = @Datos, @Eid = @Eid, @Uid = @Uid, @OUT_JSON = @OUT_JSON OUTPUT", Single("_ValidateValoresUnicos").Text);
     }
+
+    [Fact]
+    public async Task ColumnsAreThoseOfTheNamedTableOrOfTheDestinationTableOfTheCallersForm()
+    {
+        await _host.SendAsync(HttpMethod.Get, "columns/table/gen_dia_festivo");
+        var byName = Single("FROM [Columns]");
+        Assert.Contains("[Tables]", byName.Text);
+        Assert.Contains(byName.Parameters.Values, p => Equals(p.Value, "gen_dia_festivo"));
+
+        _host.Reset();
+        await _host.SendAsync(HttpMethod.Get, "columns/id-form/5");
+        var byForm = Single("FROM [Columns]");
+        Assert.Contains("[id_tabla_destino]", byForm.Text);
+        Assert.Equal([5, "E1"], byForm.Parameters.Values.Select(p => p.Value));
+    }
+
+    [Fact]
+    public async Task CmmConfigurationGoesToTheProcedureOfAnExistingTableOnly()
+    {
+        var request = new { cmmConfiguration = "'[', [code], ']'" };
+        Assert.Equal(HttpStatusCode.NotFound, (await _host.SendAsync(HttpMethod.Patch, "tables/20/cmm-configuration", request)).Status);
+        Assert.DoesNotContain(_host.Sql.Commands, c => c.Text.Contains("_UpdateConfiguracionCMM"));
+
+        _host.Sql.Rows.Add(("FROM [Tables]", typeof(Tables), new() { ["Id"] = 20, ["Table"] = "gen_dia_festivo" }));
+        Assert.Equal(HttpStatusCode.OK, (await _host.SendAsync(HttpMethod.Patch, "tables/20/cmm-configuration", request)).Status);
+        Assert.Equal([20, "'[', [code], ']'", 7, "E1", "U1"], Single("_UpdateConfiguracionCMM").Parameters.Values.Select(p => p.Value));
+    }
 }

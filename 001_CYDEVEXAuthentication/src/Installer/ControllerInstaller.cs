@@ -27,9 +27,6 @@ namespace CYDEVEX.Authentication.Installer
             {
                 // FluentValidationFilter reports validation errors.
                 options.Filters.Add<FluentValidationFilter>();
-                // Optional fields of the shared models are written as non-nullable strings; only the
-                // validators and required members decide what a request must carry.
-                options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
             });
 
             services.AddFluentValidationAutoValidation().AddFluentValidationClientsideAdapters();

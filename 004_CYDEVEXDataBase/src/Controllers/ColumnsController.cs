@@ -146,4 +146,28 @@ public class ColumnsController : ControllerBase
         var result = await _columnsService.GetByIdTable(idTable);
         return (ActionResult)Ok(ResponseHelper.SetSuccessResponseWithData(result));
     }
+
+    [IdentifierFilter]
+    [HttpGet("table/{table}")]
+    [Produces("application/json")]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ColumnsObject>>), 200)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
+    public async Task<ActionResult<object>> GetByTable([FromRoute(Name = "table")] string table)
+    {
+        var result = await _columnsService.GetByTable(table);
+        return (ActionResult)Ok(ResponseHelper.SetSuccessResponseWithData(result));
+    }
+
+    [IdentifierFilter]
+    [HttpGet("id-form/{idForm}")]
+    [Produces("application/json")]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ColumnsObject>>), 200)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), 400)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
+    public async Task<ActionResult<object>> GetByIdForm([FromRoute(Name = "idForm")] int idForm)
+    {
+        var result = await _columnsService.GetByIdForm(idForm);
+        return (ActionResult)Ok(ResponseHelper.SetSuccessResponseWithData(result));
+    }
 }

@@ -127,6 +127,50 @@ namespace CYDEVEX.DataBase.Controllers
             return NoContent();
         }
 
+        [IdentifierFilter]
+        [HttpGet]
+        [Route("name/{name}")]
+        [Produces("application/json")]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<TablesObject>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
+        public async Task<ActionResult<object>> GetByName(string name)
+        {
+            TablesObject tablesObject = await _tablesService.GetByName(name);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(tablesObject));
+        }
+
+        /// <summary>
+        /// A POST like get-set: the name list travels in the body.
+        /// </summary>
+        [IdentifierFilter]
+        [HttpPost]
+        [Route("get-set/names")]
+        [Produces("application/json")]
+        [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<TablesObject>>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
+        public async Task<ActionResult<object>> GetSetByNames([FromBody] List<string> names)
+        {
+            List<TablesObject> tablesObjects = await _tablesService.GetSetByNames(names);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(tablesObjects));
+        }
+
+        [IdentifierFilter]
+        [HttpPatch]
+        [Route("{id}/cmm-configuration")]
+        [Produces("application/json")]
+        [ProducesResponseType(StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+        [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
+        public async Task<ActionResult<object>> UpdateCmmConfiguration(int id, [FromBody] UpdateCmmConfigurationRequest request)
+        {
+            await _tablesService.UpdateCmmConfiguration(id, request);
+            return Ok(ResponseHelper.SetSuccessResponse());
+        }
+
         /// <summary>
         /// rowsNumber arrives in the query while the filter criteria arrive in the body. A missing
         /// rowsNumber binds to 0, and its meaning is left to the service.

@@ -13,9 +13,7 @@ namespace CYDEVEX.FileStorage.Installer
         {
             services.Configure<ProjectSettings>(configuration.GetSection("ProjectSettings"));
 
-            // Optional fields of the shared models are written as non-nullable strings; only the
-            // validators and required members decide what a request must carry.
-            services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
+            services.AddControllers();
 
             services.AddHttpContextAccessor();
             // Global is scoped, so the caller set on it by the identifier filter lasts one request.

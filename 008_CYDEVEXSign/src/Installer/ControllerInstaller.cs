@@ -13,9 +13,7 @@ public class ControllerInstaller : IInstaller
     {
         services.Configure<ProjectSettings>(configuration.GetSection("ProjectSettings"));
 
-        // Optional fields of the shared models are written as non-nullable strings; only the
-        // validators and required members decide what a request must carry.
-        services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
+        services.AddControllers();
 
         services.AddTransient<AuthenticationHelper>();
 

@@ -141,6 +141,27 @@ namespace CYDEVEX.DataBase.Services.Implementations
             return list.ToList<ColumnsObject>();
         }
 
+        /// <summary>
+        /// The columns of the table with this name; an unknown name gives an empty list.
+        /// </summary>
+        public async Task<List<ColumnsObject>> GetByTable(string table)
+        {
+            var list = await GetFilteredAsync(x => _context.Set<Tables>().Any(t => t.Id == x.IdTable && t.Table == table));
+
+            return list.ToList<ColumnsObject>();
+        }
+
+        /// <summary>
+        /// The columns of the destination table of the caller's company's active form.
+        /// </summary>
+        public async Task<List<ColumnsObject>> GetByIdForm(int idForm)
+        {
+            var list = await GetFilteredAsync(x => _context.Set<GenForm>().Any(f => f.Id == idForm && f.IdTableDestination == x.IdTable
+                                                                                    && f.Eid == _global.Eid && f.Active));
+
+            return list.ToList<ColumnsObject>();
+        }
+
 
     }
 }

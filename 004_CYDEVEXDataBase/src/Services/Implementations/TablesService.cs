@@ -7,8 +7,8 @@ using CYDEVEX.Transverse.Models.Endpoints.DataBase.Tables;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// The tables of the data model: by id, in sets, all, inserts and updates; and the rows of a table
-/// offered as options (id, name, code) through their procedures.
+/// The tables of the data model: by id or name, in sets, all, inserts and updates, and their cmm
+/// configuration; and the rows of a table offered as options (id, name, code) through their procedures.
 /// </summary>
 public class TablesService : BaseRepository<Tables, Tables, Tables, CYDEVEXContext>
 {
@@ -46,6 +46,21 @@ public class TablesService : BaseRepository<Tables, Tables, Tables, CYDEVEXConte
     {
         await GetById(input.Id);
         await UpdateAsync(_mapper.Map<Tables>(input));
+    }
+
+    public async Task<TablesObject> GetByName(string name)
+        => (await GetFilteredAsync(x => x.Table == name)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+
+    public async Task<List<TablesObject>> GetSetByNames(List<string> names)
+        => _mapper.Map<List<TablesObject>>(await _context.Set<Tables>().Where(x => names.Contains(x.Table)).ToListAsync());
+
+    /// <summary>
+    /// Hands the cmm configuration of an existing table to its procedure; any other id is NotFound.
+    /// </summary>
+    public async Task UpdateCmmConfiguration(int id, UpdateCmmConfigurationRequest input)
+    {
+        await GetById(id);
+        await Execute($"EXEC [_UpdateConfiguracionCMM] {id}, {input.CmmConfiguration}, {_global.IdUser}, {_global.Eid}, {_global.Uid}");
     }
 
     #endregion
