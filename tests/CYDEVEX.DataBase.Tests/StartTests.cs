@@ -18,7 +18,7 @@ public class StartTests(DataBaseHost host)
         scope.ServiceProvider.GetRequiredService<IHttpContextAccessor>().HttpContext = new DefaultHttpContext();
         var controllers = typeof(Program).Assembly.GetTypes().Where(t => typeof(ControllerBase).IsAssignableFrom(t) && !t.IsAbstract).ToList();
 
-        Assert.Equal(275, controllers.Count);
+        Assert.Equal(276, controllers.Count);
         Assert.All(controllers, controller => Assert.NotNull(ActivatorUtilities.CreateInstance(scope.ServiceProvider, controller)));
     }
 

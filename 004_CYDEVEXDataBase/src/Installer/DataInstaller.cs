@@ -91,6 +91,7 @@ namespace CYDEVEX.DataBase.Installer
             services.AddTransient<DocumentDispatchService>();
             services.AddTransient<DocumentEntranceService>();
             services.AddTransient<DocumentExpenseService>();
+            services.AddTransient<DocumentLoanService>();
             services.AddTransient<DocumentService>();
             services.AddTransient<DocumentOptionResponseService>();
             services.AddTransient<DocumentOrderPurchaseService>();

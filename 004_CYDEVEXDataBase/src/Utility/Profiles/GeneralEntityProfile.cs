@@ -186,6 +186,8 @@ namespace CYDEVEX.DataBase.Utility.Profiles
             CreateMap<DocDocumentExpense, DocDocumentExpenseObject>();
             CreateMap<ViewDocDocumentExpenseFullObject, ViewDocDocumentExpenseFull>();
             CreateMap<ViewDocDocumentExpenseFull, ViewDocDocumentExpenseFullObject>();
+            CreateMap<DocDocumentLoanObject, DocDocumentLoan>();
+            CreateMap<DocDocumentLoan, DocDocumentLoanObject>();
             CreateMap<DocDocumentObject, DocDocument>();
             CreateMap<DocDocument, DocDocumentObject>();
             CreateMap<DocDocumentOptionResponseObject, DocDocumentOptionResponse>();
