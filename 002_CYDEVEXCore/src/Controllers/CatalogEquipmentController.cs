@@ -5,7 +5,7 @@ using CYDEVEX.Core.Services.DAL.Interfaces;
 using CYDEVEX.Transverse.Helpers;
 using System.ComponentModel.DataAnnotations;
 using CYDEVEX.Core.Utility.ActionFilters;
-using CYDEVEX.Transverse.Utilities;
+using CYDEVEX.Transverse.Constants;
 using CYDEVEX.Transverse.Models.DTOs;
 
 namespace CYDEVEX.Core.Controllers;
@@ -68,7 +68,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentFullDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -99,7 +99,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}/full")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -130,7 +130,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("{id}/base")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<ViewCatCatalogEquipmentBaseDTO>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -158,7 +158,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentFullDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -187,7 +187,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id/full")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -215,7 +215,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id for each id in the list
     [HttpPost]
     [Route("get-set/id/base")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentBaseDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
@@ -243,7 +243,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentFullDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
@@ -272,7 +272,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all/full")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
@@ -300,7 +300,7 @@ public class CatalogEquipmentController : ControllerBase
     [PrivateIdentifierFilter] // Decode private Id if "id" path parameter exists
     [HttpGet]
     [Route("all/base")]
-    [Produces(ContentType.ApplicationJson)]
+    [Produces(GeneralConstants.ContentType.Json)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseSuccessApiResponseWithData<List<ViewCatCatalogEquipmentBaseDTO>>), StatusCodes.Status200OK)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
     [ProducesResponseType(typeof(Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
