@@ -1,4 +1,6 @@
+using Microsoft.AspNetCore.Mvc;
 using CYDEVEX.DataBase.Utility;
+using CYDEVEX.Transverse.Filters;
 
 namespace CYDEVEX.DataBase.Installer;
 
@@ -11,7 +13,12 @@ public class ControllerInstaller : IInstaller
     {
         // Optional fields of the shared models are written as non-nullable strings; only the
         // validators and required members decide what a request must carry.
-        services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
+        services.AddControllers(options =>
+        {
+            options.Filters.Add(typeof(FluentValidationFilter));
+            options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
+        });
+        services.Configure<ApiBehaviorOptions>(options => options.SuppressModelStateInvalidFilter = true);
 
         services.AddHttpContextAccessor();
         // Global is scoped, so the caller the filters put in it lasts only for one request.

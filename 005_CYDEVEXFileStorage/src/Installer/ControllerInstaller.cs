@@ -3,7 +3,9 @@ using CYDEVEX.FileStorage.Services.Implementations;
 using CYDEVEX.FileStorage.Services.Interfaces;
 using CYDEVEX.FileStorage.Utility;
 using CYDEVEX.FileStorage.Utility.SettingsFiles;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Transverse.Helpers;
+using Microsoft.AspNetCore.Mvc;
 
 namespace CYDEVEX.FileStorage.Installer
 {
@@ -13,7 +15,8 @@ namespace CYDEVEX.FileStorage.Installer
         {
             services.Configure<ProjectSettings>(configuration.GetSection("ProjectSettings"));
 
-            services.AddControllers();
+            services.AddControllers(options => options.Filters.Add(typeof(FluentValidationFilter)));
+            services.Configure<ApiBehaviorOptions>(options => options.SuppressModelStateInvalidFilter = true);
 
             services.AddHttpContextAccessor();
             // Global is scoped, so the caller set on it by the identifier filter lasts one request.

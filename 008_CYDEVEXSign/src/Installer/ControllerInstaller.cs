@@ -3,7 +3,9 @@ using CYDEVEX.Sign.Services.Implementations;
 using CYDEVEX.Sign.Services.Interfaces;
 using CYDEVEX.Sign.Utility;
 using CYDEVEX.Sign.Utility.SettingsFiles;
+using CYDEVEX.Transverse.Filters;
 using CYDEVEX.Transverse.Helpers;
+using Microsoft.AspNetCore.Mvc;
 
 namespace CYDEVEX.Sign.Installer;
 
@@ -13,7 +15,8 @@ public class ControllerInstaller : IInstaller
     {
         services.Configure<ProjectSettings>(configuration.GetSection("ProjectSettings"));
 
-        services.AddControllers();
+        services.AddControllers(options => options.Filters.Add(typeof(FluentValidationFilter)));
+        services.Configure<ApiBehaviorOptions>(options => options.SuppressModelStateInvalidFilter = true);
 
         services.AddTransient<AuthenticationHelper>();
 
