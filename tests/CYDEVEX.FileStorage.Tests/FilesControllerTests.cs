@@ -137,8 +137,11 @@ public class FilesControllerTests : IAsyncLifetime
     public async Task UploadWithoutFileIsRefused()
     {
         var response = await _client.PostAsync("api/fileStorage/files/upload-file", Upload("h-bad", "DataBase", null));
+        var body = (await response.Content.ReadFromJsonAsync<JsonObject>())!;
 
         Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+        Assert.Equal(400, (int)body["statusCode"]!);
+        Assert.Equal("The request is not valid", (string)body["message"]!);
         Assert.Empty(_dataBase.Requests);
     }
 

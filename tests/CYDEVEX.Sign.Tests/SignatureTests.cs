@@ -66,6 +66,17 @@ public class SignatureTests : IAsyncLifetime
     }
 
     [Fact]
+    public async Task InsertWithoutImageIsRefusedInTheEnvelope()
+    {
+        var response = await _client.PostAsJsonAsync("/api/sign/signature/insert", new { hashSignature = "h1" });
+        var body = await response.Content.ReadFromJsonAsync<JsonElement>();
+
+        Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+        Assert.Equal((400, "The request is not valid"), (body.GetProperty("statusCode").GetInt32(), body.GetProperty("message").GetString()));
+        Assert.Empty(DataBaseRequests());
+    }
+
+    [Fact]
     public async Task BulkInsertSendsAllRowsInOneCall()
     {
         var response = await _client.PostAsJsonAsync("/api/sign/signature/insert/bulk", new[]
