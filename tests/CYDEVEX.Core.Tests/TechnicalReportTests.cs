@@ -60,7 +60,7 @@ public class TechnicalReportTests : IAsyncLifetime
         _app.Answer($"POST {db}pending-document/insert/bulk", rows => Inserted(rows, 1));
     }
 
-    private async Task<(int Status, JsonNode Body)> Generate() => await _app.Send(HttpMethod.Post, "api/core/report-technical/generate", new
+    private async Task<(int Status, JsonNode Body)> Generate(object[]? installItems = null) => await _app.Send(HttpMethod.Post, "api/core/report-technical/generate", new
     {
         idDocumentWorkorder = 20, idStateTypeDocumentDestination = 40, idsUser = new[] { 3 },
         form = new
@@ -68,7 +68,7 @@ public class TechnicalReportTests : IAsyncLifetime
             main = new { idEquipment = 0, form = new { idForm = 10, fields = Array.Empty<object>() } },
             components = new[] { new { idEquipment = 71, form = new { idForm = 11, fields = Array.Empty<object>() } } }
         },
-        installItems = new { idSubtypeDocument = 60, items = new[] { new { id = 10, idStorage = 1, idEquipment = 71, amount = 2 } } },
+        installItems = new { idSubtypeDocument = 60, items = installItems ?? [new { id = 10, idStorage = 1, idEquipment = 71, amount = 2 }] },
         suggestedItems = new[] { new { idDocumentSubtype = 61, note = "check", items = new[] { new { id = 11, amount = 1 } } } }
     });
 
@@ -109,5 +109,21 @@ public class TechnicalReportTests : IAsyncLifetime
 
         Assert.Equal(400, status);
         Assert.DoesNotContain(_app.Calls("POST /api/database/document-state-type-document/insert"), x => (int)Body(x)["IdDocument"]! == 20);
+    }
+
+    [Fact]
+    public async Task TwoLinesOfOneStockRowTakeBothAmountsOut()
+    {
+        AnswerDataBase(typeOfDestinationState: 2);
+        // The fake keeps the stock row: a read answers it late, so the two lines' updates overlap,
+        // and a write replaces it.
+        JsonNode row = JsonNode.Parse("""{ "id": 500, "idCatalog": 10, "idStorage": 1, "existence": 20, "available": 18 }""")!;
+        _app.Answer("GET /api/database/catalog-storage/id-storage/1/id-catalog/10", _ => { var read = row; Thread.Sleep(200); return CoreApp.Envelope(read); });
+        _app.Answer("PUT /api/database/catalog-storage/update", written => { row = written!; return CoreApp.Envelope(null, 204); });
+
+        var (status, _) = await Generate([new { id = 10, idStorage = 1, idEquipment = 71, amount = 2 }, new { id = 10, idStorage = 1, idEquipment = 0, amount = 3 }]);
+
+        Assert.Equal(200, status);
+        Assert.Equal((15, 13), ((double)row["Existence"]!, (double)row["Available"]!));
     }
 }
