@@ -11,7 +11,8 @@ namespace CYDEVEX.CustomData.Tests;
 
 /// <summary>
 /// Import of a real .xlsx, built here with ClosedXML, into the holidays table (gen_dia_festivo),
-/// which holds the holiday "XM" already.
+/// which holds the holiday "XM" already, and into the attributes (cat_atributo) whose unit
+/// (id_unidad) is a code of the units table (gen_unidad), which gets the units the import creates.
 /// </summary>
 public class SpreadsheetImportTests
 {
@@ -20,16 +21,32 @@ public class SpreadsheetImportTests
     private static Task<CustomDataService> StartAsync()
     {
         var files = new ConcurrentDictionary<string, byte[]>();
+        var units = new List<object>();
+        var tables = new[] { new { id = 20, table = "gen_dia_festivo" }, new { id = 30, table = "gen_unidad" }, new { id = 31, table = "cat_atributo" } };
         string[] baseColumns = ["id", "uid", "eid", "id_usuario_modifico", "id_usuario_creo", "fechaModificacion", "fechaCreacion", "active", "cmm"];
-        var columns = baseColumns.Concat(Headers).Select((column, i) => new { id = 100 + i, column, isOnly = column == "dia_festivo_codigo", idTable = 20 });
+        object[] Columns(int idTable, params string[] headers) => baseColumns.Concat(headers)
+            .Select((column, i) => new { id = idTable * 100 + i, column, isOnly = i == baseColumns.Length, idTable, idTableForeigner = column == "id_unidad" ? 30 : 0 }).ToArray();
+        var columns = new Dictionary<string, object[]>
+        {
+            ["gen_dia_festivo"] = Columns(20, Headers), ["gen_unidad"] = Columns(30, "unidad_codigo", "unidad"), ["cat_atributo"] = Columns(31, "atributo_codigo", "atributo", "id_unidad")
+        };
         return CustomDataService.StartAsync(app =>
         {
-            app.MapPost("/api/database/tables/get-set/names", () => Ok(new[] { new { id = 20, table = "gen_dia_festivo" } }));
-            app.MapPost("/api/database/tables/get-set", () => Ok(Array.Empty<object>()));
-            app.MapGet("/api/database/columns/table/gen_dia_festivo", () => Ok(columns));
+            app.MapPost("/api/database/tables/get-set/names", (JsonArray names) => Ok(tables.Where(t => names.Any(n => (string)n! == t.table))));
+            app.MapPost("/api/database/tables/get-set", (JsonArray ids) => Ok(tables.Where(t => ids.Any(i => (int)i! == t.id))));
+            app.MapGet("/api/database/columns/table/{table}", (string table) => Ok(columns[table]));
+            app.MapGet("/api/database/columns/id-table/30", () => Ok(columns["gen_unidad"]));
             app.MapGet("/api/database/day-holiday/all", () => Ok(new[] { new { id = 4, dayHolidayCode = "XM", dayHoliday = "Xmas" } }));
             app.MapPost("/api/database/day-holiday/insert/bulk", (JsonArray rows) => Created(rows));
             app.MapPut("/api/database/day-holiday/update/bulk", () => Results.NoContent());
+            app.MapGet("/api/database/unit/all", () => Ok(units));
+            app.MapPost("/api/database/unit/insert/bulk", (JsonArray rows) =>
+            {
+                units.AddRange(rows.Select(row => new { id = 90, unitCode = (string)row!["UnitCode"]! }));
+                return Created(rows);
+            });
+            app.MapGet("/api/database/attribute/all", () => Ok(Array.Empty<object>()));
+            app.MapPost("/api/database/attribute/insert/bulk", (JsonArray rows) => Created(rows));
             app.MapPost("/api/fileStorage/files/upload-file", async (HttpRequest request) =>
             {
                 var form = await request.ReadFormAsync();
@@ -43,13 +60,20 @@ public class SpreadsheetImportTests
         });
     }
 
-    private static async Task<HttpResponseMessage> ImportAsync(CustomDataService service, string[] sheetNames, params string[][] rows)
+    private static Task<HttpResponseMessage> ImportAsync(CustomDataService service, string[] sheetNames, params string[][] rows) =>
+        ImportAsync(service, sheetNames, ("gen_dia_festivo", [Headers, .. rows]));
+
+    /// <summary>Sheets in workbook order, each with its header row first.</summary>
+    private static async Task<HttpResponseMessage> ImportAsync(CustomDataService service, string[] sheetNames, params (string Name, string[][] Rows)[] sheets)
     {
         using var workbook = new XLWorkbook();
-        var sheet = workbook.AddWorksheet("gen_dia_festivo");
-        foreach (var (row, r) in rows.Prepend(Headers).Select((row, r) => (row, r)))
-            for (int c = 0; c < row.Length; c++)
-                sheet.Cell(r + 1, c + 1).Value = row[c];
+        foreach (var (name, rows) in sheets)
+        {
+            var sheet = workbook.AddWorksheet(name);
+            foreach (var (row, r) in rows.Select((row, r) => (row, r)))
+                for (int c = 0; c < row.Length; c++)
+                    sheet.Cell(r + 1, c + 1).Value = row[c];
+        }
         using var stream = new MemoryStream();
         workbook.SaveAs(stream);
 
@@ -74,6 +98,23 @@ public class SpreadsheetImportTests
         Assert.Equal((0, "NY", "New year", "2025-01-01T00:00:00"), ((int)inserted["Id"]!, (string)inserted["DayHolidayCode"]!, (string)inserted["DayHoliday"]!, (string)inserted["DateDd"]!));
         var updated = service.Body("PUT", "/api/database/day-holiday/update/bulk")!.AsArray().Single()!;
         Assert.Equal((4, "XM", "Christmas", "2025-12-25T08:30:00"), ((int)updated["Id"]!, (string)updated["DayHolidayCode"]!, (string)updated["DayHoliday"]!, (string)updated["DateDd"]!));
+    }
+
+    [Fact]
+    public async Task RowNamingAUnitALaterSheetCreatesIsInsertedInTheNextPassAndAnUnknownUnitFails()
+    {
+        await using var service = await StartAsync();
+
+        var response = await ImportAsync(service, ["cat_atributo", "gen_unidad"],
+            ("cat_atributo", [["atributo_codigo", "atributo", "id_unidad"], ["W", "Weight", "U9"], ["L", "Length", "U7"]]),
+            ("gen_unidad", [["unidad_codigo", "unidad"], ["U9", "Nine"]]));
+
+        var sheets = (await ReadAsync(response))["data"]!["sheets"]!.AsArray().ToDictionary(x => (string)x!["sheetName"]!);
+        Assert.Equal((1, 1, 1), ((int)sheets["cat_atributo"]!["insertedRows"]!, (int)sheets["cat_atributo"]!["failRows"]!, (int)sheets["gen_unidad"]!["insertedRows"]!));
+        Assert.Equal("[{\"rowNumber\":3,\"dataErrors\":[{\"header\":\"id_unidad\",\"value\":\"U7\",\"errors\":[\"Foreign key code was not found\"]}]}]", sheets["cat_atributo"]!["rowErrors"]!.ToJsonString());
+        var inserted = service.Body("POST", "/api/database/attribute/insert/bulk")!.AsArray().Single()!;
+        Assert.Equal(("W", 90), ((string)inserted["AttributeCode"]!, (int)inserted["IdUnit"]!));
+        Assert.True(service.Fake.Requests.FindIndex(r => r.PathAndQuery == "/api/database/unit/insert/bulk") < service.Fake.Requests.FindIndex(r => r.PathAndQuery == "/api/database/attribute/insert/bulk"));
     }
 
     [Fact]

@@ -1212,7 +1212,7 @@ public class FormsService : IFormsService
 
         foreach (var attributeData in prefilledFields)
         {
-            var hash = attributeData.TextValue!.ToHash();
+            var hash = CryptographyHelper.CreateHashSHA256(attributeData.TextValue!);
             request.Add(new()
             {
                 HashSignature = hash,

@@ -71,7 +71,7 @@ public class ImportService : IImportService
         // A fresh Guid makes the key unique per call, so concurrent imports of the same table name
         // get different hashes.
         var fileKey = dataTable.TableName + Guid.NewGuid().ToString();
-        var fileHash = fileKey.ToHash();
+        var fileHash = CryptographyHelper.CreateHashSHA256(fileKey);
 
         //Guardar excel en memoria para subirlo luego
         inputWorkbook.Worksheets.Add(dataTable);

@@ -264,8 +264,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
     }
 
     /// <summary>
-    /// Builds one template row from a sheet row. A row is held only when every cell asked to be
-    /// held. Any row that repeats a unique key inside the sheet fails, even if it would otherwise
+    /// Builds one template row from a sheet row. A row is held when any cell asked to be held. Any row that repeats a unique key inside the sheet fails, even if it would otherwise
     /// be held.
     /// </summary>
     private static async Task<ImportRowInfo.Output> GetRow(ImportRowInfo.Input input)
@@ -293,9 +292,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
 
         await Task.WhenAll(importInfoCellTasks);
         bool isValidRow = importInfoCellTasks.All(x => x.Result.IsValidRow);
-        // A single cell that cannot hold (it resolved, or it was empty) makes keepRow false. In
-        // that case a row that still has an unresolved code gets NewRow with that cell never set.
-        bool keepRow = importInfoCellTasks.All(x => x.Result.KeepRow);
+        bool keepRow = importInfoCellTasks.Any(x => x.Result.KeepRow);
 
         var importInfoDataErrors = importInfoCellTasks
             .Where(x => x.Result.ImportInfoDataError != null)
@@ -588,7 +585,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
             Task<DataTable?> templateTask = GeneralHelper.ClassToDataTable("CYDEVEX.Transverse.Models.Objects", tableStructure.Table.GetTableNameObject());
 
             foreach (var columnTable in tableStructure.Columns)
-                translatedColumns.Add((columnTable.Column, TranslateHelper.TranslateDBProperties(columnTable.Column).TransformColumnToProperty()));
+                translatedColumns.Add((columnTable.Column, GeneralHelper.TransformColumnToProperty(TranslateHelper.TranslateDBProperties(columnTable.Column))));
 
             await templateTask;
             DataTable template = templateTask.Result ?? throw new ArgumentNullException(tableStructure.Table.TablePascal + " cannot cast to DataTable format");
@@ -779,7 +776,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
                 columnUnique += "Code";
             }
             else
-                columnUnique = TranslateHelper.TranslateDBProperties(columnUnique.TransformColumnToProperty());
+                columnUnique = TranslateHelper.TranslateDBProperties(GeneralHelper.TransformColumnToProperty(columnUnique));
         }
         else
         {

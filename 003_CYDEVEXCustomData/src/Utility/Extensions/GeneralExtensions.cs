@@ -9,11 +9,6 @@ namespace CYDEVEX.CustomData.Utility.Extensions
     public static class GeneralExtensions
     {
         /// <summary>
-        /// Property name of a column, Pascal by default, for example "id_table_parent" gives "IdTableParent".
-        /// </summary>
-        public static string TransformColumnToProperty(this string column, bool toPascal = true) => GeneralHelper.TransformColumnToProperty(column, toPascal);
-
-        /// <summary>
         /// Name of the library's model class for the table, for example "GenFormObject".
         /// </summary>
         public static string GetTableNameObject(this GetTable.Output table) => table.TablePascal + "Object";
@@ -24,11 +19,6 @@ namespace CYDEVEX.CustomData.Utility.Extensions
         /// </summary>
         public static string ToCamelCase(this string value, bool fromSnakeCase) =>
             (fromSnakeCase ? value.ToPascal('_') : value).ToCamelCase();
-
-        /// <summary>
-        /// SHA-256 of the text as uppercase hex.
-        /// </summary>
-        public static string ToHash(this string value) => CryptographyHelper.CreateHashSHA256(value);
 
         /// <summary>
         /// First row whose property (any case) holds the value, compared as text.
