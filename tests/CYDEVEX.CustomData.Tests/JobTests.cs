@@ -58,6 +58,40 @@ public class JobTests
     }
 
     [Fact]
+    public async Task UpdatedFormWritesFieldsWithAnIdOverTheirRowsAndInsertsTheOthers()
+    {
+        await using var service = await StartAsync(app =>
+        {
+            app.MapGet("/api/database/form/7", () => Ok(new { id = 7, form = "Pump", idTableDestination = 30 }));
+            app.MapPut("/api/database/form/update", () => Results.NoContent());
+            app.MapGet("/api/database/detail-form/id-form/7", () => Ok(new object[]
+            {
+                new { id = 1, idForm = 7, detailForm = "Code", idColumn = 10, uid = "U1" }, new { id = 2, idForm = 7, detailForm = "Colour", idAttribute = 5, uid = "U1" },
+            }));
+            app.MapPut("/api/database/detail-form/update/bulk", () => Results.NoContent());
+            app.MapPost("/api/database/detail-form/insert/bulk", () => Created(Array.Empty<object>()));
+        });
+
+        var response = await service.Client.PutAsJsonAsync("/api/custom-data/forms-admin/update", new
+        {
+            id = 7, name = "Big pump",
+            fields = new object[]
+            {
+                new { id = 1, name = "Serial", type = "ShortText", active = true, order = 1, idColumn = 10 },
+                new { id = 2, name = "Colour", type = "list", active = false, order = 2, idAttribute = 5 },
+                new { name = "Size", type = "list", active = true, order = 3, idAttribute = 5 },
+            }
+        });
+
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.Equal("Big pump", (string)service.Body("PUT", "/api/database/form/update")!["Form"]!);
+        var updated = service.Body("PUT", "/api/database/detail-form/update/bulk")!.AsArray();
+        Assert.Equal([(1, 7, "Serial", true, "U1"), (2, 7, "Colour", false, "U1")], updated.Select(f => ((int)f!["Id"]!, (int)f["IdForm"]!, (string)f["DetailForm"]!, (bool)f["Active"]!, (string)f["Uid"]!)));
+        var inserted = service.Body("POST", "/api/database/detail-form/insert/bulk")!.AsArray().Single()!;
+        Assert.Equal((0, 7, "Size", 7), ((int)inserted["Id"]!, (int)inserted["IdForm"]!, (string)inserted["DetailForm"]!, (int)inserted["IdTypeData"]!));
+    }
+
+    [Fact]
     public async Task FormForAdministrationHasItsDestinationTableAndFields()
     {
         await using var service = await StartAsync(app =>

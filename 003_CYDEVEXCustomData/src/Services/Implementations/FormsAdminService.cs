@@ -71,8 +71,8 @@ public class FormsAdminService : IFormsAdminService {
   }
 
   /// <summary>
-  /// A field that names the column and attribute of a field the form has is written over it; any
-  /// other field is added to the form.
+  /// A field with an Id is written over that field of the form, and Active false takes it off;
+  /// a field with no Id is added to the form.
   /// </summary>
   public async Task UpdateForm(UpdateFormRequest request)
   {
@@ -85,7 +85,7 @@ public class FormsAdminService : IFormsAdminService {
     List<GenDetailFormObject> fieldsToInsert = [];
     foreach (var field in request.Fields)
     {
-      var current = currentFields.FirstOrDefault(x => (x.IdColumn ?? 0) == field.IdColumn && x.IdAttribute == field.IdAttribute);
+      var current = currentFields.FirstOrDefault(x => x.Id == field.Id);
       if (current is not null)
       {
         fieldsToUpdate.Add(_mapper.Map(field, current));

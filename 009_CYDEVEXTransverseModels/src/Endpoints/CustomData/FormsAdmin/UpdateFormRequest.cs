@@ -10,7 +10,7 @@ namespace CYDEVEX.Transverse.Models.Endpoints.CustomData.FormsAdmin
     {
         public int Id{ get; set; }
         public required string Name { get; set; }
-        public required List<FieldIFR> Fields{ get; set; }
+        public required List<FieldUFR> Fields{ get; set; }
     }
     /// <summary>
     /// Field shape carrying Id and an Active flag alongside the insert fields.
