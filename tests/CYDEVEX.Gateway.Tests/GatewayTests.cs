@@ -48,7 +48,7 @@ public class GatewayTests : IAsyncLifetime
         {
             Content = new StringContent("{\"name\":\"pump\"}", Encoding.UTF8, "application/json")
         };
-        foreach (var (name, value) in new[] { ("App", app), ("Eid", eid), ("Authorization", token), ("IdUser", "7") })
+        foreach (var (name, value) in new[] { ("App", app), ("Eid", eid), ("Authorization", token) })
             if (value is not null) request.Headers.TryAddWithoutValidation(name, value);
         return request;
     }

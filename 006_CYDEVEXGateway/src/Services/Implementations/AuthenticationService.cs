@@ -27,7 +27,7 @@ namespace CYDEVEX.Gateway.Services.Implementations
 
             ValidateBearerToken.Output? validateBearerToken = await _authenticationHelper.ValidateBearerToken(new ValidateBearerToken.Input { BearerToken = bearerToken });
 
-            return new ValidateAuthentication.Output { IsValid = validateBearerToken is not null };
+            return new ValidateAuthentication.Output { IsValid = validateBearerToken is not null, IdUser = validateBearerToken?.IdUser ?? 0 };
         }
     }
 }

@@ -3,6 +3,7 @@ using CYDEVEX.Gateway.Models.Methods.RecordRequest;
 using CYDEVEX.Gateway.Repository;
 using CYDEVEX.Gateway.Services.Interfaces;
 using CYDEVEX.Gateway.Utility.Extensions;
+using CYDEVEX.Gateway.Utility.Handlers;
 using CYDEVEX.Gateway.Utility.SettingsFiles;
 using CYDEVEX.Transverse.Helpers;
 using CYDEVEX.Transverse.Models.Endpoints.Log.RecordRequest;
@@ -34,14 +35,15 @@ namespace CYDEVEX.Gateway.Services.Implementations
         }
 
         /// <summary>
-        /// The application comes from the App header and the user from the IdUser header (0 when
-        /// absent); the caller's address is the one the gateway was called from.
+        /// The application comes from the App header and the user from the token the authorization
+        /// handler validated (0 on a route that takes no token); the caller's address is the one the
+        /// gateway was called from.
         /// </summary>
         public async Task<InsertRequestMessage.Output> InsertRequestMessage(InsertRequestMessage.Input input)
         {
             HttpRequestMessage request = input.Request;
             request.Headers.TryGetValue(AuthenticationHeader.App, out string application);
-            request.Headers.TryGetValue(AuthenticationHeader.IdUser, out int idUser);
+            request.Options.TryGetValue(AuthorizationHeaderOcelotHandler.ValidatedIdUser, out int idUser);
 
             InsertRequestRequest record = new InsertRequestRequest
             {

@@ -6,10 +6,13 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.Gateway.Utility.Handlers
 {
     /// <summary>
-    /// Passes a request on only when the Authentication service takes its bearer token.
+    /// Passes a request on only when the Authentication service takes its bearer token, and keeps
+    /// the token's user in the request's options for the request record.
     /// </summary>
     public class AuthorizationHeaderOcelotHandler : DelegatingHandler
     {
+        public static readonly HttpRequestOptionsKey<int> ValidatedIdUser = new(nameof(ValidatedIdUser));
+
         private readonly IAuthenticationService _authenticationService;
 
         public AuthorizationHeaderOcelotHandler(IAuthenticationService authenticationService)
@@ -23,6 +26,7 @@ namespace CYDEVEX.Gateway.Utility.Handlers
             if (!validation.IsValid)
                 throw new ApiException(StatusCodeEnum.Unauthorized);
 
+            request.Options.Set(ValidatedIdUser, validation.IdUser);
             return await base.SendAsync(request, cancellationToken);
         }
     }

@@ -25,6 +25,11 @@ namespace CYDEVEX.Gateway.Models.Methods.Authentication
             /// Flag indicating whether the access token is valid
             /// </summary>
             public bool IsValid { get; set; }
+
+            /// <summary>
+            /// User the access token was issued to (0 when it is not valid)
+            /// </summary>
+            public int IdUser { get; set; }
         }
     }
 }
