@@ -18,7 +18,7 @@ namespace CYDEVEX.Authentication.Tests;
 /// <summary>
 /// The Authentication service started in-process, with the DataBase service answered by a fake
 /// that knows the application "web" and the company "E1", and holds no session (only a licensed
-/// sign-in records one).
+/// sign-in records one) unless it is started with the routes of a signed-in user's data.
 /// </summary>
 public sealed class AuthenticationHost : IAsyncDisposable
 {
@@ -30,10 +30,14 @@ public sealed class AuthenticationHost : IAsyncDisposable
     public WebApplicationFactory<Program> Factory { get; private set; } = null!;
     public HttpClient Client { get; private set; } = null!;
 
-    public static async Task<AuthenticationHost> StartAsync()
+    public static async Task<AuthenticationHost> StartAsync(Action<WebApplication>? mapSignedIn = null)
     {
         var host = new AuthenticationHost();
-        host.Fake = await FakeService.StartAsync(MapDataServices);
+        host.Fake = await FakeService.StartAsync(app =>
+        {
+            MapDataServices(app, mapSignedIn is not null);
+            mapSignedIn?.Invoke(app);
+        });
         host.Factory = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder
             .UseSetting("ProjectSettings:CYDEVEXMicroservices:DataBase:BaseRoute", host.Fake.BaseUrl + "/api/database/")
             .UseSetting("ProjectSettings:CYDEVEXMicroservices:CustomData:BaseRoute", host.Fake.BaseUrl + "/api/custom-data/"));
@@ -41,14 +45,14 @@ public sealed class AuthenticationHost : IAsyncDisposable
         return host;
     }
 
-    private static IResult Data(object data) => Results.Json(new { statusCode = 200, status = "OK", message = "OK", data });
+    public static IResult Data(object data) => Results.Json(new { statusCode = 200, status = "OK", message = "OK", data });
 
-    private static void MapDataServices(WebApplication app)
+    private static void MapDataServices(WebApplication app, bool session)
     {
         const string db = "/api/database/";
         app.MapGet(db + "application/code/{code}", (string code) => code == "web" ? Data(new { id = 1, application = "Web", applicationCode = "web" }) : Results.NotFound());
         app.MapGet(db + "company/this", (HttpRequest request) => request.Headers["Eid"] == "E1" ? Data(new { id = 4, eid = "E1", uid = Uid, company = "Acme", code = "AC" }) : Results.NotFound());
-        app.MapGet(db + "session/existing", () => Results.NotFound());
+        app.MapGet(db + "session/existing", () => session ? Data(new { id = 9, uid = Uid, eid = "E1", active = true }) : Results.NotFound());
     }
 
     public async Task<HttpResponseMessage> SendAsync(HttpMethod method, string route, string? token = null, object? body = null, params (string Name, string Value)[] headers)
