@@ -264,8 +264,8 @@ public class SpreadsheetImportService : ISpreadsheetImportService
     }
 
     /// <summary>
-    /// Builds one template row from a sheet row. A row is held when any cell asked to be held. Any row that repeats a unique key inside the sheet fails, even if it would otherwise
-    /// be held.
+    /// Builds one template row from a sheet row. A row is held when any cell asked to be held. Any
+    /// row that repeats a unique key inside the sheet fails, even if it would otherwise be held.
     /// </summary>
     private static async Task<ImportRowInfo.Output> GetRow(ImportRowInfo.Input input)
     {
