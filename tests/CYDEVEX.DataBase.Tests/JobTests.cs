@@ -50,17 +50,19 @@ public class JobTests
     }
 
     [Theory]
-    [InlineData("all", 0)]
-    [InlineData("all/full", 1)]
-    [InlineData("all/base", 2)]
-    public async Task ListsGoThroughTheListProcedureOfTheTable(string route, int shape)
+    [InlineData("form/all", typeof(GenForm), "sel_gen_formularios_m", 0)]
+    [InlineData("form/all/full", typeof(ViewGenForm), "sel_gen_formularios_m", 1)]
+    [InlineData("form/all/base", typeof(ViewGenFormBase), "sel_gen_formularios_m", 2)]
+    // No configuration maps SegUser: its table is the one ViewSegUserBase names, view_seg_usuario_base.
+    [InlineData("user/all/full", typeof(ViewSegUser), "sel_seg_usuarios_m", 1)]
+    public async Task ListsGoThroughTheListProcedureOfTheTable(string route, Type rows, string procedure, int shape)
     {
-        _host.Sql.Rows.Add(("sel_", route == "all" ? typeof(GenForm) : route == "all/full" ? typeof(ViewGenForm) : typeof(ViewGenFormBase), null));
-        var (status, _) = await _host.SendAsync(HttpMethod.Get, "form/" + route + "?cmmKeyword=pump");
+        _host.Sql.Rows.Add(("sel_", rows, null));
+        var (status, _) = await _host.SendAsync(HttpMethod.Get, route + "?cmmKeyword=pump");
 
         Assert.Equal(HttpStatusCode.OK, status);
-        var command = Single("sel_gen_formularios_m");
-        Assert.Equal("EXEC sel_gen_formularios_m @p_eid = @p_eid, @p_cmm = @p_cmm, @p_retorno = @p_retorno", command.Text.Trim());
+        var command = Single(procedure);
+        Assert.Equal($"EXEC [{procedure}] @p_eid = @p_eid, @p_cmm = @p_cmm, @p_retorno = @p_retorno", command.Text.Trim());
         Assert.Equal("E1", command.Parameters["p_eid"].Value);
         Assert.Equal("pump", command.Parameters["p_cmm"].Value);
         Assert.Equal(shape, command.Parameters["p_retorno"].Value);
@@ -78,6 +80,15 @@ public class JobTests
     }
 
     [Fact]
+    public async Task ANamedProcedureHoldingSqlReachesTheServerOnlyAsAQuotedName()
+    {
+        _host.Sql.Rows.Add(("sel_", typeof(GenForm), null));
+        await _host.SendAsync(HttpMethod.Get, "form/all?spName=" + Uri.EscapeDataString("sel_x_m] @p_id=1; SELECT 1;--"));
+
+        Assert.StartsWith("EXEC [sel_x_m]] @p_id=1; SELECT 1;--] @p_id = @p_id,", Assert.Single(_host.Sql.Commands).Text);
+    }
+
+    [Fact]
     public async Task InsertUpdateAndActiveGoThroughTheTablesProcedures()
     {
         _host.Sql.Rows.Add(("gen_formulario", typeof(GenForm), new() { ["id"] = 5, ["formulario"] = "Main", ["active"] = true }));
@@ -85,16 +96,16 @@ public class JobTests
         var (status, body) = await _host.SendAsync(HttpMethod.Post, "form/insert", Form());
         Assert.Equal(HttpStatusCode.Created, status);
         Assert.Equal(5, (int)body!["data"]!["id"]!);
-        var insert = Single("EXEC ins_gen_formulario_bulk");
+        var insert = Single("EXEC [ins_gen_formulario_bulk]");
         Assert.Equal("typ_gen_formulario", insert.Parameters["p_gen_formulario"].TypeName);
         Assert.Equal("Main", ((DataTable)insert.Parameters["p_gen_formulario"].Value).Rows[0]["Form"]);
         Assert.Equal(("U1", "E1", 7), (insert.Parameters["p_uid"].Value, insert.Parameters["p_eid"].Value, insert.Parameters["p_id_usuario"].Value));
 
         await _host.SendAsync(HttpMethod.Put, "form/update", Form(5));
-        Assert.Equal("typ_gen_formulario", Single("EXEC upd_gen_formulario_bulk").Parameters["p_gen_formulario"].TypeName);
+        Assert.Equal("typ_gen_formulario", Single("EXEC [upd_gen_formulario_bulk]").Parameters["p_gen_formulario"].TypeName);
 
         await _host.SendAsync(HttpMethod.Patch, "form/5/active/false");
-        var active = Single("EXEC act_gen_formulario");
+        var active = Single("EXEC [act_gen_formulario]");
         Assert.Equal((false, 5, 7), (active.Parameters["p_active"].Value, active.Parameters["p_id"].Value, active.Parameters["p_id_usuario_modifico"].Value));
     }
 
@@ -107,7 +118,7 @@ public class JobTests
             new { cmm = "", eid = "E1", uid = "U1", prefix = "AL", identifier = "1", documentCode = "AL-1", observations = "", documentRental = "R" });
 
         Assert.Equal(HttpStatusCode.Created, status);
-        Assert.Equal("typ_doc_documento_alquiler", Single("EXEC ins_doc_documento_alquiler_bulk").Parameters["p_doc_documento_alquiler"].TypeName);
+        Assert.Equal("typ_doc_documento_alquiler", Single("EXEC [ins_doc_documento_alquiler_bulk]").Parameters["p_doc_documento_alquiler"].TypeName);
     }
 
     [Fact]
@@ -161,7 +172,7 @@ public class JobTests
 
         Assert.Equal(HttpStatusCode.OK, status);
         Assert.Equal([4, 9], body!["data"]!["columns"]!.AsArray().Select(n => (int)n!));
-        Assert.StartsWith("EXEC _ValidateValoresUnicos @Datos = @Datos, @Eid = @Eid, @Uid = @Uid, @OUT_JSON = @OUT_JSON OUTPUT", Single("_ValidateValoresUnicos").Text);
+        Assert.StartsWith("EXEC [_ValidateValoresUnicos] @Datos = @Datos, @Eid = @Eid, @Uid = @Uid, @OUT_JSON = @OUT_JSON OUTPUT", Single("_ValidateValoresUnicos").Text);
     }
 
     [Fact]

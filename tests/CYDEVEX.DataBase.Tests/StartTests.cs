@@ -35,9 +35,9 @@ public class StartTests(DataBaseHost host)
         Assert.Equal("gen_formulario", model.FindEntityType(typeof(GenForm))!.GetTableName());
         Assert.Equal("view_gen_formulario_base", model.FindEntityType(typeof(ViewGenFormBase))!.GetViewName());
         Assert.Equal("IdContract", Assert.Single(model.FindEntityType(typeof(CntContractZone))!.GetForeignKeys(), fk => fk.PrincipalEntityType.ClrType == typeof(CntContract)).Properties.Single().Name);
-        // An entity no configuration maps keeps its own table, with its columns only.
+        // An entity no configuration maps takes the table its configured view names, with its columns only.
         var branch = model.FindEntityType(typeof(TerBranch))!;
-        Assert.Equal("TerBranch", branch.GetTableName());
+        Assert.Equal("ter_sucursal", branch.GetTableName());
         Assert.Empty(branch.GetNavigations());
     }
 }

@@ -545,13 +545,19 @@ public class CYDEVEXPrincipalContext : DbContext
 
     /// <summary>
     /// Maps every entity class to the model: one that no configuration maps goes to the table of its
-    /// own name, keyed by Id when it has one. Only columns are mapped: a navigation or other member
-    /// that is no column is left out unless a configuration maps it.
+    /// own name, keyed by Id when it has one, unless a configured view View{T}Base, View{T}Full or
+    /// View{T} names view_{t}_base, view_{t}_full or view_{t}: then T goes to the table {t}, and
+    /// those of the three views that no configuration maps go to the views of that name. Only
+    /// columns are mapped: a navigation or other member that is no column is left out unless a
+    /// configuration maps it.
     /// </summary>
     private static void MapByConvention(ModelBuilder modelBuilder)
     {
-        IEnumerable<Type> entityTypes = typeof(CYDEVEXPrincipalContext).Assembly.GetTypes()
-            .Where(type => type.Namespace == typeof(Tables).Namespace && type.IsClass && !type.IsAbstract && !type.IsNested);
+        List<Type> entityTypes = typeof(CYDEVEXPrincipalContext).Assembly.GetTypes()
+            .Where(type => type.Namespace == typeof(Tables).Namespace && type.IsClass && !type.IsAbstract && !type.IsNested).ToList();
+        // The views the configurations name, by class, read before any other class joins the model.
+        Dictionary<string, string> views = modelBuilder.Model.GetEntityTypes().Where(entityType => entityType.GetViewName() is not null)
+            .ToDictionary(entityType => entityType.ClrType.Name, entityType => entityType.GetViewName()!);
 
         foreach (Type type in entityTypes)
         {
@@ -566,7 +572,27 @@ public class CYDEVEXPrincipalContext : DbContext
 
             if (entity.Metadata.FindPrimaryKey() is null && !entity.Metadata.IsKeyless && type.GetProperty("Id") is null)
                 entity.HasNoKey();
+
+            if (entity.Metadata.GetViewName() is null && entity.Metadata.GetTableName() == type.Name
+                && TableOfViews(type.Name, views) is string table)
+            {
+                entity.ToTable(table);
+                foreach (var (classSuffix, viewSuffix) in ViewSuffixes)
+                    if (entityTypes.Find(view => view.Name == $"View{type.Name}{classSuffix}") is Type view && !views.ContainsKey(view.Name))
+                        modelBuilder.Entity(view).ToView($"view_{table}{viewSuffix}");
+            }
         }
+    }
+
+    private static readonly (string Class, string View)[] ViewSuffixes = [("Base", "_base"), ("Full", "_full"), ("", "")];
+
+    /// <summary>The {t} of the first configured view View{name}Base, View{name}Full or View{name} that names view_{t}_base, view_{t}_full or view_{t}.</summary>
+    private static string? TableOfViews(string name, Dictionary<string, string> views)
+    {
+        foreach (var (classSuffix, viewSuffix) in ViewSuffixes)
+            if (views.TryGetValue($"View{name}{classSuffix}", out string? view) && view.StartsWith("view_") && view.EndsWith(viewSuffix))
+                return view["view_".Length..^viewSuffix.Length];
+        return null;
     }
 
     private static bool IsColumn(Type type)

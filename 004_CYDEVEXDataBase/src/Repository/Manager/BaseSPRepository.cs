@@ -65,9 +65,13 @@ public abstract class BaseSPRepository<TContext>
         return await _context.Database.ExecuteSqlInterpolatedAsync(sql);
     }
 
+    /// <summary>
+    /// The name is written as a quoted identifier, so whatever a caller sends is only ever the name
+    /// of a procedure.
+    /// </summary>
     private static string GetCommand(string spName, SqlParameter[] parameters)
     {
-        return $"EXEC {spName} " + string.Join(", ", parameters.Select(parameter =>
+        return $"EXEC [{spName.Replace("]", "]]")}] " + string.Join(", ", parameters.Select(parameter =>
             parameter.Direction is ParameterDirection.Output or ParameterDirection.InputOutput
                 ? $"{parameter.ParameterName} = {parameter.ParameterName} OUTPUT"
                 : $"{parameter.ParameterName} = {parameter.ParameterName}"));
