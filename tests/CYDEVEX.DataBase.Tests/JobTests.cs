@@ -1,6 +1,7 @@
 using System.Data;
 using System.Net;
 using CYDEVEX.DataBase.Repository.Entities;
+using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 
 namespace CYDEVEX.DataBase.Tests;
 
@@ -200,5 +201,17 @@ public class JobTests
         _host.Sql.Rows.Add(("FROM [Tables]", typeof(Tables), new() { ["Id"] = 20, ["Table"] = "gen_dia_festivo" }));
         Assert.Equal(HttpStatusCode.OK, (await _host.SendAsync(HttpMethod.Patch, "tables/20/cmm-configuration", request)).Status);
         Assert.Equal([20, "'[', [code], ']'", 7, "E1", "U1"], Single("_UpdateConfiguracionCMM").Parameters.Values.Select(p => p.Value));
+    }
+
+    [Fact]
+    public async Task ANonNumericIdOrABodyWithoutCmmConfigurationIsABadRequestInTheEnvelope()
+    {
+        foreach (var (method, route, request) in new (HttpMethod, string, object?)[] { (HttpMethod.Get, "form/abc", null), (HttpMethod.Patch, "tables/20/cmm-configuration", new { }) })
+        {
+            var (status, body) = await _host.SendAsync(method, route, request);
+            Assert.Equal(HttpStatusCode.BadRequest, status);
+            Assert.Equal((400, StatusMessage[StatusCodeEnum.BadRequest]), ((int)body!["statusCode"]!, (string?)body["message"]));
+        }
+        Assert.Empty(_host.Sql.Commands);
     }
 }
