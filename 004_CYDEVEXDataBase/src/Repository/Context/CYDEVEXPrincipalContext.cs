@@ -586,7 +586,10 @@ public class CYDEVEXPrincipalContext : DbContext
 
     private static readonly (string Class, string View)[] ViewSuffixes = [("Base", "_base"), ("Full", "_full"), ("", "")];
 
-    /// <summary>The {t} of the first configured view View{name}Base, View{name}Full or View{name} that names view_{t}_base, view_{t}_full or view_{t}.</summary>
+    /// <summary>
+    /// The {t} of the first configured view View{name}Base, View{name}Full or View{name} that names
+    /// view_{t}_base, view_{t}_full or view_{t}.
+    /// </summary>
     private static string? TableOfViews(string name, Dictionary<string, string> views)
     {
         foreach (var (classSuffix, viewSuffix) in ViewSuffixes)
