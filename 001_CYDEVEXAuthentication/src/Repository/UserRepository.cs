@@ -39,9 +39,9 @@ namespace CYDEVEX.Authentication.Repository
         /// <returns></returns>
         public async Task<SegUserObject?> GetByUser(string user)
         {
-            // The username is put into the route without encoding, so any characters it holds
-            // reach the URL as they are.
-            string? _url = string.Format(_cydevexMicroservicesOptions.DataBase.GetUserByUser, user);
+            // The username is encoded before it is put into the route, so the characters it holds
+            // cannot change the URL.
+            string? _url = string.Format(_cydevexMicroservicesOptions.DataBase.GetUserByUser, Uri.EscapeDataString(user));
             List<StatusCodeEnum> _statusCodesOk = new List<StatusCodeEnum>() { StatusCodeEnum.OK };
             BaseApiResponseWithData<SegUserObject>? result = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<SegUserObject>>
                 (_url, HttpMethod.Get, _statusCodesOk, null, _global.GetAuthorizationHeaders());
@@ -64,7 +64,7 @@ namespace CYDEVEX.Authentication.Repository
         {
             // The email fills {0} and Global.Eid fills {1}, so the search is limited to the
             // company held in Global.
-            string? _url = string.Format(_cydevexMicroservicesOptions.DataBase.GetUserByEmail, email, _global.Eid);
+            string? _url = string.Format(_cydevexMicroservicesOptions.DataBase.GetUserByEmail, Uri.EscapeDataString(email), _global.Eid);
             List<StatusCodeEnum> _statusCodesOk = new List<StatusCodeEnum>() { StatusCodeEnum.OK };
             BaseApiResponseWithData<SegUserObject>? result = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<SegUserObject>>
                 (_url, HttpMethod.Get, _statusCodesOk, null, _global.GetAuthorizationHeaders());
