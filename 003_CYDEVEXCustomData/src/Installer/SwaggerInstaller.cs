@@ -29,15 +29,14 @@ public class SwaggerInstaller : IInstaller
                 }
             });
             
-            // The scheme is declared as an API key in the Authorization header, so the UI sends
-            // the entered text verbatim; callers must type the full header value themselves
-            // despite the prompt.
+            // The scheme is declared as HTTP bearer authentication, so the UI adds the 'Bearer '
+            // prefix to the entered token in the Authorization header, as the prompt says.
             options.AddSecurityDefinition("Authorization", new OpenApiSecurityScheme
             {
                 In = ParameterLocation.Header,
                 Description = "Please enter your token here (without 'Bearer ' prefix)",
                 Name = "Authorization",
-                Type = SecuritySchemeType.ApiKey,
+                Type = SecuritySchemeType.Http,
                 Scheme = "Bearer",
                 BearerFormat = "JWT"
             });
