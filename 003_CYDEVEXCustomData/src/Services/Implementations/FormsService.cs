@@ -1087,7 +1087,7 @@ public class FormsService : IFormsService
                 // For list types the first selected id goes into the column. If nothing is
                 // selected, the column default is used instead.
                 var selectedValue = ((TypeDataEnum)detailForm.IdTypeData).IsList()
-                    ? field?.SelectedValue?.FirstOrDefault().ToString()
+                    ? (field?.SelectedValue is { Count: > 0 } selected ? selected[0].ToString() : null)
                     : field?.TextValue;
 
                 // Throws if two detail forms map to the same property, because JsonObject.Add
