@@ -115,7 +115,7 @@ public class JobTests
     {
         await using var service = await StartAsync(app =>
         {
-            app.MapGet("/api/database/preference/id-functionality3", () => NotFound());
+            app.MapGet("/api/database/preference/id-functionality/3", () => NotFound());
             app.MapPost("/api/database/preference/insert", () => Created(new { id = 9 }));
         });
 
@@ -123,7 +123,7 @@ public class JobTests
             new { idFunctionality = 3, code = "grid", preferences = new[] { new { code = "cols", value = "a,b" } } });
 
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-        Assert.Contains(service.Fake.Requests, r => r.PathAndQuery == "/api/database/preference/id-functionality3?code=grid");
+        Assert.Contains(service.Fake.Requests, r => r.PathAndQuery == "/api/database/preference/id-functionality/3?code=grid");
         var inserted = service.Body("POST", "/api/database/preference/insert")!;
         Assert.Equal(("grid", 3), ((string)inserted["PreferenceCode"]!, (int)inserted["IdFunctionality"]!));
         Assert.Equal("[{\"Code\":\"cols\",\"Value\":\"a,b\"}]", Encoding.UTF8.GetString(Convert.FromBase64String((string)inserted["Value"]!)));

@@ -388,7 +388,7 @@ namespace CYDEVEX.DataBase.Controllers
         /// Obtiene la preferencia correspondiente a una funcionalidad del sistema
         /// </summary>
         [IdentifierFilter]
-        [HttpGet("id-functionality{idFunctionality}")]
+        [HttpGet("id-functionality/{idFunctionality}")]
         [Produces("application/json")]
         [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<SegPreferenceObject>), StatusCodes.Status200OK)]
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
