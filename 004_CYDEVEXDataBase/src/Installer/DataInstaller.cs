@@ -8,8 +8,8 @@ namespace CYDEVEX.DataBase.Installer
     {
         public void InstallServices(IServiceCollection services, IConfiguration configuration)
         {
-            services.AddDbContext<CYDEVEXPrincipalContext>(options => options.UseSqlServer(configuration.GetSection("ProjectSettings:ConnectionStrings:DefaultConnection").Value).EnableSensitiveDataLogging(true).UseQueryTrackingBehavior(QueryTrackingBehavior.NoTracking), ServiceLifetime.Scoped);
-            services.AddDbContext<CYDEVEXContext>(options => options.UseSqlServer(configuration.GetSection("ProjectSettings:ConnectionStrings:DefaultConnection").Value).EnableSensitiveDataLogging(true).UseQueryTrackingBehavior(QueryTrackingBehavior.NoTracking), ServiceLifetime.Scoped);
+            services.AddDbContext<CYDEVEXPrincipalContext>(options => options.UseSqlServer(configuration.GetSection("ProjectSettings:ConnectionStrings:DefaultConnection").Value).EnableSensitiveDataLogging(false).UseQueryTrackingBehavior(QueryTrackingBehavior.NoTracking), ServiceLifetime.Scoped);
+            services.AddDbContext<CYDEVEXContext>(options => options.UseSqlServer(configuration.GetSection("ProjectSettings:ConnectionStrings:DefaultConnection").Value).EnableSensitiveDataLogging(false).UseQueryTrackingBehavior(QueryTrackingBehavior.NoTracking), ServiceLifetime.Scoped);
             services.AddTransient<DetailClearanceService>();
             services.AddTransient<FeeService>();
             services.AddTransient<HistoricalRentalService>();
