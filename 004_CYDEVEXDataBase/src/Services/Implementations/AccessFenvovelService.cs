@@ -180,18 +180,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Reading the record first limits the switch to records GetById can see. Because
-            // GetById requires Active == true, an inactive record gives 404 here and cannot be
-            // switched back on through this method.
-            var accessFenvovelE = await GetById(id);
+            // Reading the record first limits the switch to records of the current Eid. Active is
+            // not filtered here, so an inactive record can be switched back on.
+            var accessFenvovelE = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(accessFenvovelE.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to its id, which is then passed to Active. The same active-only
-            // limit applies, so switching on by code fails for inactive records.
-            var accessFenvovelE = await GetByCode(code);
+            // The code is resolved to its id, which is then passed to Active. Inactive records of
+            // the current Eid are resolved too, so switching on by code works for them.
+            var accessFenvovelE = (await GetFilteredAsync(x => x.AccessFenvovelCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(accessFenvovelE.Id, active);
         }
     }
