@@ -173,12 +173,12 @@ public class ActivityMilestoneService(
     /// <returns>A <see cref="Task"/> representing the activation update operation.</returns>
     public async Task SetActiveById(int id, bool active)
     {
-        // Deactivating goes through GetById, which only matches active records, so this call
-        // throws 404 for a milestone that is already inactive; a deactivated milestone cannot be
-        // switched back on by this method.
-        var entity = await GetById(id);
+        // The lookup matches active and inactive records of the current Eid, so a deactivated
+        // milestone can be switched back on by this method.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         // The id is taken from the loaded entity rather than the argument, so Active only ever
-        // receives an id that passed the Eid and Active filter.
+        // receives an id that passed the Eid filter.
         await Active(entity.Id, active);
     }
 }
