@@ -152,19 +152,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <inheritdoc />
         public async Task SetActiveById(int id, bool active)
         {
-            var item = await GetById(id);
-            // Switching uses the id of the record just found, so only active records of the
-            // current tenant can be switched; an inactive record is not found, which means it can
-            // be switched off but never back on through this method.
+            var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var item = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            // Switching uses the id of the record just found, so only records of the current
+            // tenant can be switched, whether they are currently active or not.
             await Active(item.Id, active);
         }
 
         /// <inheritdoc />
         public async Task SetActiveByCode(string code, bool active)
         {
-            var item = await GetByCode(code);
-            // Same rule as by id: the code must match an active record of the current tenant, and
-            // only the first match is switched if the code is not unique.
+            var item = (await GetFilteredAsync(x => x.ActivityPredecessorCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            // Same rule as by id: the code must match a record of the current tenant, active or
+            // not, and only the first match is switched if the code is not unique.
             await Active(item.Id, active);
         }
     }
