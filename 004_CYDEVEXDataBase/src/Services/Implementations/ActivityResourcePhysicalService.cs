@@ -161,9 +161,10 @@ public class ActivityResourcePhysicalService : BaseRepository<
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records, so calling this on an inactive record throws
-        // NotFound. As written, it can deactivate a record but cannot reactivate one.
-        var response = await GetById(id);
+        // The lookup is not limited to active records, so this can deactivate a record or
+        // reactivate one. Only a missing record or one from another tenant gives NotFound.
+        var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var response = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(response.Id, active);
     }
 }
