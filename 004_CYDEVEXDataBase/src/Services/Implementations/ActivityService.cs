@@ -160,10 +160,11 @@ public class ActivityService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving the id here applies the tenant and active filters before the flag is changed.
-        // As a result, an inactive record can never be found again through this path to switch it
-        // back on.
-        var existingData = await GetById(id);
+        // Resolving the id here applies the tenant filter, but not the active filter, before the
+        // flag is changed, so an inactive record can be found through this path to switch it back
+        // on.
+        var existingData = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(existingData.Id, active);
     }
@@ -172,7 +173,7 @@ public class ActivityService(
     {
         // The record is looked up by code only to get its id. After that the change follows the
         // same path as SetActiveById.
-        var existingData = await GetByCode(code);
+        var existingData = (await GetFilteredAsync(x => x.ActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(existingData.Id, active);
     }
