@@ -135,9 +135,10 @@ public class ActivityStageService : BaseRepository<ProActivityStage, ViewProActi
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The tenant and active check in GetById runs before the flag changes. An inactive stage
-        // is therefore not found here, so this call cannot switch it back on.
-        var data = await GetById(id);
+        // The tenant check runs before the flag changes. Inactive stages of the tenant are found
+        // here, so this call can switch them back on.
+        var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var data = result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(data.Id, active);
     }
