@@ -258,9 +258,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup resolves the id within the current enterprise among active rows, and
-            // throws NotFound otherwise, before the flag is written.
-            var data= await GetById(id);
+            // The lookup resolves the id within the current enterprise among active and inactive
+            // rows, and throws NotFound otherwise, before the flag is written.
+            var data= (await GetFilteredAsync(x => x.Id == id &&
+                                                x.Eid == _global.Eid))
+                                        .FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
 
@@ -269,9 +271,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id with the same enterprise and active rules, and that id
-            // is what gets flagged.
-            var data = await GetByCode(code);
+            // The code is resolved to an id with the same enterprise rule, among active and
+            // inactive rows, and that id is what gets flagged.
+            var data = (await GetFilteredAsync(x => x.AnalysisFailureCode == code &&
+                                                x.Eid == _global.Eid))
+                                        .FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
 
