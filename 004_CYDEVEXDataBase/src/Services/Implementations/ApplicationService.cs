@@ -91,7 +91,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<List<ApplicationObject>> GetAll()
         {
-            return await GetAll();
+            return _mapper.Map<List<ApplicationObject>>(await GetAllAsync());
         }
 
         /// <summary>
