@@ -276,9 +276,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">Indica si se debe activar o desactivar el bloque de inicio.</param>
         public async Task SetActiveById(int id, bool active)
         {
-            // Lookup goes through GetById, so only a block that is already visible to this tenant
-            // and active passes; otherwise a 404 ApiException is thrown before Active is called.
-            var blockHome = await GetById(id);
+            // Lookup is limited to this tenant, active or not; otherwise a 404 ApiException is
+            // thrown before Active is called.
+            var blockHome = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(blockHome.Id, active);
         }
@@ -290,9 +290,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">Indica si se debe activar o desactivar el bloque de inicio.</param>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById, but matched by code; the Id of the first active match
+            // Same rule as SetActiveById, but matched by code; the Id of the first match
             // for this tenant is the one that gets toggled.
-            var blockHome = await GetByCode(code);
+            var blockHome = (await GetFilteredAsync(x => x.BlockHomeCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(blockHome.Id, active);
         }
