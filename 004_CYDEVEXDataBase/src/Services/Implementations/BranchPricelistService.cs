@@ -122,8 +122,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // The id passed to Active comes from the loaded record, so only a record that passed
-            // the company and Active filter gets switched.
-            var s = await GetById(id);
+            // the company filter gets switched.
+            var s = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(s.Id, active);
         }
     }
