@@ -220,17 +220,21 @@ public class BranchService : BaseRepository<TerBranch, ViewTerBranch, ViewTerBra
 
     public async Task SetActiveById(int id, bool active)
     {
-        var branch = await GetById(id);
-        // Reads by id with the Active filter, so a branch that is already inactive raises NotFound
-        // here and cannot be switched back on through this method.
+        var branch = (await GetFilteredAsync(x => x.Id == id
+                                                      && x.Eid == _global.Eid)).FirstOrDefault()
+                     ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        // Reads by id within the current tenant without the Active filter, so an inactive branch
+        // can be switched back on through this method.
         await Active(branch.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as by id: only an active branch of the current tenant is found, so
-        // reactivating by code always fails with NotFound.
-        var branch = await GetByCode(code);
+        // Same rule as by id: any branch of the current tenant is found, active or not, so
+        // it can be reactivated by code.
+        var branch = (await GetFilteredAsync(x => x.BranchCode == code
+                                                      && x.Eid == _global.Eid)).FirstOrDefault()
+                     ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(branch.Id, active);
     }
 }
