@@ -224,10 +224,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Active
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only matches active records, so an inactive id fails here with 404 before
-            // Active is called. A record that is already switched off cannot be switched back on
-            // through this method.
-            TerBranchUserObject branchUser = await GetById(id);
+            // The lookup filters on the tenant's Eid but not on Active, so a record that is switched
+            // off can be switched back on. A missing id or one from another tenant fails with 404.
+            TerBranchUserObject branchUser =
+                (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(branchUser.Id, active);
         }
         #endregion
