@@ -195,9 +195,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Only an entry that is currently active passes GetById. Because of that, an inactive
-            // entry cannot be reactivated through this method and throws NotFound_404.
-            var objectData = await GetById(id);
+            // Looks up the entry of the current tenant whether it is active or not, so an inactive
+            // entry can be reactivated. A missing id or one owned by another tenant throws NotFound.
+            var objectData = (await GetFilteredAsync(x => x.Id == id
+                && x.Eid == _global.Eid))
+                .FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectData.Id, active);
         }
 
