@@ -196,9 +196,10 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // Toggling goes through GetById, so only a currently active record of this company can be
-        // targeted; a record already inactive throws BadFilter and cannot be reactivated here.
-        var existingData = await GetById(id);
+        // Toggling looks up the record by company only, so both active and inactive records of this
+        // company can be targeted; a missing one or one from another company throws BadRequest.
+        IEnumerable<CatCatalogEquipmentTestCheckList> dataResult = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var existingData = dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         await Active(existingData.Id, active);
     }
 }
