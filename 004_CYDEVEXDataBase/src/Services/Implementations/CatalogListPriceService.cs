@@ -164,9 +164,11 @@ public class CatalogListPriceService : BaseRepository<CatCatalogListPrice, ViewC
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Same existence check as Update. An inactive entry is not found here, so once switched
-        // off an entry cannot be switched back on by this method.
-        var existingEntity = await GetById(id);
+        // Existence and tenant check like Update, but inactive entries are found as well, so a
+        // switched-off entry can be switched back on by this method.
+        var existingEntity = (await GetFilteredAsync(x =>
+            x.Id == id &&
+            x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(existingEntity.Id, active);
     }
