@@ -141,9 +141,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup filters on Active, so an entry that is already inactive throws NotFound
-            // here and cannot be switched back on through this method.
-            var catalogMaintenanceroutine = await GetById(id);
+            // The lookup ignores Active, so an entry that is already inactive can be switched back
+            // on; a missing or other-tenant id still throws NotFound.
+            var catalogMaintenanceroutine = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(catalogMaintenanceroutine.Id, active);
         }
     }
