@@ -160,9 +160,9 @@ public class CatalogOtherService : BaseRepository<ViewCatCatalogOtherFull, ViewC
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Only an item that is currently active in this tenant can be found here, so this call can
-        // switch an item off but cannot reach one that is already inactive.
-        ViewCatCatalogOtherFullObject obj = await GetById(id);
+        // Any item of this tenant can be found here, active or not, so this call can switch an
+        // item off or back on.
+        ViewCatCatalogOtherFullObject obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 }
