@@ -144,10 +144,9 @@ public class CatalogSparepartService : BaseRepository<ViewCatCatalogSparepartFul
 
 
     public async Task SetActiveById(int id, bool active){
-        // SetActiveById resolves the part through GetById, which only matches active rows, so it
-        // can switch an active part off but throws NotFound404 for a part that is already
-        // inactive.
-        var output = await GetById(id);
+        // SetActiveById resolves the part within the current company regardless of its active
+        // flag, so it can switch a part either on or off; a missing part throws NotFound.
+        var output = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(output.Id,active);
 
     }
