@@ -206,22 +206,26 @@ public class CategoryService : BaseRepository<RepCategory, ViewRepCategory, View
 
     #region DELETE
     /// <summary>
-    /// Resolving the row first means a category that is already inactive, or belongs to another
-    /// tenant, raises NotFound. So this can deactivate but never reactivate.
+    /// Resolving the row first means a category that belongs to another tenant raises NotFound.
+    /// Inactive categories are found as well, so this can both deactivate and reactivate.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var data = await GetById(id);
+        var data = (await GetFilteredAsync(x => x.Id == id
+                                                && x.Eid == _global.Eid)).FirstOrDefault() ??
+                   throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
     
     /// <summary>
-    /// Same rule as SetActiveById: only active categories of the current tenant can be found, so
-    /// reactivating by code always fails with NotFound.
+    /// Same rule as SetActiveById: active and inactive categories of the current tenant can be
+    /// found, so a category can be deactivated or reactivated by code.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var data = await GetByCode(code);
+        var data = (await GetFilteredAsync(x => x.CategoryCode == code
+                                                && x.Eid == _global.Eid)).FirstOrDefault() ??
+                   throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
     #endregion
