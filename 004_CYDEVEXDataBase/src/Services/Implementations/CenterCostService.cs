@@ -210,18 +210,22 @@ public class CenterCostService : BaseRepository<DocCenterCost, ViewDocCenterCost
     /// <inheritdoc/>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active rows, so an id whose row is inactive throws NotFound here
-        // instead of being switched.
-        DocCenterCostObject input = await GetById(id);
+        // The lookup ignores the active flag, so an inactive row of the current tenant can be
+        // switched back on; other ids throw NotFound.
+        IEnumerable<DocCenterCost> query = await GetFilteredAsync(x =>
+            x.Id == id &&
+            x.Eid == _global.Eid
+        );
+        DocCenterCost input = query.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
 
     /// <inheritdoc/>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // As with the id variant, the code lookup requires an active row of the current tenant
-        // before the flag is set.
-        DocCenterCostObject input = await GetByCode(code);
+        // As with the id variant, the code lookup requires a row of the current tenant, active or
+        // not, before the flag is set.
+        DocCenterCostObject input = (await GetFilteredAsync(x => x.CenterCostCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
 
