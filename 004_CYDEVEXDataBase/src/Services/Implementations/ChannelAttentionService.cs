@@ -13,7 +13,7 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Service over the channel attention table and its full and base views. Every lookup here is
+/// Service over the channel attention table and its full and base views. Every read lookup here is
 /// limited to the current tenant (_global.Eid) and to active rows.
 /// </summary>
 public class ChannelAttentionService : BaseRepository<
@@ -272,9 +272,11 @@ public class ChannelAttentionService : BaseRepository<
     /// <param name="active">Activity wanted.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Because the lookup only finds active rows, an inactive channel cannot be found here.
-        // Calling this with active = true on a deactivated id ends in 404.
-        var entity = await GetById(id);
+        // The lookup is limited to the current tenant but includes inactive rows, so a
+        // deactivated channel can be switched back on.
+        var result = await GetFilteredAsync(x => x.Id == id
+                                                 && x.Eid == _global.Eid);
+        var entity = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 
@@ -285,9 +287,11 @@ public class ChannelAttentionService : BaseRepository<
     /// <param name="active">Activity wanted.</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Resolves the code to its id through the same active, tenant-limited lookup, so only
-        // active channels of the current tenant can be switched.
-        var entity = await GetByCode(code);
+        // Resolves the code to its id through a tenant-limited lookup that includes inactive
+        // rows, so any channel of the current tenant can be switched.
+        var result = await GetFilteredAsync(x => x.ChannelAttentionCode == code
+                                                 && x.Eid == _global.Eid);
+        var entity = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
     #endregion
