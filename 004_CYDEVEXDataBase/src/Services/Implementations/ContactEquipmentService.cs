@@ -280,8 +280,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // The record is looked up first so the active flag is only changed for an id that
-            // passes the tenant and Active filter; otherwise NotFound is thrown.
-            TerContactEquipmentObject terContactEquipment = await this.GetById(id);
+            // belongs to the current tenant; otherwise NotFound is thrown. Inactive rows are
+            // included so they can be reactivated.
+            TerContactEquipment terContactEquipment = (await base.GetFilteredAsync
+                (x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                    ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await base.Active(terContactEquipment.Id, active);
         }
