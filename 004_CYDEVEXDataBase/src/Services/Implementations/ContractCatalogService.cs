@@ -177,9 +177,10 @@ public class ContractCatalogService : BaseRepository<CntContractCatalog, ViewCnt
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Only a currently active record of the current company passes this lookup, so a record
-        // that is already inactive is rejected with 404 here.
-        var contractCatalog = await GetById(id);
+        // Any record of the current company passes this lookup, whether active or not; a record
+        // that is missing or owned by another company is rejected with 404 here.
+        var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var contractCatalog = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(contractCatalog.Id, active);
     }
 }
