@@ -153,9 +153,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Going through GetById means only an active zone of the caller's tenant passes, so a
-            // zone that is already inactive raises NotFound here.
-            var entity = await GetById(id);
+            // Only a zone of the caller's tenant passes, active or not, so an inactive zone can be
+            // reactivated; any other id raises NotFound here.
+            var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var entity = result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(entity.Id, active);
         }
