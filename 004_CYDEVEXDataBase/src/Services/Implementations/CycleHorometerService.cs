@@ -219,10 +219,11 @@ public class CycleHorometerService(
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the row up first scopes the switch to the current tenant, but the lookup also
-        // requires Active, so a row that is already inactive throws NotFound404 here and cannot be
-        // reactivated through this method.
-        var row = await GetById(id);
+        // Looking the row up first scopes the switch to the current tenant; the lookup does not
+        // require Active, so a row that is already inactive can be reactivated through this method.
+        var row = (await GetFilteredAsync(x => x.Id == id
+                                               && x.Eid == _global.Eid)).FirstOrDefault()
+                  ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(row.Id, active);
     }
 
@@ -231,10 +232,12 @@ public class CycleHorometerService(
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Codes resolve to an id under the same tenant and Active filter, so an inactive code
-        // throws NotFound404 instead of being switched; if several active rows share a code, only
-        // the first one returned is switched.
-        var row = await GetByCode(code);
+        // Codes resolve to an id under the same tenant filter, without requiring Active, so an
+        // inactive code can be switched; if several rows share a code, only the first one
+        // returned is switched.
+        var row = (await GetFilteredAsync(x => x.CycleHorometerCode == code
+                                               && x.Eid == _global.Eid)).FirstOrDefault()
+                  ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(row.Id, active);
     }
     #endregion
