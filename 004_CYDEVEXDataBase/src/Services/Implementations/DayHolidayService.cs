@@ -193,18 +193,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var objectData = await GetById(id);
+            var filter = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var objectData = filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-            // The id comes from the scoped lookup, so only an active row of the current company
-            // can be switched; an already inactive row cannot be reactivated through this path.
+            // The id comes from a company-scoped lookup that includes inactive rows, so a row of
+            // the current company can be switched either way, including reactivation.
             await Active(objectData.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Codes are matched exactly; if several active rows share a code, only the first
+            // Codes are matched exactly; if several rows share a code, only the first
             // returned one is switched.
-            var objectData = await GetByCode(code);
+            var objectData = (await GetFilteredAsync(x => x.DayHolidayCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objectData.Id, active);
         }
