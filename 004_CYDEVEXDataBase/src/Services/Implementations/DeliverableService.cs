@@ -10,8 +10,9 @@ using CYDEVEX.Transverse.Models.Objects;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Every read in this service limits rows to the current tenant (_global.Eid) and to Active ==
-    /// true, so inactive or other-tenant records look the same as missing ones.
+    /// Every read in this service limits rows to the current tenant (_global.Eid), and all but the
+    /// SetActiveById and SetActiveByCode lookups also to Active == true, so inactive or
+    /// other-tenant records look the same as missing ones.
     /// </summary>
     public class DeliverableService : BaseRepository<ProDeliverable, ViewProDeliverable, ViewProDeliverableBase, CYDEVEXContext>
     {
@@ -247,10 +248,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">The active state.</param>
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only finds active records of this tenant, so this throws NotFound for a
-            // record that is currently inactive. A deliverable switched off here cannot be found
-            // again by this method.
-            var raw = await GetById(id);
+            // The lookup is limited to this tenant but not to active records, so a deliverable
+            // switched off here can be switched on again by this method.
+            var raw = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(raw.Id, active);
         }
 
@@ -261,9 +261,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">The active state.</param>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code lookup uses the same active and tenant filter as GetById, so an inactive
-            // code throws NotFound here.
-            var raw = await GetByCode(code);
+            // The code lookup uses the same tenant filter as GetById but not the active one, so an
+            // inactive code can be switched on again here; other codes throw NotFound.
+            var raw = (await GetFilteredAsync(x => x.DeliverableCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(raw.Id, active);
         }
 
