@@ -225,18 +225,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// SetActive demande de département
         public async Task SetActiveById(int id, bool active)
         {
-            // Because GetById filters on Active, a row that is already switched off cannot be
-            // found here. This call can therefore switch an active row off but never switch an
-            // inactive one back on.
-            var input = await GetById(id);
+            // The lookup filters on the current tenant only, so a row that is switched off can
+            // be found here and switched back on.
+            var input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+               ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same restriction as SetActiveById: the lookup by code only finds active rows of the
+            // Same rule as SetActiveById: the lookup by code finds active and inactive rows of the
             // current tenant.
-            var input = await GetByCode(code);
+            var input = (await GetFilteredAsync(x => x.DepartmentRequestCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+               ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
         #endregion Update
