@@ -16,7 +16,7 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
 	/// <summary>
-	/// Every lookup here restricts results to the tenant in _global.Eid and to rows marked Active.
+	/// Every Get lookup here restricts results to the tenant in _global.Eid and to rows marked Active.
 	/// </summary>
 	public class DetailBlockHomeService : BaseRepository<GuiDetailBlockHome, ViewGuiDetailBlockHome, ViewGuiDetailBlockHomeBase, CYDEVEXContext>
 
@@ -198,9 +198,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 		public async Task SetActiveById(int id, bool active)
 		{
-			// Activation state can only be changed for a record that is currently active and in
-			// the current tenant, since GetById filters on both and throws NotFound404 otherwise.
-			var selectedItem = await GetById(id);
+			// Activation state can be changed for any record in the current tenant, active or not;
+			// NotFound is thrown otherwise.
+			var response = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+			var selectedItem = response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 			await Active(selectedItem.Id, active);
 		}
@@ -208,9 +209,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 		public async Task SetActiveByCode(string code, bool active)
 		{
-			// Resolves the code to an id under the same tenant and active filters as GetById; when
-			// several active rows share the code, only the first one returned is switched.
-			var selectedItem = await GetByCode(code);
+			// Resolves the code to an id under the tenant filter only, active or not; when
+			// several rows share the code, only the first one returned is switched.
+			var response = await GetFilteredAsync(x => x.DetailBlockHomeCode == code && x.Eid == _global.Eid);
+			var selectedItem = response.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 			await Active(selectedItem.Id, active);
 		}
