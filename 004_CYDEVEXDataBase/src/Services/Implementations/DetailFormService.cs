@@ -238,9 +238,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task SetActiveById(int id, bool active)
         {
-            // Because GetById filters on Active, this lookup only finds active rows, so an
-            // inactive row cannot be found here to be switched back on.
-            var getObjDB = await GetById(id);
+            // This lookup filters on Id and Eid only, so an inactive row can also be found here
+            // to be switched back on.
+            var getObjDB = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ??
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(getObjDB.Id, active);
         }
@@ -252,9 +253,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must match an active row in the current tenant,
-            // or NotFound is thrown before Active runs.
-            var getObjDB = await GetByCode(code);
+            // Same rule as SetActiveById: the code must match a row in the current tenant, active
+            // or not, or NotFound is thrown before Active runs.
+            var getObjDB = (await GetFilteredAsync(x => x.DetailFormCode == code && x.Eid == _global.Eid)).FirstOrDefault() ??
+                throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(getObjDB.Id, active);
         }
