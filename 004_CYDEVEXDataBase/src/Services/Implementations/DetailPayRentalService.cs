@@ -145,9 +145,9 @@ public class DetailPayRentalService : BaseRepository<EquDetailPayRental, ViewEqu
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looks the row up under the company and active filters, so a record that is already
-        // inactive cannot be found here and cannot be reactivated through this method.
-        var result = await GetById(id);
+        // Looks the row up under the company filter only, so a record that is already
+        // inactive can still be found here and reactivated through this method.
+        var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new Transverse.Exceptions.ApiException(StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
 
@@ -155,7 +155,7 @@ public class DetailPayRentalService : BaseRepository<EquDetailPayRental, ViewEqu
     {
         // The same lookup rule applies by code, and only the resolved id is passed on, so the code
         // itself is never used to change the row.
-        var result = await GetByCode(code);
+        var result = (await GetFilteredAsync(x => x.DetailPayRentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new Transverse.Exceptions.ApiException(StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
 }
