@@ -161,16 +161,17 @@ public class DetailRecordShipmentService : BaseRepository<GenDetailRecordShipmen
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The record is resolved first under the company and active filter, so a record that is
-        // already inactive raises NotFound here and cannot be switched back through this method.
-        var item = await GetById(id);
+        // The record is resolved first under the company filter only, so an inactive record can
+        // be switched back to active through this method.
+        var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id with the same filter as GetByCode, then switched by id.
-        var item = await GetByCode(code);
+        // The code is resolved to an id under the company filter (and the active filter when
+        // deactivating), then switched by id.
+        var item = (await GetFilteredAsync(x => x.DetailRecordShipmentCode == code && x.Eid == _global.Eid && (active || x.Active == true))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }
