@@ -153,17 +153,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active records, so a record that is already inactive cannot be
-            // found here and the call throws NotFound instead of reaching Active.
-            var entity = await GetById(id);
+            // The lookup finds the current tenant's record whether it is active or not, so an
+            // inactive record can be reactivated. It throws NotFound when there is no such record.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: only an active record of the current tenant can be found
-            // by its code.
-            var entity = await GetByCode(code);
+            // Same rule as SetActiveById: a record of the current tenant is found by its code,
+            // active or not.
+            var entity = (await GetFilteredAsync(x => x.DetailRentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
