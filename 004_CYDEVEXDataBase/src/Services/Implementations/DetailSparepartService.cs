@@ -216,18 +216,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Looking the entry up first limits the switch to active rows of the current
-            // organisation, so an entry already switched off cannot be found here and reactivating
-            // it by id ends in NotFound.
-            var sparepart = await GetById(id);
+            // Looking the entry up first limits the switch to rows of the current organisation,
+            // active or not, so an entry already switched off can be reactivated by id.
+            var sparepart = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(sparepart.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as by id: the code must match an active entry of the current organisation,
+            // Same rule as by id: the code must match an entry of the current organisation,
             // and only the first match's Id is switched if several share the code.
-            var sparepart = await GetByCode(code);
+            var sparepart = (await GetFilteredAsync(x => x.DetailSparepartCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(sparepart.Id, active);
         }
     }
