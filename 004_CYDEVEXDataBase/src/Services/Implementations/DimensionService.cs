@@ -159,18 +159,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup is limited to active rows of the current Eid, so only an active entry can
-            // be switched here. An entry that is missing, inactive or owned by another tenant
+            // The lookup is limited to rows of the current Eid, active or not, so an inactive entry
+            // can be switched back on here. An entry that is missing or owned by another tenant
             // throws NotFound before Active runs.
-            var dimension = await GetById(id);
+            var dimension = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).AsEnumerable().FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(dimension.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The lookup is by code under the same active and tenant filter. If several rows share
+            // The lookup is by code under the same tenant filter. If several rows share
             // the code, the first returned is the one switched.
-            var dimension = await GetByCode(code);
+            var dimension = (await GetFilteredAsync(x => x.DimensionCode == code && x.Eid == _global.Eid)).AsEnumerable().FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(dimension.Id, active);
         }
     }
