@@ -169,7 +169,9 @@ public class DocumentAssessmentService : BaseRepository<DocDocumentAssessment, V
     #region Methods to Activate or Deactivate Objects
     public async Task SetActiveById(int id, bool active)
     {
-        var docDocumentAssessment = await GetById(id);
+        var docDocumentAssessmentEntity = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var docDocumentAssessment = docDocumentAssessmentEntity.FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(docDocumentAssessment.Id, active);
     }
