@@ -201,9 +201,11 @@ public class DocumentAttributeService : BaseRepository<DocDocumentAttribute, Vie
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // Only active rows of the current tenant are found here. Any other id throws NotFound
-        // before Active is called.
-        DocDocumentAttributeObject entity = await GetById(id);
+        // Active and inactive rows of the current tenant are found here. Any other id throws
+        // NotFound before Active is called.
+        IEnumerable<DocDocumentAttribute> inputs = await GetFilteredAsync(x =>
+            x.Id == id && x.Eid == _global.Eid);
+        DocDocumentAttribute entity = inputs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(entity.Id, active);
     }
@@ -213,9 +215,11 @@ public class DocumentAttributeService : BaseRepository<DocDocumentAttribute, Vie
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code must match an active row of the current tenant. Its Id is then used for the
-        // status change.
-        DocDocumentAttributeObject entity = await GetByCode(code);
+        // The code must match an active or inactive row of the current tenant. Its Id is then
+        // used for the status change.
+        IEnumerable<DocDocumentAttribute> inputs = await GetFilteredAsync(x =>
+            x.DocumentAttributeCode == code && x.Eid == _global.Eid);
+        DocDocumentAttribute entity = inputs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(entity.Id, active);
     }
