@@ -12,7 +12,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Serves one kind of record in three shapes: the stored table, the full view and the short
-    /// view. Every lookup by id only sees active rows of the current tenant.
+    /// view. Every Get lookup by id only sees active rows of the current tenant.
     /// </summary>
     public class DocumentOptionResponseService : BaseRepository<DocDocumentOptionResponse, ViewDocDocumentOptionResponse, ViewDocDocumentOptionResponseBase, CYDEVEXContext>
     {
@@ -167,10 +167,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var position = await GetById(id);
-            // GetById only finds active rows, so an id whose row is already inactive throws not
-            // found here before Active runs. That means this method can switch a row off but
-            // cannot switch an inactive row back on.
+            var position = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            // This lookup ignores the active flag, so a row of the current tenant can be switched
+            // off or back on. A missing id or a row of another tenant throws not found.
             await Active(position.Id, active);
         }
     }
