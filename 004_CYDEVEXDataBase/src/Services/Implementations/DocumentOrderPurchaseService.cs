@@ -224,9 +224,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         ///<returns>Void</returns>
         public async Task SetActiveById(int id, bool active)
         {
-            var data = await GetById(id);
-            // Because GetById only matches active rows, an id whose row is already inactive fails
-            // with 404 here, so only active records of the current company reach Active.
+            // The lookup is limited to the current company but not to active rows, so an inactive
+            // record of the current company can be reactivated.
+            var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault();
+            if (data == null)
+                throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
     }
