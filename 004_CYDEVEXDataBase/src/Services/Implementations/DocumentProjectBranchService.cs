@@ -190,13 +190,16 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
 
     
         /// <summary>
-        /// The lookup only finds active records of the current tenant, so a record that is already
-        /// inactive cannot be found here, and asking to reactivate it throws NotFound404 before the
+        /// The lookup finds records of the current tenant whether active or not, so an inactive
+        /// record can be reactivated; an id with no such record throws NotFound before the
         /// flag is touched.
         /// </summary>
         public async Task SetActiveById(int id,bool active)
         {
-            var repo = await GetById(id);
+            var query = await this.GetFilteredAsync(x => x.Id == id &&
+                                                 x.Eid == _global.Eid);
+            var repo = query.FirstOrDefault();
+            if (repo == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await this.Active(repo.Id,active);
         }
 
