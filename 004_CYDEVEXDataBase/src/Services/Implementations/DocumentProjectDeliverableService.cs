@@ -220,9 +220,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <returns></returns>
         public async Task SetActiveById(int id, bool active)
         {
-            // The record must be found as an active record of the current organisation first, or
+            // The record must be found as a record of the current organisation first, or
             // NotFound404 is thrown before the flag is changed.
-            var comercioRazonSocial = await GetById(id);
+            var comercioRazonSocial = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             // The id read back from the record is passed on, not the argument itself.
             await Active(comercioRazonSocial.Id, active);
         }
