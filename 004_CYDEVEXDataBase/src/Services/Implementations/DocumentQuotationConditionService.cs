@@ -194,7 +194,8 @@ public class DocumentQuotationConditionService : BaseRepository<DocDocumentQuota
     /// <returns>Asynchronous Task.</returns>
     public async Task SetActiveById(int id, bool active)
     {
-        var foundObject = await GetById(id);
+        var foundObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(foundObject.Id, active);
     }
 }
