@@ -161,9 +161,11 @@ public class DocumentQuotationService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // This lookup only finds active records of the current company; any other id throws
+        // This lookup finds active or inactive records of the current company; any other id throws
         // NotFound here, so Active is never called for it.
-        var documentQuotation = await GetById(id);
+        var documentQuotation =
+            (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(documentQuotation.Id, active);
     }
