@@ -154,9 +154,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Going through GetById means an inactive record can't be found here, so it throws
-            // NotFound404 and can't be switched back to active by this method.
-            var getObject = await GetById(id);
+            // The lookup checks the id and the current tenant's Eid but not Active, so an inactive
+            // record can be switched back to active; a miss throws NotFound.
+            var Query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            ViewDocDocumentRentalFullObject getObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(getObject.Id, active);
         }
     }
