@@ -111,12 +111,12 @@ public class DocumentWorkorderTestCheckListService : BaseRepository<DocDocumentW
     #region "Metodos"
 
     /// <summary>
-    /// The lookup goes through GetById, which only finds active entries of the current company. An
-    /// entry that is already inactive therefore throws NotFound here instead of being switched.
+    /// The lookup finds entries of the current company whether active or not. An entry that does
+    /// not exist or belongs to another company throws NotFound here instead of being switched.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var documentWorkorderTestCheckList = await GetById(id);
+        var documentWorkorderTestCheckList = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(R.ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(documentWorkorderTestCheckList.Id, active);
     }
