@@ -238,9 +238,10 @@ namespace CYDEVEX.DataBase.Services.Implementations {
         /// <param name="active">The new active status.</param>
         /// <returns>A task representing the asynchronous operation.</returns>
         public async Task SetActiveById(int id, bool active) {
-            // Resolves the record through GetById so the company and existing-record checks apply
-            // before the active flag changes.
-            var equipmentItemDocument = await GetById(id);
+            // Resolves the record within the current company, active or not, so the company and
+            // existing-record checks apply before the active flag changes.
+            var equipmentItemDocument = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault();
+            if (equipmentItemDocument == null) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(equipmentItemDocument.Id, active);
         }
         #endregion
