@@ -215,9 +215,10 @@ public class EventCatalogService(ILogger<EventCatalogService> logger, CYDEVEXCon
     /// <param name="active">The active status to set.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving through GetById limits the switch to the current tenant's active entries, so
-        // an entry that is already inactive cannot be found here to be switched back on.
-        var eventCatalog = await GetById(id);
+        // The lookup is limited to the current tenant's entries but ignores Active, so an entry
+        // that is already inactive can be found here to be switched back on.
+        var entries = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var eventCatalog = entries.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(eventCatalog.Id, active);
     }
 }
