@@ -285,10 +285,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <returns>Task representing the asynchronous operation.</returns>
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only returns active events of the current tenant, so an inactive event
-            // throws G04_NotFound here. That means this path can deactivate an event but can never
-            // reactivate one.
-            var response = await GetById(id)!;
+            // The lookup is limited to the current tenant but ignores the active flag, so an
+            // inactive event can be reactivated here.
+            var model = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var response = model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(response!.Id, active);
         }
 
@@ -300,9 +300,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <returns>Task representing the asynchronous operation.</returns>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The lookup by code only matches active events of the current tenant, so reactivating
-            // by code throws G04_NotFound just as it does by id.
-            var response = await GetByCode(code)!;
+            // The lookup by code matches events of the current tenant whatever their active flag,
+            // so an event can be reactivated by code just as it can by id.
+            var model = await GetFilteredAsync(x => x.EventCode == code && x.Eid == _global.Eid);
+            var response = model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(response!.Id, active);
         }
         #endregion Insert/Update/Active
