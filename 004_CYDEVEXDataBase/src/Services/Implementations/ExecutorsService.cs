@@ -207,17 +207,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The record must currently be active to be found here, so a record that has been
-            // switched off cannot be switched back on through this method.
-            var executorsObject = await GetById(id);
+            // The record is looked up in the current tenant whatever its Active state, so a
+            // record that has been switched off can be switched back on through this method.
+            var executorsObject = (await GetFilteredAsync(x => x.Id == id
+                                                               && x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(executorsObject.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code is looked up among active records of the
-            // current tenant only, and the id found is then passed to Active.
-            var executorsObject = await GetByCode(code);
+            // Same rule as SetActiveById: the code is looked up among records of the current
+            // tenant only, whatever their Active state, and the id found is then passed to Active.
+            var executorsObject = (await GetFilteredAsync(x => x.ExecutorsCode == code
+                                                               && x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(executorsObject.Id, active);
         }
         #endregion
