@@ -165,17 +165,19 @@ public class ExpenseService : BaseRepository<GasExpense, ViewGasExpense, ViewGas
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only matches active records of the current company. Any other id raises
+        // The lookup matches records of the current company, active or not. Any other id raises
         // NotFound before the flag is changed.
-        var gasExpense = await GetById(id);
+        var gasExpense = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(gasExpense.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as the id form: only an active record of the current company is matched, then
+        // Same rule as the id form: a record of the current company is matched, active or not, then
         // it is switched by its id.
-        var gasExpense = await GetByCode(code);
+        var gasExpense = (await GetFilteredAsync(x => x.ExpenseCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(gasExpense.Id, active);
     }
 
