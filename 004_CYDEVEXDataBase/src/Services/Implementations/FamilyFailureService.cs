@@ -148,9 +148,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active records, so calling this on an inactive record throws
-            // NotFound and cannot reactivate it.
-            var entity = await GetById(id);
+            // The lookup finds active and inactive records of the current company, so an inactive
+            // record can be reactivated; a missing or foreign id reports NotFound.
+            var entity = (await GetFilteredAsync(x => (x.Id == id) && (x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await this.Active(entity.Id, active);
         }
