@@ -12,8 +12,8 @@ using Microsoft.Extensions.Logging;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
 	/// <summary>
-	/// Fee range catalogue access. Every lookup here is limited to the current tenant (_global.Eid)
-	/// and to active records.
+	/// Fee range catalogue access. Every lookup here is limited to the current tenant (_global.Eid),
+	/// and all lookups except those used to set the active flag are limited to active records.
 	/// </summary>
 	public class FeeRangeService : BaseRepository<CatFeeRange, ViewCatFeeRange, ViewCatFeeRangeBase, CYDEVEXContext>
 	{
@@ -171,17 +171,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 		public async Task SetActiveById(int id, bool active)
 		{
-			// GetById matches only active records, so an id whose record is already inactive
-			// raises NotFound here instead of reaching base.Active.
-			var info = await GetById(id);
+			// The lookup matches active and inactive records of the current tenant, so an inactive
+			// record can be reactivated; a missing or foreign id raises NotFound.
+			var listRecord = await base.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+			var info = listRecord.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await base.Active(info.Id, active);
 		}
 
 		public async Task SetActiveByCode(string code, bool active)
 		{
-			// Same rule as SetActiveById: the code must resolve to an active record of the current
-			// tenant, and only its id is passed on.
-			var info = await GetByCode(code);
+			// Same rule as SetActiveById: the code must resolve to a record of the current
+			// tenant, active or not, and only its id is passed on.
+			var listRecord = await base.GetFilteredAsync(x => x.FeeRangeCode == code && x.Eid == _global.Eid);
+			var info = listRecord.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await base.Active(info.Id, active);
 		}
 	}
