@@ -231,9 +231,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active"></param>
         public async Task SetActiveById(int id, bool active)
         {
-            // Lookup is limited to active fees of the current company, so an inactive fee throws
-            // NotFound404 and cannot be reactivated by id here.
-            var fee = await GetById(id);
+            // Lookup is limited to fees of the current company, active or not, so an inactive fee
+            // can be reactivated by id here.
+            var fee = (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(fee.Id, active);
         }
@@ -245,9 +246,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active"></param>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same limit as SetActiveById: an inactive fee is not found by code, so calling with
-            // active true on it throws NotFound404.
-            var fee = await GetByCode(code);
+            // Same limit as SetActiveById: fees of the current company are found by code whether
+            // active or not, so an inactive fee can be reactivated.
+            var fee = (await this.GetFilteredAsync(x => x.FeeCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(fee.Id, active);
         }
