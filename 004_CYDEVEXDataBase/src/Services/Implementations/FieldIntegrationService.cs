@@ -289,10 +289,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task SetActiveById(int id, bool active)
         {
-            // The field must be active and belong to the current tenant to pass this lookup.
-            // Because of that, calling this with active set to true on an already inactive field
-            // throws NotFound.
-            SynFieldIntegrationObject entry = await GetById(id);
+            // The field must belong to the current tenant to pass this lookup. Its current state
+            // is not filtered on, so an inactive field can be reactivated.
+            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            SynFieldIntegration entry = _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(entry.Id, active);
         }
 
@@ -304,9 +304,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code lookup has the same limit: only an active field of the current tenant is
-            // found, so reactivating by code on an inactive field throws NotFound.
-            SynFieldIntegrationObject x = await GetByCode(code);
+            // The code lookup is limited to the current tenant, whatever the field's current state,
+            // so an inactive field can be reactivated by code.
+            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(y => y.FieldIntegrationCode == code && y.Eid == _global.Eid);
+            SynFieldIntegration x = _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // The id comes from the fetched row, so the state change targets exactly the field the
             // code resolved to.
             await Active(x.Id, active);
