@@ -150,17 +150,19 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Only records of the current tenant that are still active pass this lookup, so an id that
-        // is already inactive ends in NotFound404 before Active is called.
-        var obj = await GetById(id);
+        // Records of the current tenant pass this lookup whether active or not, so an inactive
+        // id can be reactivated; an id with no match raises NotFound before Active is called.
+        var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id under the same tenant and active filter; a code with no
+        // The code is resolved to an id under the same tenant filter, active or not; a code with no
         // match raises NotFound404.
-        var obj = await GetByCode(code);
+        var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
+        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 }
