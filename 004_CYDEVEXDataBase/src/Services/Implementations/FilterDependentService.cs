@@ -44,7 +44,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<List<FilterDependentObject>> GetAll()
         {
-            return await GetAll();
+            return _mapper.Map<List<FilterDependentObject>>(await GetAllAsync());
         }
 
         public async Task<FilterDependentObject> Insert(FilterDependentObject input)
