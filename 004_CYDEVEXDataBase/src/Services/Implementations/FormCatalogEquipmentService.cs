@@ -166,9 +166,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		
 		public async Task SetActiveById(int id, bool active)
 		{
-			// The lookup enforces the company and active filters, and the id from the loaded
+			// The lookup enforces the company filter, and the id from the loaded
 			// record is the one passed on.
-			var formCatalogEquipment = await GetById(id);
+			var formCatalogEquipment = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(formCatalogEquipment.Id, active);
 		}
 
