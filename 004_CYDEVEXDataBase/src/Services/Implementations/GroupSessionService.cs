@@ -248,9 +248,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">Le nouvel état de la session de groupe (true pour actif, false pour inactif).</param>
         public async Task SetActiveById(int id, bool active)
         {
-            // This lookup throws 404 unless an active session of the current tenant has this id,
-            // so no state change is attempted otherwise.
-            var groupSession = await GetById(id);
+            // This lookup throws 404 unless a session of the current tenant, active or not, has
+            // this id, so no state change is attempted otherwise.
+            var groupSession = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // The id is taken from the fetched record, so the change applies to the record that
             // passed the tenant filter.
@@ -264,9 +265,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <param name="active">Le nouvel état de la session de groupe (true pour actif, false pour inactif).</param>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // This code lookup carries the same tenant and Active rule and the same 404 as
-            // GetByCode.
-            var groupSession = await GetByCode(code);
+            // This code lookup carries the same tenant rule and the same 404 as GetByCode, but
+            // also matches inactive sessions.
+            var groupSession = (await GetFilteredAsync(x => x.GroupSessionCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // Where codes repeat, only the first matching session's id is used, so just that one
             // session changes state.
