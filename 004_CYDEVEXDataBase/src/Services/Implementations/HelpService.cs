@@ -324,9 +324,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Aide introuvable</exception>
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup applies the same tenant and Active filter as GetById, so an id that does
-            // not match both throws NotFound and Active is never reached.
-            GuiHelpObject FileIn = await GetById(id);
+            // The lookup applies the same tenant filter as GetById but not the Active one, so an
+            // id of another tenant throws NotFound and Active is never reached.
+            GuiHelpObject FileIn = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                     ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             // The id passed on is the one read back from the filtered lookup, so the switch only
             // touches an entry already checked against the current tenant.
@@ -342,9 +343,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Aide introuvable</exception>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // A code that matches no active entry of the current tenant throws NotFound here,
-            // before any state change.
-            GuiHelpObject FileIn = await GetByCode(code);
+            // A code that matches no entry of the current tenant throws NotFound here,
+            // before any state change. An active entry is preferred when several share the code.
+            GuiHelpObject FileIn = (await GetFilteredAsync(x => x.HelpCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
+                    ?? (await GetFilteredAsync(x => x.HelpCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                    ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             // The switch goes through the entry's id, not its code, so a single row is targeted
             // even though the lookup was by code.
