@@ -14,7 +14,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Incoterm data access for the current tenant. Every lookup here is limited to records whose
-    /// Eid equals _global.Eid and that are active.
+    /// Eid equals _global.Eid, and all except the SetActive lookups also require them to be active.
     /// </summary>
     public class IncotermService : BaseRepository<DocIncoterm, ViewDocIncoterm, ViewDocIncotermBase, CYDEVEXContext>
     {
@@ -160,17 +160,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active records of the current tenant. Any other id throws 404
-            // before Active is called.
-            var incoterm = await GetById(id);
+            // The lookup finds active and inactive records of the current tenant. Any other id
+            // throws 404 before Active is called.
+            var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var incoterm = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(incoterm.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Resolves the code to its id with the same active and tenant filters. If several
-            // records share the code, only the first match is used.
-            var incoterm = await GetByCode(code);
+            // Resolves the code to its id with the same tenant filter, including inactive records.
+            // If several records share the code, only the first match is used.
+            var result = await GetFilteredAsync(x => x.IncotermCode == code && x.Eid == _global.Eid);
+            var incoterm = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(incoterm.Id, active);
         }
     }
