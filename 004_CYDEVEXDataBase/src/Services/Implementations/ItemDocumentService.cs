@@ -34,8 +34,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 
         /// <summary>
-        /// Every single-record lookup restricts to the current company (Eid) and active rows, and
-        /// turns "no match" into a 404 ApiException instead of returning null.
+        /// Every single-record lookup restricts to the current company (Eid) and, except in
+        /// SetActiveById and SetActiveByCode, to active rows, and turns "no match" into a 404
+        /// ApiException instead of returning null.
         /// </summary>
         public async Task<DocItemDocumentObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
 
@@ -117,21 +118,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 
         /// <summary>
-        /// The lookup only finds active rows of the current company, so an inactive record raises
-        /// 404 here and cannot be reactivated through this method.
+        /// The lookup finds active and inactive rows of the current company, so an inactive record
+        /// can be reactivated through this method.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var doc = await GetById(id);
+            var doc = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
             await Active(doc.Id, active);
         }
         /// <summary>
-        /// Same rule as SetActiveById: the code lookup skips inactive rows, so a deactivated record
-        /// is reported as 404.
+        /// Like SetActiveById, the code lookup finds inactive rows too, so a deactivated record
+        /// can be reactivated by code.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var doc = await GetByCode(code);
+            var doc = (await GetFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
             await Active(doc.Id, active);
         }
 
