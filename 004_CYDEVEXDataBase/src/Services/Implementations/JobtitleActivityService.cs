@@ -144,9 +144,10 @@ public class JobtitleActivityService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only finds active links in the current organisation, so any other id gets 404
-        // before Active is called. That includes an inactive link being switched back on.
-        var item = await GetById(id);
+        // The lookup finds links in the current organisation, active or not, so any other id gets 404
+        // before Active is called. An inactive link can therefore be switched back on.
+        var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                   ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }
