@@ -170,9 +170,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active rows of the current tenant, so any other id raises
+            // The lookup finds rows of the current tenant, active or not, so any other id raises
             // NotFound before the flag is written.
-            var data = await GetById(id);
+            var data = (await GetFilteredAsync(x => x.Id.Equals(id) && x.Eid.Equals(_global.Eid))).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(data.Id, active);
         }
@@ -180,8 +180,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // The record is resolved by code and scoped to the current tenant first, then switched
-            // by its id. A code that is not found or is inactive raises NotFound.
-            var data = await GetByCode(code);
+            // by its id, whether it is active or not. A code that is not found raises NotFound.
+            var data = (await GetFilteredAsync(x => x.JobtitleContactCode.Equals(code) && x.Eid.Equals(_global.Eid))).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(data.Id, active);
         }
