@@ -175,17 +175,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         // ACTIVE
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only matches active records of the current company, so an id that is
-            // already inactive throws NotFound here, and this method cannot reactivate it.
-            var result = await GetById(id);
+            // The lookup matches records of the current company whether active or not, so an
+            // inactive id can be reactivated here.
+            var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same scope as SetActiveById: the code must belong to an active record of the current
-            // company.
-            var result = await GetByCode(code);
+            // Same scope as SetActiveById: the code must belong to a record of the current
+            // company, active or not.
+            var result = (await GetFilteredAsync(x => x.JobtitleCode == code && x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
     }
