@@ -206,16 +206,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only finds active records of the current tenant, so an id that is already
-            // inactive, or belongs to another tenant, throws NotFound here before any change is
+            // Records of the current tenant are found whether active or not, so an inactive record
+            // can be reactivated; an id of another tenant throws NotFound here before any change is
             // made. The same holds for the lookup by code below.
-            CntMotionVisitFixedObject answerService = await this.GetById(id);
+            IEnumerable<CntMotionVisitFixed> found =
+                await base.GetFilteredAsync(filter: x => x.Id == id && x.Eid == _global.Eid);
+            CntMotionVisitFixedObject answerService = found.FirstOrDefault()
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await base.Active(answerService.Id, active);
         }
         
         public async Task SetActiveByCode(string code, bool active)
         {
-            CntMotionVisitFixedObject answerService = await this.GetByCode(code);
+            IEnumerable<CntMotionVisitFixed> found =
+                await base.GetFilteredAsync(filter: x => x.MotionVisitFixedCode == code && x.Eid == _global.Eid);
+            CntMotionVisitFixedObject answerService = found.FirstOrDefault()
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await base.Active(answerService.Id, active);
         }
       }
