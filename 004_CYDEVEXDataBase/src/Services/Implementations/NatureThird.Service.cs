@@ -16,7 +16,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Data service for third-party category records, scoped to the current company (_global.Eid).
-/// Every lookup here also requires Active == true, so inactive records behave as if they do not
+/// Every Get method here also requires Active == true, so inactive records behave as if they do not
 /// exist.
 /// </summary>
 public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureThird, ViewTerNatureThirdBase, CYDEVEXContext>
@@ -197,16 +197,18 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     #region Enable/Disable
     public async Task SetActiveById(int id, bool active)
     {
-        // Because GetById finds only active records, an inactive record is reported as NotFound404
-        // here, so this call cannot switch it back on.
-        var natureThirdObject = await GetById(id);
+        // The lookup ignores Active so that an inactive record of the current company can be
+        // switched back on. A missing id or an id of another company gives NotFound.
+        var result = await GetFilteredAsync(x => x.Id == id &&
+                                                 x.Eid == _global.Eid);
+        var natureThirdObject = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(natureThirdObject.Id, active);
     }
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Resolving the code first means Active always receives the id of an active record in the
-        // current company.
-        var natureThirdObject = await GetByCode(code);
+        // Resolving the code first means Active always receives the id of a record in the current
+        // company, active or not.
+        var natureThirdObject = (await GetFilteredAsync(x => x.NatureThirdCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(natureThirdObject.Id, active);
     }
     #endregion
