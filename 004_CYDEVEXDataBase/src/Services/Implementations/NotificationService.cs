@@ -29,7 +29,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<GenNotificationObject> GetById(int id)
         {
-            // Every single-record lookup applies the same three filters: the key, the current
+            // Every GetBy lookup applies the same three filters: the key, the current
             // tenant's Eid and Active. A record that fails any of them reports the same not-found
             // error.
             var notifications = await GetFilteredAsync(x => x.Id == id
@@ -170,23 +170,25 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 
         /// <summary>
-        /// Only active records are found by the lookup, so switching an inactive record on through
-        /// this method throws not-found.
+        /// The record is resolved by id within the current tenant, whether it is active or not,
+        /// so an inactive record can be switched on again through this method.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var notification = await GetById(id);
+            var notifications = await GetFilteredAsync(x => x.Id == id
+                                           && x.Eid == _global.Eid);
+            var notification = notifications.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(notification.Id, active);
         }
 
         /// <summary>
-        /// The record is resolved by code within the current tenant among active records, and its
-        /// Id is passed on. If several records share the code, only the first one returned is
-        /// changed.
+        /// The record is resolved by code within the current tenant, whether it is active or not,
+        /// and its Id is passed on. If several records share the code, only the first one returned
+        /// is changed.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var notification = await GetByCode(code);
+            var notification = (await GetFilteredAsync(x => x.NotificationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(notification.Id, active);
         }
 
