@@ -190,18 +190,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Because the lookup filters on Active, an inactive record cannot be found here, so
-            // activating a deactivated record by id fails with NotFound.
-            var item = await GetById(id);
+            // The lookup does not filter on Active, so a deactivated record can be found and
+            // reactivated by id; records of other tenants still give NotFound.
+            var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid))
+                .FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same Active filter as the id lookup: a deactivated code cannot be found and
+            // Same lookup as by id, without the Active filter: a deactivated code can be found and
             // reactivated through this path.
-            var item = await GetByCode(code);
+            var item = (await GetFilteredAsync(x => x.ObjectTaxCode == code && x.Eid == _global.Eid))
+                .FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
         }
