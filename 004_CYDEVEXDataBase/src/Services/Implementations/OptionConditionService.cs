@@ -149,20 +149,22 @@ public class OptionConditionService(
     }
 
     /// <summary>
-    /// Because GetById only finds active records, reactivating an inactive id fails with NoData404
-    /// before Active is reached.
+    /// The lookup includes inactive records of the current company, so an inactive id can be
+    /// reactivated; an unknown id raises NotFound before Active is reached.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var data = await GetById(id);
+        var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var data = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Resolves the code to its id under the same active and company rules, so an inactive code
-        // cannot be reactivated this way either.
-        var data = await GetByCode(code);
+        // Resolves the code to its id under the same company rule, including inactive rows, so an
+        // inactive code can be reactivated this way too.
+        var result = await GetFilteredAsync(x => x.OptionConditionCode == code && x.Eid == _global.Eid);
+        var data = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }
