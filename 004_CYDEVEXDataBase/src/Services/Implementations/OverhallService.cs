@@ -314,10 +314,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown if the action is not found.</exception>
         public async Task SetActiveById(int id, bool active)
         {
-            // This lookup filters on Active, so an id whose record is already inactive throws 404
-            // here and Active is never reached. Only active records can be toggled through this
-            // method.
-            var input=await GetById(id);
+            // This lookup does not filter on Active, so an inactive record of the current tenant
+            // can be reactivated. An id with no record for the tenant throws 404.
+            var input=(await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id,active);
         }
 
@@ -330,9 +329,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException">Thrown if the action is not found.</exception>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must resolve to an active record of the current
-            // tenant before its id is passed to Active.
-            var input = await GetByCode(code);
+            // Same rule as SetActiveById: the code must resolve to a record of the current
+            // tenant, active or not, before its id is passed to Active.
+            var input = (await GetFilteredAsync(x => x.OverhallCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
 
