@@ -26,7 +26,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region GETS
 
         /// <summary>
-        /// Single-record lookups are scoped to the current company (_global.Eid) and active rows;
+        /// GetBy lookups are scoped to the current company (_global.Eid) and active rows;
         /// anything else is reported as 404, not null. The Full and Base variants below follow the
         /// same rule against their views.
         /// </summary>
@@ -162,17 +162,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Deactivated records are filtered out here, so reactivating a record by id hits 404;
-            // SetActiveById only succeeds when the record is currently active.
-            var data = await GetById(id);
+            // The lookup is scoped to the current Eid but includes deactivated records, so a
+            // record can be reactivated by id; anything else is reported as 404.
+            var found = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var data = found.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the lookup only sees active records of the current Eid.
-            // If several active records share a code, the first one returned is changed.
-            var data = await GetByCode(code);
+            // Same rule as SetActiveById: the lookup sees active and inactive records of the
+            // current Eid. If several records share a code, the first one returned is changed.
+            var data = (await GetFilteredAsync(x => x.PeriodRentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
         #endregion
