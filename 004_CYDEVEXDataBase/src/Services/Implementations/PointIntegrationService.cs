@@ -141,17 +141,17 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     #region Delete
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only matches active records, so an inactive record cannot be found here;
-        // calling this with active = true on an inactive id throws NotFound404.
-        var element = await GetById(id);
+        // The lookup matches active and inactive records in the current tenant, so an inactive
+        // record can be reactivated; an unknown id throws NotFound.
+        var element = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(element.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same as SetActiveById: only active records in the current tenant are found, so an
-        // inactive code throws NotFound404.
-        var element = await GetByCode(code);
+        // Same as SetActiveById: active and inactive records in the current tenant are found, so an
+        // inactive code can be reactivated; an unknown code throws NotFound.
+        var element = (await GetFilteredAsync(x => x.PointIntegrationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(element.Id, active);
     }
     #endregion
