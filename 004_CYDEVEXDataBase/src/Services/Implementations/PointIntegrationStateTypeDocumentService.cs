@@ -182,10 +182,11 @@ public class PointIntegrationStateTypeDocumentService : BaseRepository<SynPointI
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup goes first so that only an active record of the current Eid can be switched.
-        // As a result, a record that is already inactive gets NotFound here and cannot be set
-        // active again through this method.
-        var pointIntegrationStateTypeDocument = await GetById(id);
+        // The lookup goes first so that only a record of the current Eid can be switched.
+        // It does not filter on the active flag, so an inactive record can be set active again.
+        var pointIntegrationStateTypeDocument =
+            (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(pointIntegrationStateTypeDocument.Id, active);
     }
 }
