@@ -312,10 +312,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <returns></returns>
         public async Task SetActiveById(int id, bool active)
         {
-            // The row is resolved through GetById, so only an active row of the current tenant can
-            // be switched. Because GetById filters on Active == true, an inactive row throws
-            // NotFound here, so this path cannot set an inactive row back to true.
-            var pointIntegrationTable = await this.GetById(id);
+            // The row is resolved with the tenant filter only, so an active or inactive row of the
+            // current tenant can be switched. A missing or other-tenant id throws NotFound here.
+            var pointIntegrationTables = await GetFilteredAsync(x => (x.Id == id) && (x.Eid == _global.Eid));
+            var pointIntegrationTable = pointIntegrationTables.FirstOrDefault();
+            if(pointIntegrationTable == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await this.Active(pointIntegrationTable.Id, active);
         }
 
@@ -328,9 +329,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // Same guard as SetActiveById, but resolved by code. The resolved Id is passed to
-            // Active, so a code matching no active row of this tenant throws NotFound. An inactive
-            // row cannot be reached by code to switch it back on.
-            var pointIntegrationTable = await this.GetByCode(code);
+            // Active, so a code matching no row of this tenant throws NotFound. An inactive
+            // row can be reached by code to switch it back on.
+            var pointIntegrationTables = await GetFilteredAsync(x => (x.PointIntegrationTableCode == code) && (x.Eid == _global.Eid));
+            var pointIntegrationTable = pointIntegrationTables.FirstOrDefault();
+            if(pointIntegrationTable == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await this.Active(pointIntegrationTable.Id, active);
         }
 
