@@ -191,18 +191,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Going through GetById means only an active record of the current tenant can be
-            // switched, so a record already turned off cannot be turned back on by this path and
-            // gets NotFound.
-            var result = await GetById(id);
+            // The lookup checks the current tenant but not Active, so a record already turned off
+            // can be turned back on by this path; a missing or foreign record gets NotFound.
+            var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must match an active record of the current
-            // tenant, and only the first match is switched if the code is not unique.
-            var result = await GetByCode(code);
+            // Same rule as SetActiveById: the code must match a record of the current tenant,
+            // and only the first match is switched if the code is not unique.
+            var result = (await GetFilteredAsync(x => x.PrioritySubtypeDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
 
