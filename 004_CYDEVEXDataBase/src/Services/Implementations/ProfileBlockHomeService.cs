@@ -114,6 +114,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
             => await this.BulkUpdate<SegProfileBlockHomeObject>(input);
 
         public async Task SetActiveById(int id, bool active)
-            => await Active((await GetById(id)).Id, active);
+            => await Active(((await GetFilteredAsync(x => x.Id == id
+                && x.Eid == this._global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
     }
 }
