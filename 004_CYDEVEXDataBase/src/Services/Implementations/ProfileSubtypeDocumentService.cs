@@ -170,10 +170,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Goes through GetById first so that an id outside the current organisation, or an
-            // already inactive record, ends in NotFound404 before the flag changes; as a result, a
-            // record that is off cannot be switched back on through this method.
-            var nullId = await GetById(id);
+            // Looks the record up within the current organisation, whether active or not, so an id
+            // outside it ends in NotFound before the flag changes, and a record that is off can
+            // be switched back on through this method.
+            var nullId = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                         ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(nullId.Id, active);
         }
     }
