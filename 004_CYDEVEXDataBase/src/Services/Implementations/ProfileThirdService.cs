@@ -127,9 +127,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup applies the tenant and active filters and throws 404 when they reject the
-            // record. Only the returned Id is passed on.
-            var streetType = await GetById(id);
+            // The lookup applies the tenant filter, but not the active filter, and throws 404 when it
+            // rejects the record. Only the returned Id is passed on.
+            var streetType = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(404);
             await Active(streetType.Id, active);
         }
     }
