@@ -185,9 +185,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /*Set status methods enable or disable the record */
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds records that are currently active in the current company, so
-            // an inactive record is reported as NotFound here rather than reaching Active.
-            var update = await GetById(id);
+            // The lookup finds records of the current company whether active or not, so an
+            // inactive record can be enabled again; a missing id is reported as NotFound.
+            var update = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(update.Id, active);
             return;
         }
@@ -195,8 +196,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // The code lookup resolves the code to an id first, because Active works by id, and it
-            // applies the same active-only and company rules.
-            var update = await GetByCode(code);
+            // applies the same company rule, whether the record is active or not.
+            var update = (await GetFilteredAsync(x => x.QualityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(update.Id, active);
             return;
         }
