@@ -190,17 +190,21 @@ public class ReasonEventService : BaseRepository<
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only matches active records, so an inactive id fails with NotFound here, even
-        // when the call is meant to reactivate it.
-        var item = await GetById(id);
+        // The lookup matches records in the caller's organisation whether active or not, so an
+        // inactive id can be reactivated; any other id fails with NotFound.
+        var item = (await GetFilteredAsync(x => x.Id == id
+                                                && x.Eid == _global.Eid)).FirstOrDefault()
+                   ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: only active codes are found, so an inactive code gives
-        // NotFound.
-        var item = await GetByCode(code);
+        // Same rule as SetActiveById: codes are found whether active or not, so an inactive code
+        // can be reactivated.
+        var item = (await GetFilteredAsync(x => x.ReasonEventCode == code
+                                                && x.Eid == _global.Eid)).FirstOrDefault()
+                   ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }
