@@ -183,15 +183,17 @@ public class RecordRequestService : BaseRepository<SegRecordRequest, ViewSegReco
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Activation goes through GetById, which only finds active records, so an inactive record
-        // cannot be found here and switching it back on throws 404.
-        SegRecordRequestObject entityObject = await GetById(id);
+        // Activation looks the record up within the current Eid whatever its active state, so an
+        // inactive record can be switched back on.
+        SegRecordRequestObject entityObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entityObject.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        SegRecordRequestObject entityObject = await GetByCode(code);
+        SegRecordRequestObject entityObject = (await GetFilteredAsync(x => x.RecordRequestCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entityObject.Id, active);
     }
 
