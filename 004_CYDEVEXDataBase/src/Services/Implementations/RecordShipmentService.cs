@@ -143,13 +143,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            GenRecordShipmentObject entity = await GetById(id);
+            GenRecordShipment entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            GenRecordShipmentObject entity = await GetByCode(code);
+            GenRecordShipment entity = (await GetFilteredAsync(x => x.RecordShipmentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
     }
