@@ -157,9 +157,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup throws not-found unless the record is active and belongs to the current
-            // company, and only then is the flag written.
-            var rentalDetailItemdocument = await GetById(id);
+            // The lookup throws not-found unless the record belongs to the current company, and
+            // only then is the flag written. Inactive records are included so they can be reactivated.
+            var result = await GetFilteredAsync(x => x.Id == id
+                && x.Eid == _global.Eid);
+            var rentalDetailItemdocument = result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(rentalDetailItemdocument.Id, active);
         }
