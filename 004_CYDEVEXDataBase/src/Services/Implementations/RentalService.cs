@@ -35,7 +35,7 @@ public class RentalService : BaseRepository<EquRental, ViewEquRental, ViewEquRen
     #region embedded
     public async Task<EquRentalObject> GetById(int id)
     {
-        // Every single-record lookup matches the current company and active records only; a record
+        // Every GetBy lookup matches the current company and active records only; a record
         // that exists but fails either test is reported as NotFound, the same as an absent one.
         var result = (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
         return result ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -143,17 +143,18 @@ public class RentalService : BaseRepository<EquRental, ViewEquRental, ViewEquRen
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup enforces the company and active filters, so a rental that is already inactive
-        // cannot be found here and so cannot be reactivated by id.
-        var element = await this.GetById(id);
+        // The lookup enforces only the company filter, so an inactive rental can be reactivated by id.
+        var element = (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await this.Active(element.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as by id: only an active rental of the current company is found, and its id is
-        // what gets switched.
-        var element = await this.GetByCode(code);
+        // Only rentals of the current company are found; activation looks for an inactive rental
+        // first, otherwise the active one is used, and its id is what gets switched.
+        var element = active
+            ? (await this.GetFilteredAsync(x => x.RentalCode == code && x.Eid == _global.Eid && !x.Active)).FirstOrDefault() ?? (await GetFilteredAsync(x => x.RentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)
+            : await this.GetByCode(code);
         await this.Active(element.Id, active);
     }
 
