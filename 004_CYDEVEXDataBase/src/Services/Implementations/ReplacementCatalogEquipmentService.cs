@@ -142,9 +142,9 @@ public class ReplacementCatalogEquipmentService : BaseRepository<CatReplacementC
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById matches only active records, so an inactive record is not found and cannot be
-        // switched back on through this method. The call throws 404 instead.
-        var replacementCatalogEquipment = await GetById(id);
+        // The lookup matches by id and current company whatever the Active state, so an inactive
+        // record can be switched back on. A record outside that scope throws 404.
+        var replacementCatalogEquipment = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(replacementCatalogEquipment.Id, active);
     }
