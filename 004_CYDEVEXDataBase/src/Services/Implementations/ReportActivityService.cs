@@ -155,17 +155,17 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The record is looked up through GetById, so only active rows of the current company are
-        // found. An inactive record raises NotFound404 here rather than being switched.
-        var resport = await GetById(id);
+        // The record is looked up within the current company, whether active or not. A record
+        // that is not found raises NotFound.
+        var resport = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(resport.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Resolves the code to an id under the same company and active filter. A code that does
+        // Resolves the code to an id under the same company filter, whether active or not. A code that does
         // not match raises NotFound404.
-        var emplooyeType = await GetByCode(code);
+        var emplooyeType = (await GetFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(emplooyeType.Id, active);
     }
 }
