@@ -143,10 +143,10 @@ public class ReportCategoryService : BaseRepository<RepReportCategory, ViewRepRe
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only matches active rows, so calling this for an inactive id throws 404. Only
-        // active categories reach Active(), so in practice this can only deactivate, or re-set
-        // active to true.
-        var entity = await GetById(id);
+        // The lookup ignores the active flag, so inactive categories of the company can be switched
+        // back on. Ids that are missing or owned by another company throw 404.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }
