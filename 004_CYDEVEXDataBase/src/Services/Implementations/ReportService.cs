@@ -156,15 +156,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only matches active reports, so calling this for a report that is already
-            // inactive throws NotFound before the flag is written.
-            var entity = await GetById(id);
+            // The lookup matches active and inactive reports of the current tenant; a missing
+            // report throws NotFound before the flag is written.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                         ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var entity = await GetByCode(code);
+            var entity = (await GetFilteredAsync(x => x.ReportCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                         ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
