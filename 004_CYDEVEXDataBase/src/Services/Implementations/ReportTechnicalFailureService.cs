@@ -144,9 +144,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active rows, so this throws NotFound for a report that is
-            // already inactive; reactivating one through this method is not possible.
-            OrtReportTechnicalFailureObject input = await GetById(id);
+            // The lookup is limited to the caller's entity but not to active rows, so an inactive
+            // report can be reactivated through this method.
+            OrtReportTechnicalFailureObject input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                    ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
     }
