@@ -12,6 +12,7 @@ using System.Linq.Expressions;
 namespace CYDEVEX.DataBase.Services.Implementations;
 /// <summary>
 /// Service for physical resources of the current tenant. Every single-record and by-id lookup
+/// (except in SetActiveById and SetActiveByCode, which skip the Active filter)
 /// requires Eid to match _global.Eid and Active to be true, so records of other tenants and
 /// inactive records are treated as absent.
 /// </summary>
@@ -176,17 +177,19 @@ public class ResourcePhysicalService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup applies the same tenant and Active filters as GetById, and a miss throws 404
-        // before Active runs.
-        var resourcePhysical = await GetById(id);
+        // The lookup applies the same tenant filter as GetById but includes inactive records, and a
+        // miss throws 404 before Active runs.
+        var resourcePhysical = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(resourcePhysical.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // A code lookup works the same way. Only the first active match for this tenant has its
+        // A code lookup works the same way. Only the first match for this tenant has its
         // state changed.
-        var resourcePhysical = await GetByCode(code);
+        var resourcePhysical = (await GetFilteredAsync(x => x.ResourcePhysicalCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(resourcePhysical.Id, active);
     }
 }
