@@ -298,9 +298,12 @@ public class ResourceService(ILogger<ResourceService> logger, CYDEVEXContext con
     /// <param name="active">Active status to set.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving through GetById restricts the toggle to active records of the current tenant,
-        // so an inactive record cannot be reactivated by id through this method.
-        await Active((await GetById(id)).Id, active);
+        // The lookup is restricted to the current tenant but not to active records, so an inactive
+        // record can be reactivated by id through this method.
+        var filter = await GetFilteredAsync(x =>
+            x.Id == id
+            && x.Eid == _global.Eid);
+        await Active((filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
     }
 
     /// <summary>
@@ -310,9 +313,12 @@ public class ResourceService(ILogger<ResourceService> logger, CYDEVEXContext con
     /// <param name="active">Active status to set.</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same restriction as SetActiveById: the code must match an active record of the current
-        // tenant, otherwise NotFound is raised and nothing changes.
-        await Active((await GetByCode(code)).Id, active);
+        // Same restriction as SetActiveById: the code must match a record of the current tenant,
+        // otherwise NotFound is raised and nothing changes.
+        var filter = await GetFilteredAsync(x =>
+            x.ResourceCode == code
+            && x.Eid == _global.Eid);
+        await Active((filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
     }
 
     /// <summary>
