@@ -277,10 +277,10 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     /// <exception cref="ApiException">Thrown when the Section Form is not found.</exception>
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup filters on Active, so only an active record is found. Calling this with
-        // active set to true on an inactive section throws NotFound404, and once a section is
-        // switched off it cannot be switched back on through this method.
-        var input = await GetById(id);
+        // The lookup filters on the tenant only, not on Active, so an inactive section of the
+        // tenant can be switched back on through this method.
+        var input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
 
@@ -292,9 +292,10 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     /// <exception cref="ApiException">Thrown when the Section Form is not found.</exception>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same as SetActiveById, but resolved by code. If several active sections of the tenant
+        // Same as SetActiveById, but resolved by code. If several sections of the tenant
         // share the code, the first one returned is the one switched.
-        var input = await GetByCode(code);
+        var input = (await GetFilteredAsync(x => x.SectionFormCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
     #endregion
