@@ -179,17 +179,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Because the lookup requires Active, an inactive sector cannot be found here, so this
-            // call cannot reactivate it and raises 404 instead.
-            var record = await GetById(id);
+            // The lookup filters on tenant only, so an inactive sector can be reactivated; a
+            // missing id raises 404.
+            var record = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(record.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id under the same tenant and Active filter; if several
+            // The code is resolved to an id under the tenant filter; if several
             // rows match, the first one returned is the one changed.
-            var record = await GetByCode(code);
+            var record = (await GetFilteredAsync(x => x.SectorCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(record.Id, active);
         }
     }
