@@ -175,17 +175,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         // ========== ACTIVE METHODS ==========
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById matches only active sessions. Reactivating an inactive session by id
-            // therefore throws NotFound and never reaches Active.
-            var result = await GetById(id);
+            // The lookup ignores the active flag, so an inactive session of the current tenant
+            // can be reactivated by id.
+            var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // By code works the same way: only active sessions of the current tenant can be found
+            // By code works the same way: any session of the current tenant can be found
             // and toggled.
-            var result = await GetByCode(code);
+            var result = (await GetFilteredAsync(x => x.SessionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(result.Id, active);
         }
 
