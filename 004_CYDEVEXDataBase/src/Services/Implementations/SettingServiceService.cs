@@ -214,17 +214,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Only an active record of the current tenant passes this lookup. Any other id ends in
-            // NotFound before Active is called.
-            var object_ = await GetById(id);
+            // Only a record of the current tenant, active or not, passes this lookup. Any other id
+            // ends in NotFound before Active is called.
+            var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var object_ = result.FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(object_.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id through the same tenant and Active filter. Active then
-            // acts on that id.
-            var object_ = await GetByCode(code);
+            // The code is resolved to an id through the tenant filter, whether the record is active
+            // or not. Active then acts on that id.
+            var result = await GetFilteredAsync(x => x.SettingServiceCode == code && x.Eid == _global.Eid);
+            var object_ = result.FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(object_.Id, active);
         }
     }
