@@ -12,7 +12,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Data service for contract settings records. Every lookup by id is limited to the current tenant
-/// (_global.Eid) and to active rows.
+/// (_global.Eid) and, except in SetActiveById, to active rows.
 /// </summary>
 public class SettingsContractService : BaseRepository<CntSettingsContract, ViewCntSettingsContract, ViewCntSettingsContractBase, CYDEVEXContext>
 {
@@ -162,9 +162,10 @@ public class SettingsContractService : BaseRepository<CntSettingsContract, ViewC
 
     public async System.Threading.Tasks.Task SetActiveById(int id, bool active)
     {
-        // The lookup accepts only active records, so calling this for a record that is already
-        // inactive throws NotFound instead of switching it.
-        var data = await GetById(id);
+        // The lookup is limited to the current tenant but accepts inactive records, so a
+        // deactivated record can be switched back.
+        var listData = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var data = listData.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }
