@@ -338,7 +338,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // Retrieve the Settings
-            var x = await this.GetById(id);
+            var x = (await this.GetFilteredAsync(s =>
+                s.Id == id &&
+                s.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // Update the active status
             await this.Active(x.Id, active);
@@ -352,7 +354,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // Retrieve the Settings
-            var x = await this.GetByCode(code);
+            var x = (await this.GetFilteredAsync(s =>
+                s.SettingsCode == code &&
+                s.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // Update the active status
             await this.Active(x.Id, active);
