@@ -125,17 +125,19 @@ public class ShipmentMailService : BaseRepository<GenShipmentMail, ViewGenShipme
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById matches only active records of the current Eid, so an inactive record throws
-        // NotFound here and this call cannot switch it back on.
-        var before = await GetById(id);
+        // This lookup matches records of the current Eid whether active or not, so an inactive
+        // record can be switched back on.
+        var before = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                     ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(before.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code lookup also matches only active records, so an inactive code throws NotFound
-        // before Active runs.
-        var before = await GetByCode(code);
+        // The code lookup also matches inactive records of the current Eid, so an inactive code
+        // can be switched back on.
+        var before = (await GetFilteredAsync(x => x.ShipmentMailCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                     ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(before.Id, active);
     }
 }
