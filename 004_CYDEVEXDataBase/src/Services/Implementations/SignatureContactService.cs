@@ -38,8 +38,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         #region GetBy...
         /// <summary>
-        /// Every lookup is limited to the current tenant's Eid and to active rows. A row in another
-        /// tenant or an inactive row is reported as NotFound, the same as a missing one.
+        /// Every GetBy lookup is limited to the current tenant's Eid and to active rows. A row in
+        /// another tenant or an inactive row is reported as NotFound, the same as a missing one.
         /// </summary>
         public async Task<GenSignatureContactObject> GetById(int id)
             => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
@@ -194,17 +194,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only finds active rows, so calling this with active true on an inactive
-            // record throws NotFound.
-            GenSignatureContactObject input = await GetById(id);
+            // Looks up the record in the current tenant whether active or not, so an inactive
+            // record can be reactivated.
+            GenSignatureContactObject input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             
             await Active(input.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code lookup only matches active rows, so an inactive
-            // record cannot be found here.
-            GenSignatureContactObject input = await GetByCode(code);
+            // The code lookup matches active and inactive rows, so an inactive record can be found
+            // here.
+            GenSignatureContactObject input = (await GetFilteredAsync(x => x.SignatureContactCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             
             await Active(input.Id, active);
         }
