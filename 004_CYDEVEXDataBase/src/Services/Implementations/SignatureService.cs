@@ -220,19 +220,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The record is looked up with the active filter, so only a currently active record
-            // can be reached through this method. Any other id throws Not_Found before the flag is
+            // The record is looked up without the active filter, so an inactive record of the
+            // current enterprise can be reactivated. Any other id throws NotFound before the flag is
             // changed.
-            GenSignatureObject objectData = await GetById(id);
+            GenSignatureObject objectData = (await GetFilteredAsync(x => x.Id == id
+            && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objectData.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Goes through the same active-only lookup as GetByCode, so an unmatched code throws
-            // Not_Found before the flag is changed.
-            GenSignatureObject objectData = await GetByCode(code);
+            // Goes through the same tenant lookup as GetByCode but without the active filter, so an
+            // inactive record can be reactivated; an unmatched code throws NotFound before the flag
+            // is changed.
+            GenSignatureObject objectData = (await GetFilteredAsync(x => x.SignatureCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objectData.Id, active);
         }
