@@ -192,17 +192,19 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region SET ACTIVE
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only matches active records, so an inactive record cannot be found here and
-            // raises 404 instead of being switched.
-            var item = await GetById(id);
+            // The lookup stays inside the current tenant but ignores the Active flag, so an
+            // inactive record can be switched back on.
+            var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            var item = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(item.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // GetByCode only matches active records in the current tenant, so an inactive record
-            // raises 404 here rather than being switched.
-            var item = await GetByCode(code);
+            // The lookup stays inside the current tenant but ignores the Active flag, so an
+            // inactive record can be switched back on.
+            var data = await GetFilteredAsync(x => x.StateLoanCode == code && x.Eid == _global.Eid);
+            var item = data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(item.Id, active);
         }
 
