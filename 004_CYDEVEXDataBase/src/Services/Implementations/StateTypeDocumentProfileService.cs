@@ -180,9 +180,11 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active rows of the current company. A record that is already inactive
-        // therefore ends in NotFound404 here, before Active is called.
-        var entity = await GetById(id);
+        // The lookup is limited to the current company but not to active rows, so an inactive
+        // record can be activated again. A missing id ends in NotFound before Active is called.
+        var filteredBase = await GetFilteredAsync(x => x.Id == id
+                                                       && x.Eid == _global.Eid);
+        var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }
