@@ -189,9 +189,9 @@ namespace CYDEVEX.DataBase.Services.Implementations;
     /// </summary>
     public async Task SetActiveById(int id,bool active)
     {
-        // GetById matches only active rows, so an id that is already inactive throws NotFound here
-        // and never reaches Active. Reactivating by id therefore does not pass this check.
-        var stateTypeDocument=await GetById(id);
+        // The lookup matches active and inactive rows of the current Eid, so an inactive id can be
+        // reactivated. A missing or foreign id throws NotFound.
+        var stateTypeDocument=(await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(stateTypeDocument.Id, active);
     }
 
@@ -200,9 +200,9 @@ namespace CYDEVEX.DataBase.Services.Implementations;
     /// </summary>
     public async Task SetActiveByCode(string code,bool active)
     {
-        // GetByCode has the same active-only rule, so an inactive code also throws NotFound before
-        // Active runs.
-        var stateTypeDocument=await GetByCode(code);
+        // The lookup matches active and inactive rows of the current Eid, so an inactive code can
+        // also be reactivated.
+        var stateTypeDocument=(await GetFilteredAsync(x => x.StateTypeDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(stateTypeDocument.Id, active);
     }
 
