@@ -16,7 +16,7 @@ using System.Threading.Tasks;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Catalogue service for support activities built on the generic repository. Every lookup here
+    /// Catalogue service for support activities built on the generic repository. Every Get lookup here
     /// filters on Eid == _global.Eid and Active, so one enterprise never sees another's entries and
     /// inactive entries behave as missing. Single lookups throw ApiException 404 when nothing
     /// matches. Set and list lookups return an empty list instead.
@@ -287,9 +287,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             //Gets the original just to know that it is the same enterprise
-            var supportActivity = await GetById(id);
-            // GetById only finds active entries of the caller's enterprise. A missing id, another
-            // enterprise's id or an already inactive entry throws the 404 here, and Active is
+            var supportActivity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            // This lookup finds entries of the caller's enterprise, active or not. A missing id or
+            // another enterprise's id throws the 404 here, and Active is
             // never reached. The Id passed on is the one read back, not the raw argument.
             await Active(supportActivity.Id, active);
         }
@@ -303,9 +304,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             //Gets the original just to know that it is the same enterprise
-            var supportActivity = await GetByCode(code);
-            // GetByCode applies the same enterprise and active filter, so an unknown code, a code
-            // of another enterprise or an inactive entry throws 404 before Active runs. Active is
+            var supportActivity = (await GetFilteredAsync(x => x.SupportActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ??
+                throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            // This lookup applies the enterprise filter but not the active one, so an unknown code
+            // or a code of another enterprise throws 404 before Active runs. Active is
             // keyed by the Id found, not by the code, so the code is only used for this lookup.
             await Active(supportActivity.Id, active);
         }
