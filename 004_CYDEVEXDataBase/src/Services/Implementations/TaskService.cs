@@ -186,18 +186,19 @@ public class TaskService : BaseRepository<DocTask, ViewDocTask, ViewDocTaskBase,
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup enforces the tenant and Active filters first. Once a task is inactive, this
-        // method can no longer find it, so passing active = true for such a task throws 404
-        // instead of reactivating it.
-        var obj = await GetById(id);
+        // The lookup enforces only the tenant filter, so an inactive task can still be found
+        // and reactivated. A task in another tenant throws 404.
+        var list = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var obj = list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The same rule applies by code: only active tasks of the current tenant can be reached,
+        // The same rule applies by code: any task of the current tenant can be reached,
         // and the Id of the first match is the row that changes.
-        var obj = await GetByCode(code);
+        var list = await GetFilteredAsync(x => x.TaskCode == code && x.Eid == _global.Eid);
+        var obj = list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
     #endregion
