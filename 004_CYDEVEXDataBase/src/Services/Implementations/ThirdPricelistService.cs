@@ -148,9 +148,10 @@ public class ThirdPricelistService : BaseRepository<TerThirdPricelist, ViewTerTh
     ///<summary>Set the state active for an item in TerThirdPricelist with given id</summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // Loading through GetById means only an active record of the current establishment passes,
-        // so with this check a deactivated record cannot be found again here to reactivate it.
-        var dbTerThirdPricelist = await GetById(id);
+        // Only a record of the current establishment passes, whether active or not, so a
+        // deactivated record can be found again here to reactivate it.
+        var dbTerThirdPricelist = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(dbTerThirdPricelist.Id, active);
     }
 }
