@@ -324,12 +324,13 @@ public class TraceabilityService : BaseRepository<EquTraceability, ViewEquTracea
     /// <returns></returns>
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only matches active records of the current entity. If no such record exists,
+        // The lookup matches active or inactive records of the current entity. If no such record exists,
         // NotFound is thrown before any status change is written.
-        var object_ = await GetById(id);
+        var object_ = (await GetFilteredAsync(filter: x => x.Id == id && x.Eid == _global.Eid))
+                                      .FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         // The id comes from the looked-up record, so the change only reaches a record that passed
-        // the entity and active filter.
+        // the entity filter.
         await Active(object_.Id, active);
     }
 
@@ -341,9 +342,10 @@ public class TraceabilityService : BaseRepository<EquTraceability, ViewEquTracea
     /// <returns></returns>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code lookup applies the same entity and active filter. An unknown or inactive code
+        // The code lookup applies the same entity filter. An unknown code
         // throws NotFound and nothing is changed.
-        var object_ = await GetByCode(code);
+        var object_ = (await GetFilteredAsync(filter: x => x.TraceabilityCode == code && x.Eid == _global.Eid))
+                                      .FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(object_.Id, active);
     }
