@@ -382,10 +382,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </example>
         public async Task SetActiveById(int id, bool active)
         {
-            // Only active entries of the current tenant are found, so an id that is inactive or
-            // belongs to another tenant gets 404 here and is never passed to Active. Switching an
-            // entry back on by this path therefore needs it to be active already.
-            var typeCatalog = await GetById(id);
+            // Entries of the current tenant are found whether active or not, so an id that is
+            // missing or belongs to another tenant gets 404 here and is never passed to Active.
+            var typeCatalog = (await GetFilteredAsync(x => x.Id == id &&
+                                                           x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(typeCatalog.Id, active);
         }
 
@@ -402,10 +402,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </example>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The same lookup rule applies as for the id path: only an active entry of the current
-            // tenant with this code is found, otherwise 404 is thrown before any change. Only the
-            // Id of the first match is passed on.
-            var typeCatalog = await GetByCode(code);
+            // The same lookup rule applies as for the id path: only an entry of the current
+            // tenant with this code is found, active or not, otherwise 404 is thrown before any
+            // change. Only the Id of the first match is passed on.
+            var typeCatalog = (await GetFilteredAsync(x => x.TypeCatalogCode == code &&
+                                                           x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(typeCatalog.Id, active);
         }
 
