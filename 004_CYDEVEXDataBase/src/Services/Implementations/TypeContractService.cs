@@ -229,21 +229,27 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Active / Not active
 
         /// <summary>
-        /// The record must be visible to GetById first, so this lookup only succeeds for a record
-        /// that is currently active.
+        /// The record must belong to the current tenant; it may be active or inactive, so an
+        /// inactive record can be re-activated.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var objectGlobal = await GetById(id);
+            var objectGlobal = (await GetFilteredAsync(x =>
+                x.Id == id &&
+                x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectGlobal.Id, active);
         }
 
         /// <summary>
-        /// Resolves the code to an id under the tenant and active filter, then toggles by that id.
+        /// Resolves the code to an id under the tenant filter, then toggles by that id.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var objectGlobal = await GetByCode(code);
+            var objectGlobal = (await GetFilteredAsync(x =>
+                x.TypeContractCode == code &&
+                x.Eid == _global.Eid))
+                .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectGlobal.Id, active);
         }
 
