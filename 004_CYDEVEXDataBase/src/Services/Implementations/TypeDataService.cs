@@ -87,7 +87,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<List<TypeDataObject>> GetAll()
         {
-            return await GetAll();
+            return _mapper.Map<List<TypeDataObject>>(await GetAllAsync());
         }
 
         #endregion
