@@ -44,7 +44,7 @@ public class TypeDocumentService(
     /// <returns>The model object with the specified ID, excluding navigation properties.</returns>
     public async Task<DocTypeDocumentObject> GetById(int id)
     {
-        // Every lookup is limited to the current tenant (_global.Eid) and to active rows, so
+        // Every Get lookup is limited to the current tenant (_global.Eid) and to active rows, so
         // inactive records and other tenants' records look exactly like missing ones.
         var model = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
         // The first match is taken; if nothing matches, a 404 ApiException is thrown instead of
@@ -268,10 +268,10 @@ public class TypeDocumentService(
     /// <param name="active">The active status to be set.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        var documentType = await GetById(id);
-        // GetById has already confirmed that the record is active and belongs to the current
-        // tenant. Because of that filter, an inactive record is never found here, so
-        // SetActiveById(id, true) on a deactivated record throws not-found.
+        var documentType = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            ?? throw new ApiException(StatusCodeEnum.NotFound);
+        // The lookup confirms that the record belongs to the current tenant, whether it is
+        // active or not, so a deactivated record can be reactivated here.
         await Active(documentType.Id, active);
     }
     /// <summary>
@@ -281,10 +281,10 @@ public class TypeDocumentService(
     /// <param name="active">The active status to set.</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var documentType = await GetByCode(code);
-        // Codes resolve to an id only within the current tenant and among active records. A code
-        // that exists only on an inactive record therefore gives not-found and cannot be
-        // reactivated through this path.
+        var documentType = (await GetFilteredAsync(x => x.TypeDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        // Codes resolve to an id only within the current tenant, active or not. A code that
+        // exists only on an inactive record is therefore found and can be reactivated through
+        // this path.
         await Active(documentType.Id, active);
     }
     #endregion
