@@ -236,10 +236,10 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active rows of the current organisation, so an inactive type gives a
-        // 404 here rather than being switched. The flag change is then made through the id that
+        // The lookup finds active and inactive rows of the current organisation, so an inactive
+        // type can be switched back on. The flag change is then made through the id that
         // was found.
-        var typeExpense = await GetById(id);
+        var typeExpense = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(typeExpense.Id, active);
     }
@@ -248,9 +248,9 @@ public class TypeExpenseService : BaseRepository<GasTypeExpense, ViewGasTypeExpe
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById, resolved by code. Only an active type of the current
+        // Same rule as SetActiveById, resolved by code. Only a type of the current
         // organisation reaches the Active call.
-        var typeExpense = await GetByCode(code);
+        var typeExpense = (await GetFilteredAsync(x => x.TypeExpenseCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(typeExpense.Id, active);
     }
