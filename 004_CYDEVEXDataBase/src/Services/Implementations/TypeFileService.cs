@@ -219,12 +219,14 @@ public class TypeFileService : BaseRepository<GenTypeFile, ViewGenTypeFile, View
     }
 
     /// <summary>
-    /// The record is looked up through GetById, so only an active record of the current tenant is
-    /// found; any other id throws NotFound before Active runs.
+    /// The record is looked up by id within the current tenant, whether active or not; any other id
+    /// throws NotFound before Active runs.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var toControl = await GetById(id);
+        var toControl = (await GetFilteredAsync(x =>
+            x.Id == id &&
+            x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(toControl.Id, active);
     }
@@ -234,7 +236,9 @@ public class TypeFileService : BaseRepository<GenTypeFile, ViewGenTypeFile, View
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var toControl = await GetByCode(code);
+        var toControl = (await GetFilteredAsync(x =>
+            x.TypeFileCode == code &&
+            x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(toControl.Id, active);
     }
