@@ -12,8 +12,8 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
 	/// <summary>
-	/// Every id and code lookup here is limited to the current tenant's Eid and to records with
-	/// Active set to true.
+	/// Every id and code lookup here is limited to the current tenant's Eid, and all except those
+	/// in SetActiveById and SetActiveByCode to records with Active set to true.
 	/// </summary>
 	public class TypePendingService : BaseRepository<DocTypePending, ViewDocTypePending, ViewDocTypePendingBase, CYDEVEXContext>
 	{
@@ -146,16 +146,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		}
 		public async Task SetActiveById(int id, bool active)
 		{
-			// Only an active record of the current tenant passes this lookup. Otherwise
+			// Only a record of the current tenant, active or not, passes this lookup. Otherwise
 			// NotFound404 is thrown and the flag is left unchanged.
-			var config = await GetById(id);
+			var config = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(config.Id, active);
 		}
 		public async Task SetActiveByCode(string code, bool active)
 		{
 			// The id found by code is passed on, so the same tenant and active rules as in
 			// SetActiveById apply.
-			var config = await GetByCode(code);
+			var config = (await GetFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(config.Id, active);
 		}
 	}
