@@ -169,17 +169,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup requires an active entry of the current company, so the active flag is
-            // only set after that check passes.
-            var catTypeReplacement = await GetById(id); // Validate if CatTypeReplacement exists
+            // The lookup requires an entry of the current company, active or not, so the active
+            // flag is only set after that check passes.
+            var catTypeReplacement = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound); // Validate if CatTypeReplacement exists
             await Active(catTypeReplacement.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id under the same company and active filter, then the
+            // The code is resolved to an id under the same company filter, active or not, then the
             // flag is set by that id.
-            var catTypeReplacement = await GetByCode(code); // Validate if CatTypeReplacement exists
+            var catTypeReplacement = (await GetFilteredAsync(x => x.TypeReplacementCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound); // Validate if CatTypeReplacement exists
             await Active(catTypeReplacement.Id, active);
         }
         #endregion
