@@ -179,18 +179,20 @@ public class TypeServiceService : BaseRepository<GenTypeService, ViewGenTypeServ
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the record up first restricts toggling to active records of the current tenant,
-        // so a record already switched off cannot be switched back on through this method.
-        var func = await GetById(id);
+        // Looking the record up first restricts toggling to records of the current tenant,
+        // whether they are currently active or not.
+        var func = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(func.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id first because Active works by id; the same active-only
+        // The code is resolved to an id first because Active works by id; the same tenant
         // restriction applies.
-        var func = await GetByCode(code);
+        var func = (await GetFilteredAsync(x => x.TypeServiceCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+                   ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(func.Id, active);
     }
