@@ -12,8 +12,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Service for equipment traceability types, reading and writing through the base repository. Every
-/// lookup keeps only rows whose Eid matches the current establishment in _global and whose Active
-/// flag is set.
+/// lookup keeps only rows whose Eid matches the current establishment in _global and, except in
+/// SetActiveById/SetActiveByCode, whose Active flag is set.
 /// </summary>
 public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewEquTypeTraceability, ViewEquTypeTraceabilityBase, CYDEVEXContext>
 {
@@ -294,9 +294,9 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
     /// <returns>Task.</returns>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById filters on Active, so only a record that is currently active passes this lookup.
-        // Otherwise the 404 is thrown before Active is called.
-        EquTypeTraceabilityObject typeTraceability = await this.GetById(id);
+        // This lookup keeps the establishment filter but not the Active filter, so an inactive record
+        // can be re-activated. A missing or foreign record throws 404 before Active is called.
+        EquTypeTraceability typeTraceability = (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(typeTraceability.Id, active);
     }
     
@@ -309,9 +309,9 @@ public class TypeTraceabilityService : BaseRepository<EquTypeTraceability, ViewE
     /// <returns>Task.</returns>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The same rule applies here: GetByCode returns only active records of the current
-        // establishment, and anything else throws 404 before Active runs.
-        EquTypeTraceabilityObject typeTraceability = await this.GetByCode(code);
+        // The same rule applies here: the lookup returns records of the current establishment,
+        // active or not, and anything else throws 404 before Active runs.
+        EquTypeTraceabilityObject typeTraceability = (await GetFilteredAsync(x => x.TypeTraceabilityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(typeTraceability.Id, active);
     }
 }
