@@ -34,7 +34,7 @@ public class UnitService : BaseRepository<GenUnit, ViewGenUnit, ViewGenUnitBase,
     
     public async Task<GenUnitObject> GetById(int id)
     {
-        // Every single-unit lookup limits results to the current tenant (_global.Eid) and to
+        // Every single-unit Get lookup limits results to the current tenant (_global.Eid) and to
         // active rows. A missing, inactive or other-tenant unit gives NotFound, never null.
         var unit = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         
@@ -173,18 +173,19 @@ public class UnitService : BaseRepository<GenUnit, ViewGenUnit, ViewGenUnitBase,
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Runs the lookup through GetById, which matches only active units. A unit that is already
-        // inactive therefore gives NotFound here rather than being switched back on.
-        var unit = await GetById(id);
+        // Looks the unit up within the current tenant whether it is active or not, so an inactive
+        // unit can be switched back on.
+        var units = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var unit = units.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(unit.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same lookup rule as SetActiveById: only an active unit of the current tenant is found by
-        // its code.
-        var unit = await GetByCode(code);
+        // Same lookup rule as SetActiveById: a unit of the current tenant, active or not, is found
+        // by its code.
+        var unit = (await GetFilteredAsync(x => x.UnitCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(unit.Id, active);
     }
