@@ -294,9 +294,10 @@ public class UseSectionAttributeService : BaseRepository<CatUseSectionAttribute,
     /// <param name="active">Active flag.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records, so an id whose record is already inactive raises
-        // NotFound here, and this method cannot set such a record active again.
-        var toSet = await GetById(id);
+        // The lookup includes inactive records of the current tenant, so an inactive record can be
+        // set active again. A missing id raises NotFound.
+        var found = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var toSet = found.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(toSet.Id, active);
     }
 
@@ -307,9 +308,10 @@ public class UseSectionAttributeService : BaseRepository<CatUseSectionAttribute,
     /// <param name="active">Active flag.</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // GetByCode only finds active records, so a code whose record is inactive raises NotFound.
-        // The flag is changed by the resolved Id, not by the code.
-        var toSet = await GetByCode(code);
+        // The lookup includes inactive records of the current tenant, so a code whose record is
+        // inactive can be set active again. The flag is changed by the resolved Id, not by the code.
+        var found = await GetFilteredAsync(x => x.UseSectionAttributeCode == code && x.Eid == _global.Eid);
+        var toSet = found.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(toSet.Id, active);
     }
 
