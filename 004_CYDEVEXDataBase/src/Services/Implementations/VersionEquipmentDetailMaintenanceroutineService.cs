@@ -175,9 +175,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup applies the same company and Active filter, so an id that does not pass
-            // it throws ErrorEntityNotFound and the flag is never changed.
-            var entity = await GetById(id);
+            // The lookup applies the same company filter but not the Active filter, so an id that
+            // does not pass it throws NotFound and the flag is never changed.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+                ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await base.Active(entity.Id, active);
         }
     }
