@@ -131,9 +131,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // This lookup applies the same company and active filter as GetById, and only the id
-            // it returns is passed to Active.
-            var task = await GetById(id);
+            // This lookup applies the same company filter as GetById but not the active one, so an
+            // inactive entry can be reactivated. Only the id it returns is passed to Active.
+            var task = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(task.Id, active);
         }
     }
