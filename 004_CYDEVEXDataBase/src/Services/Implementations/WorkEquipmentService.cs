@@ -130,11 +130,12 @@ public class WorkEquipmentService : BaseRepository<DisWorkEquipment, ViewDisWork
     }
 
     /// <summary>
-    /// GetById only returns active records, so an inactive id throws NotFound. As written, this can
-    /// deactivate a record but cannot switch one back to active.
+    /// Looks the record up by id within the current company whatever its active state, so this can
+    /// both deactivate a record and switch one back to active.
     /// </summary>
     public async Task SetActiveById(int id, bool active) {
-        var disWorkEquipment = await GetById(id);
+        var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var disWorkEquipment = data.FirstOrDefault() ?? throw new CYDEVEX.Transverse.Exceptions.ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         await Active(disWorkEquipment.Id, active);
     }
     #endregion Insert update delete methods
