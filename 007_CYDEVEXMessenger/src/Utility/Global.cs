@@ -47,6 +47,8 @@ namespace CYDEVEX.Messenger.Utility
                 _ when actualMethod == arrayMethods.FirstOrDefault(x => x == "OPTIONS") => HttpMethod.Options,
                 _ when actualMethod == arrayMethods.FirstOrDefault(x => x == "HEAD") => HttpMethod.Head,
                 _ when actualMethod == arrayMethods.FirstOrDefault(x => x == "TRACE") => HttpMethod.Trace,
+                _ when actualMethod == arrayMethods.FirstOrDefault(x => x == "PATCH") => HttpMethod.Patch,
+                _ when actualMethod == arrayMethods.FirstOrDefault(x => x == "CONNECT") => HttpMethod.Connect,
                 _ => HttpMethod.Get, //DEFAULT
             };
         }
