@@ -188,9 +188,9 @@ public static class Extentions
         foreach(T item in list)
         {
             var row = result.NewRow();
-            // Cells of one row are filled in parallel; each property writes a different column of
+            // Cells of one row are filled one after another; each property writes a different column of
             // the same row.
-            Parallel.ForEach(properties, property =>
+            foreach (var property in properties)
             {
                 var value = property.GetValue(item);
                 // Matches by type name, so only non-nullable DateTime properties are clamped.
@@ -198,7 +198,7 @@ public static class Extentions
                     row[property.Name] = defaultDateTime;
                 else
                     row[property.Name] = value ?? (object)DBNull.Value;
-            });
+            }
             result.Rows.Add(row);
         }
 
