@@ -323,19 +323,18 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int IdUser { get; set; }
         public string SegUserUserCode { get; set; }
         /// <summary>
-        /// Account-state fields from the user are flattened in by name match. That includes
-        /// SegUserPassword, so any mapping into this type also copies the user's stored password
-        /// value.
+        /// Account-state fields from the user are flattened in by name match. SegUserPassword
+        /// matches by name too, but it keeps no value.
         /// </summary>
         public int? SegUserAttemptsFailed { get; set; }
         public int? SegUserNumberIncome { get; set; }
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
-        /// Whatever reaches the user's Password member is carried by every instance of this DTO,
-        /// including serialized output.
+        /// Any value assigned here is discarded and the member always reads as null, so no
+        /// instance of this DTO, serialized or not, carries the user's password.
         /// </summary>
-        public string? SegUserPassword { get; set; }
+        public string? SegUserPassword { get => null; set { } }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }
         public string SegUserAddress { get; set; }
