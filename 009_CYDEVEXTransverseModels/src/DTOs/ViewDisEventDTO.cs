@@ -66,7 +66,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public string DisReasonEventCmm { get; set; }
         /// <summary>
         /// The SegUser block copies the whole user row joined to the event. Every column is carried
-        /// as given, including the credential, contact and session columns.
+        /// as given, including the contact and session columns; the credential always reads as null.
         /// </summary>
         public int IdUser { get; set; }
         public string SegUserUserCode { get; set; }
@@ -74,7 +74,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? SegUserNumberIncome { get; set; }
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
-        public string SegUserPassword { get; set; }
+        public string SegUserPassword { get => null; set { } }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }
         public string SegUserAddress { get; set; }
