@@ -109,10 +109,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserCoordinatorDateLastIncomeDh { get; set; }
         public DateTime? SegUserCoordinatorDateTriedFailedDh { get; set; }
         /// <summary>
-        /// When an instance is passed to System.Text.Json without settings that exclude it, the
-        /// serializer writes this property like any other public member. The same applies to the
-        /// other two Password properties.
+        /// System.Text.Json skips this property when serializing an instance, because it is marked
+        /// with JsonIgnore. The same applies to the other two Password properties.
         /// </summary>
+        [JsonIgnore]
         public string SegUserCoordinatorPassword { get; set; }
         public string SegUserCoordinatorName { get; set; }
         public string SegUserCoordinatorProfession { get; set; }
@@ -391,6 +391,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentWorkorderSegUserAssignedNumberIncome { get; set; }
         public DateTime? DocDocumentWorkorderSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentWorkorderSegUserAssignedDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentWorkorderSegUserAssignedPassword { get; set; }
         public string DocDocumentWorkorderSegUserAssignedName { get; set; }
         public string DocDocumentWorkorderSegUserAssignedProfession { get; set; }
@@ -422,6 +423,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentWorkorderSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentWorkorderSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentWorkorderSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentWorkorderSegUserInUsePassword { get; set; }
         public string DocDocumentWorkorderSegUserInUseName { get; set; }
         public string DocDocumentWorkorderSegUserInUseProfession { get; set; }
