@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -43,9 +45,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
 		public DateTime? SegUserDeliveredDateTriedFailedDh { get; set; }
 		
 		/// <summary>
-		/// Copied straight from the user record. Anything serializing this DTO carries the value
-		/// along.
+		/// Copied straight from the user record. Serializers skip this value.
 		/// </summary>
+		[JsonIgnore]
+		[IgnoreDataMember]
 		public string SegUserDeliveredPassword { get; set; }
 		
 		public string SegUserDeliveredName { get; set; }
