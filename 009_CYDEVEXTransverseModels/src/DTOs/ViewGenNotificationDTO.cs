@@ -1,5 +1,6 @@
 using System;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -26,9 +27,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserOriginDateLastIncomeDh { get; set; }
         public DateTime? SegUserOriginDateTriedFailedDh { get; set; }
         /// <summary>
-        /// Whole user rows are flattened in, including the password column, so serializing this
-        /// object sends that value along with everything else.
+        /// Whole user rows are flattened in, including the password column, but that value is
+        /// left out when this object is serialized.
         /// </summary>
+        [JsonIgnore]
         public string SegUserOriginPassword { get; set; }
         public string SegUserOriginName { get; set; }
         public string SegUserOriginProfession { get; set; }
@@ -69,6 +71,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// The destination password is copied in the same way as the origin's, so the same care
         /// applies when this object is sent.
         /// </summary>
+        [JsonIgnore]
         public string SegUserDestinationPassword { get; set; }
         public string SegUserDestinationName { get; set; }
         public string SegUserDestinationProfession { get; set; }
