@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -246,6 +247,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         /// This property copies the user's Password column into the view record. Any serialisation,
         /// including System.Text.Json, writes it out unless it is excluded.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentRequisitionSegUserAssignedPassword { get; set; } 
         public string DocDocumentRequisitionSegUserAssignedName { get; set; } 
         public string DocDocumentRequisitionSegUserAssignedProfession { get; set; } 
@@ -277,6 +279,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? DocDocumentRequisitionSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentRequisitionSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRequisitionSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentRequisitionSegUserInUsePassword { get; set; } 
         public string DocDocumentRequisitionSegUserInUseName { get; set; } 
         public string DocDocumentRequisitionSegUserInUseProfession { get; set; } 
