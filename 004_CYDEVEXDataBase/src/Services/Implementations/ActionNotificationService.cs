@@ -207,10 +207,10 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
     /// <inheritdoc />
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving first means only active records of the current tenant can be switched, so an
-        // inactive record cannot be reactivated through this method because the lookup throws
-        // not-found.
-        GenActionNotificationObject actionNotification = await GetById(id);
+        // Resolving first means only records of the current tenant can be switched, active or not,
+        // so an inactive record can be reactivated through this method; other ids make the lookup
+        // throw not-found.
+        GenActionNotificationObject actionNotification = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(actionNotification.Id, active);
     }
@@ -220,7 +220,7 @@ public class ActionNotificationService : BaseRepository<GenActionNotification, V
     {
         // Same restriction as SetActiveById, keyed by code; the numeric id is needed because
         // Active works on ids.
-        GenActionNotificationObject actionNotification = await GetByCode(code);
+        GenActionNotificationObject actionNotification = (await GetFilteredAsync(x => x.ActionNotificationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(actionNotification.Id, active);
     }

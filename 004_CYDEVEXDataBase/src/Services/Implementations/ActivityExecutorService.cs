@@ -134,12 +134,12 @@ public class ActivityExecutorService : BaseRepository<ProActivityExecutor, ViewP
     }
 
     /// <summary>
-    /// Only active records of the current tenant are found here, so an inactive record can never be
-    /// switched back on through this method; it raises not-found instead.
+    /// Records of the current tenant are found here whether active or not, so an inactive record
+    /// can be switched back on through this method; other ids raise not-found instead.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var activityExecutor = await GetById(id);
+        var activityExecutor = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(activityExecutor.Id, active);
     }

@@ -15,7 +15,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
     /// <summary>
     /// Repository for assessments in three shapes: the table entity, a full view and a base view.
     /// Every single-record lookup filters on the current tenant (_global.Eid) and Active, so
-    /// inactive or other-tenant rows read as not found.
+    /// inactive or other-tenant rows read as not found; the SetActive lookups filter on the tenant
+    /// only.
     /// </summary>
     public class AssessmentService : BaseRepository<DocAssessment, ViewDocAssessment, ViewDocAssessmentBase, CYDEVEXContext>
     {
@@ -213,9 +214,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region SetActiveById
         public async Task SetActiveById(int id, bool active)
         {
-            // Looking the record up first limits the switch to this tenant's active rows, so an
-            // inactive record cannot be switched back on through this method; it throws not found.
-            var entity = await GetById(id);
+            // Looking the record up first limits the switch to this tenant's rows, active or not,
+            // so an inactive record can be switched back on through this method; other ids throw
+            // not found.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
         #endregion
@@ -223,7 +225,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region SetActiveByCode
         public async Task SetActiveByCode(string code, bool active)
         {
-            var entity = await GetByCode(code);
+            var entity = (await GetFilteredAsync(x => x.AssessmentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
         #endregion

@@ -13,7 +13,7 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 /// <summary>
 /// Service for attribute/attribute-option links. Every read keeps only rows whose Eid matches the
-/// current tenant and that are active.
+/// current tenant and, except the SetActiveById lookup, that are active.
 /// </summary>
 public class AttributeOptionAttributeService : BaseRepository<CatAttributeOptionAttribute, ViewCatAttributeOptionAttribute, ViewCatAttributeOptionAttributeBase, CYDEVEXContext>
 {
@@ -133,9 +133,9 @@ public class AttributeOptionAttributeService : BaseRepository<CatAttributeOption
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only returns active records of this tenant, so an inactive id fails here with
-        // 404 before Active is reached.
-        var catAttributeOptionAttributeObject = await GetById(id);
+        // The lookup returns records of this tenant whether active or not, so an inactive id can be
+        // switched back on; other ids fail here with 404 before Active is reached.
+        var catAttributeOptionAttributeObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global!.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(catAttributeOptionAttributeObject.Id, active);
     }
 }

@@ -102,10 +102,10 @@ public class AttributeService : BaseRepository<CatAttribute, ViewCatAttribute, V
         => await BulkUpdate<CatAttributeObject>(input);
 
     public async Task SetActiveById(int id, bool active)
-        => await Active((await GetById(id)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     public async Task SetActiveByCode(string code, bool active)
-        => await Active((await GetByCode(code)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.AttributeCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     #endregion
 

@@ -188,20 +188,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var data = await GetById(id);
+            var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-            // The lookup first makes sure the bell is active and in the current enterprise, so a
-            // bell that is already inactive cannot be reactivated through this method and raises
-            // NotFound_404 instead.
+            // The lookup first makes sure the bell is in the current enterprise, active or not, so
+            // a bell that is already inactive can be reactivated through this method; other ids
+            // raise NotFound.
             await Active(data.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var data = await GetByCode(code);
+            var data = (await GetFilteredAsync(x => x.BellCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-            // The code is resolved to an id under the same active and enterprise rules before the
-            // flag is changed.
+            // The code is resolved to an id under the same enterprise rule, active or not, before
+            // the flag is changed.
             await Active(data.Id, active);
         }
     }

@@ -97,10 +97,10 @@ public class BrandService : BaseRepository<CatBrand, ViewCatBrand, ViewCatBrandB
         => await BulkUpdate<CatBrandObject>(input);
 
     public async Task SetActiveById(int id, bool active)
-        => await Active((await GetById(id)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     public async Task SetActiveByCode(string code, bool active)
-        => await Active((await GetByCode(code)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.BrandCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     #endregion
 }

@@ -179,13 +179,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            GenBudgetCompanyObject input = await GetById(id);
+            GenBudgetCompanyObject input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            GenBudgetCompanyObject input = await GetByCode(code);
+            GenBudgetCompanyObject input = (await GetFilteredAsync(x => x.BudgetCompanyCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
     }

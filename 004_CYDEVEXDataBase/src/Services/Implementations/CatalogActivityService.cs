@@ -220,13 +220,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         #region "Safe Delete"
         /// <summary>
-        /// Records are switched active or inactive, never removed. Because GetById only finds
-        /// active records, an inactive record cannot be switched back through this method and
-        /// raises NotFound404.
+        /// Records are switched active or inactive, never removed. Because the lookup finds records
+        /// of the current company whether active or not, an inactive record can be switched back
+        /// through this method; other ids raise NotFound.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var registry = await GetById(id);
+            var registry = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(registry.Id, active);
         }

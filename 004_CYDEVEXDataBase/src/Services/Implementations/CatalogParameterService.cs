@@ -165,9 +165,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup throws unless an active record with this id exists for the current
+            // The lookup throws unless a record with this id, active or not, exists for the current
             // tenant. Active is then called with the Id of the record found.
-            var catalogParameterObject = await GetById(id);
+            var catalogParameterObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(catalogParameterObject.Id, active);
         }
         #endregion

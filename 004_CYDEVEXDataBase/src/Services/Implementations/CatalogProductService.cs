@@ -267,10 +267,10 @@ public class CatalogProductService : BaseRepository<ViewCatCatalogProductFull, V
     /// <param name="active">The active state.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Same guard as Update: only an active record of the current tenant can be switched, so an
-        // inactive product cannot be reactivated through this method because GetById filters on
-        // Active.
-        var entity = await GetById(id);
+        // Unlike Update's guard, any record of the current tenant can be switched, active or not,
+        // so an inactive product can be reactivated through this method because the lookup does
+        // not filter on Active.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }

@@ -108,12 +108,12 @@ public class CatalogService : BaseRepository<CatCatalog, ViewCatCatalog, ViewCat
     public async Task BulkUpdate(List<CatCatalogObject> input) => await BulkUpdate<CatCatalogObject>(input);
 
     /// <summary>
-    /// The lookup only finds active records, so an id that is already inactive throws NotFound
-    /// here. It can therefore not be switched back on through this method.
+    /// The lookup finds records of the current tenant whether active or not, so an id that is
+    /// already inactive can be switched back on through this method; other ids throw NotFound.
     /// </summary>
-    public async Task SetActiveById(int id, bool active) => await Active((await GetById(id)).Id, active);
+    public async Task SetActiveById(int id, bool active) => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
-    public async Task SetActiveByCode(string code, bool active) => await Active((await GetByCode(code)).Id, active);
+    public async Task SetActiveByCode(string code, bool active) => await Active(((await GetFilteredAsync(x => x.CatalogCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     public async Task<List<ViewCatCatalogBaseObject>> GetAllBaseFiltered(string cmmKeyword, bool? isCurrent)
     {

@@ -119,7 +119,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            CatCatalogStorageObject response = await GetById(id);
+            CatCatalogStorageObject response = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(response.Id, active);
         }
         public async Task<GetByStoragesTechnicalReportResponse> GetByStoragesTechnicalReport(GetByStoragesTechnicalReportRequest input)

@@ -161,22 +161,22 @@ public class CommissionService : BaseRepository<ComCommission, ViewComCommission
         await BulkUpdate<ComCommissionObject>(input);
     }
     /// <summary>
-    /// Only an active record of the current tenant can be switched, because the lookup goes through
-    /// GetById; an inactive record therefore reports NotFound here and cannot be switched back on
-    /// through this method.
+    /// Any record of the current tenant can be switched, active or not, because the lookup does not
+    /// filter on Active; an inactive record can therefore be switched back on through this method,
+    /// while other ids report NotFound.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var data = await GetById(id);
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
     /// <summary>
-    /// Only active records are found by code, so an inactive record reports NotFound here just as
-    /// in SetActiveById.
+    /// Records are found by code whether active or not, so an inactive record can be switched back
+    /// on here just as in SetActiveById.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var data = await GetByCode(code);
+        var data = (await GetFilteredAsync(x => x.CommissionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }

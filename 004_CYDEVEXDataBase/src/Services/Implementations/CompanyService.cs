@@ -13,8 +13,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Company data access for the current tenant. Each single lookup filters on _global.Eid and
-/// Active, so a row that exists but is inactive or belongs to another Eid is reported as
-/// NotFoundGeneric, the same as a missing row.
+/// Active (the SetActive lookups on _global.Eid only), so a row that exists but is inactive or
+/// belongs to another Eid is reported as NotFound, the same as a missing row.
 /// </summary>
 public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGenCompanyBase, CYDEVEXContext>
 {
@@ -222,9 +222,9 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
 
     public async  Task SetActiveById(int id, bool active)
     {
-        // The lookup requires Active, so calling this on a company that is already inactive throws
-        // NotFound.
-        var company = await GetById(id);
+        // The lookup does not require Active, so a company that is already inactive can be switched
+        // back on; other ids throw NotFound.
+        var company = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         // The id comes from the stored row, not from the caller, so the flag is set only on a row
         // that passed the Eid check.
         await Active(company.Id, active);
@@ -233,7 +233,7 @@ public class CompanyService : BaseRepository<GenCompany, ViewGenCompany, ViewGen
     public async  Task SetActiveByCode(string code, bool active)
     {
         // The code is turned into an id first because Active takes an id.
-        var company = await GetByCode(code);
+        var company = (await GetFilteredAsync(x => x.CompanyCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(company.Id, active);
     }
 

@@ -220,24 +220,24 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
 
         /// <summary>
-        /// Looks the row up through GetById, so it must currently be active and belong to the
-        /// tenant. This means an inactive row cannot be switched back on here, because the lookup
-        /// throws NotFound first.
+        /// Looks the row up by id within the tenant, so it must belong to the tenant but may be
+        /// inactive. This means an inactive row can be switched back on here; any other id makes
+        /// the lookup throw NotFound first.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var item = await GetById(id);
+            var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
         }
 
         /// <summary>
-        /// Uses the same active-only lookup as SetActiveById, but by code. Only the first match is
-        /// used, and a code with no active match for the tenant throws NotFound.
+        /// Uses the same tenant-only lookup as SetActiveById, but by code. Only the first match is
+        /// used, and a code with no match for the tenant throws NotFound.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var item = await GetByCode(code);
+            var item = (await GetFilteredAsync(x => x.ConditionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
         }

@@ -11,8 +11,8 @@ using AutoMapper;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Branch data service scoped to the company in _global.Eid; reads by id see only active rows
-    /// of that company.
+    /// Branch data service scoped to the company in _global.Eid; reads by id, except in
+    /// SetActiveById, see only active rows of that company.
     /// </summary>
     public class ContactBranchService(
         ILogger<ContactBranchService> logger,
@@ -134,9 +134,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Looking the row up first means only an active row of the current company can be
-            // toggled, so an inactive row cannot be switched back on through this method.
-            TerContactBranchObject terContactBranch = await this.GetById(id);
+            // Looking the row up first means only a row of the current company can be toggled,
+            // active or not, so an inactive row can be switched back on through this method.
+            TerContactBranchObject terContactBranch = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await this.Active(terContactBranch.Id, active);
         }
     }

@@ -11,7 +11,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Contact data access scoped to the current company (_global.Eid); every single and id-list lookup
-/// also requires Active, so inactive contacts behave as missing.
+/// except the SetActive ones also requires Active, so inactive contacts behave as missing.
 /// </summary>
 public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTerContactBase, CYDEVEXContext>
 {
@@ -176,17 +176,17 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
     
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup throws 404 for inactive contacts, so a contact that is already inactive
-        // cannot be switched back to active by id.
-        var _ = await this.GetById(id);
+        // The lookup finds inactive contacts too, so a contact that is already inactive can be
+        // switched back to active by id; other ids throw 404.
+        var _ = (await GetFilteredAsync(x => x.Id == id && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await this.Active(_.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The same rule applies by code: only an active contact in the current company can be
-        // found, so reactivation fails with 404.
-        var _ = await this.GetByCode(code);
+        // The same rule applies by code: any contact in the current company can be found, active
+        // or not, so reactivation works; other codes fail with 404.
+        var _ = (await GetFilteredAsync(x => x.ContactCode == code && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await this.Active(_.Id, active);
     }
 

@@ -17,7 +17,8 @@ using System.Threading.Tasks;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Every read here is restricted to the current company (_global.Eid) and to active rows.
+    /// Every read here is restricted to the current company (_global.Eid) and, except the
+    /// SetActiveById lookup, to active rows.
     /// </summary>
     public class ContractBranchService : BaseRepository<CntContractBranch, ViewCntContractBranch, ViewCntContractBranchBase, CYDEVEXContext>
     {
@@ -144,9 +145,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Only a currently active record of the current company is found here, so an inactive
-            // record cannot be switched back on through this method; it throws 404 instead.
-            var current = await GetById(id);
+            // Any record of the current company is found here, active or not, so an inactive
+            // record can be switched back on through this method; other ids throw 404 instead.
+            var current = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(current.Id, active);
         }
     }

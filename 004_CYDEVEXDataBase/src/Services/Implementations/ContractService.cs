@@ -123,12 +123,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var item = await this.GetById(id);
+            var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await this.Active(item.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            var item = await this.GetByCode(code);
+            var item = (await GetFilteredAsync(x => x.ContractCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await this.Active(item.Id, active);
         }
     }

@@ -145,14 +145,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var q = await GetById(id);
+            var q = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(q.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var q = await GetByCode(code);
+            var q = (await GetFilteredAsync(x => x.CostingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(q.Id, active);
         }

@@ -12,8 +12,8 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Every lookup here adds the tenant (Eid) and Active filters itself, so a new query must repeat
-/// both to keep the same scope.
+/// Every lookup here adds the tenant (Eid) and Active filters itself (the SetActive lookups only
+/// the tenant one), so a new query must repeat both to keep the same scope.
 /// </summary>
 public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, ViewGenCurrencyBase, CYDEVEXContext>
 {
@@ -188,24 +188,25 @@ public class CurrencyService : BaseRepository<GenCurrency, ViewGenCurrency, View
     }
     
     /// <summary>
-    /// GetById only finds active records, so an id whose record is inactive gets a not-found error
-    /// before the flag is written.
+    /// The lookup finds records of the current tenant whether active or not, so an id whose record
+    /// is inactive can be switched back on; other ids get a not-found error before the flag is
+    /// written.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        GenCurrencyObject currency = await GetById(id);
+        GenCurrencyObject currency = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         
         await base.Active(currency.Id, active);
     }
     
     /// <summary>
-    /// The code is resolved within the current tenant's active records, and the flag is then
-    /// written by id. If several active records share the code, only the first one returned is
+    /// The code is resolved within the current tenant's records, active or not, and the flag is
+    /// then written by id. If several records share the code, only the first one returned is
     /// switched.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        GenCurrencyObject currency = await GetByCode(code);
+        GenCurrencyObject currency = (await GetFilteredAsync(x => x.CurrencyCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         
         await base.Active(currency.Id, active);
     }

@@ -13,8 +13,9 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Serves clearance detail records scoped to the tenant in _global.Eid. Every lookup here also
-/// requires Active, so inactive or other-tenant rows behave as if they did not exist.
+/// Serves clearance detail records scoped to the tenant in _global.Eid. Every lookup here except
+/// the SetActive ones also requires Active, so inactive or other-tenant rows behave as if they did
+/// not exist.
 /// </summary>
 public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlqDetailClearance,
 	ViewAlqDetailClearanceBase, CYDEVEXContext>
@@ -222,10 +223,9 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 
 	public async Task SetActiveById(int id, bool active)
 	{
-		// The lookup requires Active, so an id that is already inactive is not found.
-		// SetActiveById(id, true) therefore throws 404 for a deactivated record instead of
-		// reactivating it.
-		AlqDetailClearanceObject detailClearance = await GetById(id);
+		// The lookup does not require Active, so an id that is already inactive is found.
+		// SetActiveById(id, true) therefore reactivates a deactivated record; other ids throw 404.
+		AlqDetailClearanceObject detailClearance = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		// The id is taken from the fetched record, so Active only runs after tenant ownership has
 		// been confirmed.
@@ -234,9 +234,9 @@ public class DetailClearanceService : BaseRepository<AlqDetailClearance, ViewAlq
 
 	public async Task SetActiveByCode(string code, bool active)
 	{
-		// The code is resolved to an id under the same tenant and Active rules as GetByCode,
-		// including the 404 for inactive records.
-		AlqDetailClearanceObject detailClearance = await GetByCode(code);
+		// The code is resolved to an id under the same tenant rule as GetByCode, but not its
+		// Active rule, so inactive records are found too.
+		AlqDetailClearanceObject detailClearance = (await GetFilteredAsync(x => x.DetailClearanceCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 		await Active(detailClearance.Id, active);
 	}

@@ -178,21 +178,22 @@ public class DetailExpenseService : BaseRepository<GasDetailExpense, ViewGasDeta
     }
     
     /// <summary>
-    /// The record is fetched first so the same tenant and Active scoping and the 404 apply before
-    /// the flag is changed.
+    /// The record is fetched first so the same tenant scoping and the 404 apply before the flag is
+    /// changed. Inactive records are found too, so one can be switched back on.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var data = await GetById(id);
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
     
     /// <summary>
-    /// The code is resolved to an Id through GetByCode, because Active takes only an Id.
+    /// The code is resolved to an Id within the tenant, active or not, because Active takes only
+    /// an Id.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var data = await GetByCode(code);
+        var data = (await GetFilteredAsync(x => x.DetailExpenseCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }

@@ -171,17 +171,17 @@ public class DetailMaintenanceroutineService : BaseRepository<
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving through GetById means only an active record of the current company can be
-        // switched, so a record already inactive cannot be reactivated by id and raises 404.
-        var entity = await GetById(id);
+        // Resolving within the current company, active or not, means any of its records can be
+        // switched, so a record already inactive can be reactivated by id; other ids raise 404.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: the code must match an active record of the current company,
+        // Same rule as SetActiveById: the code must match a record of the current company,
         // otherwise 404; only the resolved id is passed on.
-        var entity = await GetByCode(code);
+        var entity = (await GetFilteredAsync(x => x.DetailMaintenanceroutineCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }

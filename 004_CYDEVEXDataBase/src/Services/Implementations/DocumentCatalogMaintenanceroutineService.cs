@@ -161,10 +161,10 @@ public class DocumentCatalogMaintenanceroutineService : BaseRepository<
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the entry up first limits the switch to active entries of the current tenant, so
-        // an entry that is already inactive gives NotFound here and cannot be reactivated through
-        // this method.
-        var investigationProject = await GetById(id);
+        // Looking the entry up first limits the switch to entries of the current tenant, active or
+        // not, so an entry that is already inactive can be reactivated through this method; other
+        // ids give NotFound here.
+        var investigationProject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(investigationProject.Id, active);
     }
 }

@@ -242,9 +242,9 @@ public class DocumentCommentService(
     /// <param name="active">active status</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving the id first applies the tenant and active filters, so only a row this tenant
-        // can currently see is switched. The entity's own Id is then passed on.
-        var entity = await GetById(id);
+        // Resolving the id first applies the tenant filter but not the active one, so any row of
+        // this tenant, active or not, can be switched. The entity's own Id is then passed on.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 
@@ -255,9 +255,9 @@ public class DocumentCommentService(
     /// <param name="active">active status</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an entity under the tenant and active filters, and its Id is
+        // The code is resolved to an entity under the tenant filter only, and its Id is
         // used for the switch. A missing code surfaces as NotFound404.
-        var entity = await GetByCode(code);
+        var entity = (await GetFilteredAsync(x => x.DocumentCommentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }

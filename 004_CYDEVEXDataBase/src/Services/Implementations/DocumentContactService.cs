@@ -13,7 +13,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// The repository serves one entity at three detail levels: the table row, the full view and the
-/// base view. Every read is scoped to _global.Eid and to active rows.
+/// base view. Every read is scoped to _global.Eid and, except the SetActiveById lookup, to active
+/// rows.
 /// </summary>
 public class DocumentContactService: BaseRepository<DocDocumentContact, ViewDocDocumentContact,ViewDocDocumentContactBase, CYDEVEXContext>
 {
@@ -149,9 +150,9 @@ public class DocumentContactService: BaseRepository<DocDocumentContact, ViewDocD
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The active filter in GetById means an inactive record throws a 404 here, so this path
-        // cannot reactivate a record that has already been switched off.
-        var data = await GetById(id);
+        // The lookup has no active filter, so this path can reactivate a record that has already
+        // been switched off; a missing or other-tenant id throws a 404 here.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 

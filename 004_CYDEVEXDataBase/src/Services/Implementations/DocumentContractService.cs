@@ -111,9 +111,9 @@ public class DocumentContractService : BaseRepository<ViewDocDocumentContractFul
     public async Task BulkUpdate(List<ViewDocDocumentContractFullObject> input) => await BulkUpdate<ViewDocDocumentContractFullObject>(input);
     public async Task SetActiveById(int id, bool active)
     {
-        // Toggling needs the record to be active first, so an inactive record cannot be switched
-        // back on through this method, as the lookup throws not found.
-        var current = await GetById(id);
+        // Toggling needs the record to be in the tenant, active or not, so an inactive record can
+        // be switched back on through this method; for other ids the lookup throws not found.
+        var current = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(current.Id, active);
     }

@@ -13,8 +13,8 @@ using System.Linq.Expressions;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Reads are limited to the current tenant's Eid and to active rows, and map view entities to
-    /// the matching *Object types.
+    /// Reads are limited to the current tenant's Eid and, except the SetActiveById lookup, to
+    /// active rows, and map view entities to the matching *Object types.
     /// </summary>
     public class DocumentDispatchService : BaseRepository<ViewDocDocumentDispatchFull, ViewDocDocumentDispatch, ViewDocDocumentDispatchBase, CYDEVEXContext>
     {
@@ -185,9 +185,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup requires Active, so an id whose record is already inactive throws
-            // NotFound here and cannot be switched through this method.
-            var objectQuery = await GetById(id);
+            // The lookup does not require Active, so an id whose record is already inactive can be
+            // switched through this method; other ids throw NotFound here.
+            var objectQuery = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectQuery.Id, active);
         }
         #endregion

@@ -129,9 +129,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup enforces tenant and active filters, so a record that is already inactive
-            // cannot be reactivated through this method; it throws 404 instead.
-            var objFound = await GetById(id);
+            // The lookup enforces the tenant filter but not the active one, so a record that is
+            // already inactive can be reactivated through this method; other ids throw 404.
+            var objFound = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objFound.Id, active);
         }

@@ -108,9 +108,9 @@ public class DocumentExpenseService : BaseRepository<ViewDocDocumentExpenseFull,
     
     public async Task SetActiveById(int id, bool active)
     {
-        // Fetching first applies the company and active filter. An inactive record therefore
-        // throws NotFound here and cannot be reactivated through this method.
-        var getData = await GetById(id);
+        // Fetching first applies the company filter but not the active one. An inactive record can
+        // therefore be reactivated through this method; other ids throw NotFound here.
+        var getData = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(getData.Id, active);
     }
 }

@@ -119,9 +119,9 @@ public class DocumentProjectExecutorsService(ILogger<DocumentProjectExecutorsSer
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only finds active records of the current organisation, so an inactive record
-        // throws 404 here and this call cannot reactivate it.
-        var documentProjectExecutors = await GetById(id);
+        // The lookup finds records of the current organisation whether active or not, so this call
+        // can reactivate an inactive record; other ids throw 404 here.
+        var documentProjectExecutors = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(documentProjectExecutors.Id, active);
     }
 }

@@ -186,15 +186,15 @@ public class DocumentProjectQualityService : BaseRepository<DocDocumentProjectQu
     }
 
     /// <summary>
-    /// Activates or deactivates one document of the current tenant, looked up among active records
-    /// only.
+    /// Activates or deactivates one document of the current tenant, looked up among active and
+    /// inactive records.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var element = await GetById(id);
-        // GetById runs first so an id that is missing, inactive or belongs to another tenant fails
-        // with 404 instead of being toggled. Because it filters on Active, an element that is
-        // already inactive cannot be found here, so this path cannot reactivate it.
+        var element = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        // The lookup runs first so an id that is missing or belongs to another tenant fails with
+        // 404 instead of being toggled. Because it does not filter on Active, an element that is
+        // already inactive is found here, so this path can reactivate it.
         await Active(element.Id, active);
     }
     #endregion

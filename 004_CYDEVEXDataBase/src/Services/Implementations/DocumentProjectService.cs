@@ -210,9 +210,10 @@ public class DocumentProjectService : BaseRepository<ViewDocDocumentProjectFull,
     /// <inheritdoc cref="IDocumentProjectService.SetActiveById"/>
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup limits this to active rows of the caller's tenant. An inactive id therefore
-        // ends in NotFound, and Active is never reached.
-        var get = await GetById(id);
+        // The lookup limits this to rows of the caller's tenant, active or not. An inactive id can
+        // therefore be switched back on; a missing or other-tenant id ends in NotFound, and Active
+        // is never reached.
+        var get = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         // The id passed on is the one read back from the filtered lookup, not the raw argument.
         await Active(get.Id, active);
     }

@@ -156,9 +156,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Because the lookup only sees active records, an inactive record cannot be reached
-            // through this method, so calling it with active set to true fails with not-found.
-            var data = await GetById(id);
+            // Because the lookup sees inactive records too, an inactive record can be reached
+            // through this method, so calling it with active set to true switches it back on.
+            var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active); 
         }
 

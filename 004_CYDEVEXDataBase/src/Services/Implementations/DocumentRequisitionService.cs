@@ -158,9 +158,9 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Goes through GetById, so only a record that is active now and belongs to the current
-        // organisation passes. Anything else gets NotFound404 before Active is called.
-        var data = await GetById(id);
+        // The lookup is limited to the current organisation, not to active rows, so an inactive
+        // record can be switched back on. Anything else gets NotFound before Active is called.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(data.Id, active);
     }

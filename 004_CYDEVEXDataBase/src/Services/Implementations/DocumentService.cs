@@ -17,8 +17,9 @@ using System.Data;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Document access for the current tenant (_global.Eid). Lookups return only active rows, and a
-/// miss throws ApiException 404 rather than returning null.
+/// Document access for the current tenant (_global.Eid). Lookups other than those of SetActiveById
+/// and SetActiveByCode return only active rows, and a miss throws ApiException 404 rather than
+/// returning null.
 /// </summary>
 public class DocumentService : BaseRepository<DocDocument, ViewDocDocument, ViewDocDocumentBase, CYDEVEXContext>
 {
@@ -201,22 +202,22 @@ await BulkUpdate<DocDocumentObject>(input);
     #region setActive
 
     /// <summary>
-    /// GetById matches only active rows, so an inactive document gets 404 here and cannot be
-    /// reactivated through this method.
+    /// The lookup matches active and inactive rows of the current tenant, so an inactive document
+    /// can be reactivated through this method. A missing or other-tenant id gets 404.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-DocDocumentObject objectResult = await GetById(id);
+DocDocumentObject objectResult = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 await Active(objectResult.Id, active);
     }
 
     /// <summary>
-    /// Same lookup rule as SetActiveById, but by code. Only an active document of the current
-    /// tenant is found.
+    /// Same lookup rule as SetActiveById, but by code. Any document of the current tenant, active
+    /// or not, is found.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-DocDocumentObject objectResult = await GetByCode(code);
+DocDocumentObject objectResult = (await GetFilteredAsync(x => x.DocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 await Active(objectResult.Id, active);
     }
 

@@ -11,8 +11,8 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Record service scoped by Eid. Every read by id, and the existence checks before writes,
-    /// match only active rows of the current tenant.
+    /// Record service scoped by Eid. Every read by id, and the existence check in Update, match
+    /// only active rows of the current tenant.
     /// </summary>
     public class DocumentStateTypeDocumentService : BaseRepository<DocDocumentStateTypeDocument, ViewDocDocumentStateTypeDocument, ViewDocDocumentStateTypeDocumentBase, CYDEVEXContext>
     {
@@ -146,10 +146,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Loads the record through the tenant and active filter before toggling it. That means
-            // an inactive record cannot be found here to switch back on, and that call throws
-            // NotFound.
-            var respuesta = await GetById(id);
+            // Loads the record through the tenant filter only, not the active one, before toggling
+            // it. That means an inactive record can be found here to switch back on; a missing or
+            // foreign-tenant id throws NotFound.
+            var respuesta = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(respuesta.Id, active);
         }
 

@@ -39,8 +39,8 @@ public class DocumentTransferService : BaseRepository<ViewDocDocumentTransferFul
     #endregion
 
     /// <summary>
-    /// Each lookup is limited to the current company (_global.Eid) and to active rows, and throws
-    /// 404 when nothing matches. GetById reads the Full view, while GetFullById reads
+    /// Each of these lookups is limited to the current company (_global.Eid) and to active rows, and
+    /// throws 404 when nothing matches. GetById reads the Full view, while GetFullById reads
     /// ViewDocDocumentTransfer.
     /// </summary>
     public async Task<ViewDocDocumentTransferFullObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -120,13 +120,13 @@ public class DocumentTransferService : BaseRepository<ViewDocDocumentTransferFul
     public async Task BulkUpdate(List<ViewDocDocumentTransferFullObject> input) => await BulkUpdate<ViewDocDocumentTransferFullObject>(input);
 
     /// <summary>
-    /// Only a record that is active and belongs to the current company passes this lookup. Any
-    /// other id throws 404 before Active is called, so this path never reaches a record that is
-    /// already inactive.
+    /// Any record that belongs to the current company, active or not, passes this lookup. Any
+    /// other id throws 404 before Active is called. This path can switch a record that is already
+    /// inactive back on.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var documentTransferFull = await GetById(id);
+        var documentTransferFull = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(documentTransferFull.Id, active);
     }
 }

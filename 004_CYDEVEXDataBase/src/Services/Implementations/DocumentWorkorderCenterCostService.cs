@@ -154,9 +154,9 @@ public class DocumentWorkorderCenterCostService : BaseRepository<DocDocumentWork
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Lookup enforces company and Active filters, so an entry that is already inactive cannot
-        // be found here and therefore cannot be switched back on through this method.
-        DocDocumentWorkorderCenterCostObject item = await GetById(id);
+        // Lookup enforces the company filter but not Active, so an entry that is already inactive
+        // can be found here and therefore switched back on through this method.
+        DocDocumentWorkorderCenterCostObject item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }

@@ -152,12 +152,12 @@ public class DocumentWorkorderDetailExpenseService : BaseRepository<GasDocumentW
     }
 
     /// <summary>
-    /// Because the lookup through GetById only finds active rows, an inactive row throws 404 here.
-    /// So this can switch a row off but not back on.
+    /// Because the lookup finds inactive rows of the current company too, an inactive row does not
+    /// throw 404 here. So this can switch a row off and back on.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var documentWorkorderDetailExpense = await GetById(id);
+        var documentWorkorderDetailExpense = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(documentWorkorderDetailExpense.Id, active);
     }
 }

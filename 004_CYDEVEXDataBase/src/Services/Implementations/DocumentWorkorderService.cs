@@ -14,7 +14,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Data access for work-order documents in three shapes (full, standard, basic); every single
-    /// or set lookup is limited to the current tenant (_global.Eid) and to active rows.
+    /// or set lookup is limited to the current tenant (_global.Eid) and, except in SetActiveById,
+    /// to active rows.
     /// </summary>
     public class DocumentWorkorderService : BaseRepository<ViewDocDocumentWorkorderFull, ViewDocDocumentWorkorder, ViewDocDocumentWorkorderBase, CYDEVEXContext>
     {
@@ -38,7 +39,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<ViewDocDocumentWorkorderFullObject> GetById(int id)
         {
-            // The tenant and active filters are part of every lookup, so a record of another
+            // The tenant and active filters are part of this lookup, so a record of another
             // tenant reads the same as a missing one: NotFound404.
             var query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
@@ -161,9 +162,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Goes through GetById so that only an active record of the current tenant can be
-            // toggled; an inactive record throws NotFound404 and cannot be switched back on here.
-            var documentWorkorder = await GetById(id);
+            // The lookup is limited to the current tenant but not to active rows, so an inactive
+            // record can be switched back on here; a missing or other-tenant id throws NotFound.
+            var documentWorkorder = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(documentWorkorder.Id, active);
         }
     }

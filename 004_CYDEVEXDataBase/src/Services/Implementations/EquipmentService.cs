@@ -13,8 +13,8 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Equipment data access where every read is limited to the current tenant (_global.Eid) and to
-    /// active rows.
+    /// Equipment data access where every read is limited to the current tenant (_global.Eid) and,
+    /// except the SetActive lookups, to active rows.
     /// </summary>
     public class EquipmentService : BaseRepository<EquEquipment, ViewEquEquipment, ViewEquEquipmentBase, CYDEVEXContext>
     {
@@ -154,20 +154,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #endregion
         #region Set Active/Inactive
         /// <summary>
-        /// The lookup only finds active rows, so an inactive record throws NotFound here. It can be
-        /// deactivated but not reactivated through this method.
+        /// The lookup finds inactive rows of the current tenant too, so an inactive record does not
+        /// throw NotFound here. It can be deactivated and reactivated through this method.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var objectEquipment = await GetById(id);
+            var objectEquipment = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectEquipment.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same active-only lookup as SetActiveById, by code. The toggle is then applied by the
+            // Same tenant-only lookup as SetActiveById, by code. The toggle is then applied by the
             // resolved id.
-            var objectEquipment = await GetByCode(code);
+            var objectEquipment = (await GetFilteredAsync(x => x.EquipmentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectEquipment.Id, active);
         }
         #endregion

@@ -222,9 +222,9 @@ public class EventStateEventService  : BaseRepository<DisEventStateEvent, ViewDi
     /// <param name="active">A boolean value indicating whether the event state event is active or not.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active rows. Because of that, an inactive record cannot be switched
-        // back on through this method, and such an id gives NotFound.
-        var data = await GetById(id);
+        // The lookup finds inactive rows too. Because of that, an inactive record can be switched
+        // back on through this method; a missing or other-entity id gives NotFound.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }

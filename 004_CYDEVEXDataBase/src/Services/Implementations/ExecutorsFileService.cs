@@ -12,8 +12,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Data access for executor file records in three shapes: the entity, a full view and a base view.
-/// Every lookup by id filters on the caller's Eid and on Active, so records of another tenant and
-/// inactive records both look absent.
+/// Every lookup by id filters on the caller's Eid and, except in SetActiveById, on Active, so
+/// records of another tenant and inactive records both look absent.
 /// </summary>
 public class ExecutorsFileService(ILogger<ExecutorsFileService> logger, CYDEVEXContext context, Global global, IMapper mapper) :
 	BaseRepository<ProExecutorsFile, ViewProExecutorsFile, ViewProExecutorsFileBase, CYDEVEXContext>(
@@ -134,9 +134,9 @@ public class ExecutorsFileService(ILogger<ExecutorsFileService> logger, CYDEVEXC
 
 	public async Task SetActiveById(int id, bool active)
 	{
-		// The lookup only finds active records, so an inactive record throws NotFound here and
-		// can't be reactivated through this method.
-		var someData = await GetById(id);
+		// The lookup finds inactive records too, so an inactive record doesn't throw NotFound here
+		// and can be reactivated through this method.
+		var someData = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 		await Active(someData.Id, active);
 	}
 }

@@ -187,16 +187,16 @@ public class FamilyService : BaseRepository<GenFamily, ViewGenFamily, ViewGenFam
     
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup enforces the company and Active filters, so a family that is already inactive
-        // cannot be found here and cannot be switched back on through this method.
-        var oldObject = await GetById(id);
+        // The lookup enforces the company filter but not Active, so a family that is already
+        // inactive can be found here and switched back on through this method.
+        var oldObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(oldObject.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
         // Only the id of the family found by code is passed on; the change is applied by id.
-        var oldObject = await GetByCode(code);
+        var oldObject = (await GetFilteredAsync(x => x.FamilyCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(oldObject.Id, active);
     }
 }

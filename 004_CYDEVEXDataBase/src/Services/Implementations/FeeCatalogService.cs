@@ -40,8 +40,9 @@ public class FeeCatalogService : BaseRepository<CatFeeCatalog, ViewCatFeeCatalog
     /// <inheritdoc cref="CYDEVEX.DataBase.Services.Interfaces.IFeeCatalogService.GetById(int)"/>
     public async Task<CatFeeCatalogObject> GetById(int id)
     {
-        // The tenant and active filters are part of every single lookup. An entry of another
-        // tenant is reported as NotFound, the same as a missing one.
+        // The tenant filter is part of every single lookup, and the active filter of all but the
+        // SetActive ones. An entry of another tenant is reported as NotFound, the same as a
+        // missing one.
         var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
@@ -223,10 +224,10 @@ public class FeeCatalogService : BaseRepository<CatFeeCatalog, ViewCatFeeCatalog
     public async Task SetActiveById(int id, bool active)
     {
         // Comprueba el recurso
-        var element = await GetById(id);
+        var element = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        // Only an entry that is currently active passes the GetById lookup, so calling this on an
-        // inactive entry throws NotFound rather than reactivating it. The same holds for
+        // Any entry of the current tenant, active or not, passes the lookup, so calling this on an
+        // inactive entry reactivates it rather than throwing NotFound. The same holds for
         // SetActiveByCode.
         await Active(element.Id, active);
     }
@@ -235,11 +236,11 @@ public class FeeCatalogService : BaseRepository<CatFeeCatalog, ViewCatFeeCatalog
     public async Task SetActiveByCode(string code, bool active)
     {
         // Comprueba el recurso
-        var element = await GetByCode(code);
+        var element = (await GetFilteredAsync(x => x.FeeCatalogCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         // The entry is switched by the id resolved from the code, so the lookup and the write must
-        // agree on tenant and active state. An unknown or inactive code throws NotFound before any
-        // write.
+        // agree on tenant. An unknown code, or one of another tenant, throws NotFound before any
+        // write; an inactive one is found and can be switched back on.
         await Active(element.Id, active);
     }
     #endregion

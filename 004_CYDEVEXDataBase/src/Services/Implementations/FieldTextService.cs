@@ -11,8 +11,9 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Label service for the current tenant. Every lookup filters on _global.Eid and Active, so a row
-/// of another tenant or an inactive row is treated the same as a missing one.
+/// Label service for the current tenant. Every lookup filters on _global.Eid and, except in
+/// SetActiveById and SetActiveByCode, on Active, so a row of another tenant or an inactive row is
+/// treated the same as a missing one.
 /// </summary>
 public class FieldTextService :
     BaseRepository<GuiFieldText, ViewGuiFieldText, ViewGuiFieldTextBase, CYDEVEXContext>
@@ -35,8 +36,7 @@ public class FieldTextService :
     }
 
     /// <summary>
-    /// Throws 404 when nothing matches. Update and SetActiveById rely on that throw as their
-    /// existence check.
+    /// Throws 404 when nothing matches. Update relies on that throw as its existence check.
     /// </summary>
     public async Task<GuiFieldTextObject> GetById(int id)
     {
@@ -213,21 +213,22 @@ public class FieldTextService :
     }
 
     /// <summary>
-    /// Goes through GetById, which only finds active rows, so an inactive label cannot be reached
-    /// here. Calling with active = true on one gives 404 rather than reactivating it.
+    /// The lookup finds inactive rows of the current tenant too, so an inactive label can be
+    /// reached here. Calling with active = true on one reactivates it rather than giving 404.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var item = await GetById(id);
+        var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
     /// <summary>
-    /// Same rule as SetActiveById: the code lookup only sees active labels of the current tenant.
+    /// Same rule as SetActiveById: the code lookup sees active and inactive labels of the current
+    /// tenant.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var item = await GetByCode(code);
+        var item = (await GetFilteredAsync(x => x.FieldTextCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }

@@ -15,8 +15,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// File records scoped to the current tenant: every lookup except the hash lookup requires Eid
-    /// to match _global.Eid and the row to be active. Rows from other tenants or inactive rows
-    /// behave as missing.
+    /// to match _global.Eid and, except in SetActiveById and SetActiveByCode, the row to be active.
+    /// Rows from other tenants or inactive rows behave as missing.
     /// </summary>
     public class FileService : BaseRepository<GenFile, ViewGenFile, ViewGenFileBase, CYDEVEXContext>
     {
@@ -181,19 +181,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region SetActive Methods
         public async Task SetActiveById(int id, bool active)
         {
-            // The record must pass the tenant and active checks before its flag is changed.
-            // Because GetById finds only active rows, an id that is currently inactive ends here
-            // with NotFound.
-            GenFileObject file = await GetById(id);
+            // The record must pass the tenant check before its flag is changed. Because the
+            // lookup finds inactive rows too, an id that is currently inactive can be switched
+            // back on here.
+            GenFileObject file = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(file.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Resolves the code to an id under the same tenant and active rules, then changes the
-            // flag by id.
-            GenFileObject file = await GetByCode(code);
+            // Resolves the code to an id under the same tenant rule, then changes the flag by id.
+            GenFileObject file = (await GetFilteredAsync(x => x.FileCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(file.Id, active);
         }

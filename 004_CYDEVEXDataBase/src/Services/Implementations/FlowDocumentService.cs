@@ -31,8 +31,9 @@ public class FlowDocumentService : BaseRepository<DocFlowDocument, ViewDocFlowDo
 
     public async Task<DocFlowDocumentObject> GetById(int id)
     {
-        // Every lookup is scoped to the current tenant and to active rows. A rule from another
-        // tenant or a disabled rule is reported as NotFound, never returned.
+        // Every lookup is scoped to the current tenant and, except in SetActiveById and
+        // SetActiveByCode, to active rows. A rule from another tenant or a disabled rule is
+        // reported as NotFound, never returned.
         IEnumerable<DocFlowDocument> objects =
             await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return objects.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -163,22 +164,22 @@ public class FlowDocumentService : BaseRepository<DocFlowDocument, ViewDocFlowDo
     }
 
     /// <summary>
-    /// Lookup goes through GetById, which filters on Active, so a rule that is already disabled
-    /// cannot be found here and re-enabling it by id throws NotFound.
+    /// Lookup filters on the tenant but not on Active, so a rule that is already disabled can be
+    /// found here and re-enabled by id.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-      var flowDocument = await GetById(id);
+      var flowDocument = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
       await Active(flowDocument.Id, active);
     }
 
     /// <summary>
-    /// Same rule as by id: only active rules in the current tenant are found, so this can disable
-    /// but not re-enable.
+    /// Same rule as by id: active and disabled rules in the current tenant are found, so this can
+    /// disable and re-enable.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-      var flowDocument = await GetByCode(code);
+      var flowDocument = (await GetFilteredAsync(x => x.FlowDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
       await Active(flowDocument.Id, active);
     }
     

@@ -16,8 +16,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Form data service. Every lookup is limited to the current tenant (_global.Eid) and, for
-    /// direct queries, to active rows, so forms from other tenants or inactive ones behave as not
-    /// found.
+    /// direct queries other than those of SetActiveById and SetActiveByCode, to active rows, so
+    /// forms from other tenants or inactive ones behave as not found.
     /// </summary>
     public class FormService : BaseRepository<GenForm, ViewGenForm, ViewGenFormBase, CYDEVEXContext>
     {
@@ -197,7 +197,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The id is taken from the loaded form, so a missing or foreign id fails here with
             // NOTFOUND before the active flag is changed.
-            var obj = await GetById(id);
+            var obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(obj.Id, active);
         }
@@ -205,7 +205,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // A code is resolved to its id first, because Active works by id.
-            var obj = await GetByCode(code);
+            var obj = (await GetFilteredAsync(x => x.FormCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(obj.Id, active);
         }

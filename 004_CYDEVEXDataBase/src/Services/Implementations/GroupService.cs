@@ -29,8 +29,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<SegGroupObject> GetById(int id)
         {
-            // Every lookup is limited to the current tenant's Eid and to active rows. A missing,
-            // inactive or foreign group all give the same NotFound.
+            // Every lookup is limited to the current tenant's Eid and, except in SetActiveById and
+            // SetActiveByCode, to active rows. A missing, inactive or foreign group all give the
+            // same NotFound.
             return (await GetFilteredAsync(x => x.Id == id
                             && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
@@ -140,16 +141,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup sees only active groups of the current tenant. An inactive group
-            // therefore throws NotFound here, so this path cannot switch it back on.
-            var objectModel = await GetById(id);
+            // The lookup sees active and inactive groups of the current tenant. An inactive group
+            // therefore is found here, so this path can switch it back on.
+            var objectModel = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(objectModel.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must match an active group of the current
-            // tenant, or NotFound is thrown.
-            var objectModel = await GetByCode(code);
+            // Same rule as SetActiveById: the code must match a group of the current tenant,
+            // active or not, or NotFound is thrown.
+            var objectModel = (await GetFilteredAsync(x => x.GroupCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(objectModel.Id, active);
         }
     }

@@ -303,22 +303,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Active
 
         /// <summary>
-        /// The lookup only sees active records, so an id that is already inactive gets a 404 and
-        /// cannot be turned back on through this method.
+        /// The lookup sees inactive records too, so an id that is already inactive gets no 404 and
+        /// can be turned back on through this method.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var update = await GetById(id);
+            var update = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(update.Id, active);
         }
 
         /// <summary>
-        /// The code is resolved to an id first, under the same active-only rule, so a record that
-        /// is already inactive cannot be reactivated by code either.
+        /// The code is resolved to an id first, under the same tenant-only rule, so a record that
+        /// is already inactive can be reactivated by code too.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var update = await GetByCode(code);
+            var update = (await GetFilteredAsync(x => x.HistoricalRentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(update.Id, active);
         }
 

@@ -97,10 +97,10 @@ public class IndicatorService : BaseRepository<RepIndicator, ViewRepIndicator, V
         => await BulkUpdate<RepIndicatorObject>(input);
 
     public async Task SetActiveById(int id, bool isActive)
-        => await Active((await GetById(id)).Id, isActive);
+        => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, isActive);
 
     public async Task SetActiveByCode(string code, bool isActive)
-        => await Active((await GetByCode(code)).Id, isActive);
+        => await Active(((await GetFilteredAsync(x => x.IndicatorCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, isActive);
 
     #endregion
 }

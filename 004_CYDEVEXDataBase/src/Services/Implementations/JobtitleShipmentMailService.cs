@@ -266,10 +266,10 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only finds active records in the current company. Any other id throws
-        // NotFound404 before Active is called, and this includes ids of records that are already
-        // inactive.
-        SegJobtitleShipmentMailObject obj = await GetById(id);
+        // The lookup finds active and inactive records in the current company, so a record that
+        // is already inactive can be switched back on. Any other id throws NotFound before Active
+        // is called.
+        SegJobtitleShipmentMailObject obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         // The id from the loaded record is passed on, not the caller's value. Active only ever
         // receives an id that passed the company filter.

@@ -199,18 +199,18 @@ public class LevelTaxService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records, so an inactive record cannot be reached here and the
-        // call throws NotFound before Active runs.
-        var data = await GetById(id);
+        // The lookup finds inactive records too, so an inactive record can be reached here; only
+        // a missing or other-company id throws NotFound before Active runs.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(data.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: the code must match an active record of the current company,
-        // otherwise NotFound is thrown.
-        var data = await GetByCode(code);
+        // Same rule as SetActiveById: the code must match a record of the current company, active
+        // or not, otherwise NotFound is thrown.
+        var data = (await GetFilteredAsync(x => x.LevelTaxCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(data.Id, active);
     }

@@ -13,8 +13,9 @@ using CYDEVEX.Transverse.Models.Response.BaseApi;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Price-list data service; every lookup is limited to the current company (Eid from Global) and to
-/// active records, so inactive or other-company rows behave as missing.
+/// Price-list data service; every lookup is limited to the current company (Eid from Global) and,
+/// except in SetActiveById and SetActiveByCode, to active records, so inactive or other-company
+/// rows behave as missing.
 /// </summary>
 public class ListPriceService(
     ILogger<ListPriceService> logger,
@@ -180,17 +181,18 @@ public class ListPriceService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the record up first means only active records can be switched; an inactive
-        // record throws NotFound, so reactivation through this method cannot reach it.
-        var listPriceObject = await GetById(id);
+        // Looking the record up first means only records of the current company can be switched,
+        // active or not; a missing or other-company id throws NotFound, but an inactive record can
+        // be reactivated through this method.
+        var listPriceObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(listPriceObject.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: the code must match an active record of the current company.
-        var listPriceObject = await GetByCode(code);
+        // Same rule as SetActiveById: the code must match a record of the current company.
+        var listPriceObject = (await GetFilteredAsync(x => x.ListPriceCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(listPriceObject.Id, active);
     }

@@ -132,9 +132,9 @@ public class LoanEquipmentService : BaseRepository<EquLoanEquipment, ViewEquLoan
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById filters on Active, so this can only switch records that are currently active. An
-        // inactive record throws NotFound here and cannot be reactivated through this method.
-        var data = await GetById(id);
+        // The lookup does not filter on Active, so this can also switch records that are currently
+        // inactive. An inactive record is found here and can be reactivated through this method.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }

@@ -246,10 +246,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Lookup first so the toggle is rejected with not-found when the loan is absent,
-            // inactive or outside the current Eid. Because GetById needs Active to be true, an
-            // inactive loan cannot be switched back on through this path.
-            var document = await GetById(id);
+            // Lookup first so the toggle is rejected with not-found when the loan is absent or
+            // outside the current Eid. Because the lookup does not need Active to be true, an
+            // inactive loan can be switched back on through this path.
+            var document = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(document.Id, active);
         }
 
@@ -257,7 +257,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same guard as SetActiveById, resolved by LoanCode; the toggle then uses the id of
             // the row that was found.
-            var document = await GetByCode(code);
+            var document = (await GetFilteredAsync(x => x.LoanCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(document.Id, active);
         }
         #endregion

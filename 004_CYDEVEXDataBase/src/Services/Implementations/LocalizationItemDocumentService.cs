@@ -13,7 +13,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Tenant scoping uses _global.Eid, and soft deletion uses the Active flag. Every read below
-/// filters on both.
+/// filters on both, except the SetActiveById lookup, which filters on _global.Eid only.
 /// </summary>
 public class LocalizationItemDocumentService : BaseRepository<GenLocalizationItemDocument, ViewGenLocalizationItemDocument, ViewGenLocalizationItemDocumentBase, CYDEVEXContext>
 {
@@ -194,9 +194,9 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The row must be active and in the tenant before Active runs, so an inactive row can't be
-        // reactivated through this method, whatever the value of active.
-        var obj = await GetById(id);
+        // The row must be in the tenant before Active runs, but need not be active, so an inactive
+        // row can be reactivated through this method.
+        var obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
     #endregion

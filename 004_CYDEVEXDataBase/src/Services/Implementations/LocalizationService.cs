@@ -39,8 +39,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Get method
         public async Task<GenLocalizationObject> GetById(int id)
         {
-            // Tenant and active filters are part of every lookup, so a record of another tenant or
-            // a switched-off record reads the same as a missing one and raises NotExist.
+            // Tenant and active filters are part of this lookup, so a record of another tenant or
+            // a switched-off record reads the same as a missing one and raises NotFound.
             IEnumerable<GenLocalization?> serviceCategory = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return serviceCategory.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -185,22 +185,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Delete method
 
         /// <summary>
-        /// The record must be active and belong to the current tenant to be found, so this call can
-        /// switch an active record off but can never switch an inactive record back on; for an
-        /// inactive record it throws NotExist.
+        /// The record must belong to the current tenant to be found, active or not, so this call can
+        /// switch an active record off and an inactive record back on; for a missing or other-tenant
+        /// record it throws NotFound.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            GenLocalizationObject input = await GetById(id);
+            GenLocalizationObject input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(input.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Resolving the code first turns it into an id, so the same tenant and active checks
-            // as the id path apply.
-            GenLocalizationObject input = await GetByCode(code);
+            // Resolving the code first turns it into an id, so the same tenant check as the id
+            // path applies.
+            GenLocalizationObject input = (await GetFilteredAsync(x => x.LocalizationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(input.Id, active);
         }

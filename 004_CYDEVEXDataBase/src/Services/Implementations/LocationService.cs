@@ -20,7 +20,8 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 #endregion
 /// <summary>
-/// Every read here is limited to the tenant in Global.Eid and to active rows.
+/// Every read here is limited to the tenant in Global.Eid and, except the SetActive lookups, to
+/// active rows.
 /// </summary>
 public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, ViewGeoLocationBase, CYDEVEXContext>
 {
@@ -48,7 +49,7 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
     #region public methods
     public async Task<GeoLocationObject> GetById(int id)
     {
-        // Lookups only see rows of the current tenant (Eid) that are active, so an inactive
+        // Get lookups only see rows of the current tenant (Eid) that are active, so an inactive
         // location reports 404 the same as a missing one.
         var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         return data;
@@ -181,17 +182,17 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The same scope check applies here, and because it requires an active row, a location
-        // that is already inactive cannot be reactivated through this method.
-        var group = await GetById(id);
+        // The same tenant check applies here, but because it does not require an active row, a
+        // location that is already inactive can be reactivated through this method.
+        var group = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(group.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Codes are matched exactly, and only the first active match in the tenant is switched, so
-        // a duplicated code leaves the other rows unchanged.
-        var group = await GetByCode(code);
+        // Codes are matched exactly, and only the first match in the tenant, active or not, is
+        // switched, so a duplicated code leaves the other rows unchanged.
+        var group = (await GetFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(group.Id, active);
     }
     #endregion

@@ -236,18 +236,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Resolving through GetById means SetActiveById can only act on a record that is
-            // currently active and in this tenant. An inactive record is not found, so it cannot
-            // be switched back to active this way.
-            var data = await GetById(id);
+            // Resolving without the Active filter means SetActiveById can act on any record in
+            // this tenant, active or not. An inactive record is found, so it can be switched back
+            // to active this way.
+            var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must match an active record of the current
-            // tenant, otherwise NotFound is thrown and Active is never called.
-            var data = await GetByCode(code);
+            // Same rule as SetActiveById: the code must match a record of the current tenant,
+            // active or not, otherwise NotFound is thrown and Active is never called.
+            var data = (await GetFilteredAsync(x => x.MethodDetectionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(data.Id, active);
         }
         

@@ -209,17 +209,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
         //delete
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById matches only active rows of the current tenant. An inactive milestone raises
-            // 404 here, whatever value is passed in active.
-            var item = await GetById(id); //check if exist
+            // The lookup matches active and inactive rows of the current tenant. An inactive
+            // milestone can be switched back on here; a missing or other-tenant id raises 404.
+            var item = (await GetFilteredAsync((x) => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound); //check if exist
             await Active(item.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
             // The lookup is by code but the switch goes by the id it finds. It has the same
-            // active-only and tenant-only rules as the id path.
-            var item = await GetByCode(code); //check if exist
+            // tenant-only rule as the id path.
+            var item = (await GetFilteredAsync((x) => x.MilestoneCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound); //check if exist
             await Active(item.Id, active);
         }
     }

@@ -13,8 +13,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 #pragma warning disable MA0048 // File name must match type name
 /// <summary>
-/// Every read is scoped to the current tenant through _global.Eid and to active rows, so an
-/// inactive or foreign row behaves as not found.
+/// Every read is scoped to the current tenant through _global.Eid and, except in the SetActive
+/// lookups, to active rows, so an inactive or foreign row behaves as not found.
 /// </summary>
 public class OptionAttributeDependentService(
     ILogger<OptionAttributeDependentService> logger,
@@ -173,14 +173,14 @@ public class OptionAttributeDependentService(
         await BulkUpdate<EquOptionAttributeDependentObject>(input);
     
     /// <summary>
-    /// Lookup goes through GetById, which filters on Active, so an inactive row cannot be found
-    /// here and cannot be switched back to active by id; the same holds for SetActiveByCode.
+    /// Lookup is limited to the current tenant but not to Active, so an inactive row can be found
+    /// here and switched back to active by id; the same holds for SetActiveByCode.
     /// </summary>
     public async Task SetActiveById(int id, bool active) =>
-        await Active((await GetById(id)).Id, active);
+        await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
     
     public async Task SetActiveByCode(string code, bool active) =>
-        await Active((await GetByCode(code)).Id, active);
+        await Active(((await GetFilteredAsync(x => x.OptionAttributeDependentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
 }
 #pragma warning restore MA0048 // File name must match type name

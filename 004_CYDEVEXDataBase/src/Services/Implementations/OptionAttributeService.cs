@@ -39,7 +39,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<EquOptionAttributeObject> GetById(int id)
         {
-            // Every single lookup is limited to the current tenant and to active rows. A missing,
+            // Every GetBy lookup is limited to the current tenant and to active rows. A missing,
             // inactive or other-tenant record all surface as the same not found error.
             var result =
                 await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
@@ -210,10 +210,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Looks the record up first so that only active rows of the current tenant can be
-            // toggled. Because the lookup requires Active, an inactive record is reported as not
-            // found and cannot be switched back on through this method.
-            var objectDb = await GetById(id);
+            // Looks the record up first so that only rows of the current tenant can be toggled.
+            // Because the lookup does not require Active, an inactive record is found and can be
+            // switched back on through this method.
+            var objectDb = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objectDb.Id, active);
         }
@@ -221,7 +221,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // Same rule as SetActiveById, but the record is looked up by its code.
-            var objectDb = await GetByCode(code);
+            var objectDb = (await GetFilteredAsync(x => x.OptionAttributeCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objectDb.Id, active);
         }

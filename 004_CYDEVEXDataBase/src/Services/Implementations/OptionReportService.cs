@@ -37,8 +37,8 @@ public class OptionReportService : BaseRepository<RepOptionReport, ViewRepOption
     /// </summary>
     public async Task<RepOptionReportObject> GetById(int id)
     {
-        // Every lookup is limited to the current company (_global.Eid) and to active rows, so
-        // inactive records are reported as not found.
+        // Every GetBy lookup is limited to the current company (_global.Eid) and to active rows,
+        // so inactive records are reported as not found.
         var entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return entities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
@@ -233,9 +233,9 @@ public class OptionReportService : BaseRepository<RepOptionReport, ViewRepOption
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only matches active records, so calling this with active set to true on a record
-        // that is already inactive throws NotFound instead of reactivating it.
-        var result = await GetById(id);
+        // The lookup matches active and inactive records, so calling this with active set to true
+        // on a record that is already inactive reactivates it.
+        var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
     
@@ -244,9 +244,9 @@ public class OptionReportService : BaseRepository<RepOptionReport, ViewRepOption
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id through GetByCode, which also only matches active records
-        // of the current company, so reactivating by code throws NotFound as well.
-        var result = await GetByCode(code);
+        // The code is resolved to an id among active and inactive records of the current company,
+        // so reactivating by code works as well.
+        var result = (await GetFilteredAsync(x => x.OptionReportCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
 }

@@ -38,7 +38,7 @@ public class OptionResponseService : BaseRepository<DocOptionResponse, ViewDocOp
     #region Get By Id
     public async Task<DocOptionResponseObject> GetById(int id)
     {
-        // Every single-record lookup adds the tenant and Active filters. A record from another
+        // Every GetBy lookup adds the tenant and Active filters. A record from another
         // tenant reports NotFound, the same as a missing one.
         DocOptionResponseObject result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true))
             .FirstOrDefault()
@@ -243,25 +243,25 @@ public class OptionResponseService : BaseRepository<DocOptionResponse, ViewDocOp
 
     #region Set Active By Id
     /// <summary>
-    /// The lookup goes through GetById, which only finds active records of the current tenant.
-    /// Calling this for an inactive record throws NotFound, so this path cannot turn an inactive
+    /// The lookup finds records of the current tenant whether they are active or not. Calling
+    /// this for an inactive record does not throw NotFound, so this path can turn an inactive
     /// record back on.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        DocOptionResponseObject result = await GetById(id);
+        DocOptionResponseObject result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
     #endregion
 
     #region Set Active By Code
     /// <summary>
-    /// The code lookup only matches active records of the current tenant, the same as
-    /// SetActiveById. An inactive code throws NotFound.
+    /// The code lookup matches active and inactive records of the current tenant, the same as
+    /// SetActiveById. An unknown code throws NotFound.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        DocOptionResponseObject result = await GetByCode(code);
+        DocOptionResponseObject result = (await GetFilteredAsync(x => x.OptionResponseCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(result.Id, active);
     }
     #endregion

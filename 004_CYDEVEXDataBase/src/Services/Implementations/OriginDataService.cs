@@ -184,13 +184,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            RepOriginDataObject data = await GetById(id);
+            RepOriginDataObject data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(data.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            RepOriginDataObject data = await GetByCode(code);
+            RepOriginDataObject data = (await GetFilteredAsync(x => x.OriginDataCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(data.Id, active);
         }

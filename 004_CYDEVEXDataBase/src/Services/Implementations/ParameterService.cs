@@ -13,7 +13,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Licence-parameter data access. Every read here is limited to the current tenant
-    /// (_global.Eid) and to rows with Active set.
+    /// (_global.Eid) and, except the SetActive lookups, to rows with Active set.
     /// </summary>
     public class ParameterService : BaseRepository<LicParameter, ViewLicParameter, ViewLicParameterBase, CYDEVEXContext>
     {
@@ -167,17 +167,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // This lookup only finds active rows of the current tenant. A row that is already
-            // inactive throws NotFound here and cannot be switched back on through this method.
-            var createdBy = await GetById(id);
+            // This lookup finds active and inactive rows of the current tenant. A row that is
+            // already inactive is found here and can be switched back on through this method.
+            var createdBy = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(createdBy.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The same rule as SetActiveById applies. Only an active row of this tenant is found,
-            // and its Id is what gets switched.
-            var createdBy = await GetByCode(code);
+            // The same rule as SetActiveById applies. Only a row of this tenant is found, active
+            // or not, and its Id is what gets switched.
+            var createdBy = (await GetFilteredAsync(x => x.ParameterCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(createdBy.Id, active);
         }
     }

@@ -32,8 +32,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<EquPayRentalObject> GetById(int id)
         {
-            // Every lookup is limited to the current company's Eid and to active rows, and a miss
-            // throws NotFound instead of returning null.
+            // Every GetBy lookup is limited to the current company's Eid and to active rows, and a
+            // miss throws NotFound instead of returning null.
             var query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -124,16 +124,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The id goes through GetById, which only matches active records. So an inactive
-            // record throws NotFound here, and active = true has no effect on one.
-            var query = await GetById(id);
+            // The id lookup matches active and inactive records of the current company. So an
+            // inactive record is found here, and active = true switches it back on.
+            var query = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(query.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Resolving the code through GetByCode applies the same company and active filter, so
-            // inactive records cannot be reached by code either.
-            var query = await GetByCode(code);
+            // Resolving the code applies the same company filter but no active filter, so
+            // inactive records can be reached by code too.
+            var query = (await GetFilteredAsync(x => x.PayRentalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             await Active(query.Id, active);
         }
     }

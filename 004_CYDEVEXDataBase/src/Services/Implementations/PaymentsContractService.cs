@@ -14,7 +14,8 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Data service for payment contracts in three shapes: the table, the full view and the base view.
-/// Single and set lookups only return rows that belong to the current tenant (Eid) and are active.
+/// Single and set lookups only return rows that belong to the current tenant (Eid) and are active;
+/// the SetActive lookups also return inactive rows of the tenant.
 /// </summary>
 public class PaymentsContractService
     : BaseRepository<CntPaymentsContract, ViewCntPaymentsContract, ViewCntPaymentsContractBase,
@@ -174,17 +175,17 @@ public class PaymentsContractService
     }
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records, so an inactive record fails here with NotFound,
-        // whatever value of active is passed.
-        var title = await GetById(id);
+        // The lookup also finds inactive records, so only a missing or other-tenant record fails
+        // here with NotFound, whatever value of active is passed.
+        var title = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(title.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: the code must resolve to an active record of the current
-        // tenant, and its id is then used for the switch.
-        var title = await GetByCode(code);
+        // Same rule as SetActiveById: the code must resolve to a record of the current tenant,
+        // active or not, and its id is then used for the switch.
+        var title = (await GetFilteredAsync(x => x.PaymentsContractCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(title.Id, active);
     }
 }

@@ -156,13 +156,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
 
         /// <summary>
-        /// Only a record that is active in the current company can be toggled. Any other id throws
-        /// NotFound before anything is written, so an inactive row cannot be switched back on
+        /// Only a record of the current company, active or not, can be toggled. Any other id throws
+        /// NotFound before anything is written, and an inactive row can be switched back on
         /// through this method.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var entity = await GetById(id);
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             // The id comes from the fetched entity, so it has already passed the company check.
             await Active(entity.Id, active);
         }

@@ -14,8 +14,8 @@ using System.Linq.Expressions;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Scopes every lookup to the current company (_global.Eid) and to active rows, so an inactive or
-/// other-company record reads as not found.
+/// Scopes every lookup to the current company (_global.Eid) and, except in the SetActive methods,
+/// to active rows, so an inactive or other-company record reads as not found.
 /// </summary>
 public class PendingDocumentService : BaseRepository<DocPendingDocument, ViewDocPendingDocument, ViewDocPendingDocumentBase, CYDEVEXContext>
 {
@@ -36,8 +36,8 @@ public class PendingDocumentService : BaseRepository<DocPendingDocument, ViewDoc
         // Eid and Active are filtered here as well as the id, so a record in another company
         // throws DataNotFound instead of leaking.
         var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        // DataNotFound is the only signal of absence; callers such as Update and SetActiveById
-        // depend on this throw to stop before writing.
+        // NotFound is the only signal of absence; callers such as Update depend on this throw to
+        // stop before writing.
         return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 public async Task<ViewDocPendingDocumentObject> GetFullById(int id)
@@ -138,15 +138,15 @@ return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task SetActiveById(int id, bool active)
     {
-        // The record is loaded first so that only active records of this company can be switched;
-        // as GetById filters on Active, an inactive record cannot be reactivated through here.
-        var input = await GetById(id);
+        // The record is loaded first so that only records of this company can be switched; as the
+        // lookup does not filter on Active, an inactive record can be reactivated through here.
+        var input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to its id because the base Active call works by id.
-        var input = await GetByCode(code);
+        var input = (await GetFilteredAsync(x => x.PendingDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
 }

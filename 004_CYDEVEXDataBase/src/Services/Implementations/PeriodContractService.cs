@@ -34,7 +34,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Get
 
         /// <summary>
-        /// Each single-record lookup is limited to the current tenant and to active rows. A miss
+        /// Each GetBy lookup is limited to the current tenant and to active rows. A miss
         /// raises 404 instead of returning null.
         /// </summary>
         public async Task<CntPeriodContractObject> GetById(int id)
@@ -210,24 +210,24 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Set
 
         /// <summary>
-        /// The lookup goes through GetById, which only finds active rows of the current tenant. A
-        /// record that is already inactive therefore raises 404 here instead of being switched.
+        /// The lookup finds rows of the current tenant, active or not. A record that is already
+        /// inactive is therefore found and switched here; a missing one raises 404.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
             // This lookup also confirms the id belongs to the caller's tenant before its state is
             // changed.
-            var objectToArchived = await GetById(id);
+            var objectToArchived = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectToArchived.Id, active);
         }
 
         /// <summary>
-        /// Same lookup rule as SetActiveById: the code must match an active row of the current
-        /// tenant, or 404 is raised.
+        /// Same lookup rule as SetActiveById: the code must match a row of the current tenant,
+        /// active or not, or 404 is raised.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var objectToArchived = await GetByCode(code);
+            var objectToArchived = (await GetFilteredAsync(x => x.PeriodContractCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectToArchived.Id, active);
         }
 

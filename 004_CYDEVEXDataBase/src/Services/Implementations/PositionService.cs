@@ -42,7 +42,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<CatPositionObject> GetById(int id)
         {
-            // Every single-item lookup filters by the current company's Eid and by Active, so
+            // Every GetBy lookup filters by the current company's Eid and by Active, so
             // another company's rows behave exactly like missing ones and throw NotFound.
             return (await GetFilteredAsync((x => x.Id == id && x.Eid == _global.Eid && x.Active)))
                     .FirstOrDefault()
@@ -277,22 +277,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region Set Active
 
         /// <summary>
-        /// The lookup only finds positions that are currently active and belong to the current
-        /// company. Any other id throws NotFound before Active is reached.
+        /// The lookup finds positions of the current company, active or not, so an inactive one
+        /// can be switched back on. Any other id throws NotFound before Active is reached.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var current = await GetById(id);
+            var current = (await GetFilteredAsync((x => x.Id == id && x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(current.Id, active);
         }
 
         /// <summary>
-        /// Resolves the code to an id under the same active, same-company filter as GetByCode, so
-        /// an unmatched code throws NotFound and nothing is changed.
+        /// Resolves the code to an id under the same-company filter, without the active filter of
+        /// GetByCode, so an unmatched code throws NotFound and nothing is changed.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var current = await GetByCode(code);
+            var current = (await GetFilteredAsync((x => x.PositionCode == code && x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(current.Id, active);
         }
 

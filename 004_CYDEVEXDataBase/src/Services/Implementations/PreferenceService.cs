@@ -36,7 +36,7 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
 
         public async Task<SegPreferenceObject> GetById(int id)
         {
-            // Every single-record read filters by id, the current tenant's Eid and Active. A
+            // Every GetBy read filters by id, the current tenant's Eid and Active. A
             // record that exists but is inactive or belongs to another tenant is therefore
             // indistinguishable from a missing one, and both give 404.
             var preference = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
@@ -182,18 +182,17 @@ public class PreferenceService : BaseRepository<SegPreference, ViewSegPreference
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Resolving through GetById first means only an active record of the current tenant
-            // can be toggled, so a record that is already inactive reports not found instead of
-            // being reactivated here.
-            var segPreference = await GetById(id);
+            // Resolving first means only a record of the current tenant, active or not, can be
+            // toggled, so a record that is already inactive can be reactivated here.
+            var segPreference = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(segPreference.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById. The code is resolved to an id among active rows of the
-            // current tenant before the flag changes.
-            var segPreference = await GetByCode(code);
+            // Same rule as SetActiveById. The code is resolved to an id among active and inactive
+            // rows of the current tenant before the flag changes.
+            var segPreference = (await GetFilteredAsync(x => x.PreferenceCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(segPreference.Id, active);
         }
 

@@ -44,7 +44,7 @@ public class PriorityDocumentService : BaseRepository<DocPriorityDocument, ViewD
     #region Fetch Methods
 
     /// <summary>
-    /// Every single-record lookup filters on id, the current tenant's Eid and Active together. A
+    /// Every GetBy lookup filters on id, the current tenant's Eid and Active together. A
     /// record of another tenant or an inactive one is reported as 404, the same as a missing one.
     /// </summary>
     public async Task<DocPriorityDocumentObject> GetById(int id)
@@ -195,23 +195,23 @@ public class PriorityDocumentService : BaseRepository<DocPriorityDocument, ViewD
     #region Delete Methods
 
     /// <summary>
-    /// The record is looked up through GetById first, so only an active record of the current
-    /// tenant can be switched. An inactive record is never found here, so calling this with active
-    /// set to true on it throws 404 instead of reactivating it.
+    /// The record is looked up first, so only a record of the current tenant, active or not, can
+    /// be switched. An inactive record is found here, so calling this with active set to true on
+    /// it reactivates it.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        DocPriorityDocumentObject priorityDocument = await GetById(id);
+        DocPriorityDocumentObject priorityDocument = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(priorityDocument.Id, active);
     }
 
     /// <summary>
-    /// The code is resolved to an id within the current tenant's active records, then switched by
-    /// that id. The same 404 rule as SetActiveById applies.
+    /// The code is resolved to an id within the current tenant's records, active or not, then
+    /// switched by that id. The same 404 rule as SetActiveById applies.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        DocPriorityDocumentObject priorityDocument = await GetByCode(code);
+        DocPriorityDocumentObject priorityDocument = (await GetFilteredAsync(x => x.PriorityDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(priorityDocument.Id, active);
     }
 

@@ -85,7 +85,7 @@ public class ProfileFormService : BaseRepository<SegProfileForm, ViewSegProfileF
         => await BulkUpdate<SegProfileFormObject>(input);
 
     public async Task SetActiveById(int id, bool active)
-        => await Active((await GetById(id)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     #endregion
 }

@@ -12,8 +12,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Data access for profile-functionality assignments. Every read here is limited to the current
-    /// tenant (_global.Eid) and to active rows, so inactive or other-tenant records look the same
-    /// as missing ones.
+    /// tenant (_global.Eid) and, except in SetActiveById, to active rows, so inactive or
+    /// other-tenant records look the same as missing ones.
     /// </summary>
     public class ProfileFunctionalityService : BaseRepository<SegProfileFunctionality, ViewSegProfileFunctionality, ViewSegProfileFunctionalityBase, CYDEVEXContext>
     {
@@ -159,9 +159,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The tenant and active check runs before the flag changes, so an inactive row cannot
-            // be reactivated through this method because GetById throws 404 for it.
-            var objectToInactive = await GetById(id);
+            // The tenant check runs before the flag changes, with no active check, so an inactive
+            // row can be reactivated through this method; a missing one throws 404.
+            var objectToInactive = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(objectToInactive.Id, active);
         }
     }

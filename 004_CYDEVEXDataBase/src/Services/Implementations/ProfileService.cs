@@ -14,7 +14,7 @@ namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
 /// Profile data access bound to the Eid in Global; each single and list lookup returns only active
-/// rows of that Eid.
+/// rows of that Eid, except the SetActive lookups, which also find inactive ones.
 /// </summary>
 public class ProfileService : BaseRepository<SegProfile, ViewSegProfile,ViewSegProfileBase, CYDEVEXContext>
 {
@@ -167,16 +167,16 @@ public class ProfileService : BaseRepository<SegProfile, ViewSegProfile,ViewSegP
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Because GetById only finds active profiles, an inactive profile throws NotFound here
-        // instead of being switched.
-        var archive = await GetById(id);
+        // Because the lookup also finds inactive profiles, an inactive profile is switched here
+        // instead of throwing NotFound.
+        var archive = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(archive.Id, active);
     }
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an Id first, and the same active-only lookup rule applies as in
+        // The code is resolved to an Id first, and the same Eid-only lookup rule applies as in
         // SetActiveById.
-        var archive = await GetByCode(code);
+        var archive = (await GetFilteredAsync(x => x.ProfileCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(archive.Id, active);
     }
 }

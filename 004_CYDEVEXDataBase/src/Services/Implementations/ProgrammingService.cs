@@ -38,7 +38,7 @@ public class ProgrammingService(
 
     public async Task<OrtProgrammingObject> GetById(int id)
     {
-        // Every single-record read is filtered by tenant (Eid) and Active, so an inactive or
+        // Every GetBy read is filtered by tenant (Eid) and Active, so an inactive or
         // other-tenant record reports NotFound exactly like an absent one.
         var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
@@ -154,15 +154,15 @@ public class ProgrammingService(
     }
 
     /// <summary>
-    /// Resolves the id through the tenant- and active-filtered lookup, so only an already active
-    /// record of the current tenant can reach the toggle.
+    /// Resolves the id through the tenant-filtered lookup, active or not, so any record of the
+    /// current tenant, including an inactive one, can reach the toggle.
     /// </summary>
-    public async Task SetActiveById(int id, bool active) => await Active((await GetById(id)).Id, active);
+    public async Task SetActiveById(int id, bool active) => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)).Id, active);
     /// <summary>
-    /// Same lookup rule as SetActiveById, keyed by code; when several active records share a code,
+    /// Same lookup rule as SetActiveById, keyed by code; when several records share a code,
     /// the first one returned is toggled.
     /// </summary>
-    public async Task SetActiveByCode(string code, bool active) => await Active((await GetByCode(code)).Id, active);
+    public async Task SetActiveByCode(string code, bool active) => await Active(((await GetFilteredAsync(x => x.ProgrammingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound)).Id, active);
 
     public async Task GenerateByWorkorders(GenerateByWorkordersRequest input)
     {

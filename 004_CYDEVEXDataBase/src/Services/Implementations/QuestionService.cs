@@ -41,7 +41,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region GetById
         public async Task<DocQuestionObject> GetById(int id)
         {
-            // Every single-record read filters by the current tenant's Eid and by Active, so a
+            // Every GetBy read filters by the current tenant's Eid and by Active, so a
             // record of another tenant reads the same as a missing one and gives OP404.
             var DocQuestion = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
@@ -203,9 +203,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only matches active rows of the current tenant, so a question that is
-            // already inactive gives OP404 here and cannot be reactivated through this method.
-            DocQuestionObject item = await GetById(id);
+            // The lookup matches active and inactive rows of the current tenant, so a question that
+            // is already inactive is found here and can be reactivated through this method.
+            DocQuestionObject item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
 
@@ -214,9 +214,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The same rule applies by code: only an active question of the current tenant is
-            // found, so reactivating an inactive one by code throws OP404.
-            DocQuestionObject item = await GetByCode(code);
+            // The same rule applies by code: a question of the current tenant is found whether
+            // active or not, so an inactive one can be reactivated by code.
+            DocQuestionObject item = (await GetFilteredAsync(x => x.QuestionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(item.Id, active);
 

@@ -39,8 +39,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DocReasonstateObject> GetById(int id)
         {
-            // Lookups are limited to active rows of the current company (_global.Eid), so an id
-            // from another company reads as not found.
+            // GetBy lookups are limited to active rows of the current company (_global.Eid), so an
+            // id from another company reads as not found.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -161,17 +161,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only sees active rows, so an id whose record is already inactive throws
-            // NotFound here instead of being switched.
-            var entity = await GetById(id);
+            // The lookup sees inactive rows too, so an id whose record is already inactive is
+            // switched here instead of throwing NotFound.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // As with the id form, only an active record of the current company can be found by
-            // code, so an inactive one throws NotFound.
-            var entity = await GetByCode(code);
+            // As with the id form, any record of the current company, active or not, can be found
+            // by code, so an inactive one can be switched back on.
+            var entity = (await GetFilteredAsync(x => x.ReasonstateCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
     }

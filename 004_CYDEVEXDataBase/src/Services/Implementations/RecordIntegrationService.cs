@@ -84,14 +84,14 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var objInfo = await GetById(id);
+            var objInfo = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objInfo.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var objInfo = await GetByCode(code);
+            var objInfo = (await GetFilteredAsync(x => x.RecordIntegrationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(objInfo.Id, active);
         }

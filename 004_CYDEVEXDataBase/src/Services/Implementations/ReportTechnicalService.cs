@@ -160,21 +160,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
 
         /// <summary>
-        /// The lookup only finds active records of the current tenant, so an inactive record cannot
-        /// be found here and throws 404 instead of being switched.
+        /// The lookup finds active and inactive records of the current tenant, so an inactive
+        /// record can be found here and switched instead of throwing 404.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var input = await GetById(id);
+            var input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
         /// <summary>
-        /// The code is resolved to an id through the same active, current-tenant lookup, so an
-        /// inactive or unknown code throws 404.
+        /// The code is resolved to an id through the same current-tenant lookup, active or not, so
+        /// only an unknown code throws 404.
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var input = await GetByCode(code);
+            var input = (await GetFilteredAsync(x => x.ReportTechnicalCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
 
         }

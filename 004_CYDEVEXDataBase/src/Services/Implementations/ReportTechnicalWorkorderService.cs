@@ -36,7 +36,7 @@ public class ReportTechnicalWorkorderService(
 
     public async Task<OrtReportTechnicalWorkorderObject> GetById(int id)
     {
-        // Every single-record read is limited to the current company's active records; no match
+        // Every GetBy read is limited to the current company's active records; no match
         // becomes 404 instead of null.
         var objectEntities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
@@ -202,9 +202,9 @@ public class ReportTechnicalWorkorderService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only finds active records of the current company, so any other id ends in 404
-        // before the active flag is changed.
-        var objectSet = await GetById(id);
+        // The lookup only finds records of the current company, active or not, so any other id
+        // ends in 404 before the active flag is changed.
+        var objectSet = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         // The id comes from the fetched record rather than the argument, though the filter makes
         // the two equal.

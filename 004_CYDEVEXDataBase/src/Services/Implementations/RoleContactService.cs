@@ -134,9 +134,9 @@ public class RoleContactService : BaseRepository<ProRoleContact, ViewProRoleCont
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records, so an inactive record cannot be switched back on
-        // here; that call throws NotFound instead.
-        var data = await GetById(id);
+        // The lookup also finds inactive records, so an inactive record can be switched back on
+        // here; only a missing or other-tenant id throws NotFound.
+        var data = (await GetFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 

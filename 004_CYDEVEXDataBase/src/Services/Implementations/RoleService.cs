@@ -14,8 +14,8 @@ using CYDEVEX.Transverse.Models.Objects;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Role data access for the current tenant. Every lookup here filters on _global.Eid and Active, so
-/// other tenants' roles and inactive roles read as not found.
+/// Role data access for the current tenant. Every lookup here filters on _global.Eid and, except in
+/// the SetActive methods, on Active, so other tenants' roles and inactive roles read as not found.
 /// </summary>
 public class RoleService : BaseRepository<ProRole, ViewProRole, ViewProRoleBase, CYDEVEXContext>
 {
@@ -207,16 +207,16 @@ public class RoleService : BaseRepository<ProRole, ViewProRole, ViewProRoleBase,
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup requires Active, so only a role that is currently active is reached. Its
-        // resolved Id is then passed on.
-        var item = await GetById(id);
+        // The lookup does not require Active, so a role that is currently inactive is reached too.
+        // Its resolved Id is then passed on.
+        var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(item.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        var item = await GetByCode(code);
+        var item = (await GetFilteredAsync(x => x.RoleCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(item.Id, active);
     }

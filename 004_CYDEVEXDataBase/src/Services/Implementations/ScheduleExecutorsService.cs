@@ -13,7 +13,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Data access for schedule executor records. Every lookup shown here matches only the current
-    /// tenant (_global.Eid) and active rows.
+    /// tenant (_global.Eid) and, except in the SetActive methods, active rows.
     /// </summary>
     public class ScheduleExecutorsService : BaseRepository<ProScheduleExecutors, ViewProScheduleExecutors, ViewProScheduleExecutorsBase, CYDEVEXContext>
     {
@@ -169,17 +169,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById only finds active records, so an inactive id raises NotFound404 here before
-            // Active is called, whichever value is passed.
-            var item = await GetById(id);
+            // The lookup also finds inactive records, so an inactive id reaches Active too; only a
+            // missing or other-tenant id raises NotFound here, whichever value is passed.
+            var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(item.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must resolve to an active record of the current
-            // tenant, or NotFound404 is thrown.
-            var item = await GetByCode(code);
+            // Same rule as SetActiveById: the code must resolve to a record of the current tenant,
+            // active or not, or NotFound is thrown.
+            var item = (await GetFilteredAsync(x => x.ScheduleExecutorsCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(item.Id, active);
         }
     }

@@ -31,8 +31,8 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
 
     public async Task<ProScheduleJobObject> GetById(int id)
     {
-        // Every single-row lookup filters by current tenant (Eid) and Active, so rows of other
-        // tenants and inactive rows look the same as missing ones: NotFound404.
+        // Every GetBy lookup filters by current tenant (Eid) and Active, so rows of other
+        // tenants and inactive rows look the same as missing ones: NotFound.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
         return entity ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -164,18 +164,18 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Lookup goes through GetById so toggling is limited to the current tenant and to active
-        // rows; an inactive job cannot be reactivated through this method because the lookup
-        // throws NotFound404 first.
-        var entity = await GetById(id);
+        // Lookup is limited to the current tenant but not to active rows, so an inactive job can
+        // be reactivated through this method; a missing or other-tenant id makes the lookup
+        // throw NotFound first.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same filter as SetActiveById: the code must resolve to an active job of the current
-        // tenant, and only the resolved id is passed on.
-        var entity = await GetByCode(code);
+        // Same filter as SetActiveById: the code must resolve to a job of the current tenant,
+        // active or not, and only the resolved id is passed on.
+        var entity = (await GetFilteredAsync(x => x.ScheduleJobCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }

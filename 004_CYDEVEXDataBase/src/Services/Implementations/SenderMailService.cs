@@ -15,8 +15,9 @@ using System.Threading.Tasks;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
 	/// <summary>
-	/// Sender mail settings scoped to the current tenant (_global.Eid). Every lookup here also
-	/// requires Active, so inactive records act as missing.
+	/// Sender mail settings scoped to the current tenant (_global.Eid). Every lookup here,
+	/// except in the SetActive methods, also requires Active, so inactive records act as
+	/// missing.
 	/// </summary>
 	public class SenderMailService : BaseRepository<GenSenderMail, ViewGenSenderMail, ViewGenSenderMailBase, CYDEVEXContext>
   {
@@ -151,16 +152,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
     #region Active
     public async Task SetActiveById(int id, bool active)
     {
-			// The lookup only finds active records, so an inactive id is reported as not found
-			// here instead of reaching Active.
-			var ogj = await GetById(id);
+			// The lookup also finds inactive records, so an inactive id reaches Active instead of
+			// being reported as not found here.
+			var ogj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(ogj.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-      // Same rule as SetActiveById: only an active record with this code reaches Active.
-      var ogj = await GetByCode(code);
+      // Same rule as SetActiveById: a record with this code reaches Active, active or not.
+      var ogj = (await GetFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
       await Active(ogj.Id, active);
     }
     #endregion

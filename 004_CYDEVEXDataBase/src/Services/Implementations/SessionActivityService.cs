@@ -29,7 +29,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 			_mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
 		}
 		/// <summary>
-		/// Tenant and Active filters apply to every single-record lookup. Only the first match is
+		/// Tenant and Active filters apply to every GetBy lookup. Only the first match is
 		/// returned, and no match throws NotFound.
 		/// </summary>
 		public async Task<ProSessionActivityObject> GetById(int id)
@@ -189,21 +189,21 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		}
 
 		/// <summary>
-		/// GetById only matches active records, so a record that is already inactive throws
-		/// NotFound here and cannot be switched back on by id.
+		/// The lookup also matches inactive records, so a record that is already inactive is found
+		/// here and can be switched back on by id.
 		/// </summary>
 		public async Task SetActiveById(int id, bool active)
 		{
-			var item = await GetById(id);
+			var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 			await Active(item.Id, active);
 		}
 		/// <summary>
-		/// Same rule as SetActiveById: the code must belong to an active record of the current
-		/// tenant, and the update then goes through its id.
+		/// Same rule as SetActiveById: the code must belong to a record of the current tenant,
+		/// active or not, and the update then goes through its id.
 		/// </summary>
 		public async Task SetActiveByCode(string code, bool active)
 		{
-			var item = await GetByCode(code);
+			var item = (await GetFilteredAsync(x => x.SessionActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 			await Active(item.Id, active);
 		}
 	}

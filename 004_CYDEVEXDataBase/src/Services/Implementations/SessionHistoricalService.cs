@@ -169,10 +169,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Ensures the record is active and in the current tenant before toggling, so an
-            // inactive record cannot be reactivated through this method: GetById rejects it with
-            // 404.
-            var task = await GetById(id);
+            // Ensures the record is in the current tenant, active or not, before toggling, so an
+            // inactive record can be reactivated through this method; a missing one is rejected
+            // with 404.
+            var task = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(task.Id, active);
         }
 

@@ -30,7 +30,7 @@ public class SettingAttributesService(
 
     public async Task<GenSettingAttributesObject> GetById(int id)
     {
-        // Every single-record lookup filters on the caller's tenant and on Active, so a record
+        // Every GetBy lookup filters on the caller's tenant and on Active, so a record
         // from another tenant and an inactive one both surface as the same NotFound.
         var settingAttributes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return settingAttributes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -156,17 +156,17 @@ public class SettingAttributesService(
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Going through GetById means only active records of the caller's tenant can be switched,
-        // so an inactive record cannot be switched back on by id here.
-        var settingAttributes = await GetById(id);
+        // The lookup means only records of the caller's tenant can be switched, active or not,
+        // so an inactive record can be switched back on by id here.
+        var settingAttributes = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(settingAttributes.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id under the same tenant and active filter, so switching by
-        // code carries the same limit as switching by id.
-        var settingAttributes = await GetByCode(code);
+        // The code is resolved to an id under the same tenant filter, so switching by code
+        // carries the same limit as switching by id.
+        var settingAttributes = (await GetFilteredAsync(x => x.SettingAttributesCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(settingAttributes.Id, active);
     }
 }

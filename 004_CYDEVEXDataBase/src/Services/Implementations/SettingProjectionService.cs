@@ -41,8 +41,8 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     /// </summary>
     public async Task<CntSettingProjectionObject> GetById(int id)
     {
-        // Every lookup also filters on the current company and on Active, so a record of another
-        // company or an inactive one is reported as NotFound, the same as a missing id.
+        // Every GetBy lookup also filters on the current company and on Active, so a record of
+        // another company or an inactive one is reported as NotFound, the same as a missing id.
         var items = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return items.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
@@ -229,10 +229,10 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the record up first limits the status change to an active record of the current
-        // company, so an inactive record cannot be reactivated through this method because the
-        // lookup throws NotFound.
-        var item = await GetById(id);
+        // Looking the record up first limits the status change to a record of the current
+        // company, active or not, so an inactive record can be reactivated through this method;
+        // a missing one makes the lookup throw NotFound.
+        var item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
@@ -241,9 +241,9 @@ public class SettingProjectionService : BaseRepository<CntSettingProjection, Vie
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: only an active record of the current company with this code
-        // can be switched, and the first match is used if several share the code.
-        var item = await GetByCode(code);
+        // Same rule as SetActiveById: only a record of the current company with this code, active
+        // or not, can be switched, and the first match is used if several share the code.
+        var item = (await GetFilteredAsync(x => x.SettingProjectionCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 }

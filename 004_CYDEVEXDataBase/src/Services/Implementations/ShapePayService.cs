@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DocShapePayObject> GetById(int id)
         {
-            // Every single-record lookup filters on the current tenant Eid and Active, so records
+            // Every GetBy lookup filters on the current tenant Eid and Active, so records
             // of another tenant and inactive ones both surface as 404.
             var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
             return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -182,18 +182,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-	        // Resolving through GetById scopes the toggle to the current tenant and to active
-	        // records, so an already inactive record raises 404 here and cannot be switched back
-	        // on through this method.
-	        var obj = await GetById(id);
+	        // Resolving the record first scopes the toggle to the current tenant, active or not,
+	        // so an already inactive record is found here and can be switched back on through
+	        // this method.
+	        var obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 	        await Active(obj.Id,active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-	        // Same rule as SetActiveById: the code must match an active record of the current
-	        // tenant, otherwise 404, and the toggle then goes by the resolved id.
-	        var obj = await GetByCode(code);
+	        // Same rule as SetActiveById: the code must match a record of the current tenant,
+	        // active or not, otherwise 404, and the toggle then goes by the resolved id.
+	        var obj = (await GetFilteredAsync(x => x.ShapePayCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 	        await Active(obj.Id, active);
 		}
 

@@ -238,18 +238,18 @@ public class StageService : BaseRepository<ProStage, ViewProStage, ViewProStageB
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only matches active stages in the current tenant. A stage that is already
-        // inactive therefore raises 404 here rather than being switched.
-        var current = await GetById(id);
+        // The lookup matches stages in the current tenant, active or not. A stage that is already
+        // inactive can therefore be switched back on here; any other id raises 404.
+        var current = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(current.Id, active);
     }
 
     public async Task SetActiveByCode(String code, bool active)
     {
-        // The code is resolved to an id under the same rules as GetByCode, so the same 404 cases
-        // apply before the active flag is changed.
-        var current = await GetByCode(code);
+        // The code is resolved to an id under the same rules as SetActiveById, so the same 404
+        // cases apply before the active flag is changed.
+        var current = (await GetFilteredAsync(x => x.StageCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(current.Id, active);
     }

@@ -157,18 +157,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only matches active rows in the current company. A state that is already
-            // inactive is therefore reported as not-found, so it cannot be switched on through
-            // this path.
-            EquStateEquipmentObject input = await GetById(id);
+            // The lookup matches rows in the current company, active or not. A state that is
+            // already inactive is therefore found, so it can be switched on through this path;
+            // any other id is reported as not-found.
+            EquStateEquipmentObject input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same lookup rule as by id: only an active state in the current company is found
-            // before its flag is set.
-            EquStateEquipmentObject input = await GetByCode(code);
+            // Same lookup rule as by id: only a state in the current company, active or not, is
+            // found before its flag is set.
+            EquStateEquipmentObject input = (await GetFilteredAsync(x => x.StateEquipmentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(input.Id, active);
         }
     }

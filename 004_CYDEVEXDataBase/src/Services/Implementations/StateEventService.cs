@@ -169,10 +169,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Only active records of the current organisation pass this lookup. With this lookup,
-            // a record that is already inactive cannot be found, so passing true for it raises a
-            // 404.
-            var stateEvent = await this.GetById(id);
+            // Only records of the current organisation pass this lookup, active or not. With this
+            // lookup, a record that is already inactive can be found, so passing true for it
+            // switches it back on; any other id raises a 404.
+            var stateEvent = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(stateEvent.Id, active);
         }
@@ -181,7 +181,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The code is resolved to an id first, so an unknown code raises a 404 before any
             // state change is made.
-            var stateEvent = await this.GetByCode(code);
+            var stateEvent = (await GetFilteredAsync(x => x.StateEventCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(stateEvent.Id, active);
         }

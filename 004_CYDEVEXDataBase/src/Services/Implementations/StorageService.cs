@@ -13,8 +13,9 @@ using StatusCodeEnum = CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.S
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Storage locations seen by the current company (_global.Eid). Every lookup here returns only
-/// active rows of that company; anything else counts as not found.
+/// Storage locations seen by the current company (_global.Eid). Every Get lookup here returns only
+/// active rows of that company; anything else counts as not found. SetActiveById/SetActiveByCode
+/// also find its inactive rows.
 /// </summary>
 public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGenStorageBase, CYDEVEXContext>
 {
@@ -281,23 +282,23 @@ public class StorageService : BaseRepository<GenStorage, ViewGenStorage, ViewGen
     }
 
     /// <summary>
-    /// The lookup only sees active rows. A record that is already inactive therefore throws 404
-    /// here, so this path cannot switch it back on.
+    /// The lookup sees rows of the current company, active or not. A record that is already
+    /// inactive can therefore be switched back on here; any other id throws 404.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var storage = await GetById(id);
+        var storage = (await GetFilteredAsync(x =>x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         
         await Active(storage.Id, active);
     }
 
     /// <summary>
-    /// Resolves the code to an id under the same active-only rule, then switches the record by that
+    /// Resolves the code to an id under the same tenant-only rule, then switches the record by that
     /// id.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var storage = await GetByCode(code);
+        var storage = (await GetFilteredAsync(x =>x.StorageCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         
         await Active(storage.Id, active);
     }

@@ -142,9 +142,9 @@ public class StorageUserService : BaseRepository<GenStorageUser, ViewGenStorageU
 
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active records of the current tenant, so only such a record reaches
-        // the Active call. Any other id gives a 404.
-        GenStorageUserObject genStorageUser = await GetById(id);
+        // The lookup finds records of the current tenant, active or not, so only such a record
+        // reaches the Active call. Any other id gives a 404.
+        GenStorageUserObject genStorageUser = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         await Active(genStorageUser.Id, active);
     }

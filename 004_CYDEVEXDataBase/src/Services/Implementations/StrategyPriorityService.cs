@@ -14,9 +14,9 @@ using Microsoft.EntityFrameworkCore;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Strategy priority records in plain, full view and summary view form. Every lookup by id or code
-/// also requires the current tenant's Eid and Active, so records of another tenant and inactive
-/// records both surface as 404.
+/// Strategy priority records in plain, full view and summary view form. Every Get lookup by id or
+/// code also requires the current tenant's Eid and Active, so records of another tenant and
+/// inactive records both surface as 404. SetActiveById/SetActiveByCode require only the Eid.
 /// </summary>
 public class StrategyPriorityService : BaseRepository<DocStrategyPriority, ViewDocStrategyPriority, ViewDocStrategyPriorityBase, CYDEVEXContext>
 {
@@ -159,17 +159,17 @@ public class StrategyPriorityService : BaseRepository<DocStrategyPriority, ViewD
     
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving through GetById means an inactive record throws 404, so this path cannot
-        // reactivate a record that is already inactive.
-        var entity = await GetById(id);
+        // The lookup is limited to the tenant, not to active records, so this path can
+        // reactivate a record that is already inactive; any other id throws 404.
+        var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id under the same tenant and Active filters, so an inactive
-        // code throws 404 here too.
-        var entity = await GetByCode(code);
+        // The code is resolved to an id under the same tenant filter, so an inactive code can be
+        // reactivated here too; any other code throws 404.
+        var entity = (await GetFilteredAsync(x => x.StrategyPriorityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }
 }

@@ -143,16 +143,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // GetById matches only active entries, so an entry that is already inactive throws 404
-            // here.
-            var entity = await GetById(id);
+            // The lookup matches entries of the current tenant, active or not, so an entry that is
+            // already inactive can be switched back on here; any other id throws 404.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id first, so the same active and tenant rules as
-            // GetByCode apply.
-            var entity = await GetByCode(code);
+            // The code is resolved to an id first, so the same tenant rule as SetActiveById
+            // applies.
+            var entity = (await GetFilteredAsync(x => x.SubtypeCatalogCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
     }

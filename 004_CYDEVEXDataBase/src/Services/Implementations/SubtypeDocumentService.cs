@@ -36,7 +36,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DocSubtypeDocumentObject> GetById(int id)
         {
-            // Every lookup filters on the current tenant's Eid and on Active, so an inactive row
+            // Every Get lookup filters on the current tenant's Eid and on Active, so an inactive row
             // or another tenant's row with the same id is reported as not found rather than
             // returned.
             var entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
@@ -180,18 +180,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Resolving through GetById means only active rows can be switched here, so a record
-            // that is already inactive throws NotFound404 and cannot be reactivated by this
-            // method.
-            var entity = await GetById(id);
+            // The lookup is limited to the current tenant, not to active rows, so a record that is
+            // already inactive can be reactivated by this method; any other id throws NotFound.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // The code is resolved to an id first because Active works by id; the same active-only
-            // restriction applies.
-            var entity = await GetByCode(code);
+            // The code is resolved to an id first because Active works by id; the same tenant-only
+            // lookup applies.
+            var entity = (await GetFilteredAsync(x => x.SubtypeDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(entity.Id, active);
         }
 

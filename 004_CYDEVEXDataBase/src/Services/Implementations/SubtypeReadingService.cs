@@ -11,8 +11,9 @@ using System.Linq.Expressions;
 namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
-    /// Every lookup here is limited to the current tenant (_global.Eid) and to active records.
-    /// Records of other tenants behave as if they did not exist.
+    /// Every lookup here is limited to the current tenant (_global.Eid) and, except in
+    /// SetActiveById/SetActiveByCode, to active records. Records of other tenants behave as if
+    /// they did not exist.
     /// </summary>
     public class SubtypeReadingService : BaseRepository<DocSubtypeReading, ViewDocSubtypeReading, ViewDocSubtypeReadingBase, CYDEVEXContext>
     {
@@ -227,11 +228,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only matches active records, so an inactive record is reported as
-            // NotFound and cannot be switched back on through this path.
-            var set = await GetById(id);
+            // The lookup matches records of the current tenant, active or not, so an inactive
+            // record can be switched back on through this path; any other id throws NotFound.
+            var set = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             // Uses the id of the record that was found, so only a record that passed the tenant
-            // and active check is switched.
+            // check is switched.
             await Active(set.Id, active);
         }
 
@@ -240,9 +241,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same as by id: only an active record of the current tenant is found, so an inactive
-            // one throws NotFound.
-            var set = await GetByCode(code);
+            // Same as by id: any record of the current tenant is found, active or not, so an
+            // inactive one can be switched back on.
+            var set = (await GetFilteredAsync(x => x.SubtypeReadingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             // The code is turned into an id first because Active works by id.
             await Active(set.Id, active);
         }

@@ -26,9 +26,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         private readonly Global _global = global ?? throw new ArgumentNullException(nameof(global));
         private readonly IMapper _mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
         /// <summary>
-        /// Every single-record lookup filters by the current tenant from Global and by the active
-        /// flag. A record that is missing, inactive or owned by another tenant gives the same
-        /// not-found error.
+        /// Every single-record Get lookup filters by the current tenant from Global and by the
+        /// active flag. A record that is missing, inactive or owned by another tenant gives the
+        /// same not-found error.
         /// </summary>
         public async Task<ProSuccessfactorObject> GetById(int id) =>
             (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
@@ -89,18 +89,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
             await BulkUpdate<ProSuccessfactorObject>(input);
         public async Task SetActiveById(int id, bool active)
         {
-            // SetActiveById resolves the record through GetById, so only an active record of the
-            // current tenant can be switched. An inactive record therefore gives not-found even
-            // when the call would reactivate it.
-            var successfactor = await GetById(id);
+            // SetActiveById looks the record up by tenant only, so any record of the current
+            // tenant, active or not, can be switched. An inactive record can therefore be
+            // reactivated; any other id gives not-found.
+            var successfactor = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(successfactor.Id, active);
         }
         public async Task SetActiveByCode(string code, bool active)
         {
             // The id for the update comes from the record found by code, not from the caller. If
-            // several active records of the tenant share the code, the first one returned is the
+            // several records of the tenant share the code, the first one returned is the
             // one switched.
-            var successfactor = await GetByCode(code);
+            var successfactor = (await GetFilteredAsync(x => x.SuccessfactorCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(successfactor.Id, active);
         }
     }

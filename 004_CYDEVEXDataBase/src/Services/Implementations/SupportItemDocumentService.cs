@@ -34,7 +34,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DocSupportItemDocumentObject> GetById(int id)
         {
-            // Every single lookup adds the tenant (Eid) and Active filters, and an empty result
+            // Every single Get lookup adds the tenant (Eid) and Active filters, and an empty result
             // becomes NotFound404 instead of null.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -130,17 +130,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active records in the current tenant. An inactive record
-            // therefore ends in NotFound404 here rather than being switched back on.
-            DocSupportItemDocumentObject finded = await GetById(id);
+            // The lookup finds records in the current tenant, active or not. An inactive record
+            // can therefore be switched back on here; any other id ends in NotFound.
+            DocSupportItemDocumentObject finded = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(finded.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must belong to an active record of the current
-            // tenant.
-            DocSupportItemDocumentObject finded = await GetByCode(code);
+            // Same rule as SetActiveById: the code must belong to a record of the current tenant,
+            // active or not.
+            DocSupportItemDocumentObject finded = (await GetFilteredAsync(x => x.SupportItemDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(finded.Id, active);
         }
     }

@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region GetById
         public async Task<SynSystemIntegrateObject> GetById(int id)
         {
-            // Tenant (Eid) and Active are part of every lookup, so a record of another tenant
+            // Tenant (Eid) and Active are part of every Get lookup, so a record of another tenant
             // looks exactly like a missing one: both give NotFoundApi.
             var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
             ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -238,10 +238,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         #region SET ACTIVE
         public async Task SetActiveById(int id, bool active)
         {
-            // Resolving the record first restricts the toggle to active records of the current
-            // tenant, so a record that is already inactive cannot be found here and reactivating
-            // it fails with NotFoundApi.
-            var existingEntity = await GetById(id);
+            // Resolving the record first restricts the toggle to records of the current tenant,
+            // active or not, so a record that is already inactive can be found here and
+            // reactivated; any other id fails with NotFound.
+            var existingEntity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(existingEntity.Id, active);
         }
 
@@ -249,7 +249,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same rule as SetActiveById; the code is resolved to its id first because Active
             // works on ids.
-            var existingEntity = await GetByCode(code);
+            var existingEntity = (await GetFilteredAsync(x => x.SystemIntegrateCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(existingEntity.Id, active);
         }
         #endregion

@@ -14,8 +14,9 @@ using static CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode;
 namespace CYDEVEX.DataBase.Services.Implementations;
 
 /// <summary>
-/// Tax data service scoped to the current company (_global.Eid); every lookup here also requires
-/// Active, so inactive rows read as not found.
+/// Tax data service scoped to the current company (_global.Eid); every Get lookup here also
+/// requires Active, so inactive rows read as not found. SetActiveById/SetActiveByCode also find
+/// inactive rows.
 /// </summary>
 public class TaxService(ILogger<TaxService> logger,  CYDEVEXContext context, Global global, IMapper mapper) : BaseRepository<GenTax, ViewGenTax, ViewGenTaxBase, CYDEVEXContext>(context, global)
 {
@@ -167,17 +168,17 @@ public class TaxService(ILogger<TaxService> logger,  CYDEVEXContext context, Glo
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looked up first so a missing or inactive tax gives 404; this also means an inactive tax
-        // is not found here and so cannot be switched back on by id.
-        var data = await GetById(id);
+        // Looked up first so a missing or other-company tax gives 404; an inactive tax of the
+        // current company is found here and so can be switched back on by id.
+        var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Resolves the code to an id for Active; the same active-only lookup applies, so an
-        // inactive tax cannot be reactivated by code either.
-        var data = await GetByCode(code);
+        // Resolves the code to an id for Active; the same company-only lookup applies, so an
+        // inactive tax can be reactivated by code too.
+        var data = (await GetFilteredAsync(x => x.TaxCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(data.Id, active);
     }
 }

@@ -141,9 +141,9 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the record up first means only an existing, active record in the current tenant
-        // reaches Active. Any other id throws 404 before the flag changes.
-        var token = await GetById(id);
+        // Looking the record up first means only an existing record in the current tenant, active
+        // or not, reaches Active. Any other id throws 404 before the flag changes.
+        var token = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(token.Id, active);
     }
 

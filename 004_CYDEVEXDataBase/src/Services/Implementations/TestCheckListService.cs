@@ -150,22 +150,22 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
         await BulkUpdate<CatTestCheckListObject>(input);
 
     /// <summary>
-    /// The lookup only finds active rows. Calling this on a row that is already inactive throws
-    /// G04_NotFound, so it cannot switch that row back on.
+    /// The lookup finds rows of the current company, active or not, so it can switch a row that is
+    /// already inactive back on. Any other id throws NotFound.
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var c = await GetById(id);
+        var c = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(c.Id, active);
     }
 
     /// <summary>
-    /// Same rule as SetActiveById: inactive rows are not found. If several active rows share a
-    /// code, only the first one returned is switched.
+    /// Same rule as SetActiveById: inactive rows are found too. If several rows share a code,
+    /// only the first one returned is switched.
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var c = await GetByCode(code);
+        var c = (await GetFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(c.Id, active);
     }
 }

@@ -18,7 +18,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 {
     /// <summary>
     /// Text data service scoped to the current tenant; every single or set lookup filters on the
-    /// tenant id and the active flag.
+    /// tenant id and, except in SetActiveById/SetActiveByCode, the active flag.
     /// </summary>
     public class TextDefaultService : BaseRepository<GuiTextDefault, ViewGuiTextDefault, ViewGuiTextDefaultBase, CYDEVEXContext>
     {
@@ -189,17 +189,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var data = await GetById(id);
-            // Uses the id of the row fetched above, so the switch applies only to an active row of
-            // the current tenant; an inactive row cannot be switched back on through this method.
+            var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            // Uses the id of the row fetched above, so the switch applies only to a row of the
+            // current tenant; an inactive row can be switched back on through this method.
             await Active(data.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var data = await GetByCode(code);
-            // Resolves the code to an id first; the same active-only lookup means a switched-off
-            // text cannot be found by code to reactivate it.
+            var data = (await GetFilteredAsync(x => x.TextDefaultCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            // Resolves the code to an id first; the same tenant-only lookup means a switched-off
+            // text can be found by code to reactivate it.
             await Active(data.Id, active);
         }
         #endregion

@@ -171,9 +171,9 @@ public class ThirdSectorService : BaseRepository<TerThirdSector, ViewTerThirdSec
 
     public async Task SetActiveById(int id, bool active)
     {
-        // The lookup only finds active records, so an inactive one gives 404 and cannot be
-        // switched back on through this method.
-        var input = await GetById(id);
+        // The lookup finds records of this tenant, active or not, so an inactive one can be
+        // switched back on through this method; any other id gives 404.
+        var input = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(input.Id, active);
     }
     #endregion

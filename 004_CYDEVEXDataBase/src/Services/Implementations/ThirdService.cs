@@ -42,9 +42,9 @@ public class ThirdService : BaseRepository<TerThird, ViewTerThird, ViewTerThirdB
     /// <returns></returns>
     public async Task<TerThirdObject> GetById(int id)
     {
-        // Every lookup filters by the current tenant's Eid and by Active. An id owned by another
-        // tenant or marked inactive is therefore indistinguishable from a missing one and raises
-        // NotFound.
+        // Every Get lookup filters by the current tenant's Eid and by Active. An id owned by
+        // another tenant or marked inactive is therefore indistinguishable from a missing one and
+        // raises NotFound.
         var element = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ??
                       throw new ApiException(StatusCodeEnum.NotFound);
         return element;
@@ -285,10 +285,10 @@ public class ThirdService : BaseRepository<TerThird, ViewTerThird, ViewTerThirdB
     /// <returns></returns>
     public async Task SetActiveById(int id, bool active)
     {
-        // Reactivating or deactivating by id runs through GetById, so it needs the record to exist
-        // under the current tenant's Eid and to be active at lookup time. A missing or
-        // filtered-out id raises NotFound before Active is called.
-        var element = await GetById(id);
+        // Reactivating or deactivating by id needs the record to exist under the current tenant's
+        // Eid, active or not, at lookup time. A missing or filtered-out id raises NotFound before
+        // Active is called.
+        var element = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(element.Id, active);
     }
 
@@ -300,9 +300,9 @@ public class ThirdService : BaseRepository<TerThird, ViewTerThird, ViewTerThirdB
     /// <returns></returns>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id through GetByCode, so the same tenant and active filter
-        // applies before the state change.
-        var element = await GetByCode(code);
+        // The code is resolved to an id under the same tenant filter, active or not, before the
+        // state change.
+        var element = (await GetFilteredAsync(x => x.ThirdCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(element.Id, active);
     }
 

@@ -158,17 +158,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup keeps the Active filter, so only a row that is currently active is found.
-            // Calling this on an inactive row throws BD404.
-            var found = await GetById(id);
+            // The lookup drops the Active filter, so a row of the current tenant is found whether
+            // it is active or not, and an inactive row can be switched back on. Any other id throws
+            // NotFound.
+            var found = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(found.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Resolves the code to an id under the same tenant and active rules as the lookup
-            // above. It throws BD404 when nothing matches.
-            var found = await GetByCode(code);
+            // Resolves the code to an id under the same tenant rule as the lookup above. It
+            // throws BD404 when nothing matches.
+            var found = (await GetFilteredAsync(x => x.TimeResponseCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(found.Id, active);
         }

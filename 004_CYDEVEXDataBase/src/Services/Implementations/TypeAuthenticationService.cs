@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		/// </summary>
 		public async Task<SynTypeAuthenticationObject> GetById(int id)
 		{
-			// Every lookup filters on the current tenant's Eid and on Active, so records of
+			// Every Get lookup filters on the current tenant's Eid and on Active, so records of
 			// another tenant and inactive records both surface as NotFound.
 			var typeAuthentications = await base.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
@@ -214,9 +214,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		/// </summary>
 		public async Task SetActiveById(int id, bool active)
 		{
-			// The lookup only finds active records of the current tenant, so a record that is
-			// already inactive cannot be reached through this method and raises NotFound.
-			var entity = await GetById(id);
+			// The lookup finds records of the current tenant, active or not, so a record that is
+			// already inactive can be reached through this method; any other id raises NotFound.
+			var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(entity.Id, active);
 		}
 
@@ -225,9 +225,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		/// </summary>
 		public async Task SetActiveByCode(string code, bool active)
 		{
-			// The code is resolved to an id through the same tenant and active filter as GetById,
+			// The code is resolved to an id through the same tenant filter as SetActiveById,
 			// so the same NotFound rule applies.
-			var entity = await GetByCode(code);
+			var entity = (await GetFilteredAsync(x => x.TypeAuthenticationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(entity.Id, active);
 		}
 	}

@@ -159,12 +159,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
 
         /// <summary>
-        /// GetById only finds active entries, so reactivating an inactive entry, or deactivating it
-        /// twice, throws NotFound404 before Active is reached.
+        /// The lookup finds entries of the current tenant, active or not, so an inactive entry can
+        /// be reactivated; a missing or other-tenant id throws NotFound before Active is reached.
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var response = await GetById(id);
+            var response = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(response.Id, active);
         }
     }

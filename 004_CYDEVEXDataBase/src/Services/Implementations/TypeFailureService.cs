@@ -33,8 +33,8 @@ public class TypeFailureService : BaseRepository<EquTypeFailure, ViewEquTypeFail
     public async Task<EquTypeFailureObject> GetById(int id)
     {
         var entityReturn = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        // Every single-record lookup is limited to the current company and to active entries; no
-        // match raises NotFound rather than returning null.
+        // Every single-record Get lookup is limited to the current company and to active entries;
+        // no match raises NotFound rather than returning null.
         return entityReturn.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
@@ -175,18 +175,17 @@ public class TypeFailureService : BaseRepository<EquTypeFailure, ViewEquTypeFail
 
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking the record up through GetById means only an active record of the current company
-        // can be found, so an inactive one cannot be reactivated through this method and fails
-        // with NotFound.
-        var session = await GetById(id);
+        // The lookup finds any record of the current company, active or not, so an inactive one
+        // can be reactivated through this method; any other id fails with NotFound.
+        var session = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(session.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Same rule as SetActiveById: the code must resolve to an active record of the current
-        // company, and the resolved id is what gets switched.
-        var session = await GetByCode(code);
+        // Same rule as SetActiveById: the code must resolve to a record of the current company,
+        // active or not, and the resolved id is what gets switched.
+        var session = (await GetFilteredAsync(x => x.TypeFailureCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         await Active(session.Id, active);
     }
 }

@@ -97,10 +97,10 @@ public class TypeFeeService : BaseRepository<AlqTypeFee, ViewAlqTypeFee, ViewAlq
         => await BulkUpdate<AlqTypeFeeObject>(input);
 
     public async Task SetActiveById(int id, bool active)
-        => await Active((await GetById(id)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     public async Task SetActiveByCode(string code, bool active)
-        => await Active((await GetByCode(code)).Id, active);
+        => await Active(((await GetFilteredAsync(x => x.TypeFeeCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 
     #endregion
 }

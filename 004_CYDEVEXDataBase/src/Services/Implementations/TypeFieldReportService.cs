@@ -42,7 +42,7 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     /// <exception cref="ApiException"></exception>
     public async Task<RepTypeFieldReportObject> GetById(int id)
     {
-        // Every lookup also filters on the current tenant and on Active, so records of another
+        // Every Get lookup also filters on the current tenant and on Active, so records of another
         // tenant and deactivated ones both come back as not-found rather than as a distinct error.
         var model = (await GetFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid && x.Active)));
 
@@ -271,10 +271,10 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     /// <param name="active"></param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Resolving the record first limits the switch to active records of the current tenant, so
-        // a record that is already inactive gives not-found here and cannot be switched back on
-        // through this method.
-        var model = await GetById(id);
+        // Resolving the record first limits the switch to records of the current tenant, active or
+        // not, so a record that is already inactive can be switched back on through this method;
+        // any other id gives not-found.
+        var model = (await GetFilteredAsync(x => (x.Id == id && x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         await Active(model.Id, active);
     }
@@ -286,11 +286,11 @@ public class TypeFieldReportService : BaseRepository<RepTypeFieldReport, ViewRep
     /// <param name="active"></param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The code is resolved to an id first because the switch works by id; only an active
-        // record of the current tenant with this code is found, otherwise not-found is thrown.
-        var model = await GetByCode(code);
+        // The code is resolved to an id first because the switch works by id; only a record of
+        // the current tenant with this code, active or not, is found, otherwise not-found is thrown.
+        var model = (await GetFilteredAsync(x => (x.TypeFieldReportCode == code && x.Eid == _global.Eid))).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        // When several active records share the code, only the first one returned is switched.
+        // When several records share the code, only the first one returned is switched.
         await Active(model.Id, active);
     }
 }

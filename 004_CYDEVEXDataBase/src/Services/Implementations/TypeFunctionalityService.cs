@@ -31,7 +31,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<GuiTypeFunctionalityObject> GetById(int id)
         {
-            // Every lookup scopes by the current tenant's Eid and by Active, so a record of
+            // Every Get lookup scopes by the current tenant's Eid and by Active, so a record of
             // another tenant reads as not found rather than as forbidden.
             var typeFonctionalities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
@@ -165,18 +165,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // Only active records of the current tenant are found, so a record that is already
-            // inactive gives NotFound here and cannot be reactivated through this method.
-            var typeFonctionality = await GetById(id);
+            // Records of the current tenant are found, active or not, so a record that is already
+            // inactive can be reactivated through this method; any other id gives NotFound.
+            var typeFonctionality = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(typeFonctionality.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            // Same rule as SetActiveById: the code must match an active record of the current
-            // tenant.
-            var typeFonctionality = await GetByCode(code);
+            // Same rule as SetActiveById: the code must match a record of the current tenant,
+            // active or not.
+            var typeFonctionality = (await GetFilteredAsync(x => x.TypeFunctionalityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(typeFonctionality.Id, active);
         }

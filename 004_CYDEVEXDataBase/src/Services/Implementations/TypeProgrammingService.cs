@@ -14,8 +14,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
     /// <summary>
     /// Data access for OrtTypeProgramming records in three shapes: the table entity,
     /// ViewOrtTypeProgramming and ViewOrtTypeProgrammingBase. Every single-record and id-set lookup
-    /// here filters on the current tenant (_global.Eid) and on Active, so records of another tenant
-    /// and inactive ones read as absent.
+    /// here filters on the current tenant (_global.Eid) and, except in SetActiveById and
+    /// SetActiveByCode, on Active, so records of another tenant and inactive ones read as absent.
     /// </summary>
     public class TypeProgrammingService : BaseRepository<OrtTypeProgramming, ViewOrtTypeProgramming, ViewOrtTypeProgrammingBase, CYDEVEXContext>
     {
@@ -184,19 +184,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var entity = await GetById(id);
-            // The lookup applies the tenant filter, and it also means only a record that is
-            // currently active can be found here. A record that has been switched off cannot be
-            // switched back on through this method, since GetById filters on Active and throws
-            // NotFound404.
+            var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            // The lookup applies the tenant filter but not the Active filter, so a record that has
+            // been switched off can be switched back on through this method. Any other id throws
+            // NotFound.
             await Active(entity.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var entity = await GetByCode(code);
-            // The code is resolved to an id first, so the same tenant and Active rules as
-            // GetByCode apply before the flag changes.
+            var entity = (await GetFilteredAsync(x => x.TypeProgrammingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            // The code is resolved to an id first, so the same tenant rule as SetActiveById
+            // applies before the flag changes.
             await Active(entity.Id, active);
         }
     }

@@ -33,8 +33,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<SegUserCatalogEquipmentObject> GetById(int id)
         {
-            // Every single lookup is limited to the current tenant and to active rows, and a miss
-            // is reported as NotFound rather than null.
+            // Every single Get lookup is limited to the current tenant and to active rows, and a
+            // miss is reported as NotFound rather than null.
             var entityObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
                 ?? throw new ApiException(StatusCodeEnum.NotFound);
             return entityObject;
@@ -133,9 +133,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            // The lookup only finds active rows, so an entry that is already inactive throws
-            // NotFound here and cannot be switched back on through this method.
-            var entityObject = await GetById(id);
+            // The lookup finds rows of the current tenant, active or not, so an entry that is
+            // already inactive can be switched back on through this method; any other id throws
+            // NotFound.
+            var entityObject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             // Passes the id from the loaded row, which the lookup has already matched to the
             // tenant.
             await this.Active(entityObject.Id, active);

@@ -138,17 +138,17 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task SetActiveById(int id, bool active)
 		{
 			// The id passed to Active comes from the record that was found, so an unknown or
-			// foreign id throws NotFound instead of being toggled. Because GetById only matches
-			// active rows, an inactive record cannot be found here, and therefore cannot be
+			// foreign id throws NotFound instead of being toggled. Because the lookup matches
+			// inactive rows too, an inactive record can be found here, and therefore can be
 			// reactivated, through this path.
-			await Active((await GetById(id)).Id, active);
+			await Active(((await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 		}
 
 		public async Task SetActiveByCode(string code, bool active)
 		{
-			// Resolves the code to an id under the same company and active filter as
-			// SetActiveById, with the same NotFound behaviour.
-			await Active((await GetByCode(code)).Id, active);
+			// Resolves the code to an id under the same company filter as SetActiveById, with
+			// the same NotFound behaviour.
+			await Active(((await GetFilteredAsync(x => x.ValeCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound)).Id, active);
 		}
 	}
 }

@@ -249,10 +249,9 @@ public class WorkService(
     /// <returns>A task.</returns>
     public async Task SetActiveById(int id, bool active)
     {
-        // GetById only finds active works of the current company, so switching on a work that is
-        // currently inactive ends in NotFound, and so does a work of another company. Only an
-        // already active work reaches Active here.
-        var work = await GetById(id);
+        // The lookup finds works of the current company, active or not, so a work that is
+        // currently inactive can be switched on; a work of another company ends in NotFound.
+        var work = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(work.Id, active);
     }
 
@@ -264,9 +263,9 @@ public class WorkService(
     /// <returns>A task.</returns>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // The lookup by code has the same filter as by id, so only an active work of the current
-        // company can be switched; anything else ends in NotFound before Active runs.
-        var work = await GetByCode(code);
+        // The lookup by code has the same filter as by id, so any work of the current company,
+        // active or not, can be switched; anything else ends in NotFound before Active runs.
+        var work = (await GetFilteredAsync(x => x.WorkCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(work.Id, active);
     }
 }

@@ -256,9 +256,9 @@ public class ZoneService(
     /// <param name="active">The new active status.</param>
     public async Task SetActiveById(int id, bool active)
     {
-        // Looking up first means only an active zone of the current tenant can be toggled; an
-        // inactive zone cannot be reactivated by id through this method.
-        GenZoneObject item = await GetById(id);
+        // Looking up first means only a zone of the current tenant can be toggled; an inactive
+        // zone can be reactivated by id through this method.
+        GenZoneObject item = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
@@ -269,8 +269,8 @@ public class ZoneService(
     /// <param name="active">The new active status.</param>
     public async Task SetActiveByCode(string code, bool active)
     {
-        // Like SetActiveById, the code must resolve to an active zone of the current tenant first.
-        GenZoneObject item = await GetByCode(code);
+        // Like SetActiveById, the code must resolve to a zone of the current tenant first.
+        GenZoneObject item = (await GetFilteredAsync(x => x.ZoneCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(item.Id, active);
     }
 
