@@ -111,6 +111,29 @@ public class JobTests
     }
 
     [Fact]
+    public async Task AnInactiveRowIsLookedUpWithoutTheActiveFilterAndSwitchedBackOn()
+    {
+        _host.Sql.Rows.Add(("FROM [gen_formulario]", typeof(GenForm), new() { ["id"] = 5, ["formulario"] = "Main", ["active"] = false }));
+
+        Assert.Equal(HttpStatusCode.OK, (await _host.SendAsync(HttpMethod.Patch, "form/5/active/true")).Status);
+
+        string lookup = Single("FROM [gen_formulario]").Text;
+        Assert.DoesNotContain("[active]", lookup[lookup.IndexOf("WHERE")..]);
+        Assert.Equal(true, Single("EXEC [act_gen_formulario]").Parameters["p_active"].Value);
+    }
+
+    [Fact]
+    public async Task AllApplicationsAreReadFromTheirTable()
+    {
+        _host.Sql.Rows.Add(("FROM [Application]", typeof(Application), new() { ["Id"] = 2, ["ApplicationCode"] = "web" }));
+
+        var (status, body) = await _host.SendAsync(HttpMethod.Get, "application/all");
+
+        Assert.Equal(HttpStatusCode.OK, status);
+        Assert.Equal("web", (string?)body!["data"]![0]!["applicationCode"]);
+    }
+
+    [Fact]
     public async Task AFullViewIsWrittenThroughItsTablesProcedures()
     {
         _host.Sql.Rows.Add(("ins_", typeof(ViewDocDocumentRentalFull), new() { ["id"] = 8 }));
