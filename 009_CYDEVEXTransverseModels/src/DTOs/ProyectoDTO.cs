@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -400,6 +401,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserApproveDateLastIncomeDh { set; get; }
         public DateTime? SegUserApproveDateTriedFailedDh { set; get; }
         public string SegUserApproveEmail { set; get; } = null;
+        [JsonIgnore]
         public string SegUserApprovePassword { set; get; }
         public string SegUserApproveName { set; get; }
         public string SegUserApproveProfession { set; get; }
@@ -437,6 +439,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserApplicantDateLastIncomeDh { set; get; }
         public DateTime? SegUserApplicantDateTriedFailedDh { set; get; }
         public string SegUserApplicantEmail { set; get; } = null;
+        [JsonIgnore]
         public string SegUserApplicantPassword { set; get; }
         public string SegUserApplicantName { set; get; }
         public string SegUserApplicantProfession { set; get; }

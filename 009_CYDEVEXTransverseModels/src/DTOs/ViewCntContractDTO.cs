@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.DTOs;
 
 /// <summary>
@@ -149,7 +151,7 @@ public class ViewCntContractDTO
     /// <summary>
     /// The coordinator columns mirror the whole user row, including credential and login-tracking
     /// fields. This DTO therefore carries everything that row carries to whichever screen or report
-    /// receives it.
+    /// receives it, except the password, which is left out when the DTO is serialized to JSON.
     /// </summary>
     public int IdUserCoordinator { get; set; }
     public string SegUserCoordinatorUser { get; set; } = null!;
@@ -158,6 +160,7 @@ public class ViewCntContractDTO
     public int? SegUserCoordinatorNumberIncome { get; set; }
     public DateTime? SegUserCoordinatorDateLastIncomeDh { get; set; }
     public DateTime? SegUserCoordinatorDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string SegUserCoordinatorPassword { get; set; } = null!;
     public string SegUserCoordinatorName { get; set; } = null!;
     public string SegUserCoordinatorEmail { get; set; } = null!;

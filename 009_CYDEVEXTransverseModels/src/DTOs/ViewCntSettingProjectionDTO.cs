@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.DTOs;
 
 /// <summary>
@@ -156,8 +158,9 @@ public class ViewCntSettingProjectionDTO
     public DateTime? SegUserCoordinatorDateTriedFailedDh { get; set; }
     /// <summary>
     /// Carries the user's password column exactly as the view returns it. Anything that serializes
-    /// this whole object exposes that value too.
+    /// this whole object to JSON leaves that value out.
     /// </summary>
+    [JsonIgnore]
     public string? SegUserCoordinatorPassword { get; set; } = null;
     public string? SegUserCoordinatorName { get; set; } = null;
     public string? SegUserCoordinatorProfession { get; set; } = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -179,9 +180,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserAssignedDateLastChangePasswordDh { get; set; }
         public DateTime? SegUserAssignedDateTriedFailedDh { get; set; }
         /// <summary>
-        /// The assigned user's password is serialized with the rest of the row unless it is cleared
-        /// or excluded before output.
+        /// The assigned user's password is copied with the rest of the row but left out when the
+        /// row is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string SegUserAssignedPassword { get; set; }
         public string SegUserAssignedName { get; set; }
         public string SegUserAssignedProfession { get; set; }
@@ -216,9 +218,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? SegUserInUseDateTriedFailedDh { get; set; }
         /// <summary>
-        /// The password of the user holding the document is serialized with the row unless cleared
-        /// or excluded first.
+        /// The password of the user holding the document is copied with the row but left out when
+        /// the row is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string SegUserInUsePassword { get; set; }
         public string SegUserInUseName { get; set; }
         public string SegUserInUseProfession { get; set; }

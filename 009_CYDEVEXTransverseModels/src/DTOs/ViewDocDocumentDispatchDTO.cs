@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -80,9 +81,9 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserReceivesDateTriedFailedDh { get; set; }
         /// <summary>
         /// A password value for the receiving user travels in this view. Any JSON response built
-        /// from the whole object, for example through System.Text.Json, includes it unless it is
-        /// excluded on purpose.
+        /// from the whole object, for example through System.Text.Json, leaves it out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserReceivesPassword { get; set; }
         public string SegUserReceivesName { get; set; }
         public string SegUserReceivesProfession { get; set; }
@@ -332,9 +333,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? DocDocumentDispatchSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentDispatchSegUserAssignedDateTriedFailedDh { get; set; }
         /// <summary>
-        /// A password for the assigned user is carried here too, with the same exposure on
+        /// A password for the assigned user is carried here too, with the same exclusion on
         /// serialization as the receiving user's.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentDispatchSegUserAssignedPassword { get; set; }
         public string DocDocumentDispatchSegUserAssignedName { get; set; }
         public string DocDocumentDispatchSegUserAssignedProfession { get; set; }
@@ -369,6 +371,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// A password for the user in use is also present.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentDispatchSegUserInUsePassword { get; set; }
         public string DocDocumentDispatchSegUserInUseName { get; set; }
         public string DocDocumentDispatchSegUserInUseProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -39,6 +40,7 @@ public class ViewDocDocumentEntranceDTO
     /// Password is carried in this flat shape as plain string data, and the same pattern repeats
     /// for the assigned user and the user in use.
     /// </summary>
+    [JsonIgnore]
     public string SegUserReceivesPassword { get; set; }
     public string SegUserReceivesName { get; set; }
     public string SegUserReceivesProfession { get; set; }
@@ -295,6 +297,7 @@ public class ViewDocDocumentEntranceDTO
     public int? DocDocumentEntranceSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentEntranceSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentEntranceSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentEntranceSegUserAssignedPassword { get; set; }
     public string DocDocumentEntranceSegUserAssignedName { get; set; }
     public string DocDocumentEntranceSegUserAssignedProfession { get; set; }
@@ -322,6 +325,7 @@ public class ViewDocDocumentEntranceDTO
     public int? DocDocumentEntranceSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentEntranceSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentEntranceSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentEntranceSegUserInUsePassword { get; set; }
     public string DocDocumentEntranceSegUserInUseName { get; set; }
     public string DocDocumentEntranceSegUserInUseProfession { get; set; }

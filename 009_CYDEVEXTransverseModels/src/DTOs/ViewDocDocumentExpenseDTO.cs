@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -123,6 +124,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? SegUserApplicantNumberIncome { get; set; }
         public DateTime? SegUserApplicantDateLastIncomeDh { get; set; }
         public DateTime? SegUserApplicantDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserApplicantPassword { get; set; }
         public string SegUserApplicantName { get; set; }
         public string SegUserApplicantProfession { get; set; }
@@ -333,6 +335,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentExpenseSegUserAssignedNumberIncome { get; set; }
         public DateTime? DocDocumentExpenseSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentExpenseSegUserAssignedDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentExpenseSegUserAssignedPassword { get; set; }
         public string DocDocumentExpenseSegUserAssignedName { get; set; }
         public string DocDocumentExpenseSegUserAssignedProfession { get; set; }
@@ -360,6 +363,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentExpenseSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentExpenseSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentExpenseSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentExpenseSegUserInUsePassword { get; set; }
         public string DocDocumentExpenseSegUserInUseName { get; set; }
         public string DocDocumentExpenseSegUserInUseProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -31,6 +32,7 @@ public class ViewDocDocumentLoanDTO
     /// <summary>
     /// The password column is carried into this shape along with the rest of the user row.
     /// </summary>
+    [JsonIgnore]
     public string? SegUserDeliveredPassword { get; set; }
     public string? SegUserDeliveredName { get; set; }
     public string? SegUserDeliveredProfession { get; set; }
@@ -242,6 +244,7 @@ public class ViewDocDocumentLoanDTO
     public int? DocDocumentLoanSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentLoanSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentLoanSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentLoanSegUserAssignedPassword { get; set; }
     public string? DocDocumentLoanSegUserAssignedName { get; set; }
     public string? DocDocumentLoanSegUserAssignedProfession { get; set; }
@@ -272,6 +275,7 @@ public class ViewDocDocumentLoanDTO
     public int? DocDocumentLoanSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentLoanSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentLoanSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentLoanSegUserInUsePassword { get; set; }
     public string? DocDocumentLoanSegUserInUseName { get; set; }
     public string? DocDocumentLoanSegUserInUseProfession { get; set; }

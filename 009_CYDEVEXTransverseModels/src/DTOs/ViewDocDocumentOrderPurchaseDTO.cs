@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -300,8 +301,9 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? DocDocumentOrderPurchaseSegUserAssignedDateTriedFailedDh { get; set; }        
         /// <summary>
         /// Carries the user row's password column as loaded, for the assigned user and again for
-        /// the in-use user. Any serializer that outputs this object writes it too.
+        /// the in-use user. Serializing this object to JSON leaves it out.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentOrderPurchaseSegUserAssignedPassword { get; set; } = null!;
         public string DocDocumentOrderPurchaseSegUserAssignedEmail { get; set; } = null;
         public string DocDocumentOrderPurchaseSegUserAssignedName { get; set; } = null!;
@@ -338,6 +340,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentOrderPurchaseSegUserInUseNumberIncome { get; set; }        
         public DateTime? DocDocumentOrderPurchaseSegUserInUseDateLastIncomeDh { get; set; }        
         public DateTime? DocDocumentOrderPurchaseSegUserInUseDateTriedFailedDh { get; set; }        
+        [JsonIgnore]
         public string DocDocumentOrderPurchaseSegUserInUsePassword { get; set; } = null!;
         public string DocDocumentOrderPurchaseSegUserInUseEmail { get; set; } = null;
         public string DocDocumentOrderPurchaseSegUserInUseName { get; set; } = null!;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -251,6 +252,7 @@ public class ViewDocDocumentProjectDTO
     public int? DocDocumentProjectSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentProjectSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentProjectSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentProjectSegUserAssignedPassword { get; set; }
     public string? DocDocumentProjectSegUserAssignedName { get; set; }
     public string? DocDocumentProjectSegUserAssignedUser { get; set; } = null;
@@ -288,6 +290,7 @@ public class ViewDocDocumentProjectDTO
     public int? DocDocumentProjectSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentProjectSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentProjectSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentProjectSegUserInUsePassword { get; set; }
     public string? DocDocumentProjectSegUserInUseName { get; set; }
     public string? DocDocumentProjectSegUserInUseUser { get; set; } = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -122,8 +123,9 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserAdviserDateTriedFailedDh { get; set; }
         /// <summary>
         /// The adviser's password column is carried into this view row. Any code that serializes
-        /// this object to a client sends it along with the rest.
+        /// this object to a client as JSON leaves it out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserAdviserPassword { get; set; }
         public string SegUserAdviserUser { get; set; }
         public string SegUserAdviserName { get; set; }
@@ -385,6 +387,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// As with the adviser, the assigned user's password column is part of this row.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentQuotationSegUserAssignedPassword { get; set; }
         public string DocDocumentQuotationSegUserAssignedUser { get; set; }
         public string DocDocumentQuotationSegUserAssignedName { get; set; }
@@ -419,6 +422,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// The user-in-use block holds a password column as well.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentQuotationSegUserInUsePassword { get; set; }
         public string DocDocumentQuotationSegUserInUseUser { get; set; }
         public string DocDocumentQuotationSegUserInUseName { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -199,9 +200,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? DocDocumentRentalSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRentalSegUserAssignedDateTriedFailedDh { get; set; }
         /// <summary>
-        /// This shape carries the assigned user's password column, so anything that serializes it
-        /// sends that value out unless it is cleared or ignored first.
+        /// This shape carries the assigned user's password column, but anything that serializes it
+        /// to JSON leaves that value out.
         /// </summary>
+        [JsonIgnore]
         public string? DocDocumentRentalSegUserAssignedPassword { get; set; }
         public string DocDocumentRentalSegUserAssignedName { get; set; }
         public string? DocDocumentRentalSegUserAssignedProfession { get; set; }
@@ -244,6 +246,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// Same password column as for the assigned user, here for the user in use.
         /// </summary>
+        [JsonIgnore]
         public string? DocDocumentRentalSegUserInUsePassword { get; set; }
         public string DocDocumentRentalSegUserInUseName { get; set; }
         public string? DocDocumentRentalSegUserInUseProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -307,6 +308,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentRequestSegUserAssignedNumberIncome { get; set; }
         public DateTime? DocDocumentRequestSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRequestSegUserAssignedDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentRequestSegUserAssignedPassword { get; set; }
         public string DocDocumentRequestSegUserAssignedName { get; set; }
         public string DocDocumentRequestSegUserAssignedProfession { get; set; }
@@ -334,6 +336,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentRequestSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentRequestSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRequestSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentRequestSegUserInUsePassword { get; set; }
         public string DocDocumentRequestSegUserInUseName { get; set; }
         public string DocDocumentRequestSegUserInUseProfession { get; set; }

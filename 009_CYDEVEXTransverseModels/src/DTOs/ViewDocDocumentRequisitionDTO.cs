@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -254,6 +255,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentRequisitionSegUserAssignedNumberIncome { get; set; }
         public DateTime? DocDocumentRequisitionSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRequisitionSegUserAssignedDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentRequisitionSegUserAssignedPassword { get; set; }
         public string DocDocumentRequisitionSegUserAssignedName { get; set; }
         public string DocDocumentRequisitionSegUserAssignedProfession { get; set; }
@@ -289,6 +291,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentRequisitionSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentRequisitionSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentRequisitionSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentRequisitionSegUserInUsePassword { get; set; }
         public string DocDocumentRequisitionSegUserInUseName { get; set; }
         public string DocDocumentRequisitionSegUserInUseProfession { get; set; }

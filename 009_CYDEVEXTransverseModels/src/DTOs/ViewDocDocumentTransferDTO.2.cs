@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.DTOs
 {
     ///<summary>
@@ -236,8 +238,9 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public System.DateTime? DocDocumentTransferSegUserAssignedDateTriedFailedDh { set; get; }
         /// <summary>
         /// The assigned user's password column is carried in this data carrier; any code that
-        /// serialises the whole object sends it along.
+        /// serialises the whole object to JSON leaves it out.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentTransferSegUserAssignedPassword { set; get; }
         public string DocDocumentTransferSegUserAssignedName { set; get; }
         public string DocDocumentTransferSegUserAssignedProfession { set; get; }
@@ -270,9 +273,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public System.DateTime? DocDocumentTransferSegUserInUseDateLastIncomeDh { set; get; }
         public System.DateTime? DocDocumentTransferSegUserInUseDateTriedFailedDh { set; get; }
         /// <summary>
-        /// Same password column as for the assigned user, here for the user in use; it goes
-        /// wherever this object is serialised.
+        /// Same password column as for the assigned user, here for the user in use; it is likewise
+        /// left out when this object is serialised to JSON.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentTransferSegUserInUsePassword { set; get; }
         public string DocDocumentTransferSegUserInUseName { set; get; }
         public string DocDocumentTransferSegUserInUseProfession { set; get; }

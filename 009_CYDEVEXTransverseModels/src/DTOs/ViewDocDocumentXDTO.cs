@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.DTOs;
 
 /// <summary>
@@ -289,6 +291,7 @@ public class ViewDocDocumentCommentDTO
     public int? SegUserNumberIncome { get; set; }
     public DateTime? SegUserDateLastIncomeDh { get; set; }
     public DateTime? SegUserDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? SegUserPassword { get; set; }
     public string? SegUserName { get; set; }
     public string? SegUserProfession { get; set; }

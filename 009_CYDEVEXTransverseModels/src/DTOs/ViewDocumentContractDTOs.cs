@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -224,6 +225,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentContractSegUserAssignedNumberIncome { get; set; }
         public DateTime? DocDocumentContractSegUserAssignedDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentContractSegUserAssignedDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentContractSegUserAssignedPassword { get; set; }
         public string DocDocumentContractSegUserAssignedName { get; set; }
         public string DocDocumentContractSegUserAssignedProfession { get; set; }
@@ -255,6 +257,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public int? DocDocumentContractSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentContractSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentContractSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentContractSegUserInUsePassword { get; set; }
         public string DocDocumentContractSegUserInUseName { get; set; }
         public string DocDocumentContractSegUserInUseProfession { get; set; }

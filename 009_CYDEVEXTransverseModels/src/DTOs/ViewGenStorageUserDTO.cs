@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -20,6 +21,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// Carries the user's password column as stored; this view does no hashing of its own.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

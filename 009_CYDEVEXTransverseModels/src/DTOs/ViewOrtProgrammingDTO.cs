@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -29,9 +30,10 @@ public class ViewOrtProgrammingDTO
     public DateTime ? SegUserDateLastIncomeDh { get; set; }
     public DateTime ? SegUserDateTriedFailedDh { get; set; }
     /// <summary>
-    /// This view carries the user's password field; anything that serialises the whole object sends
-    /// it along.
+    /// This view carries the user's password field; anything that serialises the whole object to
+    /// JSON leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string ? SegUserPassword { get; set; }
     public string ? SegUserName { get; set; }
     public string ? SegUserProfession { get; set; }

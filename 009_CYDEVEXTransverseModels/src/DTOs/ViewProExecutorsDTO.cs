@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -87,6 +88,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// This holds whatever the user record stores, and this type applies no transformation to
         /// it.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
 
         public string SegUserName { get; set; }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.DTOs
 {
     using System;
@@ -19,6 +21,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public Nullable<int> SegUserNumberIncome { get; set; }
         public Nullable<System.DateTime> SegUserDateLastIncomeDh { get; set; }
         public Nullable<System.DateTime> SegUserDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -65,6 +66,7 @@ public class ViewSegRecordRequestDTO
 
     public DateTime? SegUserDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
 
     public string SegUserName { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs;
 
@@ -60,6 +61,7 @@ public class ViewSegUserCatalogEquipmentDTO
 
     public DateTime? SegUserDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
 
     public string SegUserName { get; set; }

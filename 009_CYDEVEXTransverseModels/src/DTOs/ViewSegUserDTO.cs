@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -269,6 +270,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// Password of SegUserParent
         /// </summary>
+        [JsonIgnore]
         public string SegUserParentPassword { get; set; } = null;
 
         /// <summary>

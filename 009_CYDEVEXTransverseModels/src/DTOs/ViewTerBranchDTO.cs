@@ -1,5 +1,6 @@
 using AutoMapper;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -271,6 +272,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// SegUserAdviserPassword
         /// </summary>		
+        [JsonIgnore]
         public string SegUserAdviserPassword { get; set; }
 
         /// <summary>
@@ -416,6 +418,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// SegUserTechnicalPassword
         /// </summary>		
+        [JsonIgnore]
         public string SegUserTechnicalPassword { get; set; }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using AutoMapper;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -151,6 +152,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// SegUserPassword
         /// </summary>		
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
 
         /// <summary>

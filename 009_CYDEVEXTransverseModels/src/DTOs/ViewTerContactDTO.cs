@@ -1,5 +1,6 @@
 using AutoMapper;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.DTOs
 {
@@ -221,6 +222,7 @@ namespace CYDEVEX.Transverse.Models.DTOs
         /// <summary>
         /// SegUserPassword
         /// </summary>		
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
 namespace CYDEVEX.Transverse.Models.DTOs
 {
     /// <summary>
@@ -48,9 +49,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
-        /// This shape carries the user's password column, so anything that serializes it outward
-        /// carries that value too.
+        /// This shape carries the user's password column, but anything that serializes it outward
+        /// as JSON leaves that value out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

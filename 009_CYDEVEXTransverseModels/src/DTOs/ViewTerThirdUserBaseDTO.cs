@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
 namespace CYDEVEX.Transverse.Models.DTOs
 {
     /// <summary>
@@ -61,8 +62,10 @@ namespace CYDEVEX.Transverse.Models.DTOs
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
-        /// Carries the user's password column, so any response built from this shape exposes it.
+        /// Carries the user's password column, but any JSON response built from this shape leaves
+        /// it out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

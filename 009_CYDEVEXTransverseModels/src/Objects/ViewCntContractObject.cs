@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -132,8 +133,9 @@ public class ViewCntContractObject
     public DateTime? SegUserCoordinatorDateTriedFailedDh { get; set; }
     /// <summary>
     /// This is a plain string column copied from the user row, so it reaches every consumer of this
-    /// view object.
+    /// view object in memory, but it is left out when the object is serialized to JSON.
     /// </summary>
+    [JsonIgnore]
     public string SegUserCoordinatorPassword { get; set; }
     public string SegUserCoordinatorName { get; set; }
     public string SegUserCoordinatorProfession { get; set; }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.Objects;
 
 /// <summary>
@@ -252,9 +254,10 @@ public class ViewCntSettingProjectionObject
     public DateTime? SegUserCoordinatorDateTriedFailedDh
     { get; set; }
     /// <summary>
-    /// The coordinator's password column is carried in the row as it is, so any display or
-    /// serialisation of this object includes it.
+    /// The coordinator's password column is carried in the row as it is, but JSON serialisation of
+    /// this object leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string SegUserCoordinatorPassword
     { get; set; }
     public string SegUserCoordinatorName

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -94,8 +95,10 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
         /// This view carries the user's password and login counters along with the event, so
-        /// anything that serializes the whole row also outputs them.
+        /// anything that serializes the whole row also outputs the counters, but JSON output leaves
+        /// the password out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserEmail { get; set; } = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -56,6 +57,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? SegUserNumberIncome { get; set; }
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserEmail { get; set; }
         public string SegUserName { get; set; }

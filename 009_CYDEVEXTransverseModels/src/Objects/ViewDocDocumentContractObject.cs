@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -218,8 +219,9 @@ public class ViewDocDocumentContractObject
     public DateTime? DocDocumentContractSegUserAssignedDateTriedFailedDh { get; set; }
     /// <summary>
     /// Carries the stored password column of the joined user into the read model; anything that
-    /// serialises this object sends it along.
+    /// serialises this object to JSON leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string DocDocumentContractSegUserAssignedPassword { get; set; } = null!;
     public string DocDocumentContractSegUserAssignedName { get; set; } = null!;
     public string DocDocumentContractSegUserAssignedProfession { get; set; } = null!;
@@ -247,6 +249,7 @@ public class ViewDocDocumentContractObject
     public int? DocDocumentContractSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentContractSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentContractSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentContractSegUserInUsePassword { get; set; } = null!;
     public string DocDocumentContractSegUserInUseName { get; set; } = null!;
     public string DocDocumentContractSegUserInUseProfession { get; set; } = null!;

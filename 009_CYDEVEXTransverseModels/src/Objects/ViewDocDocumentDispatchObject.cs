@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -62,9 +63,10 @@ namespace CYDEVEX.Transverse.Models.Objects
     public DateTime? SegUserReceivesDateLastIncomeDh { get; set; }
     public DateTime? SegUserReceivesDateTriedFailedDh { get; set; }
     /// <summary>
-    /// This string is carried as-is from the user source. The class adds no masking or hashing, so
-    /// it travels wherever the whole object is serialized.
+    /// This string is carried as-is from the user source. The class adds no masking or hashing, but
+    /// it is left out wherever the whole object is serialized to JSON.
     /// </summary>
+    [JsonIgnore]
     public string SegUserReceivesPassword { get; set; }
     public string SegUserReceivesName { get; set; }
     public string SegUserReceivesProfession { get; set; }
@@ -345,6 +347,7 @@ namespace CYDEVEX.Transverse.Models.Objects
     public int? DocDocumentDispatchSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentDispatchSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentDispatchSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentDispatchSegUserAssignedPassword { get; set; }
     public string DocDocumentDispatchSegUserAssignedName { get; set; }
     public string DocDocumentDispatchSegUserAssignedProfession { get; set; }
@@ -372,6 +375,7 @@ namespace CYDEVEX.Transverse.Models.Objects
     public int? DocDocumentDispatchSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentDispatchSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentDispatchSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentDispatchSegUserInUsePassword { get; set; }
     public string DocDocumentDispatchSegUserInUseName { get; set; }
     public string DocDocumentDispatchSegUserInUseProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -77,6 +78,7 @@ public class ViewDocDocumentEntranceObject
 
     public DateTime? SegUserReceivesDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string SegUserReceivesPassword { get; set; }
 
     public string SegUserReceivesName { get; set; }
@@ -633,6 +635,7 @@ public class ViewDocDocumentEntranceObject
 
     public DateTime? DocDocumentEntranceSegUserAssignedDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string DocDocumentEntranceSegUserAssignedPassword { get; set; }
 
     public string DocDocumentEntranceSegUserAssignedName { get; set; }
@@ -695,6 +698,7 @@ public class ViewDocDocumentEntranceObject
 
     public DateTime? DocDocumentEntranceSegUserInUseDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string DocDocumentEntranceSegUserInUsePassword { get; set; }
 
     public string DocDocumentEntranceSegUserInUseName { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -71,6 +72,7 @@ public class ViewDocDocumentExpenseObject
 
     public DateTime? SegUserApplicantDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string SegUserApplicantPassword { get; set; }
 
     public string SegUserApplicantName { get; set; }
@@ -511,6 +513,7 @@ public class ViewDocDocumentExpenseObject
 
     public DateTime? DocDocumentExpenseSegUserAssignedDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string DocDocumentExpenseSegUserAssignedPassword { get; set; }
 
     public string DocDocumentExpenseSegUserAssignedName { get; set; }
@@ -573,6 +576,7 @@ public class ViewDocDocumentExpenseObject
 
     public DateTime? DocDocumentExpenseSegUserInUseDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string DocDocumentExpenseSegUserInUsePassword { get; set; }
 
     public string DocDocumentExpenseSegUserInUseName { get; set; }

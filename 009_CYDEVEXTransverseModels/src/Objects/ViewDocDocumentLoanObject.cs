@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.Objects;
 
 public class ViewDocDocumentLoanObject
@@ -90,6 +92,7 @@ public class ViewDocDocumentLoanObject
     /// <summary>
     /// SegUserDeliveredPassword
     /// </summary>
+    [JsonIgnore]
     public string SegUserDeliveredPassword { get; set; }
 
     /// <summary>
@@ -915,6 +918,7 @@ public class ViewDocDocumentLoanObject
     /// <summary>
     /// DocDocumentLoanSegUserAssignedPassword
     /// </summary>
+    [JsonIgnore]
     public string DocDocumentLoanSegUserAssignedPassword { get; set; }
 
     /// <summary>
@@ -1050,6 +1054,7 @@ public class ViewDocDocumentLoanObject
     /// <summary>
     /// DocDocumentLoanSegUserInUsePassword
     /// </summary>
+    [JsonIgnore]
     public string DocDocumentLoanSegUserInUsePassword { get; set; }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -221,8 +222,9 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserAssignedDateTriedFailedDh { get; set; }
         /// <summary>
         /// This holds the stored password column of the assigned user, and the same column shows up
-        /// again for the user in use; any record that is serialized carries both of them.
+        /// again for the user in use; any record that is serialized to JSON leaves both out.
         /// </summary>
+        [JsonIgnore]
         public string SegUserAssignedPassword { get; set; }
         public string SegUserAssignedName { get; set; }
         public string SegUserAssignedProfession { get; set; }
@@ -256,6 +258,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? SegUserInUseNumberIncome { get; set; }
         public DateTime? SegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? SegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserInUsePassword { get; set; }
         public string SegUserInUseName { get; set; }
         public string SegUserInUseProfession { get; set; }

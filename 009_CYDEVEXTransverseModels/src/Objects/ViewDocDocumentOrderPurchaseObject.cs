@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -230,9 +231,10 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? DocDocumentOrderPurchaseSegUserAssignedDateTriedFailedDh { get; set; }
         /// <summary>
         /// Password-related user fields are carried along in the flattened view. System.Text.Json
-        /// serializes every public property by default, so they travel with this object unless they
-        /// are excluded.
+        /// serializes every public property by default, but the passwords themselves are excluded,
+        /// so they are left out of the JSON.
         /// </summary>
+        [JsonIgnore]
         public string DocDocumentOrderPurchaseSegUserAssignedPassword { get; set; }
         public string DocDocumentOrderPurchaseSegUserAssignedName { get; set; }
         public string DocDocumentOrderPurchaseSegUserAssignedProfession { get; set; }
@@ -264,6 +266,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? DocDocumentOrderPurchaseSegUserInUseNumberIncome { get; set; }
         public DateTime? DocDocumentOrderPurchaseSegUserInUseDateLastIncomeDh { get; set; }
         public DateTime? DocDocumentOrderPurchaseSegUserInUseDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string DocDocumentOrderPurchaseSegUserInUsePassword { get; set; }
         public string DocDocumentOrderPurchaseSegUserInUseName { get; set; }
         public string DocDocumentOrderPurchaseSegUserInUseProfession { get; set; }

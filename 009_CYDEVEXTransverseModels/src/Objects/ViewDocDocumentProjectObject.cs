@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -368,6 +369,7 @@ namespace CYDEVEX.Transverse.Models.Objects
     /// <summary>Fecha de ultimo interto fallido</summary>
     public DateTime? DocDocumentProjectSegUserAssignedDateTriedFailedDh { get; set; }
     /// <summary>Contraseña</summary>
+    [JsonIgnore]
     public string DocDocumentProjectSegUserAssignedPassword { get; set; }
     /// <summary>Nombre</summary>
     public string DocDocumentProjectSegUserAssignedName { get; set; }
@@ -426,6 +428,7 @@ namespace CYDEVEX.Transverse.Models.Objects
     /// <summary>Fecha de ultimo interto fallido</summary>
     public DateTime? DocDocumentProjectSegUserInUseDateTriedFailedDh { get; set; }
     /// <summary>Contraseña</summary>
+    [JsonIgnore]
     public string DocDocumentProjectSegUserInUsePassword { get; set; }
     /// <summary>Nombre</summary>
     public string DocDocumentProjectSegUserInUseName { get; set; }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.Objects;
 
 /// <summary>
@@ -132,6 +134,7 @@ public class ViewDocDocumentQuotationObject
     public int? SegUserAdviserNumberIncome { get; set; }
     public DateTime? SegUserAdviserDateLastIncomeDh { get; set; }
     public DateTime? SegUserAdviserDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? SegUserAdviserPassword { get; set; }
     public string SegUserAdviserName { get; set; } = null!;
     public string SegUserAdviserProfession { get; set; } = null!;
@@ -368,6 +371,7 @@ public class ViewDocDocumentQuotationObject
     public int? DocDocumentQuotationSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentQuotationSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentQuotationSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentQuotationSegUserAssignedPassword { get; set; }
     public string DocDocumentQuotationSegUserAssignedName { get; set; } = null!;
     public string DocDocumentQuotationSegUserAssignedProfession { get; set; } = null!;
@@ -397,6 +401,7 @@ public class ViewDocDocumentQuotationObject
     public int? DocDocumentQuotationSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentQuotationSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentQuotationSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string? DocDocumentQuotationSegUserInUsePassword { get; set; }
     public string DocDocumentQuotationSegUserInUseName { get; set; } = null!;
     public string DocDocumentQuotationSegUserInUseProfession { get; set; } = null!;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -367,6 +368,7 @@ namespace CYDEVEX.Transverse.Models.Objects
          /// The user record's password column is carried into this shape; any copy of this object
          /// holds it.
          /// </summary>
+         [JsonIgnore]
          public string DocDocumentRentalSegUserAssignedPassword { get; set; }
 
          public string DocDocumentRentalSegUserAssignedName { get; set; }
@@ -432,6 +434,7 @@ namespace CYDEVEX.Transverse.Models.Objects
          /// <summary>
          /// The in-use user's password column is carried here too, as for the assigned user.
          /// </summary>
+         [JsonIgnore]
          public string DocDocumentRentalSegUserInUsePassword { get; set; }
 
          public string DocDocumentRentalSegUserInUseName { get; set; }

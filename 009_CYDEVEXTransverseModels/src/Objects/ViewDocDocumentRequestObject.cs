@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 namespace CYDEVEX.Transverse.Models.Objects
 {
 	/// <summary>
@@ -396,6 +397,7 @@ namespace CYDEVEX.Transverse.Models.Objects
 		public int? DocDocumentRequestSegUserAssignedNumberIncome { get; set; }
 		public DateTime? DocDocumentRequestSegUserAssignedDateLastIncomeDh { get; set; }
 		public DateTime? DocDocumentRequestSegUserAssignedDateTriedFailedDh { get; set; }
+		[JsonIgnore]
 		public string DocDocumentRequestSegUserAssignedPassword { get; set; } = null!;
 		public string DocDocumentRequestSegUserAssignedName { get; set; } = null!;
 		public string DocDocumentRequestSegUserAssignedProfession { get; set; } = null!;
@@ -429,6 +431,7 @@ namespace CYDEVEX.Transverse.Models.Objects
 		public int? DocDocumentRequestSegUserInUseNumberIncome { get; set; }
 		public DateTime? DocDocumentRequestSegUserInUseDateLastIncomeDh { get; set; }
 		public DateTime? DocDocumentRequestSegUserInUseDateTriedFailedDh { get; set; }
+		[JsonIgnore]
 		public string DocDocumentRequestSegUserInUsePassword { get; set; } = null!;
 		public string DocDocumentRequestSegUserInUseName { get; set; } = null!;
 		public string DocDocumentRequestSegUserInUseProfession { get; set; } = null!;

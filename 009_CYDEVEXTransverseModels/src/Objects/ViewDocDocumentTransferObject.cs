@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -318,6 +319,7 @@ public class ViewDocDocumentTransferObject
     public int? DocDocumentTransferSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentTransferSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentTransferSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentTransferSegUserAssignedPassword { get; set; }
     public string? DocDocumentTransferSegUserAssignedName { get; set; }
     public string? DocDocumentTransferSegUserAssignedProfession { get; set; }
@@ -360,6 +362,7 @@ public class ViewDocDocumentTransferObject
     public int? DocDocumentTransferSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentTransferSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentTransferSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentTransferSegUserInUsePassword { get; set; }
     public string? DocDocumentTransferSegUserInUseName { get; set; }
     public string? DocDocumentTransferSegUserInUseProfession { get; set; }

@@ -1,6 +1,7 @@
 namespace CYDEVEX.Transverse.Models.Objects;
 
 using System;
+using System.Text.Json.Serialization;
 
 /// <summary>
 /// Flat record that joins a work order with its related rows. Each related item's columns appear as
@@ -117,9 +118,9 @@ public class ViewDocDocumentWorkorderObject
     public DateTime? SegUserCoordinatorDateLastIncomeDh { get; set; }
     public DateTime? SegUserCoordinatorDateTriedFailedDh { get; set; }
     /// <summary>
-    /// Serialized like every other public property, so it appears in any JSON produced from this
-    /// record unless an ignore attribute or option excludes it.
+    /// Excluded by an ignore attribute, so it does not appear in any JSON produced from this record.
     /// </summary>
+    [JsonIgnore]
     public string SegUserCoordinatorPassword { get; set; }
     public string SegUserCoordinatorName { get; set; }
     public string SegUserCoordinatorProfession { get; set; }
@@ -400,6 +401,7 @@ public class ViewDocDocumentWorkorderObject
     public int? DocDocumentWorkorderSegUserAssignedNumberIncome { get; set; }
     public DateTime? DocDocumentWorkorderSegUserAssignedDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentWorkorderSegUserAssignedDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentWorkorderSegUserAssignedPassword { get; set; }
     public string DocDocumentWorkorderSegUserAssignedName { get; set; }
     public string DocDocumentWorkorderSegUserAssignedProfession { get; set; }
@@ -427,6 +429,7 @@ public class ViewDocDocumentWorkorderObject
     public int? DocDocumentWorkorderSegUserInUseNumberIncome { get; set; }
     public DateTime? DocDocumentWorkorderSegUserInUseDateLastIncomeDh { get; set; }
     public DateTime? DocDocumentWorkorderSegUserInUseDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string DocDocumentWorkorderSegUserInUsePassword { get; set; }
     public string DocDocumentWorkorderSegUserInUseName { get; set; }
     public string DocDocumentWorkorderSegUserInUseProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -141,9 +142,10 @@ public class ViewDocSupportItemDocumentObject
     public DateTime? SegUserDateTriedFailedDh { get; set; }
 
     /// <summary>
-    /// The user's password column is copied into this row; be careful about logging or serialising
-    /// it.
+    /// The user's password column is copied into this row; be careful about logging it. JSON
+    /// serialisation leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
 
     public string SegUserName { get; set; }

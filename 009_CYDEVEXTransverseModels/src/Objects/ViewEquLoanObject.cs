@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -138,6 +139,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         /// <summary>
         /// Seg User Delivered Password
         /// </summary>
+        [JsonIgnore]
         public string SegUserDeliveredPassword { get;  set; }
 
         /// <summary>

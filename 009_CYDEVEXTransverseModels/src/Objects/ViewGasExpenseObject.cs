@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.Objects;
 
 /// <summary>
@@ -59,6 +61,7 @@ public class ViewGasExpenseObject
     /// The view returns the user's password column; whatever is mapped from this object will carry
     /// it too.
     /// </summary>
+    [JsonIgnore]
     public string SegUserApprovePassword { get; set; }
 
     public string SegUserApproveName { get; set; }
@@ -125,6 +128,7 @@ public class ViewGasExpenseObject
 
     public DateTime? SegUserApplicantDateTriedFailedDh { get; set; }
 
+    [JsonIgnore]
     public string SegUserApplicantPassword { get; set; }
 
     public string SegUserApplicantName { get; set; }

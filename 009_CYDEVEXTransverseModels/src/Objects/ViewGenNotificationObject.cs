@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace CYDEVEX.Transverse.Models.Objects;
 
 /// <summary>
@@ -43,8 +45,9 @@ public class ViewGenNotificationObject
 
     /// <summary>
     /// Carries the origin user's password column as read from the view, so instances of this type
-    /// must not be logged or returned to clients unfiltered.
+    /// must not be logged unfiltered. JSON serialization leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string SegUserOriginPassword { get; set; }
 
     public string SegUserOriginName { get; set; }
@@ -113,6 +116,7 @@ public class ViewGenNotificationObject
     /// Carries the destination user's password column as read from the view; handle it like the
     /// origin one.
     /// </summary>
+    [JsonIgnore]
     public string SegUserDestinationPassword { get; set; }
 
     public string SegUserDestinationName { get; set; }

@@ -1,6 +1,7 @@
 using AutoMapper;
 using CYDEVEX.Transverse.Models;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -33,6 +34,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         /// <summary>
         /// Copied as stored on the user row; this type applies no transformation to it.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

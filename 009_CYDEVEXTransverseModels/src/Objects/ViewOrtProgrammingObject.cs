@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects {
     /// <summary>
@@ -139,6 +140,7 @@ namespace CYDEVEX.Transverse.Models.Objects {
         /// <summary>
         /// Gets or sets the SegUserPassword property.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -34,6 +35,7 @@ public class ViewProExecutorsObject
     public int? SegUserNumberIncome { get; set; }
     public DateTime? SegUserDateLastIncomeDh { get; set; }
     public DateTime? SegUserDateTriedFailedDh { get; set; }
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
     public string SegUserName { get; set; }
     public string SegUserProfession { get; set; }

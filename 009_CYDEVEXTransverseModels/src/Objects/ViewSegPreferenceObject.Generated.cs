@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -36,8 +37,9 @@ public class ViewSegPreferenceObject
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
         /// The user's password column is copied into this row as it is, so every instance carries
-        /// it wherever the object goes.
+        /// it, but it is left out when the object is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

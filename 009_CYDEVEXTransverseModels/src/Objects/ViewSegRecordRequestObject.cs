@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -59,8 +60,9 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
         /// The user's stored password column travels with this row, so take care where the object
-        /// is serialized or logged.
+        /// is logged. It is left out when the object is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

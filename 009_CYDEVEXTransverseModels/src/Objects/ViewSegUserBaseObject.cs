@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -55,9 +56,10 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? DateLastIncomeDh { get; set; }
         public DateTime? DateTriedFailedDh { get; set; }
         /// <summary>
-        /// The stored password column travels with this row, so take care where it is serialized or
-        /// logged.
+        /// The stored password column travels with this row, so take care where it is logged. It is
+        /// left out when the row is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string Password { get; set; }
         public string Name { get; set; }
         public string Profession { get; set; }

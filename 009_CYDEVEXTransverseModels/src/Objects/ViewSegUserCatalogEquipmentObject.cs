@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -53,8 +54,9 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
         /// The user's stored password column travels with this row, so take care where it is
-        /// serialized or logged.
+        /// logged. It is left out when the row is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -52,8 +53,9 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? DateTriedFailedDh { get; set; }
         /// <summary>
         /// This row carries the stored password of both the user and the parent user, so take care
-        /// where it is serialized or logged.
+        /// where it is logged. Both are left out when the row is serialized to JSON.
         /// </summary>
+        [JsonIgnore]
         public string Password { get; set; }
         public string Name { get; set; }
         public string Profession { get; set; }
@@ -116,6 +118,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? SegUserParentNumberIncome { get; set; }
         public DateTime? SegUserParentDateLastIncomeDh { get; set; }
         public DateTime? SegUserParentDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserParentPassword { get; set; }
         public string SegUserParentName { get; set; }
         public string SegUserParentProfession { get; set; }

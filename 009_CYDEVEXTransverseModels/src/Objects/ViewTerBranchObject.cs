@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -78,9 +79,10 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserAdviserDateLastIncomeDh { get; set; }
         public DateTime? SegUserAdviserDateTriedFailedDh { get; set; }
         /// <summary>
-        /// Copied straight from the joined user record, so any serialized instance carries it
-        /// unless the output is filtered.
+        /// Copied straight from the joined user record, but left out of the JSON when an instance
+        /// is serialized.
         /// </summary>
+        [JsonIgnore]
         public string SegUserAdviserPassword { get; set; }
         public string SegUserAdviserName { get; set; }
         public string SegUserAdviserProfession { get; set; }
@@ -108,6 +110,7 @@ namespace CYDEVEX.Transverse.Models.Objects
         public int? SegUserTechnicalNumberIncome { get; set; }
         public DateTime? SegUserTechnicalDateLastIncomeDh { get; set; }
         public DateTime? SegUserTechnicalDateTriedFailedDh { get; set; }
+        [JsonIgnore]
         public string SegUserTechnicalPassword { get; set; }
         public string SegUserTechnicalName { get; set; }
         public string SegUserTechnicalProfession { get; set; }

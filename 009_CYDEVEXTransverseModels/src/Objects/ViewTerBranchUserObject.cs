@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects
 {
@@ -43,9 +44,9 @@ namespace CYDEVEX.Transverse.Models.Objects
         public DateTime? SegUserDateLastIncomeDh { get; set; }
         public DateTime? SegUserDateTriedFailedDh { get; set; }
         /// <summary>
-        /// Carried from the joined user, so any serialized instance includes it unless the output
-        /// filters it.
+        /// Carried from the joined user, but left out of the JSON when an instance is serialized.
         /// </summary>
+        [JsonIgnore]
         public string SegUserPassword { get; set; }
         public string SegUserName { get; set; }
         public string SegUserProfession { get; set; }

@@ -1,5 +1,6 @@
 using AutoMapper;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -71,9 +72,10 @@ public class ViewTerContactObject
     public DateTime? SegUserDateLastIncomeDh { get; set; }
     public DateTime? SegUserDateTriedFailedDh { get; set; }
     /// <summary>
-    /// This shape carries the linked user's password column, so anything that serialises it sends
-    /// that column along too.
+    /// This shape carries the linked user's password column, but anything that serialises it to
+    /// JSON leaves that column out.
     /// </summary>
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
     public string SegUserName { get; set; }
     public string SegUserProfession { get; set; }

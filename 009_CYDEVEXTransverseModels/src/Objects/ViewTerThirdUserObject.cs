@@ -1,5 +1,6 @@
 using AutoMapper;
 using System;
+using System.Text.Json.Serialization;
 
 namespace CYDEVEX.Transverse.Models.Objects;
 
@@ -85,9 +86,9 @@ public class ViewTerThirdUserObject
     public DateTime? SegUserDateLastIncomeDh { get; set; }
     public DateTime? SegUserDateTriedFailedDh { get; set; }
     /// <summary>
-    /// Carries the user's password column, so serialising this object exposes it along with the
-    /// rest.
+    /// Carries the user's password column, but serialising this object to JSON leaves it out.
     /// </summary>
+    [JsonIgnore]
     public string SegUserPassword { get; set; }
     public string SegUserName { get; set; }
     public string SegUserProfession { get; set; }
