@@ -70,6 +70,18 @@ public class StartAndDataAccessTests : IAsyncLifetime
     }
 
     [Fact]
+    public async Task AFullViewLeavesTheJoinedUsersPasswordsOut()
+    {
+        _app.Answer("GET /api/database/notification/4/full", new { id = 4, segUserOriginName = "Ana", segUserOriginPassword = "h1", segUserDestinationPassword = "h2" });
+
+        var (status, body) = await _app.Send(HttpMethod.Get, "api/core/notification/4/full");
+
+        Assert.Equal(200, status);
+        Assert.Equal("Ana", (string?)body["data"]!["segUserOriginName"]);
+        Assert.Equal((null, null), ((string?)body["data"]!["segUserOriginPassword"], (string?)body["data"]!["segUserDestinationPassword"]));
+    }
+
+    [Fact]
     public async Task RecordTheDataBaseDoesNotHoldIsNotFound()
     {
         var (status, body) = await _app.Send(HttpMethod.Get, "api/core/zone/9");
