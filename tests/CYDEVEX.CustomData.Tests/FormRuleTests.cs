@@ -40,6 +40,28 @@ public class FormRuleTests
     }
 
     [Fact]
+    public async Task AListFieldWithNothingSelectedTakesTheColumnsDefault()
+    {
+        await using var service = await StartAsync(app =>
+        {
+            app.MapGet("/api/database/detail-form/id-form/7/full", () => Ok(new[]
+            {
+                new { id = 1, detailForm = "Code", idTypeData = 7, idColumn = 10, columnsColumn = "unitCode", columnsIsNullable = true, @default = "3" },
+            }));
+            app.MapGet("/api/database/form/7/full", () => Ok(new { id = 7, form = "Units", idTableDestination = 30 }));
+            app.MapGet("/api/database/tables/30", () => Ok(new { id = 30, table = "gen_unidad" }));
+            app.MapGet("/api/database/columns/id-table/30/unique", () => Ok(Array.Empty<object>()));
+            app.MapPost("/api/database/columns/valdiate/uniques", () => Ok(new { columns = Array.Empty<int>() }));
+            app.MapPost("/api/database/unit/insert", () => Created(new { id = 55 }));
+        });
+
+        var inserted = await service.Client.PostAsJsonAsync("/api/custom-data/forms/insert", new { idForm = 7, fields = new[] { new { id = 1, selectedValue = Array.Empty<int>() } } });
+
+        Assert.Equal(HttpStatusCode.Created, inserted.StatusCode);
+        Assert.Equal("3", (string)service.Body("POST", "/api/database/unit/insert")!["unitCode"]!);
+    }
+
+    [Fact]
     public async Task AttributeValuesShowTheirOptionsAndMissingValuesAreFilledWithText()
     {
         await using var service = await StartAsync(app =>
