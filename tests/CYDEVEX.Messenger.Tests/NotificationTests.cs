@@ -111,7 +111,7 @@ public class NotificationTests
         Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
     }
 
-    /// <summary>Notification 10 (type 3, for user 7) and actions 20 (type 3) and 21 (type 9).</summary>
+    /// <summary>Notification 10 (type 3, for user 7) and actions 20 and 22 (type 3) and 21 (type 9).</summary>
     private static Task<(FakeService Fake, HttpClient Client)> StartWithActionsAsync() => StartAsync((app, baseUrl) =>
     {
         app.MapGet("/api/database/notification/ids", () => Envelope(new object[]
@@ -121,23 +121,26 @@ public class NotificationTests
         app.MapGet("/api/database/action-notification/ids", () => Envelope(new object[]
         {
             new { id = 20, idTypeNotification = 3, synPointIntegrationUrlConsume = baseUrl() + "/approve", synPointIntegrationMethod = "post" },
-            new { id = 21, idTypeNotification = 9, synPointIntegrationUrlConsume = baseUrl() + "/approve", synPointIntegrationMethod = "post" }
+            new { id = 21, idTypeNotification = 9, synPointIntegrationUrlConsume = baseUrl() + "/approve", synPointIntegrationMethod = "post" },
+            new { id = 22, idTypeNotification = 3, synPointIntegrationUrlConsume = baseUrl() + "/approve", synPointIntegrationMethod = "patch" }
         }));
-        app.MapPost("/approve", () => Results.Json(new { message = "Aprobado" }));
+        app.MapMethods("/approve", ["POST", "PATCH"], () => Results.Json(new { message = "Aprobado" }));
     });
 
-    [Fact]
-    public async Task Execute_action_calls_the_action_s_endpoint_with_the_notification_s_data()
+    [Theory]
+    [InlineData(20, "POST")]
+    [InlineData(22, "PATCH")]
+    public async Task Execute_action_calls_the_action_s_endpoint_with_the_notification_s_data(int idActionNotification, string method)
     {
         var (fake, client) = await StartWithActionsAsync();
         await using var _ = fake;
 
         var response = await client.PostAsJsonAsync("/api/messenger/notification/execute-action",
-            new { notifications = new[] { new { idNotification = 10, idActionNotification = 20, message = "Aprobar" } } });
+            new { notifications = new[] { new { idNotification = 10, idActionNotification, message = "Aprobar" } } });
 
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         var call = fake.Requests.Single(r => r.PathAndQuery == "/approve");
-        Assert.Equal("POST", call.Method);
+        Assert.Equal(method, call.Method);
         Assert.Equal("{\"approved\":true}", call.Body);
         var result = (await DataOf(response)).GetProperty("notifications")[0];
         Assert.Equal(10, result.GetProperty("idNotification").GetInt32());
