@@ -27,7 +27,7 @@ namespace CYDEVEX.Transverse.Exceptions
             base(message, exception) => StatusCode = statusCode;
 
         /// <summary>
-        /// Constructors taking a body error always use BAD_REQUEST as the status code; there is no
+        /// Constructors taking a body error always use BadRequest as the status code; there is no
         /// way to pair a body with another status.
         /// </summary>
         public ApiException(object bodyError) :

@@ -11,7 +11,7 @@ namespace CYDEVEX.Transverse.Helpers;
 
 /// <summary>
 /// Wraps calls to the authentication service; each method maps an OK reply to an output,
-/// UNAUTHORIZED to null and any other status to an ApiException.
+/// Unauthorized to null and any other status to an ApiException.
 /// </summary>
 public class AuthenticationHelper
 {
@@ -35,7 +35,7 @@ public class AuthenticationHelper
     public async Task<ValidateBearerTokenIntegrity.Output?> ValidateBearerTokenIntegrity(ValidateBearerTokenIntegrity.Input input)
     {
         var url = "authentication/validate/bearer-token/integrity";
-        // Only OK is listed as expected, yet UNAUTHORIZED is still handled below as a null result.
+        // Only OK is listed as expected, yet Unauthorized is still handled below as a null result.
         var statusCodesExpected = new List<StatusCodeEnum> { StatusCodeEnum.OK };
         var headers = new List<KeyValuePair<string, string>>()
         {
@@ -45,7 +45,7 @@ public class AuthenticationHelper
         var response = await _authenticationHttpService.RestAsync<BaseApiResponseWithData<ValidateIntegrityResponse>>(
             url, HttpMethod.Post, statusCodesExpected, headers: headers);
 
-        // UNAUTHORIZED yields null; every other non-OK status is rethrown with the service
+        // Unauthorized yields null; every other non-OK status is rethrown with the service
         // message.
         var output = (StatusCodeEnum)response.StatusCode switch
         {
@@ -106,7 +106,7 @@ public class AuthenticationHelper
         return output;
     }
     /// <summary>
-    /// Same contract as ValidateBearerTokenIntegrity: null on UNAUTHORIZED, exception on other
+    /// Same contract as ValidateBearerTokenIntegrity: null on Unauthorized, exception on other
     /// failures.
     /// </summary>
     public async Task<ValidateBearerToken.Output?> ValidateBearerToken(ValidateBearerToken.Input input)
