@@ -17,7 +17,7 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
         public BaseBadRequestApiResponse()
         {
             Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BadRequest];
-            StatusCode = 400;
+            StatusCode = (int)ResponseCode.StatusCodeEnum.BadRequest;
             Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BadRequest];
         }
         public override int StatusCode { get; set; }

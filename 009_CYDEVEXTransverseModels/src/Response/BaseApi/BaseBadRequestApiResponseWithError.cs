@@ -9,7 +9,7 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
         public BaseBadRequestApiResponseWithError()
         {
             Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.BadRequest];
-            StatusCode = 400;
+            StatusCode = (int)ResponseCode.StatusCodeEnum.BadRequest;
             Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.BadRequest];
         }
 

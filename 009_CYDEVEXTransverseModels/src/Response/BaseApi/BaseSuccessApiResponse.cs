@@ -11,7 +11,7 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
         public BaseSuccessApiResponse()
         {
             Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.OK];
-            StatusCode = 200;
+            StatusCode = (int)ResponseCode.StatusCodeEnum.OK;
             Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.OK];
         }
         public override string Status { get; set; }

@@ -9,7 +9,7 @@ namespace CYDEVEX.Transverse.Models.Response.BaseApi
         public BaseSuccessApiResponseWithData()
         {
             Status = ResponseCode.Status[ResponseCode.StatusCodeEnum.OK];
-            StatusCode = 200;
+            StatusCode = (int)ResponseCode.StatusCodeEnum.OK;
             Message = ResponseCode.StatusMessage[ResponseCode.StatusCodeEnum.OK];
         }
         public override string Status { get; set; }

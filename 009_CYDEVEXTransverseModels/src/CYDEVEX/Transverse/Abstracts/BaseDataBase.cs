@@ -147,7 +147,7 @@ namespace CYDEVEX.Transverse.Abstracts
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<T>>(url, HttpMethod.Post, statusCodesExpected, content, _authHeaders);
             // 200 is always accepted next to the given status, so Insert with 201 succeeds on
             // either.
-            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != 200)
+            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != (int)StatusCodeEnum.OK)
                 throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             return response.Data;
         }
@@ -162,7 +162,7 @@ namespace CYDEVEX.Transverse.Abstracts
 
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(url, HttpMethod.Post, statusCodesExpected, content, _authHeaders);
             // Same check as Post<T>, with no data to return.
-            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != 200)
+            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != (int)StatusCodeEnum.OK)
                 throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
         }
 

@@ -196,11 +196,9 @@ namespace CYDEVEX.Transverse.Helpers
 
         public static BaseApiResponse SetInternalServerErrorResponse(string? message = null)
         {
-            // The code is written as the literal 500 while the texts come from the
-            // INTERNAL_SERVER_ERROR entries; these must stay in step.
             return new BaseApiResponse()
             {
-                StatusCode = 500,
+                StatusCode = (int)StatusCodeEnum.InternalServerError,
                 Status = Status[StatusCodeEnum.InternalServerError],
                 Message = message ?? StatusMessage[StatusCodeEnum.InternalServerError],
             };
