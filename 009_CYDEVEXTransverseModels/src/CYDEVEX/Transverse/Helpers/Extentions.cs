@@ -303,7 +303,7 @@ public static class Extentions
     /// </summary>
     public static string Format(this string message, params object?[] args)
     {
-        foreach (var _ in args)
+        foreach (var arg in args)
         {
             var initializeNumber = message.IndexOf('{');
             var endNumber = message.IndexOf('}');
@@ -312,7 +312,7 @@ public static class Extentions
 
             var number = message.Substring(initializeNumber, endNumber - initializeNumber + 1);
             // Replace swaps every occurrence of that placeholder text, not just the first.
-            message = message.Replace(number, _?.ToString());
+            message = message.Replace(number, arg?.ToString());
         }
 
         return message;
