@@ -130,15 +130,15 @@ public static class Extentions
         if (wordsByUnderscore.Length == 0 || !char.IsLetter(wordsByUnderscore[0][0]) || wordsByUnderscore.Length == 1 && char.IsUpper(wordsByUnderscore[0][0])) 
             return value;
         
-        var paymentType = new StringBuilder();
+        var pascalName = new StringBuilder();
         foreach (var word in wordsByUnderscore)
         {
-            paymentType.Append(word[0].ToString().ToUpper());
-            paymentType.Append(word[1..]);
+            pascalName.Append(word[0].ToString().ToUpper());
+            pascalName.Append(word[1..]);
         }
         // After joining on underscores it recurses on dots, so "a_b.c" becomes "AB.c"; the
         // recursion ends because a single capitalized word is returned as is.
-        var result = ToPascal(paymentType.ToString(), '.');
+        var result = ToPascal(pascalName.ToString(), '.');
         return result;
     }
 
