@@ -108,13 +108,13 @@ namespace CYDEVEX.Transverse.Helpers
             // Drops everything up to and including the first underscore, for example
             // "tb_user_role" gives "user_role". Without an underscore, IndexOf returns -1, so the
             // whole name is kept. The rest is pascal-cased on underscores.
-            string smlpascalTableName = tableName[(tableName.IndexOf('_') + 1)..].
+            string pascalTableName = tableName[(tableName.IndexOf('_') + 1)..].
                 ToPascal('_');
 
             // The entity name is the value of the BaseController constant whose name matches. An
             // unknown table throws.
             return GetConstantValue(typeof(Constants.ApiRoutes.DataBaseAPI.BaseController),
-            smlpascalTableName);
+            pascalTableName);
         }
 
         public static string TransformColumnToProperty(string columnName, bool toPascal = true)
