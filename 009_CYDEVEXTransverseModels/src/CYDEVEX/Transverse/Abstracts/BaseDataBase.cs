@@ -61,7 +61,7 @@ namespace CYDEVEX.Transverse.Abstracts
         /// <summary>
         /// Codes go to the same get-set routes as ids; only the body type differs.
         /// </summary>
-        private async Task<List<T>> GetSetByIdsByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set", HttpMethod.Post, codes);
+        private async Task<List<T>> GetSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set", HttpMethod.Post, codes);
         private async Task<List<T>> GetBaseSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set/base", HttpMethod.Post, codes);
         private async Task<List<T>> GetFullSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set/full", HttpMethod.Post, codes);
         #endregion
