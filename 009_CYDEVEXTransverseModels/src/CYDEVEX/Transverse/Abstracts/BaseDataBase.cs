@@ -61,7 +61,7 @@ namespace CYDEVEX.Transverse.Abstracts
         /// <summary>
         /// Codes go to the same get-set routes as ids; only the body type differs.
         /// </summary>
-        private async Task<List<T>> GetSetByIdsByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set", HttpMethod.Post, codes);
+        private async Task<List<T>> GetSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set", HttpMethod.Post, codes);
         private async Task<List<T>> GetBaseSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set/base", HttpMethod.Post, codes);
         private async Task<List<T>> GetFullSetByCodes<T>(string entity, List<string> codes) where T : class => await GetList<T>($"{entity}/get-set/full", HttpMethod.Post, codes);
         #endregion
@@ -147,7 +147,7 @@ namespace CYDEVEX.Transverse.Abstracts
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponseWithData<T>>(url, HttpMethod.Post, statusCodesExpected, content, _authHeaders);
             // 200 is always accepted next to the given status, so Insert with 201 succeeds on
             // either.
-            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != 200)
+            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != (int)StatusCodeEnum.OK)
                 throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
             return response.Data;
         }
@@ -162,7 +162,7 @@ namespace CYDEVEX.Transverse.Abstracts
 
             var response = await _dataBaseHttpService.RestAsync<BaseApiResponse>(url, HttpMethod.Post, statusCodesExpected, content, _authHeaders);
             // Same check as Post<T>, with no data to return.
-            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != 200)
+            if (response.StatusCode != (int)statusCodeExpected && response.StatusCode != (int)StatusCodeEnum.OK)
                 throw new ApiException((StatusCodeEnum)response.StatusCode, response.Message);
         }
 

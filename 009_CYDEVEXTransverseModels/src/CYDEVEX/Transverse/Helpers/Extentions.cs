@@ -130,15 +130,15 @@ public static class Extentions
         if (wordsByUnderscore.Length == 0 || !char.IsLetter(wordsByUnderscore[0][0]) || wordsByUnderscore.Length == 1 && char.IsUpper(wordsByUnderscore[0][0])) 
             return value;
         
-        var paymentType = new StringBuilder();
+        var pascalName = new StringBuilder();
         foreach (var word in wordsByUnderscore)
         {
-            paymentType.Append(word[0].ToString().ToUpper());
-            paymentType.Append(word[1..]);
+            pascalName.Append(word[0].ToString().ToUpper());
+            pascalName.Append(word[1..]);
         }
         // After joining on underscores it recurses on dots, so "a_b.c" becomes "AB.c"; the
         // recursion ends because a single capitalized word is returned as is.
-        var result = ToPascal(paymentType.ToString(), '.');
+        var result = ToPascal(pascalName.ToString(), '.');
         return result;
     }
 
@@ -303,7 +303,7 @@ public static class Extentions
     /// </summary>
     public static string Format(this string message, params object?[] args)
     {
-        foreach (var _ in args)
+        foreach (var arg in args)
         {
             var initializeNumber = message.IndexOf('{');
             var endNumber = message.IndexOf('}');
@@ -312,7 +312,7 @@ public static class Extentions
 
             var number = message.Substring(initializeNumber, endNumber - initializeNumber + 1);
             // Replace swaps every occurrence of that placeholder text, not just the first.
-            message = message.Replace(number, _?.ToString());
+            message = message.Replace(number, arg?.ToString());
         }
 
         return message;
