@@ -33,10 +33,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<TerThirdSectorObject>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<TerThirdSectorObject>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetById(int id)
     {
         var thirdSector = await _thirdSectorService.GetById(id);
@@ -50,10 +50,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewTerThirdSectorObject>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewTerThirdSectorObject>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetFullById(int id)
     {
         var thirdSector = await _thirdSectorService.GetFullById(id);
@@ -66,10 +66,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("{id}/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewTerThirdSectorBaseObject>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<ViewTerThirdSectorBaseObject>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
         var thirdSector = await _thirdSectorService.GetBaseById(id);
@@ -83,10 +83,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<TerThirdSectorObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<TerThirdSectorObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
     {
         var thirdSector = await _thirdSectorService.GetSetByIds(ids);
@@ -99,10 +99,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
     {
         var thirdSector = await _thirdSectorService.GetFullSetByIds(ids);
@@ -115,10 +115,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPost("get-set/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorBaseObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorBaseObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
     {
         var thirdSector = await _thirdSectorService.GetBaseSetByIds(ids);
@@ -132,9 +132,9 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<TerThirdSectorObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<TerThirdSectorObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetAll(
         [FromQuery] string? cmmKeyword = null, 
         [FromQuery] string? spName = null,
@@ -152,9 +152,9 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all/full")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull(
         [FromQuery] string? cmmKeyword = null, 
         [FromQuery] string? spName = null,
@@ -170,9 +170,9 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpGet("all/base")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorBaseObject>>), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponseWithData<List<ViewTerThirdSectorBaseObject>>), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase(
         [FromQuery] string? cmmKeyword = null, 
         [FromQuery] string? spName = null,
@@ -189,9 +189,9 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPost("insert")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<TerThirdSectorObject>), (int)StatusCodes.Status201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<TerThirdSectorObject>), StatusCodes.Status201Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> Insert([FromBody] TerThirdSectorObject thirdSector)
     {
         var newThirdSector = await _thirdSectorService.Insert(thirdSector);
@@ -207,9 +207,9 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPost("insert/bulk")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseApiResponseWithData<List<TerThirdSectorObject>>), (int)StatusCodes.Status201Created)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseApiResponseWithData<List<TerThirdSectorObject>>), StatusCodes.Status201Created)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<TerThirdSectorObject> thirdSectors)
     {
         var newSectors = await _thirdSectorService.BulkInsert(thirdSectors);
@@ -223,9 +223,9 @@ public class ThirdSectorController : ControllerBase
     [HttpPut("update")]
     [Produces("application/json")]
     [ProducesResponseType(StatusCodes.Status204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> Update([FromBody] TerThirdSectorObject thirdSector)
     {
         await _thirdSectorService.Update(thirdSector);
@@ -239,9 +239,9 @@ public class ThirdSectorController : ControllerBase
     [HttpPut("update/bulk")]
     [Produces("application/json")]
     [ProducesResponseType(StatusCodes.Status204NoContent)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> BulkUpdate([FromBody] List<TerThirdSectorObject> thirdSectors)
     {
         await _thirdSectorService.BulkUpdate(thirdSectors);
@@ -255,10 +255,10 @@ public class ThirdSectorController : ControllerBase
     [IdentifierFilter]
     [HttpPatch("{id}/active/{isActive}")]
     [Produces("application/json")]
-    [ProducesResponseType(typeof(BaseSuccessApiResponse), (int)StatusCodes.Status200OK)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status404NotFound)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status400BadRequest)]
-    [ProducesResponseType(typeof(BaseBadRequestApiResponse), (int)StatusCodes.Status500InternalServerError)]
+    [ProducesResponseType(typeof(BaseSuccessApiResponse), StatusCodes.Status200OK)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
     public async Task<ActionResult<object>> SetActiveById(int id, bool isActive)
     {
         await _thirdSectorService.SetActiveById(id, isActive);

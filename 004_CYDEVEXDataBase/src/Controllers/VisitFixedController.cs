@@ -293,7 +293,7 @@ public class VisitFixedController : ControllerBase
         var response = await _visitFixedService.Insert(visitFixed);
         // The HTTP status and the status inside the body are set separately, as 201 and
         // StatusCodeEnum.Created. Change both together so the response stays consistent.
-        return StatusCode((int)StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     /// <summary>
@@ -313,7 +313,7 @@ public class VisitFixedController : ControllerBase
         var response = await _visitFixedService.BulkInsert(visitFixeds);
         // Same paired 201 and Created status as Insert, here wrapping the list the service
         // returned.
-        return StatusCode((int)StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
     /// <summary>

@@ -38,13 +38,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// SetActiveById and SetActiveByCode, to active rows, and turns "no match" into a 404
         /// ApiException instead of returning null.
         /// </summary>
-        public async Task<DocItemDocumentObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<DocItemDocumentObject> GetById(int id) => (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 
 
-        public async Task<ViewDocItemDocumentObject> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<ViewDocItemDocumentObject> GetFullById(int id) => (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        public async Task<ViewDocItemDocumentBaseObject> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<ViewDocItemDocumentBaseObject> GetBaseById(int id) => (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <summary>
         /// If several active rows share the code, FirstOrDefault returns only one of them.
         /// </summary>
-        public async Task<DocItemDocumentObject> GetByCode(string code) => (await GetFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<DocItemDocumentObject> GetByCode(string code) => (await GetFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        public async Task<ViewDocItemDocumentObject> GetFullByCode(string code) => (await GetViewFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<ViewDocItemDocumentObject> GetFullByCode(string code) => (await GetViewFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        public async Task<ViewDocItemDocumentBaseObject> GetBaseByCode(string code) => (await GetViewBaseFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+        public async Task<ViewDocItemDocumentBaseObject> GetBaseByCode(string code) => (await GetViewBaseFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
 
         public async Task<List<DocItemDocumentObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null) => _mapper.Map<List<DocItemDocumentObject>>(await GetAllData<DocItemDocument>(spName, foreignValue, cmmKeyword));
@@ -96,7 +96,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// A single insert goes through the bulk path; an empty result is treated as a bad request
         /// (400).
         /// </summary>
-        public async Task<DocItemDocumentObject> Insert(DocItemDocumentObject input) => (await BulkInsert(new List<DocItemDocumentObject>(1) { input })).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)400);
+        public async Task<DocItemDocumentObject> Insert(DocItemDocumentObject input) => (await BulkInsert(new List<DocItemDocumentObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         public async Task<List<DocItemDocumentObject>> BulkInsert(List<DocItemDocumentObject> input) => _mapper.Map<List<DocItemDocumentObject>>(await BulkInsert<DocItemDocumentObject>(input));
 
@@ -123,7 +123,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var doc = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+            var doc = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(doc.Id, active);
         }
         /// <summary>
@@ -132,7 +132,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var doc = (await GetFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException((StatusCodeEnum)404);
+            var doc = (await GetFilteredAsync(x => x.ItemDocumentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             await Active(doc.Id, active);
         }
 
