@@ -246,7 +246,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] Transverse.Models.Objects.GenActionNotificationObject actionNotification)
         {
             Transverse.Models.Objects.GenActionNotificationObject response = await _actionNotificationService.Insert(actionNotification);
-            // The envelope is built with SetResponseWithData and an explicit Created201 code, so
+            // The envelope is built with SetResponseWithData and an explicit Created code, so
             // that the status inside the body matches the HTTP status.
             return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));
         }
@@ -354,7 +354,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The service result is nullable, and a null result is still wrapped and returned with
             // 200.
             List<Transverse.Models.Objects.GenActionNotificationObject>? response = await _actionNotificationService.GetByTypeNotification(ids);
-            // This uses SetResponseWithData with an explicit Ok200 code instead of
+            // This uses SetResponseWithData with an explicit OK code instead of
             // SetSuccessResponseWithData, which matches the BaseApiResponseWithData type declared
             // for this route.
             return Ok(ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));

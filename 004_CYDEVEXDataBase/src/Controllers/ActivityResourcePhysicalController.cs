@@ -177,7 +177,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] CYDEVEX.Transverse.Models.Objects.ProActivityResourcePhysicalObject activityResourcePhysical)
         {
             var result = await _activityResourcePhysicalService.Insert(activityResourcePhysical);
-            // The numeric 201 and SuccessCreating must stay in step with the ProducesResponseType
+            // The numeric 201 and Created must stay in step with the ProducesResponseType
             // above, or the Swagger description will disagree with what is sent.
             return StatusCode(201, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }

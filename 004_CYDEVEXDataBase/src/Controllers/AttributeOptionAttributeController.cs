@@ -254,7 +254,7 @@ namespace CYDEVEX.DataBase.Controllers
             // during the insert reach the caller only through this response.
             var attributeOptionAttributeResponse = await _attributeOptionAttributeService.Insert(attributeOptionAttribute);
             // StatusCode(201) is used instead of CreatedAtAction, so no Location header is sent;
-            // the envelope's status must stay Created201 to match the HTTP code.
+            // the envelope's status must stay Created to match the HTTP code.
             return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, attributeOptionAttributeResponse));
 
         }

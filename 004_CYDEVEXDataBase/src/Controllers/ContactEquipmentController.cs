@@ -218,7 +218,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<dynamic>> Insert([FromBody] TerContactEquipmentObject contactEquipment)
         {
             // The status code is given twice: once to StatusCode for the HTTP status and once to
-            // SetResponseWithData for the envelope. Both must stay on Created201, or the HTTP
+            // SetResponseWithData for the envelope. Both must stay on Created, or the HTTP
             // status and the envelope will disagree.
             return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, await _contactEquipmentService.Insert(contactEquipment)));
         }

@@ -268,7 +268,7 @@ public class ContractCatalogController : ControllerBase
     {
         var response = await _contractCatalogService.Insert(contractCatalog);
         // The enum value is cast straight to the HTTP status, and the same value is written into
-        // the response envelope. Renumbering DataRegisteredSuccessfully would change both the HTTP
+        // the response envelope. Renumbering Created would change both the HTTP
         // status and the documented 201 in step.
         return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }

@@ -330,7 +330,7 @@ namespace CYDEVEX.DataBase.Controllers
             var tmp = await this._deliverableService.Insert(deliverable);
             ProDeliverableObject result = tmp;
 
-            // The HTTP status passed to StatusCode and the Code201Created value in the body must
+            // The HTTP status passed to StatusCode and the Created value in the body must
             // be kept in step, because they are set independently.
             return this.StatusCode(201, ResponseHelper.SetResponseWithData<ProDeliverableObject>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result, null));
         }
@@ -355,7 +355,7 @@ namespace CYDEVEX.DataBase.Controllers
             var tmp = await this._deliverableService.BulkInsert(deliverables);
             List<ProDeliverableObject> result = tmp;
 
-            // As with Insert, the 201 status here and the Code201Created value in the body are set
+            // As with Insert, the 201 status here and the Created value in the body are set
             // separately and must agree.
             return this.StatusCode(201, ResponseHelper.SetResponseWithData<List<ProDeliverableObject>>(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result, null));
         }

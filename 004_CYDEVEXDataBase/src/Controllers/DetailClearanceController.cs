@@ -350,7 +350,7 @@ namespace CYDEVEX.DataBase.Controllers
             AlqDetailClearanceObject data = await _detailClearanceService.Insert(detailClearance);
 
             // The 201 status is set twice: once as the HTTP status through StatusCode and once as
-            // the Created201 value inside the response envelope built by SetResponseWithData. Both
+            // the Created value inside the response envelope built by SetResponseWithData. Both
             // must be changed together, and they must match the Status201Created declared above,
             // or clients will see a status and a body code that disagree.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
@@ -375,7 +375,7 @@ namespace CYDEVEX.DataBase.Controllers
             // body is rejected with 400 beforehand.
             List<AlqDetailClearanceObject> data = await _detailClearanceService.BulkInsert(detailClearances);
 
-            // Like the single insert, this returns 201 with the Created201 envelope code, and the
+            // Like the single insert, this returns 201 with the Created envelope code, and the
             // two values must stay in step. The whole list the service returns is placed in the
             // body, so callers get back the stored records, not the ones they sent.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(

@@ -241,7 +241,7 @@ public class DocumentAttributeController : ControllerBase
     public async Task<ActionResult<object>> Insert([FromBody] DocDocumentAttributeObject documentAttribute)
     {
         DocDocumentAttributeObject returnedObject = await _documentAttributeService.Insert(documentAttribute);
-        // The HTTP status (201) and the body code (Resource_Created) are set separately here.
+        // The HTTP status (201) and the body code (Created) are set separately here.
         // Changing one without the other would make them disagree. SetResponseWithData is used
         // instead of SetSuccessResponseWithData so that the body carries the created code.
         return StatusCode(StatusCodes.Status201Created,
@@ -260,7 +260,7 @@ public class DocumentAttributeController : ControllerBase
     public async Task<ActionResult<object>> BulkInsert([FromBody] List<DocDocumentAttributeObject> documentAttributes)
     {
         // Bulk insert returns the whole list the service gives back, again with 201 paired with
-        // Resource_Created.
+        // Created.
         List<DocDocumentAttributeObject> returnedObject = await _documentAttributeService.BulkInsert(documentAttributes);
         return StatusCode(StatusCodes.Status201Created,
             ResponseHelper.SetResponseWithData(

@@ -344,7 +344,7 @@ public class DocumentController : ControllerBase
         // or only some depends on the service, not on this action.
         List<DocDocumentObject> insertedDocuments = await _documentService.BulkInsert(documents);
 
-        // As with single insert, the HTTP 201 and the body status Ok_201_Created must stay in
+        // As with single insert, the HTTP 201 and the body status Created must stay in
         // step.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(
             StatusCodeEnum.Created,

@@ -194,7 +194,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<ViewDocDocumentOrderPurchaseFullObject> documentOrderPurchases)
         {
             // The whole list goes to the service in one call. The answer returns the stored
-            // documents in the same full shape that was posted, wrapped with Created201.
+            // documents in the same full shape that was posted, wrapped with Created.
             List<ViewDocDocumentOrderPurchaseFullObject> results = await _documentOrderPurchaseService.BulkInsert(documentOrderPurchases);
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, results));
         }

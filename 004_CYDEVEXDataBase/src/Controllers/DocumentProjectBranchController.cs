@@ -167,7 +167,7 @@ namespace CYDEVEX.DataBase.Controllers
         }
 
         /// <summary>
-        /// The response is built with SetResponseWithData and given an explicit Created201 code so
+        /// The response is built with SetResponseWithData and given an explicit Created code so
         /// that the envelope code matches the 201 HTTP status. Ok would send 200 instead.
         /// </summary>
         [IdentifierFilter]

@@ -169,7 +169,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] DocDocumentWorkorderCenterCostObject documentWorkorderCenterCost)
         {
             var result = await _documentWorkorderCenterCostService.Insert(documentWorkorderCenterCost);
-            // The HTTP status 201 and the Created_201 code inside the wrapper are set separately.
+            // The HTTP status 201 and the Created code inside the wrapper are set separately.
             // Changing one without the other makes the body disagree with the response status.
             return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }

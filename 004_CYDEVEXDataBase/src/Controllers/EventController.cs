@@ -312,7 +312,7 @@ namespace CYDEVEX.DataBase.Controllers
             // service assigns on insert, such as a generated id, therefore reach the client only
             // through it.
             var result = await _eventObjService.Insert(eventObj);                   
-            // The HTTP status (201) and the envelope code (OK_201) are set independently. Changing
+            // The HTTP status (201) and the envelope code (Created) are set independently. Changing
             // one without the other makes the status line and the body disagree.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper
                 .SetResponseWithData<DisEventObject>(StatusCodeEnum.Created, result));
@@ -335,7 +335,7 @@ namespace CYDEVEX.DataBase.Controllers
             // batch or only itself is decided there. The response carries the list the service
             // returns.
             var result = await _eventObjService.BulkInsert(eventObjs);
-            // As with single insert, the 201 status and the OK_201 body code must be kept in step
+            // As with single insert, the 201 status and the Created body code must be kept in step
             // by hand.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper
                 .SetResponseWithData<List<DisEventObject>>(StatusCodeEnum.Created, result));

@@ -198,7 +198,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] DisEventStateEventObject eventStateEvent)
         {
             var result = await _eventStateEventService.Insert(eventStateEvent);
-            // Creation answers 201 and sets Created201 inside the envelope as well, so the HTTP
+            // Creation answers 201 and sets Created inside the envelope as well, so the HTTP
             // status and the envelope code agree. No Location header is sent.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
         }

@@ -288,7 +288,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] RepFieldReportObject fieldReport)
         {
             var result = await _fieldReportService.Insert(fieldReport);
-            // The 201 status is set here while the body carries the SuccessfullyRecord code, so a
+            // The 201 status is set here while the body carries the Created code, so a
             // caller sees success both in the HTTP status and in the response envelope; changing
             // one without the other leaves the two disagreeing.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
@@ -307,7 +307,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<RepFieldReportObject> fieldReports)
         {
             var result = await _fieldReportService.BulkInsert(fieldReports);
-            // The bulk insert answers 201 with the same SuccessfullyRecord envelope as the single
+            // The bulk insert answers 201 with the same Created envelope as the single
             // insert, and returns whatever list the service hands back for the whole batch.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }

@@ -264,7 +264,7 @@ namespace CYDEVEX.DataBase.Controllers
 				input: historicalRental);
 			// StatusCode is used instead of CreatedAtAction, so the 201 carries no Location
 			// header. The created record is only available in the body, through
-			// ResponseHelper.SetResponseWithData with code _201.
+			// ResponseHelper.SetResponseWithData with code Created.
 			return StatusCode(
 				statusCode: StatusCodes.Status201Created,
 				value: ResponseHelper.SetResponseWithData(

@@ -315,7 +315,7 @@ public class OptionResponseController : ControllerBase
         var insertedEntity = await _optionResponseService.Insert(optionResponse);
         // StatusCode(201, ...) is used instead of CreatedAtAction, so no Location header is sent;
         // the client reads the new entity from the envelope. The envelope is built with an
-        // explicit Created_201 code so its internal code agrees with the HTTP status.
+        // explicit Created code so its internal code agrees with the HTTP status.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData<DocOptionResponseObject>(StatusCodeEnum.Created, insertedEntity));
     }
 

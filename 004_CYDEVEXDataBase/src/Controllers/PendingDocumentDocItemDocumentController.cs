@@ -247,7 +247,7 @@ namespace CYDEVEX.DataBase.Controllers
             // result.
             DocPendingDocumentDocItemDocumentObject result = await _pendingDocumentDocItemDocumentService.Insert(pendingDocumentDocItemDocument);
             // The status is set twice, once on the HTTP response and once inside the envelope,
-            // both to Created201. The two must be changed together or they will disagree.
+            // both to Created. The two must be changed together or they will disagree.
             return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<DocPendingDocumentDocItemDocumentObject>(StatusCodeEnum.Created, result));
         }
 
@@ -267,7 +267,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list goes to the service in a single call. Whether one bad item fails the
             // whole batch is decided by the service.
             List<DocPendingDocumentDocItemDocumentObject> result = await _pendingDocumentDocItemDocumentService.BulkInsert(pendingDocumentDocItemDocuments);
-            // As with single insert, the HTTP status and the envelope status are both Created201,
+            // As with single insert, the HTTP status and the envelope status are both Created,
             // and the returned list comes from the service rather than the request.
             return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData<List<DocPendingDocumentDocItemDocumentObject>>(StatusCodeEnum.Created, result));
         }

@@ -174,7 +174,7 @@ namespace CYDEVEX.DataBase.Controllers
 		{
 			SegProfileSubtypeDocumentObject result = await _profileSubtypeDocumentService.Insert(profileSubtypeDocument);
 			// The status code is set twice, once on the HTTP response and once inside the body,
-			// and both must stay Created201 so the envelope agrees with the transport status.
+			// and both must stay Created so the envelope agrees with the transport status.
 			return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));
 		}
 

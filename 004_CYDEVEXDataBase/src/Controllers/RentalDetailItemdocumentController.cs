@@ -307,7 +307,7 @@ namespace CYDEVEX.DataBase.Controllers
             // StatusCode(201) is used instead of CreatedAtAction, so the response carries no
             // Location header. Clients must read the new record, including any generated
             // identifier, from the body. The wrapper is the general SetResponseWithData with an
-            // explicit _201 code, not the success helper used by the GET endpoints.
+            // explicit Created code, not the success helper used by the GET endpoints.
             return StatusCode(201, (ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result)));
         }
 

@@ -451,7 +451,7 @@ namespace CYDEVEX.DataBase.Controllers
 			);
 			// The 201 is set through StatusCode rather than Created or CreatedAtAction, so no
 			// Location header is sent; the body carries the inserted record as the service
-			// returned it. Both the HTTP status and the Code201 value in the body are given, so
+			// returned it. Both the HTTP status and the Created value in the body are given, so
 			// changing one means changing the other to keep them in step.
 			return StatusCode(
 				201,

@@ -197,7 +197,7 @@ public class ReportCategoryController : ControllerBase
     public async Task<ActionResult<object>> Insert([FromBody] RepReportCategoryObject reportCategory)
     {
         // The created object returned by the service is echoed in the body rather than a Location
-        // header, with status 201 and the InsertedData code.
+        // header, with status 201 and the Created code.
         var response = await _reportCategoryService.Insert(reportCategory);
 
         return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));

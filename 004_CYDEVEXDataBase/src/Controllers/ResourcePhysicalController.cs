@@ -329,7 +329,7 @@ namespace CYDEVEX.DataBase.Controllers
             // The whole list is passed in one call. Whether a failing item stops the others is
             // decided by the service.
             var addedObjects = await _resourcePhysicalService.BulkInsert(resourcePhysicals);
-            // The 201 status and the Created_201 envelope code must be kept in step, as in Insert.
+            // The 201 status and the Created envelope code must be kept in step, as in Insert.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, addedObjects));
         }
 

@@ -181,7 +181,7 @@ namespace CYDEVEX.DataBase.Controllers
             // No CreatedAtAction location header is set, so clients have to read the new record's
             // identifier from the returned data.
             var response = await _roleContactService.Insert(roleContact);
-            // The 201 body is built with SetResponseWithData and an explicit Created201 code, so
+            // The 201 body is built with SetResponseWithData and an explicit Created code, so
             // the envelope's own status matches the HTTP status; the success helper used by the
             // reads would not carry that code.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));

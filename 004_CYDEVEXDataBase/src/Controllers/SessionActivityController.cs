@@ -241,7 +241,7 @@ namespace CYDEVEX.DataBase.Controllers
 
         /// <summary>
         /// Insert replies with a StatusCode(201) result rather than CreatedAtAction, so no Location
-        /// header is sent; the created record travels only in the envelope body. The Created201
+        /// header is sent; the created record travels only in the envelope body. The Created
         /// code inside the envelope must stay matched to the HTTP status set on the same line.
         /// </summary>
         [IdentifierFilter]

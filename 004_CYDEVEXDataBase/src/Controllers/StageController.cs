@@ -280,7 +280,7 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<object>> Insert([FromBody] ProStageObject stage)
         {
             // Creation answers 201 with the stored object in the body. The envelope is built
-            // through SetResponseWithData with an explicit _201, so its status matches the HTTP
+            // through SetResponseWithData with an explicit Created, so its status matches the HTTP
             // status instead of the success default the read actions use.
             var result = await _stageService.Insert(stage);
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result, null));

@@ -229,7 +229,7 @@ public class StateEventController : ControllerBase {
         // The body object is passed straight to the service, so validation of its fields happens
         // there or in model binding, not in this action.
         var result = await _stateEventService.Insert(stateEvent);
-        // The envelope's own status is set to status201 explicitly; the HTTP status and this value
+        // The envelope's own status is set to Created explicitly; the HTTP status and this value
         // must be changed together to stay consistent.
         return StatusCode(StatusCodes.Status201Created,
             ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, result));

@@ -259,7 +259,7 @@ namespace CYDEVEX.DataBase.Controllers
 
         /// <summary>
         /// The response here is 201 with the created object in the body, built through
-        /// SetResponseWithData with Created_201. No Location header is sent, because StatusCode is
+        /// SetResponseWithData with Created. No Location header is sent, because StatusCode is
         /// used rather than CreatedAtAction.
         /// </summary>
         [IdentifierFilter]

@@ -332,7 +332,7 @@ public class TypeFieldReportController : ControllerBase
         RepTypeFieldReportObject response = await _typeFieldReportService.Insert(typeFieldReport);
         // The 201 is set through StatusCode rather than CreatedAtAction, so no Location header is
         // sent. Clients must read the created record from the body, and the status in the body is
-        // caCreated.
+        // Created.
         return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }
 
@@ -351,7 +351,7 @@ public class TypeFieldReportController : ControllerBase
         // The whole list goes to the service in one call. Whether a partly failing list is saved
         // in part is decided there, not here.
         List<RepTypeFieldReportObject> response = await _typeFieldReportService.BulkInsert(typeFieldReports);
-        // This works like Insert: 201 with the returned list in a caCreated envelope and no
+        // This works like Insert: 201 with the returned list in a Created envelope and no
         // Location header.
         return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
     }

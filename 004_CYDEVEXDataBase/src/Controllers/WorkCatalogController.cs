@@ -255,7 +255,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// assigns reaches the client through this value.
 			var inserted = await _workCatalogService.Insert(workCatalog);
 			// The 201 status is set by hand instead of through CreatedAtAction, so the response
-			// has no Location header. The body's own code (Created1201) must stay in step with the
+			// has no Location header. The body's own code (Created) must stay in step with the
 			// HTTP status.
 			return StatusCode(StatusCodes.Status201Created,
 				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
@@ -279,7 +279,7 @@ namespace CYDEVEX.DataBase.Controllers
 			// without throwing.
 			var inserted = await _workCatalogService.BulkInsert(workCatalogs);
 			// The service's result is returned exactly as it comes back, under the same
-			// Created1201 code used for a single insert.
+			// Created code used for a single insert.
 			return StatusCode(StatusCodes.Status201Created,
 				ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
 		}

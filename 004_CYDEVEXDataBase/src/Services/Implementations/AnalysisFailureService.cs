@@ -218,7 +218,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<EquAnalysisFailureObject> Insert(EquAnalysisFailureObject input)
         {
             // A single record goes through the bulk path. An empty result from it is turned into
-            // BadData, not null.
+            // BadRequest, not null.
             return (await BulkInsert(new List<EquAnalysisFailureObject> { input }))
                          .FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }

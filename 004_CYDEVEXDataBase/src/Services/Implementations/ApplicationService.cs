@@ -105,7 +105,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             if (result != null)
                 return result;
 
-            // A null result from the add is reported as BadData.
+            // A null result from the add is reported as BadRequest.
             throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
@@ -117,7 +117,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // This throws NotFound before any mapping or write when no application has this id.
             await GetById(input.Id);
             // Whatever the input carries is mapped over the entity. A null result from the update
-            // becomes BadData.
+            // becomes BadRequest.
             var result = await UpdateAsync(_mapper.Map<Application>(input));
             if (result == null)
                 throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);

@@ -159,7 +159,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var createdDays = await BulkInsert(new() { input });
 
-            // An empty result from the bulk insert is reported as CreationFailed_400 rather than
+            // An empty result from the bulk insert is reported as BadRequest rather than
             // returning null.
             return createdDays.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
@@ -173,7 +173,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(EquBellObject input)
         {
-            // Called only for its side effect: it throws NotFound_404 when the id is missing,
+            // Called only for its side effect: it throws NotFound when the id is missing,
             // inactive or belongs to another enterprise, so no update is sent for a record this
             // service would not return.
             await GetById(input.Id);

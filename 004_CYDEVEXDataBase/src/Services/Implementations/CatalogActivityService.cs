@@ -71,7 +71,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatCatalogActivityFullObject> GetById(int id)
         {
             // The filter keeps records of other companies and inactive records out, so both
-            // surface as NotFound404, indistinguishable from an id that does not exist.
+            // surface as NotFound, indistinguishable from an id that does not exist.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
                 .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
@@ -186,7 +186,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatCatalogActivityFullObject> Insert(ViewCatCatalogActivityFullObject input)
         {
             // The single record goes through the bulk path as a one-element list; an empty result
-            // from the bulk insert is reported as BadRequest400 instead of returning null.
+            // from the bulk insert is reported as BadRequest instead of returning null.
             return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
@@ -197,7 +197,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         /// <summary>
         /// Calls GetById first so that a record missing, inactive or owned by another Eid fails
-        /// with NotFound404 before any write; BulkUpdate itself does no such check.
+        /// with NotFound before any write; BulkUpdate itself does no such check.
         /// </summary>
         public async Task Update(ViewCatCatalogActivityFullObject input)
         {

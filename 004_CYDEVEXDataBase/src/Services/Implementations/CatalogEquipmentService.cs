@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         /// <summary>
         /// Looks up a single active entry of the current tenant. An id that is missing, inactive or
-        /// owned by another tenant throws NotFound_404 rather than returning null.
+        /// owned by another tenant throws NotFound rather than returning null.
         /// </summary>
         public async Task<ViewCatCatalogEquipmentFullObject> GetById(int id)
         {
@@ -165,7 +165,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewCatCatalogEquipmentFullObject> Insert(ViewCatCatalogEquipmentFullObject input)
         {
             // Inserts through the bulk path using a one-item list. An empty result from BulkInsert
-            // is reported as BadRequest_400.
+            // is reported as BadRequest.
             var catalodEquipmentData = (await BulkInsert(new() { input })).FirstOrDefault()
                 ?? throw new ApiException(StatusCodeEnum.BadRequest);
 

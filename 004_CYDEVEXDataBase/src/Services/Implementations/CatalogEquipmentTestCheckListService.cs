@@ -42,7 +42,7 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
         // Every single-id lookup filters by the current company's Eid and Active, so a record that
         // exists but belongs elsewhere or is inactive is reported the same way as a missing one.
         IEnumerable<CatCatalogEquipmentTestCheckList> dataResult = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        // No match is raised as BadFilter rather than returning null, so callers never receive a
+        // No match is raised as BadRequest rather than returning null, so callers never receive a
         // null object.
         return dataResult.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -178,7 +178,7 @@ public class CatalogEquipmentTestCheckListService : BaseRepository<CatCatalogEqu
     public async Task Update(CatCatalogEquipmentTestCheckListObject input)
     {
         // Runs the same company-and-active lookup as reads do, so updating an id from another
-        // company, an inactive one or a missing one throws BadFilter before anything is written.
+        // company, an inactive one or a missing one throws BadRequest before anything is written.
         await GetById(input.Id);
         await BulkUpdate(new() { input });
     }

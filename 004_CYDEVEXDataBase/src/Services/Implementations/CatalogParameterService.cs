@@ -152,7 +152,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(LicCatalogParameterObject input)
         {
-            // This call throws CatalogParameterDoesNotExist unless an active record with this Id
+            // This call throws NotFound unless an active record with this Id
             // exists for the current tenant. The public BulkUpdate makes no such check.
             await GetById(input.Id);
             await BulkUpdate(new List<LicCatalogParameterObject>() { input });

@@ -119,7 +119,7 @@ public class CatalogSparepartService : BaseRepository<ViewCatCatalogSparepartFul
     public async Task<ViewCatCatalogSparepartFullObject> Insert(ViewCatCatalogSparepartFullObject input)
     {
         // A single insert reuses the bulk path with a one-element list; when nothing comes back,
-        // it is reported as BadRequest400.
+        // it is reported as BadRequest.
         var output = await BulkInsert([input]);
         return output.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -133,7 +133,7 @@ public class CatalogSparepartService : BaseRepository<ViewCatCatalogSparepartFul
     public async Task Update(ViewCatCatalogSparepartFullObject input)
     {
         // The lookup runs first so that updating a missing, inactive or other-company part throws
-        // NotFound404 before any write is attempted.
+        // NotFound before any write is attempted.
         await GetById(input.Id);
         await BulkUpdate([input]);
     }

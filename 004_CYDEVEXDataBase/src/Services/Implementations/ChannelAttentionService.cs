@@ -57,7 +57,7 @@ public class ChannelAttentionService : BaseRepository<
                                                  && x.Eid == _global.Eid
                                                  && x.Active);
         // If more than one row matches, only the first is returned. If none match, ApiException
-        // NotFound_404 is thrown instead of returning null.
+        // NotFound is thrown instead of returning null.
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
@@ -223,7 +223,7 @@ public class ChannelAttentionService : BaseRepository<
     public async Task<OrtChannelAttentionObject> Insert(OrtChannelAttentionObject input)
     {
         // The single object is wrapped in a one-item list so it uses the bulk path. An empty
-        // result becomes ApiException BadRequest_400.
+        // result becomes ApiException BadRequest.
         var result = await BulkInsert([input]);
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }

@@ -203,7 +203,7 @@ public class CycleHorometerService(
     public async Task Update(EquCycleHorometerObject input)
     {
         // Only an existing, active row of the current tenant may be updated; a missing, inactive
-        // or foreign id throws NotFound404 before any write is attempted.
+        // or foreign id throws NotFound before any write is attempted.
         await GetById(input.Id);
         await BulkUpdate([input]);
     }

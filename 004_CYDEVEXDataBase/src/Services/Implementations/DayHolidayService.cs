@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // foreign id reads as not found rather than leaking another company's data.
             var filter = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
-            // When no row matches, a NotFound404 ApiException is thrown, so callers never receive
+            // When no row matches, a NotFound ApiException is thrown, so callers never receive
             // null.
             return filter.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
@@ -156,7 +156,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenDayHolidayObject> Insert(GenDayHolidayObject input)
         {
             // A single insert goes through the bulk path so both share one write routine; an empty
-            // result is reported as BadRequest400.
+            // result is reported as BadRequest.
             var returnValue = await BulkInsert([input]);
 
             return returnValue.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
@@ -176,7 +176,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(GenDayHolidayObject input)
         {
             // Loading first makes an update of a missing, inactive or other-company row fail with
-            // NotFound404 before anything is written.
+            // NotFound before anything is written.
             await GetById(input.Id);
 
             await BulkUpdate([input]);

@@ -51,7 +51,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
 		public async Task<GuiDetailBlockHomeObject> GetById(int id)
 		{
-			// Single-record lookups throw NotFound404 rather than returning null, so callers need
+			// Single-record lookups throw NotFound rather than returning null, so callers need
 			// no null check.
 			var response = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
 
@@ -165,7 +165,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task<GuiDetailBlockHomeObject> Insert(GuiDetailBlockHomeObject input)
 		{
 			// A single insert is a one-item bulk insert; if nothing comes back the caller gets
-			// BadRequest400 instead of null.
+			// BadRequest instead of null.
 			return (await BulkInsert(new() { input }))
 				.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 		}

@@ -189,7 +189,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var spareparts = await BulkInsert(new List<CatDetailSparepartObject> { input });
             // The single entry goes through the bulk path; an empty result is reported as
-            // BadInformation rather than NotFound, since the input rather than a lookup failed.
+            // BadRequest rather than NotFound, since the input rather than a lookup failed.
             return spareparts.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 

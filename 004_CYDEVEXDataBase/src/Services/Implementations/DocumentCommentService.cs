@@ -38,7 +38,7 @@ public class DocumentCommentService(
     {
         // Every single-item lookup requires a matching tenant Eid and Active true. A row from
         // another tenant therefore looks the same to the caller as a missing one: both give
-        // NotFound404.
+        // NotFound.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active))
             .FirstOrDefault();
 
@@ -72,7 +72,7 @@ public class DocumentCommentService(
     {
         // The join against the given ids keeps only rows whose Id appears in the list, and the
         // Where limits them to the current tenant and to active rows. Ids that match nothing are
-        // dropped silently rather than raising NotFound404, so the result can be shorter than the
+        // dropped silently rather than raising NotFound, so the result can be shorter than the
         // input. An empty list yields an empty result.
         var query = _context.Set<DocDocumentComment>()
             .Join(ids, documentComment => documentComment.Id, idsObject => idsObject, (documentComment, idsObject) =>
@@ -193,7 +193,7 @@ public class DocumentCommentService(
     public async Task<DocDocumentCommentObject> Insert(DocDocumentCommentObject input)
     {
         // A single item is inserted through the bulk path so that both follow the same rules. If
-        // nothing comes back, the caller gets BadRequest400 instead of a null result.
+        // nothing comes back, the caller gets BadRequest instead of a null result.
         var response = (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
         return response;
@@ -220,7 +220,7 @@ public class DocumentCommentService(
     public async Task Update(DocDocumentCommentObject input)
     {
         // The lookup runs first so that an id that does not exist, belongs to another tenant or is
-        // inactive fails with NotFound404 before any write is attempted.
+        // inactive fails with NotFound before any write is attempted.
         await GetById(input.Id);
         await BulkUpdate([input]);
     }
@@ -256,7 +256,7 @@ public class DocumentCommentService(
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to an entity under the tenant filter only, and its Id is
-        // used for the switch. A missing code surfaces as NotFound404.
+        // used for the switch. A missing code surfaces as NotFound.
         var entity = (await GetFilteredAsync(x => x.DocumentCommentCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(entity.Id, active);
     }

@@ -28,7 +28,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
 	#region GET
         /// <summary>
         /// Only an active record of the current tenant counts. A record of another tenant or an
-        /// inactive one gets the same NotFound404 as a missing id.
+        /// inactive one gets the same NotFound as a missing id.
         /// </summary>
         public async Task<DocDocumentProjectBranchObject> GetById(int id)
         {
@@ -42,7 +42,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
 
         /// <summary>
         /// Same tenant and active filter as GetById, read from the full view. No match throws
-        /// NotFound404.
+        /// NotFound.
         /// </summary>
         public async Task<ViewDocDocumentProjectBranchObject> GetFullById(int id)
         {
@@ -55,7 +55,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
         }
 	    /// <summary>
 	    /// Same tenant and active filter as GetById, read from the base view. No match throws
-	    /// NotFound404.
+	    /// NotFound.
 	    /// </summary>
 	    public async Task<ViewDocDocumentProjectBranchBaseObject> GetBaseById(int id)
         {
@@ -142,7 +142,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
         #region CREATE
          /// <summary>
          /// The record goes through the bulk path as a one-element list. An empty result from it is
-         /// reported as BadRequest400.
+         /// reported as BadRequest.
          /// </summary>
          public async Task<DocDocumentProjectBranchObject> Insert(DocDocumentProjectBranchObject input)
         {
@@ -169,7 +169,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
 
    
         /// <summary>
-        /// The GetById call is there for its check: it throws NotFound404 unless the id is an
+        /// The GetById call is there for its check: it throws NotFound unless the id is an
         /// active record of the current tenant, and then nothing is written.
         /// </summary>
         public async Task Update(DocDocumentProjectBranchObject input)

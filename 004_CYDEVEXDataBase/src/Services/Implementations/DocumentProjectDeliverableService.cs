@@ -163,7 +163,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // A single insert goes through the bulk path so both share one insert and mapping
             // route.
             var record = await BulkInsert(new List<DocDocumentProjectDeliverableObject>() { input });
-            // An empty result from the bulk insert is reported as BadRequest400 rather than
+            // An empty result from the bulk insert is reported as BadRequest rather than
             // returning null.
             return record.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
@@ -193,7 +193,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(DocDocumentProjectDeliverableObject input)
         {
             // This lookup makes an id that is missing, belongs to another organisation or is
-            // inactive throw NotFound404 before anything is written. BulkUpdate below does no such
+            // inactive throw NotFound before anything is written. BulkUpdate below does no such
             // check itself, so callers that skip Update also skip it.
             await GetById(input.Id);
             await BulkUpdate(new List<DocDocumentProjectDeliverableObject>() { input });
@@ -221,7 +221,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // The record must be found as a record of the current organisation first, or
-            // NotFound404 is thrown before the flag is changed.
+            // NotFound is thrown before the flag is changed.
             var comercioRazonSocial = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             // The id read back from the record is passed on, not the argument itself.
             await Active(comercioRazonSocial.Id, active);

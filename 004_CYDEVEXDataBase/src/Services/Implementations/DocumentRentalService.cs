@@ -37,7 +37,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentRentalFullObject> GetById(int id)
         {
             // All single-record reads filter on id, the current tenant's Eid and Active, so a
-            // record of another tenant or an inactive one is reported as NotFound404 rather than
+            // record of another tenant or an inactive one is reported as NotFound rather than
             // returned.
             var Query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             ViewDocDocumentRentalFullObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -125,7 +125,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var newInsert = await BulkInsert(new List<ViewDocDocumentRentalFullObject>() { input });
             // Insert reuses the bulk path with a one-item list; an empty result from the bulk
-            // insert is reported as BadRequest400.
+            // insert is reported as BadRequest.
             return newInsert.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
@@ -139,7 +139,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The fetch checks first that the record exists, is active and belongs to the current
             // tenant; without it an update could reach another tenant's or an inactive row. A miss
-            // throws NotFound404 before anything is written.
+            // throws NotFound before anything is written.
             var dataBaseObject = await GetById(input.Id);
             await BulkUpdate(new List<ViewDocDocumentRentalFullObject>() { input });
         }

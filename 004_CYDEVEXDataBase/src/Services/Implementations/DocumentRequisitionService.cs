@@ -38,7 +38,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
     public async Task<ViewDocDocumentRequisitionFullObject> GetById(int id)
     {
         // A record that does not exist, belongs to another organisation or is inactive all give
-        // the same NotFound404, so callers cannot tell these cases apart.
+        // the same NotFound, so callers cannot tell these cases apart.
         var data = (await GetFilteredAsync(x => x.Id == id
                                                 && x.Eid == _global.Eid
                                                 && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -129,7 +129,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
     public async Task<ViewDocDocumentRequisitionFullObject> Insert(ViewDocDocumentRequisitionFullObject input)
     {
         // Wraps the single item in a one-element list so it shares the bulk path. An empty result
-        // from the bulk insert becomes BadRequest400 rather than null.
+        // from the bulk insert becomes BadRequest rather than null.
         return (await BulkInsert(new List<ViewDocDocumentRequisitionFullObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
 
@@ -140,7 +140,7 @@ public class DocumentRequisitionService : BaseRepository<ViewDocDocumentRequisit
 
     public async Task Update(ViewDocDocumentRequisitionFullObject input)
     {
-        // Throws NotFound404 unless the record exists, belongs to the current organisation and is
+        // Throws NotFound unless the record exists, belongs to the current organisation and is
         // active. No other organisation's record, and no inactive one, gets updated through this
         // path.
         await GetById(input.Id);

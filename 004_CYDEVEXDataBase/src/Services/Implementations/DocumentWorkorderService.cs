@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentWorkorderFullObject> GetById(int id)
         {
             // The tenant and active filters are part of this lookup, so a record of another
-            // tenant reads the same as a missing one: NotFound404.
+            // tenant reads the same as a missing one: NotFound.
             var query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return query.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -136,7 +136,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentWorkorderFullObject> Insert(ViewDocDocumentWorkorderFullObject input)
         {
             var result = await BulkInsert(new List<ViewDocDocumentWorkorderFullObject> { input });
-            // An empty insert result is reported as BadRequest400, not as a null return.
+            // An empty insert result is reported as BadRequest, not as a null return.
             return result.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
 
@@ -150,7 +150,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(ViewDocDocumentWorkorderFullObject input)
         {
             // The lookup runs first so that a missing, inactive or other-tenant record throws
-            // NotFound404 before any write.
+            // NotFound before any write.
             await GetById(input.Id);
             await BulkUpdate(new List<ViewDocDocumentWorkorderFullObject> { input });
         }

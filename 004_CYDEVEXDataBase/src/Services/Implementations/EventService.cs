@@ -52,7 +52,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // event or one from another tenant reads as not found.
             var model = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            // If several rows match, only the first is returned. The G04_NotFound exception is the
+            // If several rows match, only the first is returned. The NotFound exception is the
             // only outcome when nothing matches, never null.
             return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -233,7 +233,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<DisEventObject> Insert(DisEventObject input)
         {
             // A single insert goes through the bulk path as a one-item list. An empty result is
-            // treated as a failed insert and reported as G02_BadRequest.
+            // treated as a failed insert and reported as BadRequest.
             var model = await BulkInsert([input]);
             return model.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
@@ -259,7 +259,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(DisEventObject input)
         {
             // Looking the event up first confines a single update to an active event of the
-            // current tenant. Otherwise this throws G04_NotFound and writes nothing. BulkUpdate
+            // current tenant. Otherwise this throws NotFound and writes nothing. BulkUpdate
             // called directly skips this check.
             _ = await GetById(input.Id);
             await BulkUpdate([input]);

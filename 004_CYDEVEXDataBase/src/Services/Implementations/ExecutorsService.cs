@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// Recuperation d'un exécutant par son identifiant
         /// </summary>
         /// <param name="id">Identifiant de l'exécutant</param>
-        /// <returns>Renvoi l'objet exécutant trouvé, sinon renvoi une erreur 404 NotFoundException</returns>
+        /// <returns>Renvoi l'objet exécutant trouvé, sinon renvoi une erreur 404 NotFound</returns>
         /// <seealso cref="CYDEVEX.Transverse.Exceptions.ApiException"/>
         public async Task<ProExecutorsObject> GetById(int id)
         {
@@ -118,7 +118,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// Recuperation d'un exécutant par son code
         /// </summary>
         /// <param name="code">Code de l'exécutant recherché</param>
-        /// <returns>Renvoi l'objet exécutant trouvé, sinon renvoi une erreur 404 NotFoundException</returns>
+        /// <returns>Renvoi l'objet exécutant trouvé, sinon renvoi une erreur 404 NotFound</returns>
         /// <seealso cref="CYDEVEX.Transverse.Exceptions.ApiException"/>
         public async Task<ProExecutorsObject> GetByCode(string code)
         {

@@ -43,7 +43,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatFeeObject> GetById(int id)
         {
             // Filters by company and Active, so a fee of another company or an inactive one reads
-            // as NotFound404, never as a separate error.
+            // as NotFound, never as a separate error.
             return (await this.GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
                 ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
@@ -192,7 +192,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatFeeObject> Insert(CatFeeObject input)
         {
             // A single insert goes through BulkInsert; an empty result is reported as
-            // BadRequest400.
+            // BadRequest.
             var feeObject = (await BulkInsert(new List<CatFeeObject> { input })).FirstOrDefault()
                 ?? throw new ApiException(StatusCodeEnum.BadRequest);
 
@@ -208,7 +208,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(CatFeeObject input)
         {
-            // Throws NotFound404 unless the fee exists, is active and belongs to the current
+            // Throws NotFound unless the fee exists, is active and belongs to the current
             // company, so an inactive or foreign fee is never updated through this path.
             _ = await GetById(input.Id);
 

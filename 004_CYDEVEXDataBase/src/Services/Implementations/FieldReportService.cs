@@ -57,7 +57,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // The join keeps only ids present in the list and in the current tenant's active rows;
         // unknown ids are dropped silently, and an empty list gives an empty result rather than
-        // NotFound404.
+        // NotFound.
         var fieldReports =
             from fieldReport in _context.Set<RepFieldReport>()
             join idsObject in ids on fieldReport.Id equals idsObject
@@ -125,7 +125,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task<RepFieldReportObject> Insert(RepFieldReportObject input)
     {
         // A single record goes through the bulk path as a one-item list; if nothing comes back,
-        // BadRequest400 is raised.
+        // BadRequest is raised.
         var result = await BulkInsert([input]);
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -138,7 +138,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task Update(RepFieldReportObject input)
     {
         // The lookup runs before the update so that an id outside the current tenant, inactive or
-        // absent raises NotFound404 and nothing is written; the fetched object itself is not used.
+        // absent raises NotFound and nothing is written; the fetched object itself is not used.
         var obj = await GetById(input.Id);
         await BulkUpdate([input]);
     }
@@ -160,7 +160,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to an id under the same tenant filter, active or not; a code with no
-        // match raises NotFound404.
+        // match raises NotFound.
         var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
         var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);

@@ -56,7 +56,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
         // This reuses the result when it is already an array, so the query result is enumerated
         // only once.
         var enumerable = q as SegJobtitleShipmentMail[] ?? q.ToArray();
-        // Only the first match is used. An empty result becomes NotFound404 and never a null.
+        // Only the first match is used. An empty result becomes NotFound and never a null.
         SegJobtitleShipmentMail obj = enumerable.FirstOrDefault() ??
                                      throw new ApiException(StatusCodeEnum.NotFound);
         return obj;
@@ -215,7 +215,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
         // A single insert is sent through the bulk path so that both follow one mapping and save
         // route.
         var list = await BulkInsert(new List<SegJobtitleShipmentMailObject>(1) { input });
-        // If the bulk insert returns no rows, the result is reported as BadRequest400 instead of
+        // If the bulk insert returns no rows, the result is reported as BadRequest instead of
         // null.
         return list.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -245,7 +245,7 @@ public class JobtitleShipmentMailService : BaseRepository<SegJobtitleShipmentMai
     public async Task Update(SegJobtitleShipmentMailObject input)
     {
         // Existence is checked first, so an id that is unknown, belongs to another company or is
-        // inactive fails with NotFound404 before anything is written. BulkUpdate called directly
+        // inactive fails with NotFound before anything is written. BulkUpdate called directly
         // does no such check.
         await GetById(input.Id);
         await BulkUpdate(new List<SegJobtitleShipmentMailObject>(1) { input });

@@ -45,7 +45,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
     public async Task<GenLocalizationItemDocumentObject> GetById(int id)
     {
         // A missing row, a row of another tenant and an inactive row all give the same
-        // NotFound404, so callers can't tell them apart.
+        // NotFound, so callers can't tell them apart.
         GenLocalizationItemDocument data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
         return data;
@@ -158,7 +158,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
 
     public async Task<GenLocalizationItemDocumentObject> Insert(GenLocalizationItemDocumentObject input)
     {
-        // An empty result from the bulk insert is reported as BadRequest400 rather than returning
+        // An empty result from the bulk insert is reported as BadRequest rather than returning
         // null.
         GenLocalizationItemDocumentObject output = (await BulkInsert(new List<GenLocalizationItemDocumentObject>(1) { input }))
             .FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
@@ -177,7 +177,7 @@ public class LocalizationItemDocumentService : BaseRepository<GenLocalizationIte
 
     public async Task Update(GenLocalizationItemDocumentObject input)
     {
-        // Called only for its NotFound404. It stops an update of a row that is outside the tenant
+        // Called only for its NotFound. It stops an update of a row that is outside the tenant
         // or inactive before anything is written, and its result is ignored.
         await GetById(input.Id);
         await BulkUpdate(new List<GenLocalizationItemDocumentObject>(1) { input });

@@ -167,7 +167,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(GenLocalizationObject input)
         {
-            // The lookup is done only for its side effect: it throws NotExist before any write
+            // The lookup is done only for its side effect: it throws NotFound before any write
             // when the id is unknown, inactive or of another tenant, so updates never reach such
             // records. The returned value is not used.
             GenLocalizationObject getById = await GetById(input.Id);

@@ -48,7 +48,7 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     #region GetById
     /// <summary>
     /// Returns only an active record of the current company. A missing id, an id owned by another
-    /// company and an inactive id all give the same NotFound404.
+    /// company and an inactive id all give the same NotFound.
     /// </summary>
     public async Task<TerNatureThirdObject> GetById(int id)
     {
@@ -112,7 +112,7 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     #region GetByCode
     /// <summary>
     /// Code lookups follow the same rule as the id lookups: only the current company's active
-    /// records, otherwise NotFound404.
+    /// records, otherwise NotFound.
     /// </summary>
     public async Task<TerNatureThirdObject> GetByCode(string code)
     {
@@ -165,7 +165,7 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     #region Insert
     /// <summary>
     /// A single insert goes through the bulk path. If the bulk insert returns no row, the call
-    /// reports BadRequest400 instead of returning null.
+    /// reports BadRequest instead of returning null.
     /// </summary>
     public async Task<TerNatureThirdObject> Insert(TerNatureThirdObject input)
     {
@@ -183,7 +183,7 @@ public class NatureThirdService : BaseRepository<TerNatureThird, ViewTerNatureTh
     #region Update
     public async Task Update(TerNatureThirdObject input)
     {
-        // This lookup is only a guard. It throws NotFound404 before any write when the record is
+        // This lookup is only a guard. It throws NotFound before any write when the record is
         // missing, belongs to another company, or is inactive. BulkUpdate does no such check.
         await GetById(input.Id);
         await BulkUpdate([input]);

@@ -35,7 +35,7 @@ public class OptionConditionService(
 
     public async Task<DocOptionConditionObject> GetById(int id)
     {
-        // Inactive records count as missing, so a deactivated id raises NoData404 here just as an
+        // Inactive records count as missing, so a deactivated id raises NotFound here just as an
         // unknown one does.
         var result = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -125,7 +125,7 @@ public class OptionConditionService(
     public async Task<DocOptionConditionObject> Insert(DocOptionConditionObject input)
     {
         // Single insert goes through the bulk path with a one-element list; an empty result is
-        // turned into UnableAdd400 so callers never receive null.
+        // turned into BadRequest so callers never receive null.
         var data = await BulkInsert(new List<DocOptionConditionObject> { input });
         return data.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -138,7 +138,7 @@ public class OptionConditionService(
     public async Task Update(DocOptionConditionObject input)
     {
         // Checks first that the record exists, is active and belongs to the current company,
-        // throwing NoData404 otherwise; BulkUpdate itself does no such check.
+        // throwing NotFound otherwise; BulkUpdate itself does no such check.
         _ = await GetById(input.Id);
         await BulkUpdate(new List<DocOptionConditionObject> { input });
     }

@@ -34,7 +34,7 @@ public class PendingDocumentService : BaseRepository<DocPendingDocument, ViewDoc
     public async Task<DocPendingDocumentObject> GetById(int id)
     {
         // Eid and Active are filtered here as well as the id, so a record in another company
-        // throws DataNotFound instead of leaking.
+        // throws NotFound instead of leaking.
         var data = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         // NotFound is the only signal of absence; callers such as Update depend on this throw to
         // stop before writing.

@@ -24,7 +24,7 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     public async Task<SynPointIntegrationObject> GetById(int id)
     {
         // Null from FirstOrDefault means no active record for this id in the current tenant,
-        // reported as NotFound404.
+        // reported as NotFound.
         return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
     public async Task<ViewSynPointIntegrationObject> GetFullById(int id)
@@ -110,7 +110,7 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     #region Insert
     public async Task<SynPointIntegrationObject> Insert(SynPointIntegrationObject input)
     {
-        // An empty result from the bulk insert is reported as BadRequest400 rather than returning
+        // An empty result from the bulk insert is reported as BadRequest rather than returning
         // null.
         return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -122,7 +122,7 @@ public class PointIntegrationService(ILogger<PointIntegrationService> logger, CY
     #region Update
     public async Task Update(SynPointIntegrationObject input)
     {
-        // Throws NotFound404 when the id is missing, inactive or owned by another tenant, so a
+        // Throws NotFound when the id is missing, inactive or owned by another tenant, so a
         // caller cannot update a record outside the current tenant through this method. BulkUpdate
         // makes no such check itself.
         await GetById(input.Id);

@@ -38,7 +38,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<SegProfileSubtypeDocumentObject> GetById(int id)
         {
             // Organisation and active filters sit in the predicate so a record from another
-            // organisation, or a switched-off one, reads as NotFound404 rather than as found.
+            // organisation, or a switched-off one, reads as NotFound rather than as found.
             var profileSubtypeDocument = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             var enumerable = profileSubtypeDocument.ToList();
             return enumerable.FirstOrDefault()
@@ -47,7 +47,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<ViewSegProfileSubtypeDocumentObject> GetFullById(int id)
         {
-            // Same rule as GetById, applied to the full view; a missing row throws NotFound404.
+            // Same rule as GetById, applied to the full view; a missing row throws NotFound.
             var profileSubtypeDocument = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid
 
                                                                          && x.Active);
@@ -140,7 +140,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             SegProfileSubtypeDocumentObject input)
         {
             // Inserts through the bulk path with a one-item list; an empty result means the insert
-            // gave back no row and is reported as BadRequest400.
+            // gave back no row and is reported as BadRequest.
             var result = await BulkInsert([input]);
 
             return result.FirstOrDefault() ??
@@ -157,7 +157,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(SegProfileSubtypeDocumentObject input)
         {
             // Existence check only: the update goes ahead just when the id belongs to the current
-            // organisation and is active, otherwise GetById throws NotFound404 and nothing is
+            // organisation and is active, otherwise GetById throws NotFound and nothing is
             // written.
             _ = await GetById(input.Id);
             await BulkUpdate([input]);

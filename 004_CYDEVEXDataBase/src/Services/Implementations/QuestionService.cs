@@ -42,7 +42,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<DocQuestionObject> GetById(int id)
         {
             // Every GetBy read filters by the current tenant's Eid and by Active, so a
-            // record of another tenant reads the same as a missing one and gives OP404.
+            // record of another tenant reads the same as a missing one and gives NotFound.
             var DocQuestion = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             return DocQuestion.FirstOrDefault()
                 ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
@@ -164,7 +164,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DocQuestionObject> Insert(DocQuestionObject input)
         {
-            // A single insert goes through the bulk path, and an empty result is reported as OP400
+            // A single insert goes through the bulk path, and an empty result is reported as BadRequest
             // rather than returning null.
             var inserted = await BulkInsert(new List<DocQuestionObject> { input });
             return inserted.FirstOrDefault()
@@ -184,7 +184,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(DocQuestionObject input)
         {
             // This looks the question up first so that a missing, inactive or other-tenant id
-            // throws OP404 before any update is attempted.
+            // throws NotFound before any update is attempted.
             await GetById(input.Id);
 
             await BulkUpdate(new List<DocQuestionObject> { input });

@@ -34,7 +34,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<AlqRentalDetailItemdocumentObject?> GetById(int id)
         {
-            // Throws NotFoundRequest when nothing matches, so this never returns null despite the
+            // Throws NotFound when nothing matches, so this never returns null despite the
             // nullable return type. The same applies to GetFullById and GetBaseById.
             var result = await GetFilteredAsync(x => x.Id == id
                 && x.Eid == _global.Eid

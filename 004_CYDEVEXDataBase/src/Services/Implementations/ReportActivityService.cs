@@ -25,7 +25,7 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
 
     public async Task<ProReportActivityObject> GetById(int id)
     {
-        // If no row matches the id, active and company filter, NotFound404 is thrown. If several
+        // If no row matches the id, active and company filter, NotFound is thrown. If several
         // match, the first one returned is used.
         var reportActivity = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
         return reportActivity.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -128,7 +128,7 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
     public async Task<ProReportActivityObject> Insert(ProReportActivityObject input)
     {
         // A single insert is sent as a one-element bulk insert. If nothing comes back,
-        // BadRequest400 is raised.
+        // BadRequest is raised.
         var result = await BulkInsert([input]);
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -142,7 +142,7 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
     public async Task Update(ProReportActivityObject input)
     {
         // Checks first that the record exists, is active and belongs to the current company.
-        // Otherwise GetById throws NotFound404 before anything is written. The fetched value
+        // Otherwise GetById throws NotFound before anything is written. The fetched value
         // itself is not used.
         var _ = await GetById(input.Id);
         await BulkUpdate([input]);
@@ -164,7 +164,7 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
     public async Task SetActiveByCode(string code, bool active)
     {
         // Resolves the code to an id under the same company filter, whether active or not. A code that does
-        // not match raises NotFound404.
+        // not match raises NotFound.
         var emplooyeType = (await GetFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(emplooyeType.Id, active);
     }

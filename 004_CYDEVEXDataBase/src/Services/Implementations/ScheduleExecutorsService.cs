@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ProScheduleExecutorsObject> GetById(int id)
         {
             var item = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            // No match throws NotFound404. If several rows match, only the first is returned.
+            // No match throws NotFound. If several rows match, only the first is returned.
             return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
@@ -143,7 +143,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A single insert goes through the bulk path as a one-element list.
             var item = await BulkInsert([input]);
-            // An empty result from the bulk insert is reported as BadRequest400 rather than
+            // An empty result from the bulk insert is reported as BadRequest rather than
             // returning null.
             return item.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
@@ -155,7 +155,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(ProScheduleExecutorsObject input)
         {
-            // Load the record through GetById first so the update throws NotFound404 when the id
+            // Load the record through GetById first so the update throws NotFound when the id
             // is missing, belongs to another tenant or is inactive. BulkUpdate does no such check
             // on its own.
             await GetById(input.Id);

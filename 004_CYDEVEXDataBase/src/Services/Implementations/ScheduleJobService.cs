@@ -136,7 +136,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
     public async Task<ProScheduleJobObject> Insert(ProScheduleJobObject input)
     {
         // Single insert reuses the bulk path with a one-item list; an empty result is reported as
-        // BadRequest400 rather than NotFound.
+        // BadRequest rather than NotFound.
         var entity = (await BulkInsert([input])).FirstOrDefault();
         return entity ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -150,7 +150,7 @@ public class ScheduleJobService : BaseRepository<ProScheduleJob, ViewProSchedule
 
     public async Task Update(ProScheduleJobObject input)
     {
-        // Existence check only: throws NotFound404 when the id is missing, belongs to another
+        // Existence check only: throws NotFound when the id is missing, belongs to another
         // tenant or is inactive, so an update cannot reach such a row; the fetched value is
         // discarded.
         await GetById(input.Id);

@@ -47,7 +47,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<GenSectionFormObject> GetById(int id)
     {
         // The tenant (Eid) and Active filters mean that a record of another tenant, or one
-        // switched off, is reported as NotFound404, exactly like an id that does not exist.
+        // switched off, is reported as NotFound, exactly like an id that does not exist.
         var entity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault();
         return entity ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
@@ -221,7 +221,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     public async Task<GenSectionFormObject> Insert(GenSectionFormObject input)
     {
         // Single insert goes through the bulk path with a one-item list. An empty result is
-        // reported as BadRequest400, since nothing was inserted.
+        // reported as BadRequest, since nothing was inserted.
         var result = await BulkInsert(new List<GenSectionFormObject> { input });
         return result.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
     }
@@ -248,7 +248,7 @@ public class SectionFormService : BaseRepository<GenSectionForm, ViewGenSectionF
     /// <exception cref="ApiException">Thrown when the Section Form is not found.</exception>
     public async Task Update(GenSectionFormObject input)
     {
-        // Called only for its check: it throws NotFound404 when the id is unknown, inactive or
+        // Called only for its check: it throws NotFound when the id is unknown, inactive or
         // belongs to another tenant, so the bulk update below never runs for such a record. The
         // returned object is discarded.
         await GetById(input.Id);

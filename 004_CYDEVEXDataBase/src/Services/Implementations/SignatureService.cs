@@ -47,11 +47,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// Used to get GenSignature by id. use the Repository entity(GenSignature)
         /// </summary>
         /// <param name="id">The identifier value. Obligatory</param>
-        /// <returns>ApiException Not_Found when data not found. Returns an object of type GenSignature</returns>
+        /// <returns>ApiException NotFound when data not found. Returns an object of type GenSignature</returns>
 
         public async Task<GenSignatureObject?> GetById(int id)
         {
-            // Only an active record of the current enterprise counts as found. Otherwise Not_Found
+            // Only an active record of the current enterprise counts as found. Otherwise NotFound
             // is thrown, so this never returns null despite the nullable return type.
             return (await GetFilteredAsync(x => x.Id == id
             && x.Eid == _global.Eid
@@ -62,7 +62,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// Used to get ViewGenSignature by id. use the Repository entity(ViewGenSignature)
         /// </summary>
         /// <param name="id">The identifier value. Obligatory</param>
-        /// <returns>ApiException Not_Found when data not found. Returns an object of type ViewGenSignature</returns>
+        /// <returns>ApiException NotFound when data not found. Returns an object of type ViewGenSignature</returns>
 
         public async Task<ViewGenSignatureObject?> GetFullById(int id)
         {
@@ -75,7 +75,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// Used to get ViewGenSignatureBase by id. use the Repository entity(ViewGenSignatureBase)
         /// </summary>
         /// <param name="id">The identifier value. Obligatory</param>
-        /// <returns>ApiException Not_Found when data not found. Returns an object of type ViewGenSignatureBase</returns>
+        /// <returns>ApiException NotFound when data not found. Returns an object of type ViewGenSignatureBase</returns>
 
         public async Task<ViewGenSignatureBaseObject?> GetBaseById(int id)
         {
@@ -186,7 +186,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenSignatureObject?> Insert(GenSignatureObject input)
         {
             // Wraps the single input in a one-item bulk insert. If the bulk call returns null or
-            // an empty list, Bad_Request is thrown, so a successful call always returns the
+            // an empty list, BadRequest is thrown, so a successful call always returns the
             // inserted object.
             return (await BulkInsert(new List<GenSignatureObject>() { input }))?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
@@ -203,7 +203,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(GenSignatureObject input)
         {
             // This lookup comes first so that a record that is missing, inactive or owned by
-            // another enterprise throws Not_Found before anything is written.
+            // another enterprise throws NotFound before anything is written.
             await GetById(input.Id);
 
             await BulkUpdate(new List<GenSignatureObject>() { input });
@@ -247,7 +247,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenSignatureObject?> GetSignatureByHash(string hash)
         {
             // Only the exact hash of an active record of the current enterprise matches. Otherwise
-            // Not_Found is thrown.
+            // NotFound is thrown.
             return (await GetFilteredAsync(x => x.HashSignature == hash
             && x.Eid == _global.Eid
             && x.Active)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);

@@ -46,7 +46,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
                                                        && x.Eid == _global.Eid
                                                        && x.Active);
 
-        // A record that does not match the filters becomes NotFound404 instead of null.
+        // A record that does not match the filters becomes NotFound instead of null.
         var entity = filteredBase.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
         return entity;
@@ -155,7 +155,7 @@ public class StateTypeDocumentProfileService : BaseRepository<DocStateTypeDocume
 
     public async Task<DocStateTypeDocumentProfileObject> Insert(DocStateTypeDocumentProfileObject input)
     {
-        // A single insert goes through the bulk path. An empty result is reported as BadRequest400
+        // A single insert goes through the bulk path. An empty result is reported as BadRequest
         // rather than returning null.
         var resul = await BulkInsert(new List<DocStateTypeDocumentProfileObject> { input });
         return resul.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);

@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // or another tenant's row with the same id is reported as not found rather than
             // returned.
             var entities = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            // An empty result becomes a NotFound404 ApiException, so callers never receive null.
+            // An empty result becomes a NotFound ApiException, so callers never receive null.
             return entities.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
@@ -161,7 +161,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(DocSubtypeDocumentObject input)
         {
             // The lookup runs first only for its exception: an id that is missing, inactive or
-            // outside the current tenant throws NotFound404 before any write happens.
+            // outside the current tenant throws NotFound before any write happens.
             await GetById(input.Id);
             await BulkUpdate(new List<DocSubtypeDocumentObject> {input});
         }

@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<DocSupportItemDocumentObject> GetById(int id)
         {
             // Every single Get lookup adds the tenant (Eid) and Active filters, and an empty result
-            // becomes NotFound404 instead of null.
+            // becomes NotFound instead of null.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
@@ -106,7 +106,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<DocSupportItemDocumentObject> Insert(DocSupportItemDocumentObject input)
         {
             // A single insert reuses the bulk path with a one-item list. An empty result from it
-            // is reported as BadRequest400.
+            // is reported as BadRequest.
             return (await BulkInsert(new List<DocSupportItemDocumentObject>(1) { input })).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
@@ -118,7 +118,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(DocSupportItemDocumentObject input)
         {
             // Look the record up first, so an id from another tenant or an inactive one ends in
-            // NotFound404 before anything is written. BulkUpdate itself runs no such check.
+            // NotFound before anything is written. BulkUpdate itself runs no such check.
             await GetById(input.Id);
             await BulkUpdate(new List<DocSupportItemDocumentObject>(1) { input });
         }

@@ -47,7 +47,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<SynSystemIntegrateObject> GetById(int id)
         {
             // Tenant (Eid) and Active are part of every Get lookup, so a record of another tenant
-            // looks exactly like a missing one: both give NotFoundApi.
+            // looks exactly like a missing one: both give NotFound.
             var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
             ?? throw new ApiException(StatusCodeEnum.NotFound);
 
@@ -74,7 +74,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public Task<List<SynSystemIntegrateObject>> GetSetByIds(List<int> ids)
         {
             // Records of another tenant or inactive records are dropped silently rather than
-            // raising NotFoundApi, so the result can be shorter than the id list, and an empty
+            // raising NotFound, so the result can be shorter than the id list, and an empty
             // list yields an empty result.
             var result = _context
            .Set<SynSystemIntegrate>()
@@ -192,7 +192,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<SynSystemIntegrateObject> Insert(SynSystemIntegrateObject input)
         {
-            // An empty or null result from the bulk insert is turned into BadRequestApi, so a
+            // An empty or null result from the bulk insert is turned into BadRequest, so a
             // caller always receives the inserted record or an exception.
             var result = (await BulkInsert([input]))?.FirstOrDefault()
             ?? throw new ApiException(StatusCodeEnum.BadRequest);
@@ -217,7 +217,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(SynSystemIntegrateObject input)
         {
             // The lookup is made only for its exception: an update of a record that is missing,
-            // inactive or owned by another tenant fails with NotFoundApi before anything is
+            // inactive or owned by another tenant fails with NotFound before anything is
             // written.
             await GetById(input.Id);
 

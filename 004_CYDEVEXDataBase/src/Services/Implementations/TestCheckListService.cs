@@ -30,7 +30,7 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
 
     /// <summary>
     /// Only active rows of the current company match. A missing, inactive or foreign id throws
-    /// G04_NotFound instead of returning null.
+    /// NotFound instead of returning null.
     /// </summary>
     public async Task<CatTestCheckListObject> GetById(int id) =>
         (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
@@ -124,7 +124,7 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
 
     /// <summary>
     /// Goes through the bulk path with a single item. An empty result is reported as
-    /// G02_BadRequest.
+    /// BadRequest.
     /// </summary>
     public async Task<CatTestCheckListObject> Insert(CatTestCheckListObject input) =>
         (await BulkInsert(new List<CatTestCheckListObject> { input })).FirstOrDefault()
@@ -135,7 +135,7 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
 
     /// <summary>
     /// Confirms the row exists, is active and belongs to the current company before writing.
-    /// Otherwise G04_NotFound is thrown and nothing is updated.
+    /// Otherwise NotFound is thrown and nothing is updated.
     /// </summary>
     public async Task Update(CatTestCheckListObject input)
     {

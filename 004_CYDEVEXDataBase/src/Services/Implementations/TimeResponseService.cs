@@ -35,7 +35,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CntTimeResponseObject> GetById(int id)
         {
             // The result is limited to the current tenant (_global.Eid) and to active rows. No
-            // match throws BD404 rather than returning null.
+            // match throws NotFound rather than returning null.
             var data = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)) ?? null;
             return data?.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
@@ -131,7 +131,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<CntTimeResponseObject> Insert(CntTimeResponseObject input)
         {
-            // Wraps the single item in a one-element bulk call. An empty result turns into BD400
+            // Wraps the single item in a one-element bulk call. An empty result turns into BadRequest
             // instead of returning null.
             return (await BulkInsert(new List<CntTimeResponseObject>() { input})).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
@@ -144,7 +144,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(CntTimeResponseObject input)
         {
-            // Used only as a guard: it throws BD404 unless the row exists, belongs to the current
+            // Used only as a guard: it throws NotFound unless the row exists, belongs to the current
             // tenant and is active. This runs before anything is written.
             var found = await GetById(input.Id);
             
@@ -168,7 +168,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // Resolves the code to an id under the same tenant rule as the lookup above. It
-            // throws BD404 when nothing matches.
+            // throws NotFound when nothing matches.
             var found = (await GetFilteredAsync(x => x.TimeResponseCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             await Active(found.Id, active);

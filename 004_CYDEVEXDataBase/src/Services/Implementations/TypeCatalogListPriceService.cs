@@ -34,7 +34,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatTypeCatalogListPriceObject> GetById(int id)
         {
             // The current tenant and active state are part of the filter, so an entry of another
-            // tenant looks the same as a missing one. Both throw NotFound404.
+            // tenant looks the same as a missing one. Both throw NotFound.
             var dbResponse = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
             return dbResponse.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -135,7 +135,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<CatTypeCatalogListPriceObject> Insert(CatTypeCatalogListPriceObject input)
         {
             // A single entry goes through the bulk path. An empty result is reported as
-            // BadRequest400 rather than returning null.
+            // BadRequest rather than returning null.
             return (await BulkInsert([input])).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
@@ -146,7 +146,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(CatTypeCatalogListPriceObject input)
         {
-            // This lookup is made only for its side effect: it throws NotFound404 unless the entry
+            // This lookup is made only for its side effect: it throws NotFound unless the entry
             // exists, belongs to the current tenant and is active. BulkUpdate alone does none of
             // these checks.
             await GetById(input.Id);

@@ -40,7 +40,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task<DocTypePendingObject> GetById(int id)
 		{
 			// A missing id, another tenant's id or an inactive record all produce the same
-			// NotFound404.
+			// NotFound.
 			var result = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			return result;
 		}
@@ -60,7 +60,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public Task<List<DocTypePendingObject>> GetSetByIds(List<int> ids)
 		{
 			// Ids absent from the tenant's active records are left out rather than raising
-			// NotFound404. A duplicated id returns its record once per occurrence, and an empty
+			// NotFound. A duplicated id returns its record once per occurrence, and an empty
 			// list returns an empty list.
 			var data = (_context.Set<DocTypePending>().Join(ids, typePending => typePending.Id, idsObject => idsObject, (typePending, idsObject) => new { typePending, idsObject }).Where(h => h.typePending.Eid == _global.Eid && h.typePending.Active == true).Select(h => h.typePending));
 			// The query runs synchronously while AutoMapper enumerates it. The result is then
@@ -120,7 +120,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		}
 		public async Task<DocTypePendingObject> Insert(DocTypePendingObject input)
 		{
-            // The single item goes through the bulk path. An empty result becomes BadRequest400
+            // The single item goes through the bulk path. An empty result becomes BadRequest
             // rather than null.
             var data = (await BulkInsert(new List<DocTypePendingObject> { input })).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
 			return data;
@@ -134,7 +134,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		}
 		public async Task Update(DocTypePendingObject input)
 		{
-			// This lookup throws NotFound404 unless the id belongs to an active record of the
+			// This lookup throws NotFound unless the id belongs to an active record of the
 			// current tenant. It runs before the write, so other records cannot be updated through
 			// this method.
 			await GetById(input.Id);
@@ -147,7 +147,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		public async Task SetActiveById(int id, bool active)
 		{
 			// Only a record of the current tenant, active or not, passes this lookup. Otherwise
-			// NotFound404 is thrown and the flag is left unchanged.
+			// NotFound is thrown and the flag is left unchanged.
 			var config = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 			await Active(config.Id, active);
 		}

@@ -36,7 +36,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             // Several active rows with the same id would still give only the first one. No row
-            // gives NotFound404 rather than null.
+            // gives NotFound rather than null.
             return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
@@ -155,7 +155,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var entityList = await BulkInsert([input]);
             // Insert wraps the single item as a one-element bulk call. An empty result is reported
-            // as BadRequest400.
+            // as BadRequest.
             return entityList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
@@ -171,7 +171,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(OrtTypeProgrammingObject input)
         {
             // Reading the record first makes an update of a missing, inactive or other-tenant id
-            // fail with NotFound404 before anything is written. BulkUpdate called directly skips
+            // fail with NotFound before anything is written. BulkUpdate called directly skips
             // this check.
             await GetById(input.Id);
             await BulkUpdate([input]);

@@ -163,7 +163,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task Update(CatVersionEquipmentDetailMaintenanceroutineObject input)
         {
             // Looking the record up first makes an id that is missing, belongs to another company
-            // or is inactive fail with ErrorEntityNotFound before any write.
+            // or is inactive fail with NotFound before any write.
             await GetById(input.Id);
             await BulkUpdate(new List<CatVersionEquipmentDetailMaintenanceroutineObject> { input });
         }
