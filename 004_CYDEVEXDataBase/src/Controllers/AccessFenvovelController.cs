@@ -125,8 +125,8 @@ public class AccessFenvovelController : ControllerBase
         // The ids travel in a POST body instead of the query string, so long lists are not limited
         // by URL length. The list is passed to the service as received: empty, duplicate or null
         // content is not checked here.
-        var accessSamms = await _accessFenvovelService.GetSetByIds(ids);
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetSetByIds(ids);
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	/// <summary>
@@ -144,8 +144,8 @@ public class AccessFenvovelController : ControllerBase
 	public async Task<ActionResult<dynamic>> GetFullSetByIds([FromBody] List<int> ids)
 	{
         // This is the same as GetSetByIds but returns the full view shape for each id.
-        var accessSamms = await _accessFenvovelService.GetFullSetByIds(ids);
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetFullSetByIds(ids);
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	/// <summary>
@@ -163,8 +163,8 @@ public class AccessFenvovelController : ControllerBase
 	public async Task<ActionResult<dynamic>> GetBaseSetByIds([FromBody] List<int> ids)
 	{
         // This is the same as GetSetByIds but returns the base view shape for each id.
-        var accessSamms = await _accessFenvovelService.GetBaseSetByIds(ids);
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetBaseSetByIds(ids);
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	#endregion
@@ -250,8 +250,8 @@ public class AccessFenvovelController : ControllerBase
 	{
         // All three filters are optional and are forwarded unchanged, null included. This action
         // applies no defaulting or combination rules of its own.
-        var accessSamms = await _accessFenvovelService.GetAll(cmmKeyword, spName, foreignValue);	
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetAll(cmmKeyword, spName, foreignValue);	
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	/// <summary>
@@ -270,8 +270,8 @@ public class AccessFenvovelController : ControllerBase
 	public async Task<ActionResult<dynamic>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
 	{
         // This takes the same filter contract as GetAll, and only the returned shape differs.
-        var accessSamms = await _accessFenvovelService.GetAllFull(cmmKeyword, spName, foreignValue);	
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetAllFull(cmmKeyword, spName, foreignValue);	
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	/// <summary>
@@ -290,8 +290,8 @@ public class AccessFenvovelController : ControllerBase
 	public async Task<ActionResult<dynamic>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
 	{
         // This takes the same filter contract as GetAll, returning the base shape.
-        var accessSamms = await _accessFenvovelService.GetAllBase(cmmKeyword, spName, foreignValue);	
-		return Ok(ResponseHelper.SetSuccessResponseWithData(accessSamms));
+        var accessFenvovels = await _accessFenvovelService.GetAllBase(cmmKeyword, spName, foreignValue);	
+		return Ok(ResponseHelper.SetSuccessResponseWithData(accessFenvovels));
 	}
 
 	#endregion
@@ -313,8 +313,8 @@ public class AccessFenvovelController : ControllerBase
 	{
         // The status code is set twice and must stay in sync. StatusCode sets the HTTP status, and
         // StatusCodeEnum.Created sets the status carried inside the JSON envelope.
-        var accessSamms = await _accessFenvovelService.Insert(accessFenvovel);
-		return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, accessSamms));
+        var insertedAccessFenvovel = await _accessFenvovelService.Insert(accessFenvovel);
+		return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedAccessFenvovel));
 	}
 
 	/// <summary>

@@ -396,11 +396,11 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The whole list goes to the service in one call. Whether one bad item stops the rest
             // is decided there, not here.
-            var insertObques = await _branchService.BulkInsert(branchs);
+            var insertedBranches = await _branchService.BulkInsert(branchs);
 
             // The response carries the saved objects as the service returned them, under the same
             // create code as a single insert.
-            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertObques));
+            return StatusCode((int)StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedBranches));
         }
 
         // *Update

@@ -109,8 +109,8 @@ namespace CYDEVEX.DataBase.Controllers
             // The ids list comes from the body and is passed through unchanged, so what happens on
             // an empty list, duplicate ids or ids that don't exist is up to the service. The 404
             // declared for this action can only come from there.
-            List<EquEquipmentItemDocumentObject> sites = await _equipmentItemDocumentService.GetSetByIds(ids);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(sites));
+            List<EquEquipmentItemDocumentObject> equipmentItemDocuments = await _equipmentItemDocumentService.GetSetByIds(ids);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(equipmentItemDocuments));
         }
 
         /// <summary>
@@ -128,8 +128,8 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<dynamic>> GetFullSetByIds([FromBody] List<int> ids)
         {
             // The full set version, with the same pass-through of ids as GetSetByIds.
-            List<ViewEquEquipmentItemDocumentObject> sites = await _equipmentItemDocumentService.GetFullSetByIds(ids);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(sites));
+            List<ViewEquEquipmentItemDocumentObject> equipmentItemDocuments = await _equipmentItemDocumentService.GetFullSetByIds(ids);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(equipmentItemDocuments));
         }
 
         /// <summary>
@@ -147,8 +147,8 @@ namespace CYDEVEX.DataBase.Controllers
         public async Task<ActionResult<dynamic>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // The base set version, with the same pass-through of ids as GetSetByIds.
-            List<ViewEquEquipmentItemDocumentBaseObject> sites = await _equipmentItemDocumentService.GetBaseSetByIds(ids);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(sites));
+            List<ViewEquEquipmentItemDocumentBaseObject> equipmentItemDocuments = await _equipmentItemDocumentService.GetBaseSetByIds(ids);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(equipmentItemDocuments));
         }
 
         /// <summary>

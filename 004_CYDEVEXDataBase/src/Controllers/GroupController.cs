@@ -47,11 +47,11 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetById(int id)
         {
-            SegGroupObject db = await _groupObjService.GetById(id);
+            SegGroupObject group = await _groupObjService.GetById(id);
             // Reads are always wrapped in the standard success envelope; not-found and bad-request
             // answers are not produced here, so they are expected to arrive as exceptions from the
             // service and be turned into the 404 and 400 bodies elsewhere.
-            return Ok(ResponseHelper.SetSuccessResponseWithData(db));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(group));
         }
 
         [IdentifierFilter]
@@ -97,8 +97,8 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
         {
-            List<SegGroupObject> db = await _groupObjService.GetSetByIds(ids);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(db));
+            List<SegGroupObject> groups = await _groupObjService.GetSetByIds(ids);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(groups));
         }
 
         [IdentifierFilter]
@@ -143,8 +143,8 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetByCode(string code)
         {
-            SegGroupObject db = await _groupObjService.GetByCode(code);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(db));
+            SegGroupObject group = await _groupObjService.GetByCode(code);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(group));
         }
 
         [IdentifierFilter]
@@ -188,8 +188,8 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetAll([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
         {
-            List<SegGroupObject> db = await _groupObjService.GetAll(cmmKeyword, spName, foreignValue);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(db));
+            List<SegGroupObject> groups = await _groupObjService.GetAll(cmmKeyword, spName, foreignValue);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(groups));
         }
 
         [IdentifierFilter]
@@ -227,13 +227,13 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> Insert([FromBody] SegGroupObject groupObj)
         {
-            SegGroupObject db = await _groupObjService.Insert(groupObj);
+            SegGroupObject group = await _groupObjService.Insert(groupObj);
             // Creation answers 201 with the stored group wrapped in the generic envelope, whose
             // status code is passed in separately, so the HTTP status and the code inside the body
             // must be changed together.
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, db)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, group)
             );
         }
 
@@ -250,10 +250,10 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> BulkInsert([FromBody] List<SegGroupObject> groupObjs)
         {
-            List<SegGroupObject> db = await _groupObjService.BulkInsert(groupObjs);
+            List<SegGroupObject> groups = await _groupObjService.BulkInsert(groupObjs);
             return StatusCode(
                 StatusCodes.Status201Created,
-                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, db)
+                ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, groups)
             );
         }
 

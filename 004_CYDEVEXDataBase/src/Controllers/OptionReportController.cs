@@ -49,12 +49,12 @@ namespace CYDEVEX.DataBase.Controllers
             // No null check follows the service call, so any 404 reply has to come from the
             // service or from code outside this controller; whatever the service returns is
             // wrapped as success.
-            var repoSocialNetwork = await _optionReportService.GetById(id);
+            var optionReport = await _optionReportService.GetById(id);
             // The plain, full and base forms return different shapes (RepOptionReportObject,
             // ViewRepOptionReportObject, ViewRepOptionReportBaseObject); the ProducesResponseType
             // attributes need to match whatever the service returns for Swagger to describe each
             // one correctly.
-            return Ok(ResponseHelper.SetSuccessResponseWithData(repoSocialNetwork));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(optionReport));
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<dynamic>> GetBaseById(int id)
         {
-            var repoSocialNetwork = await _optionReportService.GetBaseById(id);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(repoSocialNetwork));
+            var optionReport = await _optionReportService.GetBaseById(id);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(optionReport));
         }
 
         /// <summary>
@@ -100,8 +100,8 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // This lookup is a POST so the id list travels in the body rather than the URL; an
             // empty or null list goes straight to the service, which decides what it returns.
-            var repoSocialNetwork = await _optionReportService.GetSetByIds(ids);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(repoSocialNetwork));
+            var optionReports = await _optionReportService.GetSetByIds(ids);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(optionReports));
         }
 
         /// <summary>
@@ -147,8 +147,8 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The code comes from the URL path, so a code with a slash in it cannot reach this
             // route; it is passed on unchanged and without trimming.
-            var repoGender = await _optionReportService.GetByCode(code);
-            return Ok(ResponseHelper.SetSuccessResponseWithData(repoGender));
+            var optionReport = await _optionReportService.GetByCode(code);
+            return Ok(ResponseHelper.SetSuccessResponseWithData(optionReport));
         }
 
         /// <summary>
@@ -239,11 +239,11 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The value sent back to the client is the one the service returns, not the request
             // body, so any values the store fills in on insert show up only there.
-            var repoGender = await _optionReportService.Insert(optionReport);
+            var insertedOptionReport = await _optionReportService.Insert(optionReport);
             // The status is written twice, once as the HTTP 201 and once as StatusCodeEnum.Created
             // in the body; both need to change together or clients will see two different
             // statuses.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, repoGender));
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedOptionReport));
         }
 
         /// <summary>
@@ -258,8 +258,8 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The whole list goes to the service in a single call; whether a failing item rolls
             // back the others depends on the service.
-            var repoSocialNetworks = await _optionReportService.BulkInsert(optionReports);
-            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, repoSocialNetworks));
+            var insertedOptionReports = await _optionReportService.BulkInsert(optionReports);
+            return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, insertedOptionReports));
         }
 
         /// <summary>

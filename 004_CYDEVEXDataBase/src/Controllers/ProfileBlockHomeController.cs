@@ -47,9 +47,9 @@ public class ProfileBlockHomeController : ControllerBase
     {
         // This method has no not-found branch and wraps whatever the service returns in the
         // success envelope. Any 404 has to be raised inside the service or the pipeline, not here.
-        Transverse.Models.Objects.SegProfileBlockHomeObject r = await _profileBlockHomeService.GetById(id);
+        Transverse.Models.Objects.SegProfileBlockHomeObject profileBlockHome = await _profileBlockHomeService.GetById(id);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHome));
     }
 
     [IdentifierFilter]
@@ -62,9 +62,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullById(int id)
     {
-        Transverse.Models.Objects.ViewSegProfileBlockHomeObject r = await _profileBlockHomeService.GetFullById(id);
+        Transverse.Models.Objects.ViewSegProfileBlockHomeObject profileBlockHome = await _profileBlockHomeService.GetFullById(id);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHome));
     }
 
     [IdentifierFilter]
@@ -77,9 +77,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseById(int id)
     {
-        Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject r = await _profileBlockHomeService.GetBaseById(id);
+        Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject profileBlockHome = await _profileBlockHomeService.GetBaseById(id);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHome));
     }
 
     [IdentifierFilter]
@@ -92,9 +92,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetSetByIds([FromBody] List<int> ids)
     {
-        List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.GetSetByIds(ids);
+        List<Transverse.Models.Objects.SegProfileBlockHomeObject> profileBlockHomes = await _profileBlockHomeService.GetSetByIds(ids);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -107,9 +107,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
     {
-        List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> r = await _profileBlockHomeService.GetFullSetByIds(ids);
+        List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> profileBlockHomes = await _profileBlockHomeService.GetFullSetByIds(ids);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -122,9 +122,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
     {
-        List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> r = await _profileBlockHomeService.GetBaseSetByIds(ids);
+        List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> profileBlockHomes = await _profileBlockHomeService.GetBaseSetByIds(ids);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -136,9 +136,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAll([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
-        List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.GetAll(cmmKeyword, spName, foreignValue);
+        List<Transverse.Models.Objects.SegProfileBlockHomeObject> profileBlockHomes = await _profileBlockHomeService.GetAll(cmmKeyword, spName, foreignValue);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -150,9 +150,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
-        List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> r = await _profileBlockHomeService.GetAllFull(cmmKeyword, spName, foreignValue);
+        List<Transverse.Models.Objects.ViewSegProfileBlockHomeObject> profileBlockHomes = await _profileBlockHomeService.GetAllFull(cmmKeyword, spName, foreignValue);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -164,9 +164,9 @@ public class ProfileBlockHomeController : ControllerBase
     [ProducesResponseType(typeof(CYDEVEX.Transverse.Models.Response.BaseApi.BaseBadRequestApiResponse), (int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.InternalServerError)]
     public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null, [FromQuery] string? spName = null, [FromQuery] int? foreignValue = null)
     {
-        List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> r = await _profileBlockHomeService.GetAllBase(cmmKeyword, spName, foreignValue);
+        List<Transverse.Models.Objects.ViewSegProfileBlockHomeBaseObject> profileBlockHomes = await _profileBlockHomeService.GetAllBase(cmmKeyword, spName, foreignValue);
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(profileBlockHomes));
     }
 
     [IdentifierFilter]
@@ -180,12 +180,12 @@ public class ProfileBlockHomeController : ControllerBase
     {
         // The object the service returns is echoed back, not the request body. Any values set
         // while saving, such as a generated key, reach the caller only through this return value.
-        Transverse.Models.Objects.SegProfileBlockHomeObject r = await _profileBlockHomeService.Insert(profileBlockHome);
+        Transverse.Models.Objects.SegProfileBlockHomeObject insertedProfileBlockHome = await _profileBlockHomeService.Insert(profileBlockHome);
 
         // StatusCode is used instead of Created or CreatedAtAction, so the reply carries no
         // Location header. The CREATED code is passed twice: once for the HTTP status and once for
         // the code inside the envelope. Both must change together.
-        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, r));
+        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedProfileBlockHome));
     }
 
     [IdentifierFilter]
@@ -199,9 +199,9 @@ public class ProfileBlockHomeController : ControllerBase
     {
         // The whole list goes to the service in one call. Whether a failure part way through keeps
         // or discards earlier rows depends on the service, not on this action.
-        List<Transverse.Models.Objects.SegProfileBlockHomeObject> r = await _profileBlockHomeService.BulkInsert(profileBlockHomes);
+        List<Transverse.Models.Objects.SegProfileBlockHomeObject> insertedProfileBlockHomes = await _profileBlockHomeService.BulkInsert(profileBlockHomes);
 
-        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, r));
+        return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedProfileBlockHomes));
     }
 
     [IdentifierFilter]

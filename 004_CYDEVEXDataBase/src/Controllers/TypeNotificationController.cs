@@ -335,11 +335,11 @@ public class TypeNotificationController : ControllerBase
     {
         // The object from the body is sent to the service as received. The return value of the
         // service is what the client sees as the created item.
-        var createdUtility = await _typeNotificationService.Insert(typeNotification);
+        var createdTypeNotification = await _typeNotificationService.Insert(typeNotification);
         // The HTTP status is set to 201 through StatusCode, not CreatedAtAction, so no Location
         // header is sent. The body carries StatusCodeEnum.Created, which keeps the envelope code
         // matching the HTTP status. Change both together.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, createdUtility));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, createdTypeNotification));
     }
 
     /// <summary>
@@ -359,11 +359,11 @@ public class TypeNotificationController : ControllerBase
     {
         // The whole list goes to the service in one call. An empty list is forwarded without any
         // check at this level.
-        var createdUtilities = await _typeNotificationService.BulkInsert(typeNotifications);
+        var createdTypeNotifications = await _typeNotificationService.BulkInsert(typeNotifications);
         // This is 201 with no Location header, like the single insert. The body holds whatever
         // list the service returns, and StatusCodeEnum.Created is set in the envelope to match the
         // HTTP status.
-        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, createdUtilities));
+        return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, createdTypeNotifications));
     }
 
     /// <summary>

@@ -90,20 +90,20 @@ public class ActivityStageService : BaseRepository<ProActivityStage, ViewProActi
    
     public async Task<List<ProActivityStageObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
     {
-        var dataBase = await GetAllData<ProActivityStage>(spName, foreignValue, cmmKeyword);
-        return _mapper.Map<List<ProActivityStageObject>>(dataBase);
+        var activityStages = await GetAllData<ProActivityStage>(spName, foreignValue, cmmKeyword);
+        return _mapper.Map<List<ProActivityStageObject>>(activityStages);
     }
 
     public async Task<List<ViewProActivityStageObject>> GetAllFull(string cmmKeyword, string? spName = null, int? foreignValue = null)
     {
-        var dataBase = await GetAllData<ViewProActivityStage>(spName, foreignValue, cmmKeyword);
-        return _mapper.Map<List<ViewProActivityStageObject>>(dataBase);
+        var activityStages = await GetAllData<ViewProActivityStage>(spName, foreignValue, cmmKeyword);
+        return _mapper.Map<List<ViewProActivityStageObject>>(activityStages);
     }
 
     public async Task<List<ViewProActivityStageBaseObject>> GetAllBase(string cmmKeyword, string? spName = null, int? foreignValue = null)
     {
-        var dataBase = await GetAllData<ViewProActivityStageBase>(spName, foreignValue, cmmKeyword);
-        return _mapper.Map<List<ViewProActivityStageBaseObject>>(dataBase);
+        var activityStages = await GetAllData<ViewProActivityStageBase>(spName, foreignValue, cmmKeyword);
+        return _mapper.Map<List<ViewProActivityStageBaseObject>>(activityStages);
     }
 
     public async Task<ProActivityStageObject> Insert(ProActivityStageObject input)

@@ -157,11 +157,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<EquBellObject> Insert(EquBellObject input)
         {
-            var createdDays = await BulkInsert(new() { input });
+            var createdBells = await BulkInsert(new() { input });
 
             // An empty result from the bulk insert is reported as BadRequest rather than
             // returning null.
-            return createdDays.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
+            return createdBells.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<EquBellObject>> BulkInsert(List<EquBellObject> input)

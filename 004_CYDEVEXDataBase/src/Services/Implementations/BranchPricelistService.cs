@@ -25,23 +25,23 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The filter on company and Active makes a record of another company, or an inactive
             // one, throw 404 just like a missing id.
-            var s = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            var dbObject = s.FirstOrDefault();
+            var branchPricelists = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            var dbObject = branchPricelists.FirstOrDefault();
             return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             
         }
 
         public async Task<ViewTerBranchPricelistObject> GetFullById(int id)
         {
-            var s = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            var dbObject = s.FirstOrDefault();
+            var branchPricelists = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            var dbObject = branchPricelists.FirstOrDefault();
 
             return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
         public async Task<ViewTerBranchPricelistBaseObject> GetBaseById(int id)
         {
-            var s = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            var dbObject = s.FirstOrDefault();
+            var branchPricelists = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            var dbObject = branchPricelists.FirstOrDefault();
 
             return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
@@ -49,11 +49,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public Task<List<TerBranchPricelistObject>> GetSetByIds(List<int> ids)
         {
 
-            var s = _context.Set<TerBranchPricelist>();
+            var branchPricelists = _context.Set<TerBranchPricelist>();
             // The join with the in-memory id list runs when the mapper enumerates the query. Ids
             // that are missing, inactive or of another company are left out with no error. Each
             // repeated id in the list yields its row again.
-            IQueryable<TerBranchPricelist> dbSet = from branchPricelist in s.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
+            IQueryable<TerBranchPricelist> dbSet = from branchPricelist in branchPricelists.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
                                                    where branchPricelist.branchPricelist.Eid == _global.Eid && branchPricelist.branchPricelist.Active
                                                    select branchPricelist.branchPricelist;
 
@@ -63,18 +63,18 @@ namespace CYDEVEX.DataBase.Services.Implementations
         }
         public Task<List<ViewTerBranchPricelistObject>> GetFullSetByIds(List<int> ids)
         {
-            var s = _context.Set<ViewTerBranchPricelist>();
+            var branchPricelists = _context.Set<ViewTerBranchPricelist>();
             // Same join and filter as GetSetByIds, run against the full view.
-            IQueryable<ViewTerBranchPricelist> dbSet = from branchPricelist in s.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
+            IQueryable<ViewTerBranchPricelist> dbSet = from branchPricelist in branchPricelists.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
                                                        where branchPricelist.branchPricelist.Eid == _global.Eid && branchPricelist.branchPricelist.Active
                                                        select branchPricelist.branchPricelist;
             return Task.FromResult(_mapper.Map<List<ViewTerBranchPricelistObject>>(dbSet));
         }
         public Task<List<ViewTerBranchPricelistBaseObject>> GetBaseSetByIds(List<int> ids)
         {
-            var s = _context.Set<ViewTerBranchPricelistBase>();
+            var branchPricelists = _context.Set<ViewTerBranchPricelistBase>();
             // Same join and filter as GetSetByIds, run against the base view.
-            IQueryable<ViewTerBranchPricelistBase> dbSet = from branchPricelist in s.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
+            IQueryable<ViewTerBranchPricelistBase> dbSet = from branchPricelist in branchPricelists.Join(ids, branchPricelist => branchPricelist.Id, idsObject => idsObject, (branchPricelist, idsObject) => new { branchPricelist, idsObject })
                                                        where branchPricelist.branchPricelist.Eid == _global.Eid && branchPricelist.branchPricelist.Active
                                                        select branchPricelist.branchPricelist;
             return Task.FromResult(_mapper.Map<List<ViewTerBranchPricelistBaseObject>>(dbSet));
@@ -102,8 +102,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A single insert goes through the bulk path as a one-item list. An empty result turns
             // into a 400 rather than a null.
-            var s = await BulkInsert([input]);
-            var dbObject = s.FirstOrDefault();
+            var branchPricelists = await BulkInsert([input]);
+            var dbObject = branchPricelists.FirstOrDefault();
             return dbObject ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
         public async Task<List<TerBranchPricelistObject>> BulkInsert(List<TerBranchPricelistObject> input)
@@ -123,8 +123,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The id passed to Active comes from the loaded record, so only a record that passed
             // the company filter gets switched.
-            var s = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            await Active(s.Id, active);
+            var branchPricelist = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            await Active(branchPricelist.Id, active);
         }
     }
 }

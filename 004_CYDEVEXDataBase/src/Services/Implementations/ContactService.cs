@@ -178,16 +178,16 @@ public class ContactService : BaseRepository<TerContact, ViewTerContact, ViewTer
     {
         // The lookup finds inactive contacts too, so a contact that is already inactive can be
         // switched back to active by id; other ids throw 404.
-        var _ = (await GetFilteredAsync(x => x.Id == id && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        await this.Active(_.Id, active);
+        var contact = (await GetFilteredAsync(x => x.Id == id && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        await this.Active(contact.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
         // The same rule applies by code: any contact in the current company can be found, active
         // or not, so reactivation works; other codes fail with 404.
-        var _ = (await GetFilteredAsync(x => x.ContactCode == code && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        await this.Active(_.Id, active);
+        var contact = (await GetFilteredAsync(x => x.ContactCode == code && x.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        await this.Active(contact.Id, active);
     }
 
     public async Task<TerContactObject> GetByIdUser(int idUser)

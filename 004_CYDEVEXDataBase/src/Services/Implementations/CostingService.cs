@@ -145,16 +145,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task SetActiveById(int id, bool active)
         {
-            var q = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            var costing = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            await Active(q.Id, active);
+            await Active(costing.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
-            var q = (await GetFilteredAsync(x => x.CostingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            var costing = (await GetFilteredAsync(x => x.CostingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            await Active(q.Id, active);
+            await Active(costing.Id, active);
         }
     }
 }

@@ -164,7 +164,7 @@ public class DocumentCatalogMaintenanceroutineService : BaseRepository<
         // Looking the entry up first limits the switch to entries of the current tenant, active or
         // not, so an entry that is already inactive can be reactivated through this method; other
         // ids give NotFound here.
-        var investigationProject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(investigationProject.Id, active);
+        var documentCatalogMaintenanceroutine = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(documentCatalogMaintenanceroutine.Id, active);
     }
 }

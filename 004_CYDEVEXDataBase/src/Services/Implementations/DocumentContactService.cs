@@ -134,7 +134,7 @@ public class DocumentContactService: BaseRepository<DocDocumentContact, ViewDocD
         // The lookup runs only for its side effect: it throws a 404 before any write if the record
         // is missing, inactive or not in the current tenant, because BulkUpdate itself does no
         // such check.
-        var app = await GetById(input.Id);
+        var documentContact = await GetById(input.Id);
         await BulkUpdate(new List<DocDocumentContactObject>() { input });
     }
 

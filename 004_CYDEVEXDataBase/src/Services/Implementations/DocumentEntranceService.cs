@@ -34,20 +34,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Every single-record lookup filters by the current tenant id and active flag, so
             // records of other tenants read as not found.
-            var dataTable = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var documentEntrances = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return documentEntrances.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentEntranceObject> GetFullById(int id)
         {
-            var dataTable = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var documentEntrances = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return documentEntrances.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDocDocumentEntranceBaseObject> GetBaseById(int id)
         {
-            var dataTable = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return dataTable.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var documentEntrances = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return documentEntrances.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<ViewDocDocumentEntranceFullObject>> GetSetByIds(List<int> ids)

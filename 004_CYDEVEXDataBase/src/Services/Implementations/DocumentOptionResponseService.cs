@@ -167,10 +167,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var position = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            var documentOptionResponse = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // This lookup ignores the active flag, so a row of the current tenant can be switched
             // off or back on. A missing id or a row of another tenant throws not found.
-            await Active(position.Id, active);
+            await Active(documentOptionResponse.Id, active);
         }
     }
 }

@@ -49,9 +49,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Each single lookup is limited to the current company (Eid) and to active rows, so a
             // row of another company looks the same as a missing one: both give 404.
-            var Response = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
+            var documentOrderPurchases = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            var row = Response.FirstOrDefault();
+            var row = documentOrderPurchases.FirstOrDefault();
             if (row == null)
                 throw new ApiException(StatusCodeEnum.NotFound);
 
@@ -66,9 +66,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same company and active filter as GetById, so the three detail levels agree on which
             // ids exist.
-            var Response = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
+            var documentOrderPurchases = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            var row = Response.FirstOrDefault();
+            var row = documentOrderPurchases.FirstOrDefault();
             if (row == null)
                 throw new ApiException(StatusCodeEnum.NotFound);
 
@@ -80,9 +80,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<ViewDocDocumentOrderPurchaseBaseObject> GetBaseById(int id)
         {
-            var Response = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
+            var documentOrderPurchases = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
-            var row = Response.FirstOrDefault();
+            var row = documentOrderPurchases.FirstOrDefault();
             if (row == null)
                 throw new ApiException(StatusCodeEnum.NotFound);
 

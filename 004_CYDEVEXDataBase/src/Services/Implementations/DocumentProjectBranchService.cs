@@ -174,7 +174,7 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
         /// </summary>
         public async Task Update(DocDocumentProjectBranchObject input)
         {
-            var repo = await GetById(input.Id);
+            var documentProjectBranch = await GetById(input.Id);
             await this.BulkUpdate(new List<DocDocumentProjectBranchObject> { input});
         }
 
@@ -198,9 +198,9 @@ public  class  DocumentProjectBranchService: BaseRepository<DocDocumentProjectBr
         {
             var query = await this.GetFilteredAsync(x => x.Id == id &&
                                                  x.Eid == _global.Eid);
-            var repo = query.FirstOrDefault();
-            if (repo == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            await this.Active(repo.Id,active);
+            var documentProjectBranch = query.FirstOrDefault();
+            if (documentProjectBranch == null) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            await this.Active(documentProjectBranch.Id,active);
         }
 
         #endregion

@@ -222,9 +222,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The record must be found as a record of the current organisation first, or
             // NotFound is thrown before the flag is changed.
-            var comercioRazonSocial = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var documentProjectDeliverable = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
             // The id read back from the record is passed on, not the argument itself.
-            await Active(comercioRazonSocial.Id, active);
+            await Active(documentProjectDeliverable.Id, active);
         }
 
         #endregion Aux METHODS

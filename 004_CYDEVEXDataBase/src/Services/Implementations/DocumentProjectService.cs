@@ -213,8 +213,8 @@ public class DocumentProjectService : BaseRepository<ViewDocDocumentProjectFull,
         // The lookup limits this to rows of the caller's tenant, active or not. An inactive id can
         // therefore be switched back on; a missing or other-tenant id ends in NotFound, and Active
         // is never reached.
-        var get = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var documentProject = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         // The id passed on is the one read back from the filtered lookup, not the raw argument.
-        await Active(get.Id, active);
+        await Active(documentProject.Id, active);
     }
 }

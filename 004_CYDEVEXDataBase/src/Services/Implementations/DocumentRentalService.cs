@@ -102,22 +102,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<List<ViewDocDocumentRentalFullObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleFulls = await base.GetAllData<ViewDocDocumentRentalFull>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalFullObject>>(mViewRessourceVehicleFulls);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRentalFull>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalFullObject>>(documentRentals);
             return mList;
         }
 
         public async Task<List<ViewDocDocumentRentalObject>> GetAllFull(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleFulls = await base.GetAllData<ViewDocDocumentRental>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalObject>>(mViewRessourceVehicleFulls);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRental>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalObject>>(documentRentals);
             return mList;
         }
 
         public async Task<List<ViewDocDocumentRentalBaseObject>> GetAllBase(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleBases = await base.GetAllData<ViewDocDocumentRentalBase>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalBaseObject>>(mViewRessourceVehicleBases);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRentalBase>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalBaseObject>>(documentRentals);
             return mList;
         }
 

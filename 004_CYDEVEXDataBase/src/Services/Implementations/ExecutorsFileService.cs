@@ -136,7 +136,7 @@ public class ExecutorsFileService(ILogger<ExecutorsFileService> logger, CYDEVEXC
 	{
 		// The lookup finds inactive records too, so an inactive record doesn't throw NotFound here
 		// and can be reactivated through this method.
-		var someData = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
-		await Active(someData.Id, active);
+		var executorsFile = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
+		await Active(executorsFile.Id, active);
 	}
 }

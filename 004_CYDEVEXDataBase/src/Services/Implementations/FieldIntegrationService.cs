@@ -65,8 +65,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Every lookup adds the tenant id and the active flag to the filter, so an id from
             // another tenant, or one belonging to a deactivated field, gives the same NotFound as
             // an unknown id.
-            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<SynFieldIntegration> fieldList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -77,8 +77,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task<ViewSynFieldIntegrationObject> GetFullById(int id)
         {
-            IEnumerable<ViewSynFieldIntegration> _fieldList = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<ViewSynFieldIntegration> fieldList = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task<ViewSynFieldIntegrationBaseObject> GetBaseById(int id)
         {
-            IEnumerable<ViewSynFieldIntegrationBase> _fieldList = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<ViewSynFieldIntegrationBase> fieldList = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -157,8 +157,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // If several active fields of the tenant share a code, the first one returned is used.
             // Which one that is depends on the order the query returns them in.
-            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<SynFieldIntegration> fieldList = await GetFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -169,8 +169,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task<ViewSynFieldIntegrationObject> GetFullByCode(string code)
         {
-            IEnumerable<ViewSynFieldIntegration> _fieldList = await GetViewFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<ViewSynFieldIntegration> fieldList = await GetViewFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -181,8 +181,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// <exception cref="ApiException"></exception>
         public async Task<ViewSynFieldIntegrationBaseObject> GetBaseByCode(string code)
         {
-            IEnumerable<ViewSynFieldIntegrationBase> _fieldList = await GetViewBaseFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
-            return _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<ViewSynFieldIntegrationBase> fieldList = await GetViewBaseFilteredAsync(x => x.FieldIntegrationCode == code && x.Eid == _global.Eid && x.Active);
+            return fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
         }
 
         /// <summary>
@@ -291,8 +291,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The field must belong to the current tenant to pass this lookup. Its current state
             // is not filtered on, so an inactive field can be reactivated.
-            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
-            SynFieldIntegration entry = _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<SynFieldIntegration> fieldList = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+            SynFieldIntegration entry = fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             await Active(entry.Id, active);
         }
 
@@ -306,11 +306,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The code lookup is limited to the current tenant, whatever the field's current state,
             // so an inactive field can be reactivated by code.
-            IEnumerable<SynFieldIntegration> _fieldList = await GetFilteredAsync(y => y.FieldIntegrationCode == code && y.Eid == _global.Eid);
-            SynFieldIntegration x = _fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            IEnumerable<SynFieldIntegration> fieldList = await GetFilteredAsync(y => y.FieldIntegrationCode == code && y.Eid == _global.Eid);
+            SynFieldIntegration entry = fieldList.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             // The id comes from the fetched row, so the state change targets exactly the field the
             // code resolved to.
-            await Active(x.Id, active);
+            await Active(entry.Id, active);
         }
 
         #endregion

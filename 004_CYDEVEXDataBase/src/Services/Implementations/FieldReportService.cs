@@ -37,20 +37,20 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // Every lookup filters on id, the current tenant's Eid and Active together, so another
         // tenant's or a deactivated record is reported exactly like a missing one.
-        var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullById(int id)
     {
-        var crsRes = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseById(int id)
     {
-        var crsRes = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<RepFieldReportObject>> GetSetByIds(List<int> ids)
@@ -91,20 +91,20 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task<RepFieldReportObject> GetByCode(string code)
     {
         // FirstOrDefault takes the first match if several active records share a code.
-        var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullByCode(string code)
     {
-        var crsRes = await GetViewFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseByCode(string code)
     {
-        var crsRes = await GetViewBaseFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewBaseFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<RepFieldReportObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -152,8 +152,8 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // Records of the current tenant pass this lookup whether active or not, so an inactive
         // id can be reactivated; an id with no match raises NotFound before Active is called.
-        var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
-        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var obj = fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 
@@ -161,8 +161,8 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // The code is resolved to an id under the same tenant filter, active or not; a code with no
         // match raises NotFound.
-        var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
-        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
+        var obj = fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 }

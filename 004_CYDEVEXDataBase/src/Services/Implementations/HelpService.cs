@@ -326,12 +326,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The lookup applies the same tenant filter as GetById but not the Active one, so an
             // id of another tenant throws NotFound and Active is never reached.
-            GuiHelpObject FileIn = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            GuiHelpObject help = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
                      ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             // The id passed on is the one read back from the filtered lookup, so the switch only
             // touches an entry already checked against the current tenant.
-            await Active(FileIn.Id, active);
+            await Active(help.Id, active);
         }
 
         /// <summary>
@@ -345,13 +345,13 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A code that matches no entry of the current tenant throws NotFound here,
             // before any state change. An active entry is preferred when several share the code.
-            GuiHelpObject FileIn = (await GetFilteredAsync(x => x.HelpCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
+            GuiHelpObject help = (await GetFilteredAsync(x => x.HelpCode == code && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
                     ?? (await GetFilteredAsync(x => x.HelpCode == code && x.Eid == _global.Eid)).FirstOrDefault()
                     ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
             // The switch goes through the entry's id, not its code, so a single row is targeted
             // even though the lookup was by code.
-            await Active(FileIn.Id, active);
+            await Active(help.Id, active);
         }
     }
 }

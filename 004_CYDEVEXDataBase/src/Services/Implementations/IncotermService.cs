@@ -141,8 +141,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<List<DocIncotermObject>> BulkInsert(List<DocIncotermObject> input)
         {
-            var orders = await BulkInsert<DocIncotermObject>(input);
-            return _mapper.Map<List<DocIncotermObject>>(orders);
+            var incoterms = await BulkInsert<DocIncotermObject>(input);
+            return _mapper.Map<List<DocIncotermObject>>(incoterms);
         }
 
         public async Task Update(DocIncotermObject input)

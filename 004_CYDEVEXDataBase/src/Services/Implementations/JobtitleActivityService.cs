@@ -34,23 +34,23 @@ public class JobtitleActivityService(
     {
         // Every single lookup is limited to the current organisation's Eid and to active rows.
         // Anything else counts as not found and throws 404.
-        var useCase = await GetFilteredAsync(x => x.Id == id
+        var jobtitleActivities = await GetFilteredAsync(x => x.Id == id
                                                   && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        return jobtitleActivities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSegJobtitleActivityObject> GetFullById(int id)
     {
-        var useCase = await GetViewFilteredAsync(x => x.Id == id
+        var jobtitleActivities = await GetViewFilteredAsync(x => x.Id == id
                                                       && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        return jobtitleActivities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewSegJobtitleActivityBaseObject> GetBaseById(int id)
     {
-        var useCase = await GetViewBaseFilteredAsync(x => x.Id == id
+        var jobtitleActivities = await GetViewBaseFilteredAsync(x => x.Id == id
                                                           && x.Eid == _global.Eid && x.Active);
-        return useCase.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        return jobtitleActivities.FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
     }
 
     public Task<List<SegJobtitleActivityObject>> GetSetByIds(List<int> ids)

@@ -156,8 +156,8 @@ public class ListPriceService(
     public async Task<List<CatListPriceObject>> BulkInsert(List<CatListPriceObject> input)
     {
         var mapper = _mapper;
-        var x = await BulkInsert<CatListPriceObject>(input);
-        var result = mapper.Map<List<CatListPriceObject>>(x);
+        var listPrices = await BulkInsert<CatListPriceObject>(input);
+        var result = mapper.Map<List<CatListPriceObject>>(listPrices);
 
         return result;
     }

@@ -249,16 +249,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Lookup first so the toggle is rejected with not-found when the loan is absent or
             // outside the current Eid. Because the lookup does not need Active to be true, an
             // inactive loan can be switched back on through this path.
-            var document = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(document.Id, active);
+            var loan = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            await Active(loan.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
             // Same guard as SetActiveById, resolved by LoanCode; the toggle then uses the id of
             // the row that was found.
-            var document = (await GetFilteredAsync(x => x.LoanCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(document.Id, active);
+            var loan = (await GetFilteredAsync(x => x.LoanCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            await Active(loan.Id, active);
         }
         #endregion
     }

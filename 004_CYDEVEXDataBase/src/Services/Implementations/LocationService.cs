@@ -184,16 +184,16 @@ public class LocationService : BaseRepository<GeoLocation, ViewGeoLocation, View
     {
         // The same tenant check applies here, but because it does not require an active row, a
         // location that is already inactive can be reactivated through this method.
-        var group = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(group.Id, active);
+        var location = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(location.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // Codes are matched exactly, and only the first match in the tenant, active or not, is
         // switched, so a duplicated code leaves the other rows unchanged.
-        var group = (await GetFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(group.Id, active);
+        var location = (await GetFilteredAsync(x => x.LocationCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(location.Id, active);
     }
     #endregion
 }

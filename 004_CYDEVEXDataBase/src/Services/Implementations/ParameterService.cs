@@ -169,16 +169,16 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // This lookup finds active and inactive rows of the current tenant. A row that is
             // already inactive is found here and can be switched back on through this method.
-            var createdBy = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            await Active(createdBy.Id, active);
+            var parameter = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            await Active(parameter.Id, active);
         }
 
         public async Task SetActiveByCode(string code, bool active)
         {
             // The same rule as SetActiveById applies. Only a row of this tenant is found, active
             // or not, and its Id is what gets switched.
-            var createdBy = (await GetFilteredAsync(x => x.ParameterCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            await Active(createdBy.Id, active);
+            var parameter = (await GetFilteredAsync(x => x.ParameterCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            await Active(parameter.Id, active);
         }
     }
 }

@@ -177,15 +177,15 @@ public class PaymentsContractService
     {
         // The lookup also finds inactive records, so only a missing or other-tenant record fails
         // here with NotFound, whatever value of active is passed.
-        var title = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(title.Id, active);
+        var paymentsContract = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(paymentsContract.Id, active);
     }
     
     public async Task SetActiveByCode(string code, bool active)
     {
         // Same rule as SetActiveById: the code must resolve to a record of the current tenant,
         // active or not, and its id is then used for the switch.
-        var title = (await GetFilteredAsync(x => x.PaymentsContractCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(title.Id, active);
+        var paymentsContract = (await GetFilteredAsync(x => x.PaymentsContractCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(paymentsContract.Id, active);
     }
 }

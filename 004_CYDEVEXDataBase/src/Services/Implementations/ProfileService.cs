@@ -156,7 +156,7 @@ public class ProfileService : BaseRepository<SegProfile, ViewSegProfile,ViewSegP
     {
         // This lookup checks that the profile exists, is active and belongs to the current Eid. If
         // not, it throws NotFound before anything is written.
-        var archive = await GetById(input.Id);
+        var profile = await GetById(input.Id);
         await BulkUpdate(new() { input });
     }
 
@@ -169,14 +169,14 @@ public class ProfileService : BaseRepository<SegProfile, ViewSegProfile,ViewSegP
     {
         // Because the lookup also finds inactive profiles, an inactive profile is switched here
         // instead of throwing NotFound.
-        var archive = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(archive.Id, active);
+        var profile = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(profile.Id, active);
     }
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to an Id first, and the same Eid-only lookup rule applies as in
         // SetActiveById.
-        var archive = (await GetFilteredAsync(x => x.ProfileCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(archive.Id, active);
+        var profile = (await GetFilteredAsync(x => x.ProfileCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(profile.Id, active);
     }
 }

@@ -173,9 +173,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Looks the record up within the current organisation, whether active or not, so an id
             // outside it ends in NotFound before the flag changes, and a record that is off can
             // be switched back on through this method.
-            var nullId = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+            var profileSubtypeDocument = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
                          ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(nullId.Id, active);
+            await Active(profileSubtypeDocument.Id, active);
         }
     }
 }

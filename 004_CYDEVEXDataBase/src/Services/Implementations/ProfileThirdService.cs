@@ -129,8 +129,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The lookup applies the tenant filter, but not the active filter, and throws 404 when it
             // rejects the record. Only the returned Id is passed on.
-            var streetType = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(404);
-            await Active(streetType.Id, active);
+            var profileThird = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(404);
+            await Active(profileThird.Id, active);
         }
     }
 }

@@ -157,15 +157,15 @@ public class ReportActivityService(ILogger<ReportActivityService> logger, CYDEVE
     {
         // The record is looked up within the current company, whether active or not. A record
         // that is not found raises NotFound.
-        var resport = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(resport.Id, active);
+        var reportActivity = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(reportActivity.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // Resolves the code to an id under the same company filter, whether active or not. A code that does
         // not match raises NotFound.
-        var emplooyeType = (await GetFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(emplooyeType.Id, active);
+        var reportActivity = (await GetFilteredAsync(x => x.ReportActivityCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(reportActivity.Id, active);
     }
 }

@@ -154,15 +154,15 @@ namespace CYDEVEX.DataBase.Services.Implementations
     {
 			// The lookup also finds inactive records, so an inactive id reaches Active instead of
 			// being reported as not found here.
-			var ogj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-			await Active(ogj.Id, active);
+			var senderMail = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+			await Active(senderMail.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
       // Same rule as SetActiveById: a record with this code reaches Active, active or not.
-      var ogj = (await GetFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-      await Active(ogj.Id, active);
+      var senderMail = (await GetFilteredAsync(x => x.SenderMailCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+      await Active(senderMail.Id, active);
     }
     #endregion
   }

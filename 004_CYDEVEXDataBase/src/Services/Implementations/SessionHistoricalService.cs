@@ -123,7 +123,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // A single insert reuses the bulk path so both follow the same mapping and persistence
             // rules.
-            var task =
+            var sessionHistorical =
                 (await BulkInsert(new List<SegSessionHistoricalObject>()
                 {
                     input
@@ -132,7 +132,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
             // An empty result from the bulk insert is treated as a rejected input and reported as
             // 400.
-            return task ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
+            return sessionHistorical ?? throw new ApiException(ResponseCode.StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<SegSessionHistoricalObject>> BulkInsert(List<SegSessionHistoricalObject> input)
@@ -172,8 +172,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // Ensures the record is in the current tenant, active or not, before toggling, so an
             // inactive record can be reactivated through this method; a missing one is rejected
             // with 404.
-            var task = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            await Active(task.Id, active);
+            var sessionHistorical = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            await Active(sessionHistorical.Id, active);
         }
 
         #endregion

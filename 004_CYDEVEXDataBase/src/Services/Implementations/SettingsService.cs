@@ -338,12 +338,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // Retrieve the Settings
-            var x = (await this.GetFilteredAsync(s =>
+            var settings = (await this.GetFilteredAsync(s =>
                 s.Id == id &&
                 s.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // Update the active status
-            await this.Active(x.Id, active);
+            await this.Active(settings.Id, active);
         }
 
         /// <summary>
@@ -354,12 +354,12 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveByCode(string code, bool active)
         {
             // Retrieve the Settings
-            var x = (await this.GetFilteredAsync(s =>
+            var settings = (await this.GetFilteredAsync(s =>
                 s.SettingsCode == code &&
                 s.Eid == this._global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
 
             // Update the active status
-            await this.Active(x.Id, active);
+            await this.Active(settings.Id, active);
         }
 
         #endregion

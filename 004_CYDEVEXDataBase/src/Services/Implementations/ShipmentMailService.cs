@@ -127,17 +127,17 @@ public class ShipmentMailService : BaseRepository<GenShipmentMail, ViewGenShipme
     {
         // This lookup matches records of the current Eid whether active or not, so an inactive
         // record can be switched back on.
-        var before = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+        var shipmentMail = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
                      ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(before.Id, active);
+        await Active(shipmentMail.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code lookup also matches inactive records of the current Eid, so an inactive code
         // can be switched back on.
-        var before = (await GetFilteredAsync(x => x.ShipmentMailCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+        var shipmentMail = (await GetFilteredAsync(x => x.ShipmentMailCode == code && x.Eid == _global.Eid)).FirstOrDefault()
                      ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(before.Id, active);
+        await Active(shipmentMail.Id, active);
     }
 }

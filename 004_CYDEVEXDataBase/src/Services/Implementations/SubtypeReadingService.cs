@@ -230,10 +230,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The lookup matches records of the current tenant, active or not, so an inactive
             // record can be switched back on through this path; any other id throws NotFound.
-            var set = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
+            var subtypeReading = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             // Uses the id of the record that was found, so only a record that passed the tenant
             // check is switched.
-            await Active(set.Id, active);
+            await Active(subtypeReading.Id, active);
         }
 
         /// <summary>
@@ -243,9 +243,9 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Same as by id: any record of the current tenant is found, active or not, so an
             // inactive one can be switched back on.
-            var set = (await GetFilteredAsync(x => x.SubtypeReadingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
+            var subtypeReading = (await GetFilteredAsync(x => x.SubtypeReadingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
             // The code is turned into an id first because Active works by id.
-            await Active(set.Id, active);
+            await Active(subtypeReading.Id, active);
         }
 
         #endregion

@@ -143,8 +143,8 @@ public class TestCheckListAttributeService : BaseRepository<CatTestCheckListAttr
     {
         // Looking the record up first means only an existing record in the current tenant, active
         // or not, reaches Active. Any other id throws 404 before the flag changes.
-        var token = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(token.Id, active);
+        var testCheckListAttribute = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(testCheckListAttribute.Id, active);
     }
 
 }

@@ -155,8 +155,8 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var c = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(c.Id, active);
+        var testCheckList = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(testCheckList.Id, active);
     }
 
     /// <summary>
@@ -165,7 +165,7 @@ public class TestCheckListService : BaseRepository<CatTestCheckList, ViewCatTest
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var c = (await GetFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-        await Active(c.Id, active);
+        var testCheckList = (await GetFilteredAsync(x => x.TestCheckListCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        await Active(testCheckList.Id, active);
     }
 }

@@ -234,11 +234,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveById(int id, bool active)
         {
-            var objectGlobal = (await GetFilteredAsync(x =>
+            var typeContract = (await GetFilteredAsync(x =>
                 x.Id == id &&
                 x.Eid == _global.Eid))
                 .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(objectGlobal.Id, active);
+            await Active(typeContract.Id, active);
         }
 
         /// <summary>
@@ -246,11 +246,11 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task SetActiveByCode(string code, bool active)
         {
-            var objectGlobal = (await GetFilteredAsync(x =>
+            var typeContract = (await GetFilteredAsync(x =>
                 x.TypeContractCode == code &&
                 x.Eid == _global.Eid))
                 .FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(objectGlobal.Id, active);
+            await Active(typeContract.Id, active);
         }
 
         #endregion

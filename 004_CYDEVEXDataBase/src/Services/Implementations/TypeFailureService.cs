@@ -177,15 +177,15 @@ public class TypeFailureService : BaseRepository<EquTypeFailure, ViewEquTypeFail
     {
         // The lookup finds any record of the current company, active or not, so an inactive one
         // can be reactivated through this method; any other id fails with NotFound.
-        var session = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        await Active(session.Id, active);
+        var typeFailure = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        await Active(typeFailure.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // Same rule as SetActiveById: the code must resolve to a record of the current company,
         // active or not, and the resolved id is what gets switched.
-        var session = (await GetFilteredAsync(x => x.TypeFailureCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        await Active(session.Id, active);
+        var typeFailure = (await GetFilteredAsync(x => x.TypeFailureCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+        await Active(typeFailure.Id, active);
     }
 }

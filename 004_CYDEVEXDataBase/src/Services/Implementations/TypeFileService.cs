@@ -193,8 +193,8 @@ public class TypeFileService : BaseRepository<GenTypeFile, ViewGenTypeFile, View
     /// </summary>
     public async Task<GenTypeFileObject> Insert(GenTypeFileObject input)
     {
-        var appList = await BulkInsert(new List<GenTypeFileObject>() { input });
-        return appList.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
+        var typeFiles = await BulkInsert(new List<GenTypeFileObject>() { input });
+        return typeFiles.FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
     }
 
     public async Task<List<GenTypeFileObject>> BulkInsert(List<GenTypeFileObject> input)
@@ -224,11 +224,11 @@ public class TypeFileService : BaseRepository<GenTypeFile, ViewGenTypeFile, View
     /// </summary>
     public async Task SetActiveById(int id, bool active)
     {
-        var toControl = (await GetFilteredAsync(x =>
+        var typeFile = (await GetFilteredAsync(x =>
             x.Id == id &&
             x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
-        await Active(toControl.Id, active);
+        await Active(typeFile.Id, active);
     }
 
     /// <summary>
@@ -236,10 +236,10 @@ public class TypeFileService : BaseRepository<GenTypeFile, ViewGenTypeFile, View
     /// </summary>
     public async Task SetActiveByCode(string code, bool active)
     {
-        var toControl = (await GetFilteredAsync(x =>
+        var typeFile = (await GetFilteredAsync(x =>
             x.TypeFileCode == code &&
             x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
-        await Active(toControl.Id, active);
+        await Active(typeFile.Id, active);
     }
 }

@@ -148,15 +148,15 @@ namespace CYDEVEX.DataBase.Services.Implementations
 		{
 			// Only a record of the current tenant, active or not, passes this lookup. Otherwise
 			// NotFound is thrown and the flag is left unchanged.
-			var config = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-			await Active(config.Id, active);
+			var typePending = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+			await Active(typePending.Id, active);
 		}
 		public async Task SetActiveByCode(string code, bool active)
 		{
 			// The id found by code is passed on, so the same tenant and active rules as in
 			// SetActiveById apply.
-			var config = (await GetFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-			await Active(config.Id, active);
+			var typePending = (await GetFilteredAsync(x => x.TypePendingCode == code && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+			await Active(typePending.Id, active);
 		}
 	}
 }

@@ -181,19 +181,19 @@ public class TypeServiceService : BaseRepository<GenTypeService, ViewGenTypeServ
     {
         // Looking the record up first restricts toggling to records of the current tenant,
         // whether they are currently active or not.
-        var func = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
+        var typeService = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault()
                    ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        await Active(func.Id, active);
+        await Active(typeService.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to an id first because Active works by id; the same tenant
         // restriction applies.
-        var func = (await GetFilteredAsync(x => x.TypeServiceCode == code && x.Eid == _global.Eid)).FirstOrDefault()
+        var typeService = (await GetFilteredAsync(x => x.TypeServiceCode == code && x.Eid == _global.Eid)).FirstOrDefault()
                    ?? throw new ApiException(StatusCodeEnum.NotFound);
 
-        await Active(func.Id, active);
+        await Active(typeService.Id, active);
     }
 }

@@ -37,20 +37,20 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // Eid and Active are part of the filter, so another company's entry or an inactive one
             // gives the same 404 as a missing id.
-            var all = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var workCatalogs = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return workCatalogs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisWorkCatalogObject> GetFullById(int id)
         {
-            var all = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var workCatalogs = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return workCatalogs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public async Task<ViewDisWorkCatalogBaseObject> GetBaseById(int id)
         {
-            var all = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            var workCatalogs = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+            return workCatalogs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         }
 
         public Task<List<DisWorkCatalogObject>> GetSetByIds(List<int> ids)
@@ -105,10 +105,10 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<DisWorkCatalogObject> Insert(DisWorkCatalogObject input)
         {
-            var all = await BulkInsert(new List<DisWorkCatalogObject> { input });
+            var workCatalogs = await BulkInsert(new List<DisWorkCatalogObject> { input });
             // A single insert goes through the bulk path. An empty result is reported as 400
             // rather than returning null.
-            return all.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
+            return workCatalogs.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
         public async Task<List<DisWorkCatalogObject>> BulkInsert(List<DisWorkCatalogObject> input)
@@ -133,8 +133,8 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // This lookup applies the same company filter as GetById but not the active one, so an
             // inactive entry can be reactivated. Only the id it returns is passed to Active.
-            var task = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
-            await Active(task.Id, active);
+            var workCatalog = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+            await Active(workCatalog.Id, active);
         }
     }
 }
