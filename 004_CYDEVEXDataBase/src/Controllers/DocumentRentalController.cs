@@ -49,10 +49,8 @@ namespace CYDEVEX.DataBase.Controllers
         {
             // The bare id route returns the FullObject type, while the "/full" route returns
             // ViewDocDocumentRentalObject. A client picks the shape by the route suffix, not by
-            // the word in it. The explicit cast throws InvalidCastException if the service hands
-            // back any other runtime type. It does not reject null, so a null result would be
-            // wrapped as success data.
-            var result = (ViewDocDocumentRentalFullObject)await _documentRentalService.GetById(id);
+            // the word in it.
+            var result = await _documentRentalService.GetById(id);
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
 
@@ -70,10 +68,10 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<dynamic>> GetFullById(int id)
         {
-            // This cast is to ViewDocDocumentRentalObject, not the FullObject type used by the
+            // This result is a ViewDocDocumentRentalObject, not the FullObject type used by the
             // bare id route. The ProducesResponseType above must name the same type, or Swagger
             // documents the wrong shape.
-            var result = (ViewDocDocumentRentalObject)await _documentRentalService.GetFullById(id);
+            var result = await _documentRentalService.GetFullById(id);
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
 
@@ -91,9 +89,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<dynamic>> GetBaseById(int id)
         {
-            // The base shape is cast the same way. A mismatch between this cast and what
-            // GetBaseById yields surfaces as an exception, not as an empty envelope.
-            var result = (ViewDocDocumentRentalBaseObject)await _documentRentalService.GetBaseById(id);
+            var result = await _documentRentalService.GetBaseById(id);
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
 
@@ -245,7 +241,7 @@ namespace CYDEVEX.DataBase.Controllers
             // without the other makes the envelope disagree with the transport status. This uses
             // SetResponseWithData with an explicit code rather than the success helper used by the
             // reads.
-            var result = (ViewDocDocumentRentalFullObject)await _documentRentalService.Insert(documentRental);
+            var result = await _documentRentalService.Insert(documentRental);
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
@@ -262,9 +258,7 @@ namespace CYDEVEX.DataBase.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<dynamic>> BulkInsert([FromBody] List<ViewDocDocumentRentalFullObject> documentRentals)
         {
-            // The service result is cast to a concrete List, so a different collection type from
-            // the service throws here instead of being serialized.
-            var result = (List<ViewDocDocumentRentalFullObject>)await _documentRentalService.BulkInsert(documentRentals);
+            var result = await _documentRentalService.BulkInsert(documentRentals);
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 

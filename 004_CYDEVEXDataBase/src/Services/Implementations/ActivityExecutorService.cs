@@ -34,21 +34,21 @@ public class ActivityExecutorService : BaseRepository<ProActivityExecutor, ViewP
     {
         // Every lookup by id filters on the current tenant and on active records, so an id from
         // another tenant looks exactly the same as a missing one.
-        var activityExecutor = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ProActivityExecutor>;
+        var activityExecutor = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
         return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityExecutorObject> GetFullById(int id)
     {
-        var activityExecutor = (await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ViewProActivityExecutor>;
+        var activityExecutor = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
         return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewProActivityExecutorBaseObject> GetBaseById(int id)
     {
-        var activityExecutor = (await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true)) as IEnumerable<ViewProActivityExecutorBase>;
+        var activityExecutor = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active == true);
 
         return activityExecutor.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
