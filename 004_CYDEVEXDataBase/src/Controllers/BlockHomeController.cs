@@ -239,7 +239,7 @@ namespace CYDEVEX.DataBase.Controllers
         {
             var result = await _blockHomeService.Insert(blockHome);
 
-            // This answers 201 with the envelope built for CREATED but sets no Location header.
+            // This answers 201 with the envelope built for Created but sets no Location header.
             // Clients must read the new record from the returned data.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result));
         }

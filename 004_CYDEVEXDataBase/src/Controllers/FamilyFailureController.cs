@@ -354,7 +354,7 @@ public class FamilyFailureController : ControllerBase
         // The list goes to the service as one operation. An empty array is not rejected here.
         var result = await _familyFailureService.BulkInsert(familyFailures);
         // The null-forgiving operator works the same way as in the single insert. The 201 status
-        // and CREATED code are set here for the whole batch. This action does not report records
+        // and Created code are set here for the whole batch. This action does not report records
         // that were inserted separately from ones that were not.
         return StatusCode(201, ResponseHelper.SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, result!));
     }

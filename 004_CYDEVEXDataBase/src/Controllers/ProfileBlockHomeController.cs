@@ -183,7 +183,7 @@ public class ProfileBlockHomeController : ControllerBase
         Transverse.Models.Objects.SegProfileBlockHomeObject insertedProfileBlockHome = await _profileBlockHomeService.Insert(profileBlockHome);
 
         // StatusCode is used instead of Created or CreatedAtAction, so the reply carries no
-        // Location header. The CREATED code is passed twice: once for the HTTP status and once for
+        // Location header. The Created code is passed twice: once for the HTTP status and once for
         // the code inside the envelope. Both must change together.
         return StatusCode((int)CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, ResponseHelper.SetResponseWithData(CYDEVEX.Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, insertedProfileBlockHome));
     }

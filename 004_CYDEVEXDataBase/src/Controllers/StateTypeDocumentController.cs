@@ -418,7 +418,7 @@ namespace CYDEVEX.DataBase.Controllers
             var inserted = await _stateTypeDocumentService.Insert(stateTypeDocument);
 
             // StatusCode(201, ...) sends no Location header, unlike CreatedAtAction. The body uses
-            // the CREATED code so it matches the status line.
+            // the Created code so it matches the status line.
             return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
         }
 
@@ -443,7 +443,7 @@ namespace CYDEVEX.DataBase.Controllers
             // is handled depends on the service.
             var inserted = await _stateTypeDocumentService.BulkInsert(stateTypeDocuments);
 
-            // This mirrors the single insert, returning a 201 with the CREATED code and the
+            // This mirrors the single insert, returning a 201 with the Created code and the
             // service's returned list.
             return StatusCode(201, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, inserted));
         }

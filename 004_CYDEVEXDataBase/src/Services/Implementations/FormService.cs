@@ -46,7 +46,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task<GenFormObject> GetById(int id)
         {
-            // FirstOrDefault plus the throw turns an empty result into NOTFOUND. Callers never
+            // FirstOrDefault plus the throw turns an empty result into NotFound. Callers never
             // receive null, and many methods below call this only to get that check.
             return (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active)).FirstOrDefault()
                 ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
@@ -161,7 +161,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<GenFormObject> Insert(GenFormObject input)
         {
             // Wrapping the single item in a list reuses the bulk path. An empty result from it is
-            // reported as BAD_REQUEST, not as null.
+            // reported as BadRequest, not as null.
             return (await BulkInsert(new List<GenFormObject> { input })).FirstOrDefault()
                 ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.BadRequest);
         }
@@ -177,7 +177,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
 
         public async Task Update(GenFormObject input)
         {
-            // This throws NOTFOUND before anything is written, so an update can only target an
+            // This throws NotFound before anything is written, so an update can only target an
             // active form of the current tenant.
             await GetById(input.Id);
 
@@ -196,7 +196,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task SetActiveById(int id, bool active)
         {
             // The id is taken from the loaded form, so a missing or foreign id fails here with
-            // NOTFOUND before the active flag is changed.
+            // NotFound before the active flag is changed.
             var obj = (await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid)).FirstOrDefault() ?? throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
             await Active(obj.Id, active);
@@ -243,7 +243,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
             // are passed so it can apply its own scoping.
             List<GenForm> result = await Execute<GenForm>($"EXEC [_Get_formulario_genealogy_desc] {id}, {_global.IdUser}, {_global.Eid}, {_global.Uid}");
 
-            // If the requested form is not among the returned rows, the call counts as NOTFOUND,
+            // If the requested form is not among the returned rows, the call counts as NotFound,
             // even when other rows came back.
             if (!result.Any(x => x.Id == id)) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
@@ -258,7 +258,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             List<GenForm> result = await Execute<GenForm>($"EXEC [_GetFormByFunctionalityAndIdObject] {idFunctionality}, {idObject}, {_global.IdUser}, {_global.Eid}");
 
-            // An empty result becomes NOTFOUND. When several rows come back, only the first is
+            // An empty result becomes NotFound. When several rows come back, only the first is
             // mapped.
             if(result.Count == 0) throw new ApiException(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.NotFound);
 
