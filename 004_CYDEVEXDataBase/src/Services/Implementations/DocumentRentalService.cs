@@ -37,7 +37,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         public async Task<ViewDocDocumentRentalFullObject> GetById(int id)
         {
             // All single-record reads filter on id, the current tenant's Eid and Active, so a
-            // record of another tenant or an inactive one is reported as NotFound404 rather than
+            // record of another tenant or an inactive one is reported as NotFound rather than
             // returned.
             var Query = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
             ViewDocDocumentRentalFullObject mObject = Query.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
@@ -102,22 +102,22 @@ namespace CYDEVEX.DataBase.Services.Implementations
         /// </summary>
         public async Task<List<ViewDocDocumentRentalFullObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleFulls = await base.GetAllData<ViewDocDocumentRentalFull>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalFullObject>>(mViewRessourceVehicleFulls);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRentalFull>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalFullObject>>(documentRentals);
             return mList;
         }
 
         public async Task<List<ViewDocDocumentRentalObject>> GetAllFull(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleFulls = await base.GetAllData<ViewDocDocumentRental>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalObject>>(mViewRessourceVehicleFulls);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRental>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalObject>>(documentRentals);
             return mList;
         }
 
         public async Task<List<ViewDocDocumentRentalBaseObject>> GetAllBase(string cmmKeyword, string? spName = null, int? foreignValue = null)
         {
-            var mViewRessourceVehicleBases = await base.GetAllData<ViewDocDocumentRentalBase>(spName, foreignValue, cmmKeyword);
-            var mList = _mapper.Map<List<ViewDocDocumentRentalBaseObject>>(mViewRessourceVehicleBases);
+            var documentRentals = await base.GetAllData<ViewDocDocumentRentalBase>(spName, foreignValue, cmmKeyword);
+            var mList = _mapper.Map<List<ViewDocDocumentRentalBaseObject>>(documentRentals);
             return mList;
         }
 
@@ -125,7 +125,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             var newInsert = await BulkInsert(new List<ViewDocDocumentRentalFullObject>() { input });
             // Insert reuses the bulk path with a one-item list; an empty result from the bulk
-            // insert is reported as BadRequest400.
+            // insert is reported as BadRequest.
             return newInsert.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
         }
 
@@ -139,7 +139,7 @@ namespace CYDEVEX.DataBase.Services.Implementations
         {
             // The fetch checks first that the record exists, is active and belongs to the current
             // tenant; without it an update could reach another tenant's or an inactive row. A miss
-            // throws NotFound404 before anything is written.
+            // throws NotFound before anything is written.
             var dataBaseObject = await GetById(input.Id);
             await BulkUpdate(new List<ViewDocDocumentRentalFullObject>() { input });
         }

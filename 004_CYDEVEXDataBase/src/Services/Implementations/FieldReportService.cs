@@ -37,27 +37,27 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // Every lookup filters on id, the current tenant's Eid and Active together, so another
         // tenant's or a deactivated record is reported exactly like a missing one.
-        var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullById(int id)
     {
-        var crsRes = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseById(int id)
     {
-        var crsRes = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewBaseFilteredAsync(x => x.Id == id && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public Task<List<RepFieldReportObject>> GetSetByIds(List<int> ids)
     {
         // The join keeps only ids present in the list and in the current tenant's active rows;
         // unknown ids are dropped silently, and an empty list gives an empty result rather than
-        // NotFound404.
+        // NotFound.
         var fieldReports =
             from fieldReport in _context.Set<RepFieldReport>()
             join idsObject in ids on fieldReport.Id equals idsObject
@@ -91,20 +91,20 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task<RepFieldReportObject> GetByCode(string code)
     {
         // FirstOrDefault takes the first match if several active records share a code.
-        var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportObject> GetFullByCode(string code)
     {
-        var crsRes = await GetViewFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<ViewRepFieldReportBaseObject> GetBaseByCode(string code)
     {
-        var crsRes = await GetViewBaseFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
-        return crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetViewBaseFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid && x.Active);
+        return fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
     }
 
     public async Task<List<RepFieldReportObject>> GetAll(string cmmKeyword, string? spName = null, int? foreignValue = null)
@@ -125,7 +125,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task<RepFieldReportObject> Insert(RepFieldReportObject input)
     {
         // A single record goes through the bulk path as a one-item list; if nothing comes back,
-        // BadRequest400 is raised.
+        // BadRequest is raised.
         var result = await BulkInsert([input]);
         return result.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.BadRequest);
     }
@@ -138,7 +138,7 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     public async Task Update(RepFieldReportObject input)
     {
         // The lookup runs before the update so that an id outside the current tenant, inactive or
-        // absent raises NotFound404 and nothing is written; the fetched object itself is not used.
+        // absent raises NotFound and nothing is written; the fetched object itself is not used.
         var obj = await GetById(input.Id);
         await BulkUpdate([input]);
     }
@@ -152,17 +152,17 @@ public class FieldReportService : BaseRepository<RepFieldReport, ViewRepFieldRep
     {
         // Records of the current tenant pass this lookup whether active or not, so an inactive
         // id can be reactivated; an id with no match raises NotFound before Active is called.
-        var crsRes = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
-        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        var fieldReports = await GetFilteredAsync(x => x.Id == id && x.Eid == _global.Eid);
+        var obj = fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 
     public async Task SetActiveByCode(string code, bool active)
     {
         // The code is resolved to an id under the same tenant filter, active or not; a code with no
-        // match raises NotFound404.
-        var crsRes = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
-        var obj = crsRes.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
+        // match raises NotFound.
+        var fieldReports = await GetFilteredAsync(x => x.FieldReportCode == code && x.Eid == _global.Eid);
+        var obj = fieldReports.FirstOrDefault() ?? throw new ApiException(StatusCodeEnum.NotFound);
         await Active(obj.Id, active);
     }
 }
