@@ -26,7 +26,7 @@ namespace CYDEVEX.Messenger.Repository
         /// Ejecuta un endpoint que se envía externamente
         /// </summary>
         /// <param name="input">Input.Url con el endpoint, Input.Method con el método Http y Input.Data con los datos</param>
-        /// <returns>BaseApiResponseWithData con StatusCode API_200_OK y la respuesta del endpoint en Data</returns>
+        /// <returns>BaseApiResponseWithData con StatusCode StatusCodeEnum.OK y la respuesta del endpoint en Data</returns>
         public async Task<BaseApiResponse> ExecuteEndpoint(ExecuteEndpoint.Input input)
         {
             //PARAMS
