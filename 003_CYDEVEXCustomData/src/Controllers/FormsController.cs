@@ -292,7 +292,7 @@ namespace CYDEVEX.CustomData.Controllers
             var result = await _formsService.InsertObjectForm(request);
             // The HTTP status 201 and the Created code inside the envelope are set separately.
             // Change both together, or the status line and the body will disagree.
-            return StatusCode(201, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
+            return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(ResponseCode.StatusCodeEnum.Created, result));
         }
 
         /// <summary>
