@@ -1195,7 +1195,7 @@ public class FormsService : IFormsService
     private static List<InsertSignatureRequest> MapSignatureAttributes(ref MapAttributes.Input input)
     {
         // Fields whose type id is this value are treated as signatures.
-        const int idSignTypeData = 5;
+        const int idSignTypeData = (int)TypeDataEnum.Sign;
         List<InsertSignatureRequest> request = [];
         // Only signature fields that arrive with content are used. Each one becomes a signature
         // insert request keyed by the hash of that content.
