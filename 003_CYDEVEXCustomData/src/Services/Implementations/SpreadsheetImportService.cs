@@ -114,7 +114,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
 
         // A sheet counts as stalled when every row it had going into this pass was held back
         // again, so nothing it depends on was resolved.
-        int sheetsSucceeded = workbookInput.Join(
+        int sheetsStalled = workbookInput.Join(
             workbookOnHold,
             init => init.Worksheet.TableName,
             onHold => onHold.Worksheet.TableName,
@@ -126,7 +126,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
         // Another held pass is allowed only while some sheet still made progress. If every sheet
         // stalled, the next pass runs with holding disabled, so unresolved foreign codes become
         // row errors and the recursion ends.
-        allowKeepRows = sheetsSucceeded < workbookInput.Count;
+        allowKeepRows = sheetsStalled < workbookInput.Count;
 
         // Recursion ends when nothing is held back, because an empty input returns at once.
         // Results from deeper passes are merged by sheet name, so each sheet reports once with
@@ -428,10 +428,10 @@ public class SpreadsheetImportService : ISpreadsheetImportService
         {
             defaultColumn = GetIdentifierColumn(dataStructured);
 
-            DataColumn foreignKeyColumn = columns.First(x => x.ColumnName.EndsWith("-" + defaultColumn));
-            defaultValue = dataRow[foreignKeyColumn].ToString() ?? string.Empty;
+            DataColumn identifierColumn = columns.First(x => x.ColumnName.EndsWith("-" + defaultColumn));
+            defaultValue = dataRow[identifierColumn].ToString() ?? string.Empty;
 
-            if (dataStructured.DataList.GetByKeyValue(defaultColumn, dataRow[foreignKeyColumn])?["id"]?.TryGetValue(out int id) == true)
+            if (dataStructured.DataList.GetByKeyValue(defaultColumn, dataRow[identifierColumn])?["id"]?.TryGetValue(out int id) == true)
             {
                 dataRow["id-id"] = id;
                 return (true, null);
@@ -516,10 +516,10 @@ public class SpreadsheetImportService : ISpreadsheetImportService
     /// </summary>
     private static Task<DataTable> AssignDefaultValues(DataTable dataTable)
     {
-        List<DataColumn> dateTimeColumns = dataTable.Columns.Cast<DataColumn>().ToList();
+        List<DataColumn> columns = dataTable.Columns.Cast<DataColumn>().ToList();
         foreach (var item in BaseObjectDictionary.Dictionary.Keys)
         {
-            DataColumn? columnTable = dateTimeColumns.FirstOrDefault(x => x.ColumnName.StartsWith(item + "-"));
+            DataColumn? columnTable = columns.FirstOrDefault(x => x.ColumnName.StartsWith(item + "-"));
             if (columnTable is not null)
                 dataTable.Columns[columnTable.ColumnName].DefaultValue = columnTable.DataType.GetDefaultValue();
         }
