@@ -234,8 +234,8 @@ public class FormsService : IFormsService
 
     public async Task<GetObjectFormByIdWithValuesResponse> GetObjectFormByIdWithValues(int id, int idOject)
     {
-        var formObjectTask = await _formService.GetFullById(id);
-        var form = formObjectTask ?? throw new ApiException(StatusCodeEnum.NotFound, "form");
+        var formObject = await _formService.GetFullById(id);
+        var form = formObject ?? throw new ApiException(StatusCodeEnum.NotFound, "form");
         var detailForms = await _detailFormService.GetDetailFormFullByIdForm(form.Id);
 
         // A form without detail forms is treated as not found.
