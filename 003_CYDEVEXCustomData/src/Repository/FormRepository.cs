@@ -39,10 +39,10 @@ public class FormRepository
     /// </summary>
     public async Task<GenFormObject> GetById(int id)
     {
-        var table = await _dataBaseRepository.GetById<GenFormObject>(
+        var form = await _dataBaseRepository.GetById<GenFormObject>(
             "form", id);
 
-        return table;
+        return form;
     }
     
     public async Task<List<GenFormObject>> GetFormAndSubFormsById(int id)
