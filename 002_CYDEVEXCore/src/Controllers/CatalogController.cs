@@ -543,7 +543,7 @@ public class CatalogController : ControllerBase
     {
         // Unlike the other endpoints, the service result is returned as is, with no AutoMapper
         // step, so the JSON shape is whatever GetCatalogsByStoragesResponse exposes. This action
-        // also wraps it with SetResponseWithData and an explicit Success200 code rather than the
+        // also wraps it with SetResponseWithData and an explicit OK code rather than the
         // SetSuccessResponseWithData extension. Changing the response type changes the public
         // contract directly.
         GetCatalogsByStoragesResponse result = await _catalogService.GetCatalogsByStorages(request);

@@ -49,7 +49,7 @@ public class MaintenancePlanController : ControllerBase
         // No exception is caught in this action. A failure in the service leaves the action
         // unhandled, and whatever pipeline handling exists shapes the error response.
         GenerateProjectionResponse response = await _maintenancePlanService.GenerateProjection(request);
-        // The envelope code (REQUEST_CODE_200) is passed separately from Ok(). If one of the two
+        // The envelope code (OK) is passed separately from Ok(). If one of the two
         // changes, change the other too, or the body and the HTTP status will disagree.
         return Ok(ResponseHelper
             .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.OK, response));
@@ -71,7 +71,7 @@ public class MaintenancePlanController : ControllerBase
     {
         GenerateDocumentsByVisitsResponse response = await _maintenancePlanService.GenerateDocumentsByVisits(request);
         // StatusCode is used instead of Created or CreatedAtAction, so the 201 response carries no
-        // Location header. The REQUEST_CODE_201 value in the envelope must stay in step with the
+        // Location header. The Created value in the envelope must stay in step with the
         // HTTP status set here.
         return StatusCode(StatusCodes.Status201Created, ResponseHelper
             .SetResponseWithData(Transverse.Models.Response.BaseApi.ResponseCode.StatusCodeEnum.Created, response));

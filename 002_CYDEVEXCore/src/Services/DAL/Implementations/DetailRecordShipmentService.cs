@@ -40,7 +40,7 @@ public class DetailRecordShipmentService(ILogger<DetailRecordShipmentService> lo
     public async Task<GenDetailRecordShipmentObject> GetById(int id, bool nullable = false)
     {
         // Ids of zero or below never reach the repository; they count as a miss and follow the
-        // same nullable rule, so GetById(0) throws NotFound404 unless nullable is true.
+        // same nullable rule, so GetById(0) throws NotFound unless nullable is true.
         var genDetailRecordShipment = id > 0 ? await _dataBaseRepository.GetById<GenDetailRecordShipmentObject>(entity: "detail-record-shipment", id: id) : null;
         // With nullable true the caller gets null despite the non-nullable return type, so it must
         // check for null itself.

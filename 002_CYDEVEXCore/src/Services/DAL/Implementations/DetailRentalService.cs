@@ -12,7 +12,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations;
 
 /// <summary>
 /// Same lookup rules as the shipment service, against the detail-rental table: plain, full and base
-/// views, with single lookups raising NotFound404 on a miss unless nullable is true.
+/// views, with single lookups raising NotFound on a miss unless nullable is true.
 /// </summary>
 public class DetailRentalService(ILogger<DetailRentalService> logger,
 	IMapper mapper, DataBaseRepository dataBaseRepository,

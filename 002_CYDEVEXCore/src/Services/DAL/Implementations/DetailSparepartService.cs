@@ -12,7 +12,7 @@ namespace CYDEVEX.Core.Services.DAL.Implementations;
 
 /// <summary>
 /// Spare part detail lookups against the detail-sparepart table, following the same rules as the
-/// other detail services: three views, and NotFound404 on a single miss unless nullable is true.
+/// other detail services: three views, and NotFound on a single miss unless nullable is true.
 /// </summary>
 public class DetailSparepartService(ILogger<DetailSparepartService> logger,
 	IMapper mapper, DataBaseRepository dataBaseRepository,
@@ -38,7 +38,7 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
     public async Task<CatDetailSparepartObject> GetById(int id, bool nullable = false)
     {
         // Non-positive ids are treated as misses without a query, so GetById(-1) throws
-        // NotFound404 unless nullable is true.
+        // NotFound unless nullable is true.
         var catDetailSparepart = id > 0 ? await _dataBaseRepository.GetById<CatDetailSparepartObject>(entity: "detail-sparepart", id: id) : null;
         // With nullable true a miss yields null despite the declared non-null type; callers must
         // handle it.
@@ -71,7 +71,7 @@ public class DetailSparepartService(ILogger<DetailSparepartService> logger,
 
     /// <summary>
     /// The code is forwarded without validation; only the repository result decides between
-    /// returning, null and NotFound404.
+    /// returning, null and NotFound.
     /// </summary>
     public async Task<CatDetailSparepartObject> GetByCode(string code, bool nullable = false)
     {

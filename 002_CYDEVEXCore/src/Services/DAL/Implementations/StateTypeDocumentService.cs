@@ -43,7 +43,7 @@ public class StateTypeDocumentService : IStateTypeDocumentService
             ? await _dataBaseRepository.GetById<DocStateTypeDocumentObject>("state-type-document", id)
             : null;
 
-        // With nullable false, a missing row becomes a NotFound404 ApiException. With nullable
+        // With nullable false, a missing row becomes a NotFound ApiException. With nullable
         // true, the caller gets null and must handle it.
         return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
@@ -141,7 +141,7 @@ public class StateTypeDocumentService : IStateTypeDocumentService
         // {0} in quotes.
         var sql = string.Format(_cydevexDataBaseOptions.GetStatesByCodeAndSubtypeDocument, code?.Replace("'", "''"), idSubtypeDocument);
         // Unlike GetByCode, a miss throws ArgumentNullException naming "stateTypeDocument", not a
-        // NotFound404. There is no nullable option.
+        // NotFound. There is no nullable option.
         var res = await _dataBaseRepository.GetOne<DocStateTypeDocumentObject>(sql) ?? throw new ArgumentNullException("stateTypeDocument");
 
         return res;

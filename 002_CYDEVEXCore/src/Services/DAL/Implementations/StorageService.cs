@@ -43,7 +43,7 @@ public class StorageService : IStorageService
             ? await _dataBaseRepository.GetById<GenStorageObject>("storage", id)
             : null;
 
-        // Without nullable, a miss raises NotFound404. With nullable, it returns null.
+        // Without nullable, a miss raises NotFound. With nullable, it returns null.
         return value ?? (nullable ? null : throw new ApiException(StatusCodeEnum.NotFound));
     }
 

@@ -42,13 +42,13 @@ public class UseSectionAttributeService : IUseSectionAttributeService
 
     #region Obtener ById
     /// <summary>
-    /// Returns the attribute-section usage with this id; if none exists it throws NotFound404
+    /// Returns the attribute-section usage with this id; if none exists it throws NotFound
     /// unless nullable is true, in which case it returns null.
     /// </summary>
     public async Task<CatUseSectionAttributeObject> GetById(int id, bool nullable = false)
     {
         // Ids of zero or below skip the repository call and count as not found, so with nullable
-        // false they raise NotFound404.
+        // false they raise NotFound.
         var element = id > 0 ? await _dataBaseRepository.GetById<CatUseSectionAttributeObject>("use-section-attribute", id) : null;
         if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;

@@ -43,13 +43,13 @@ public class UserService : IUserService
 
     #region Obtener ById
     /// <summary>
-    /// Returns the user with this id; if none exists it throws NotFound404 unless nullable is true,
+    /// Returns the user with this id; if none exists it throws NotFound unless nullable is true,
     /// in which case it returns null.
     /// </summary>
     public async Task<SegUserObject> GetById(int id, bool nullable = false)
     {
         // Ids of zero or below skip the repository call and count as not found, so with nullable
-        // false they raise NotFound404.
+        // false they raise NotFound.
         var element = id > 0 ? await _dataBaseRepository.GetById<SegUserObject>("user", id) : null;
         if (element == null && !nullable) throw new ApiException(StatusCodeEnum.NotFound);
         return element;
@@ -171,7 +171,7 @@ public class UserService : IUserService
     public async Task<SegUserObject> GetCurrentUser()
     {
         // Uses the id held by the repository's global context, so a missing or non-positive IdUser
-        // raises NotFound404 rather than returning null.
+        // raises NotFound rather than returning null.
         return await GetById(_dataBaseRepository.GetGlobal().IdUser);
     }
     #endregion

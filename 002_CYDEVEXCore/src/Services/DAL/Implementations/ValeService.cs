@@ -42,7 +42,7 @@ public class ValeService : IValeService
 
     #region Obtener ById
     /// <summary>
-    /// Returns the voucher with this id; if none exists it throws NotFound404 unless nullable is
+    /// Returns the voucher with this id; if none exists it throws NotFound unless nullable is
     /// true, in which case it returns null.
     /// </summary>
     public async Task<OrtValeObject> GetById(int id, bool nullable = false)
