@@ -69,14 +69,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or less skip the repository and count as not found. For example,
             // GetById(-3) throws NotFound, while GetById(-3, true) returns null.
-            EquRentalObject? recordShipment = id > 0 ? await _dataBaseRepository.GetById<EquRentalObject>("rental", id) : null;
+            EquRentalObject? rental = id > 0 ? await _dataBaseRepository.GetById<EquRentalObject>("rental", id) : null;
             // When nullable is true, null is returned in spite of the non-nullable return type, so
             // the caller has to check for it.
-            if (recordShipment is null && !nullable)
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>
@@ -87,12 +87,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquRentalObject> GetFullById(int id, bool nullable = false)
         {
             // Full view. It keeps the same id > 0 guard and the same NotFound rule as GetById.
-            ViewEquRentalObject? recordShipment = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquRentalObject>("rental", id) : null;
-            if (recordShipment is null && !nullable)
+            ViewEquRentalObject? rental = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquRentalObject>("rental", id) : null;
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>
@@ -103,12 +103,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquRentalBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // Base view. It keeps the same id > 0 guard and the same NotFound rule as GetById.
-            ViewEquRentalBaseObject? recordShipment = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquRentalBaseObject>("rental", id) : null;
-            if (recordShipment is null && !nullable)
+            ViewEquRentalBaseObject? rental = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquRentalBaseObject>("rental", id) : null;
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>
@@ -151,12 +151,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code is not checked before the call, so null or empty codes go to the
             // repository. A null result throws NotFound unless nullable is set.
-            EquRentalObject? recordShipment = await _dataBaseRepository.GetByCode<EquRentalObject>("rental", code);
-            if (recordShipment is null && !nullable)
+            EquRentalObject? rental = await _dataBaseRepository.GetByCode<EquRentalObject>("rental", code);
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>
@@ -167,12 +167,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquRentalObject> GetFullByCode(string code, bool nullable = false)
         {
             // Full view of GetByCode, with the same NotFound rule.
-            ViewEquRentalObject? recordShipment = await _dataBaseRepository.GetFullByCode<ViewEquRentalObject>("rental", code);
-            if (recordShipment is null && !nullable)
+            ViewEquRentalObject? rental = await _dataBaseRepository.GetFullByCode<ViewEquRentalObject>("rental", code);
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>
@@ -183,12 +183,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquRentalBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             // Base view of GetByCode, with the same NotFound rule.
-            ViewEquRentalBaseObject? recordShipment = await _dataBaseRepository.GetBaseByCode<ViewEquRentalBaseObject>("rental", code);
-            if (recordShipment is null && !nullable)
+            ViewEquRentalBaseObject? rental = await _dataBaseRepository.GetBaseByCode<ViewEquRentalBaseObject>("rental", code);
+            if (rental is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return rental;
         }
 
         /// <summary>

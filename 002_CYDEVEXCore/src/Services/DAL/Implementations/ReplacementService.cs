@@ -70,14 +70,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or less are not sent to the repository and are handled as missing. For
             // example, GetById(0) throws NotFound, while GetById(0, true) returns null.
-            CatReplacementObject? recordShipment = id > 0 ? await _dataBaseRepository.GetById<CatReplacementObject>("replacement", id) : null;
+            CatReplacementObject? replacement = id > 0 ? await _dataBaseRepository.GetById<CatReplacementObject>("replacement", id) : null;
             // With nullable true, a missing item comes back as null even though the return type is
             // not nullable.
-            if (recordShipment is null && !nullable)
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>
@@ -88,12 +88,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCatReplacementObject> GetFullById(int id, bool nullable = false)
         {
             // Full view. It follows the same id > 0 guard and the same NotFound rule as GetById.
-            ViewCatReplacementObject? recordShipment = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatReplacementObject>("replacement", id) : null;
-            if (recordShipment is null && !nullable)
+            ViewCatReplacementObject? replacement = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatReplacementObject>("replacement", id) : null;
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>
@@ -104,12 +104,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCatReplacementBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // Base view. It follows the same id > 0 guard and the same NotFound rule as GetById.
-            ViewCatReplacementBaseObject? recordShipment = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatReplacementBaseObject>("replacement", id) : null;
-            if (recordShipment is null && !nullable)
+            ViewCatReplacementBaseObject? replacement = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatReplacementBaseObject>("replacement", id) : null;
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>
@@ -152,12 +152,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Codes get no guard, so a null or empty code still reaches the repository. A null
             // result throws NotFound unless nullable is true.
-            CatReplacementObject? recordShipment = await _dataBaseRepository.GetByCode<CatReplacementObject>("replacement", code);
-            if (recordShipment is null && !nullable)
+            CatReplacementObject? replacement = await _dataBaseRepository.GetByCode<CatReplacementObject>("replacement", code);
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>
@@ -168,12 +168,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCatReplacementObject> GetFullByCode(string code, bool nullable = false)
         {
             // Full view of GetByCode, with the same NotFound rule.
-            ViewCatReplacementObject? recordShipment = await _dataBaseRepository.GetFullByCode<ViewCatReplacementObject>("replacement", code);
-            if (recordShipment is null && !nullable)
+            ViewCatReplacementObject? replacement = await _dataBaseRepository.GetFullByCode<ViewCatReplacementObject>("replacement", code);
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>
@@ -184,12 +184,12 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewCatReplacementBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
             // Base view of GetByCode, with the same NotFound rule.
-            ViewCatReplacementBaseObject? recordShipment = await _dataBaseRepository.GetBaseByCode<ViewCatReplacementBaseObject>("replacement", code);
-            if (recordShipment is null && !nullable)
+            ViewCatReplacementBaseObject? replacement = await _dataBaseRepository.GetBaseByCode<ViewCatReplacementBaseObject>("replacement", code);
+            if (replacement is null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
-            return recordShipment;
+            return replacement;
         }
 
         /// <summary>

@@ -60,16 +60,16 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // An id of zero or below never reaches the repository and counts as not found. So
             // GetById(0) throws 404, and GetById(0, true) returns null without a query.
-            GenSectionFormObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetById<GenSectionFormObject>("section-form", id)) : null;
+            GenSectionFormObject? oSectionForm = id > 0 ? (await _dataBaseRepository.GetById<GenSectionFormObject>("section-form", id)) : null;
 
             // nullable only turns the not-found case into a null return. Errors raised inside the
             // repository call still propagate.
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>
@@ -82,14 +82,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Same guard as GetById: non-positive ids skip the full-view query and are treated as
             // missing.
-            ViewGenSectionFormObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetFullById<ViewGenSectionFormObject>("section-form", id)) : null;
+            ViewGenSectionFormObject? oSectionForm = id > 0 ? (await _dataBaseRepository.GetFullById<ViewGenSectionFormObject>("section-form", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>
@@ -102,14 +102,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Same guard as GetById: non-positive ids skip the base-view query and are treated as
             // missing.
-            ViewGenSectionFormBaseObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewGenSectionFormBaseObject>("section-form", id)) : null;
+            ViewGenSectionFormBaseObject? oSectionForm = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewGenSectionFormBaseObject>("section-form", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Unlike the by-id methods, the code is not checked here: null or empty codes go
             // straight to the repository, and whatever it returns decides between 404 and null.
-            GenSectionFormObject? oUserInfo = await _dataBaseRepository.GetByCode<GenSectionFormObject>("section-form", code);
+            GenSectionFormObject? oSectionForm = await _dataBaseRepository.GetByCode<GenSectionFormObject>("section-form", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>
@@ -185,14 +185,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code is passed unchecked to the full-view lookup. A null result throws 404
             // unless nullable is set.
-            ViewGenSectionFormObject? oUserInfo = await _dataBaseRepository.GetFullByCode<ViewGenSectionFormObject>("section-form", code);
+            ViewGenSectionFormObject? oSectionForm = await _dataBaseRepository.GetFullByCode<ViewGenSectionFormObject>("section-form", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>
@@ -205,14 +205,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code is passed unchecked to the base-view lookup. A null result throws 404
             // unless nullable is set.
-            ViewGenSectionFormBaseObject? oUserInfo = await _dataBaseRepository.GetBaseByCode<ViewGenSectionFormBaseObject>("section-form", code);
+            ViewGenSectionFormBaseObject? oSectionForm = await _dataBaseRepository.GetBaseByCode<ViewGenSectionFormBaseObject>("section-form", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSectionForm == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSectionForm;
         }
 
         /// <summary>

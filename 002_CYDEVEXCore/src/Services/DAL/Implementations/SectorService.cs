@@ -59,16 +59,16 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or less skip the query and count as not found. That gives a 404, or null
             // when nullable is true.
-            TerSectorObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetById<TerSectorObject>("sector", id)) : null;
+            TerSectorObject? oSector = id > 0 ? (await _dataBaseRepository.GetById<TerSectorObject>("sector", id)) : null;
 
             // nullable only changes the miss into a null return. Exceptions thrown by the
             // repository still reach the caller.
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewTerSectorObject?> GetFullById(int id, bool nullable = false)
         {
             // Non-positive ids skip the full-view query, the same as GetById.
-            ViewTerSectorObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetFullById<ViewTerSectorObject>("sector", id)) : null;
+            ViewTerSectorObject? oSector = id > 0 ? (await _dataBaseRepository.GetFullById<ViewTerSectorObject>("sector", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>
@@ -99,14 +99,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewTerSectorBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             // Non-positive ids skip the base-view query, the same as GetById.
-            ViewTerSectorBaseObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewTerSectorBaseObject>("sector", id)) : null;
+            ViewTerSectorBaseObject? oSector = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewTerSectorBaseObject>("sector", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>
@@ -161,14 +161,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // There is no guard on the code, unlike the id check. Null or blank values reach the
             // repository, and only a null result triggers the 404.
-            TerSectorObject? oUserInfo = await _dataBaseRepository.GetByCode<TerSectorObject>("sector", code);
+            TerSectorObject? oSector = await _dataBaseRepository.GetByCode<TerSectorObject>("sector", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>
@@ -181,14 +181,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code goes unchecked to the full-view lookup. A miss throws 404 unless nullable
             // is set.
-            ViewTerSectorObject? oUserInfo = await _dataBaseRepository.GetFullByCode<ViewTerSectorObject>("sector", code);
+            ViewTerSectorObject? oSector = await _dataBaseRepository.GetFullByCode<ViewTerSectorObject>("sector", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>
@@ -201,14 +201,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code goes unchecked to the base-view lookup. A miss throws 404 unless nullable
             // is set.
-            ViewTerSectorBaseObject? oUserInfo = await _dataBaseRepository.GetBaseByCode<ViewTerSectorBaseObject>("sector", code);
+            ViewTerSectorBaseObject? oSector = await _dataBaseRepository.GetBaseByCode<ViewTerSectorBaseObject>("sector", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSector == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSector;
         }
 
         /// <summary>

@@ -59,16 +59,16 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // An id of zero or less is never queried and counts as missing. For example,
             // GetById(-1) throws 404, and GetById(-1, true) returns null.
-            GenSenderMailObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetById<GenSenderMailObject>("sender-mail", id)) : null;
+            GenSenderMailObject? oSenderMail = id > 0 ? (await _dataBaseRepository.GetById<GenSenderMailObject>("sender-mail", id)) : null;
 
             // The nullable flag only affects the miss case. Repository exceptions are not caught
             // here.
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenSenderMailObject?> GetFullById(int id, bool nullable = false)
         {
             // Non-positive ids bypass the full-view query and are treated as not found.
-            ViewGenSenderMailObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetFullById<ViewGenSenderMailObject>("sender-mail", id)) : null;
+            ViewGenSenderMailObject? oSenderMail = id > 0 ? (await _dataBaseRepository.GetFullById<ViewGenSenderMailObject>("sender-mail", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>
@@ -99,14 +99,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewGenSenderMailBaseObject?> GetBaseById(int id, bool nullable = false)
         {
             // Non-positive ids bypass the base-view query and are treated as not found.
-            ViewGenSenderMailBaseObject? oUserInfo = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewGenSenderMailBaseObject>("sender-mail", id)) : null;
+            ViewGenSenderMailBaseObject? oSenderMail = id > 0 ? (await _dataBaseRepository.GetBaseById<ViewGenSenderMailBaseObject>("sender-mail", id)) : null;
 
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>
@@ -161,14 +161,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code is not validated before the lookup. A null or empty code reaches the
             // repository, and only a null result produces the 404.
-            GenSenderMailObject? oUserInfo = await _dataBaseRepository.GetByCode<GenSenderMailObject>("sender-mail", code);
+            GenSenderMailObject? oSenderMail = await _dataBaseRepository.GetByCode<GenSenderMailObject>("sender-mail", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>
@@ -181,14 +181,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The full-view lookup by code works the same way: the input is unchecked, and a null
             // result throws 404 unless nullable is set.
-            ViewGenSenderMailObject? oUserInfo = await _dataBaseRepository.GetFullByCode<ViewGenSenderMailObject>("sender-mail", code);
+            ViewGenSenderMailObject? oSenderMail = await _dataBaseRepository.GetFullByCode<ViewGenSenderMailObject>("sender-mail", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>
@@ -201,14 +201,14 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The base-view lookup by code works the same way: the input is unchecked, and a null
             // result throws 404 unless nullable is set.
-            ViewGenSenderMailBaseObject? oUserInfo = await _dataBaseRepository.GetBaseByCode<ViewGenSenderMailBaseObject>("sender-mail", code);
+            ViewGenSenderMailBaseObject? oSenderMail = await _dataBaseRepository.GetBaseByCode<ViewGenSenderMailBaseObject>("sender-mail", code);
 
-            if (oUserInfo == null && !nullable)
+            if (oSenderMail == null && !nullable)
             {
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
             }
 
-            return oUserInfo;
+            return oSenderMail;
         }
 
         /// <summary>

@@ -71,10 +71,10 @@ public class TaskService : ITaskService
     {
         // Ids of zero or below never reach the repository and are treated as missing. So
         // GetById(0) throws NotFound, and GetById(0, true) returns null.
-        DocTaskObject document = id > 0 ? await _dataBaseRepository.GetById<DocTaskObject>("task", id) : default;
-        if (document == null && !nullable)
+        DocTaskObject task = id > 0 ? await _dataBaseRepository.GetById<DocTaskObject>("task", id) : default;
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
 
     
@@ -90,10 +90,10 @@ public class TaskService : ITaskService
     {
         // Uses the same rule as GetById: a non-positive id skips the query and counts as not
         // found.
-        ViewDocTaskObject document = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocTaskObject>("task", id) : default;
-        if (document == null && !nullable)
+        ViewDocTaskObject task = id > 0 ? await _dataBaseRepository.GetFullById<ViewDocTaskObject>("task", id) : default;
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
 
     /// <summary>
@@ -108,10 +108,10 @@ public class TaskService : ITaskService
     {
         // Uses the same rule as GetById: a non-positive id skips the query and counts as not
         // found.
-        ViewDocTaskBaseObject document = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocTaskBaseObject>("task", id) : default;
-        if (document == null && !nullable)
+        ViewDocTaskBaseObject task = id > 0 ? await _dataBaseRepository.GetBaseById<ViewDocTaskBaseObject>("task", id) : default;
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
 
     #endregion
@@ -129,8 +129,8 @@ public class TaskService : ITaskService
         // An empty list returns a new empty list without a query. A null list throws
         // NullReferenceException on Count. Ids with no match get no error, so the result can be
         // shorter than the input.
-        List<DocTaskObject> documents = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<DocTaskObject>("task", ids) : new List<DocTaskObject>();
-        return documents;
+        List<DocTaskObject> tasks = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<DocTaskObject>("task", ids) : new List<DocTaskObject>();
+        return tasks;
     }
     
     /// <summary>
@@ -143,10 +143,10 @@ public class TaskService : ITaskService
     public async Task<List<ViewDocTaskObject>> GetFullSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids are not reported.
-        List<ViewDocTaskObject> documents = ids.Count > 0
+        List<ViewDocTaskObject> tasks = ids.Count > 0
             ? await _dataBaseRepository.GetFullSetByIds<ViewDocTaskObject>("task", ids)
             : new List<ViewDocTaskObject>();
-        return documents;
+        return tasks;
     }
     
     /// <summary>
@@ -159,10 +159,10 @@ public class TaskService : ITaskService
     public async Task<List<ViewDocTaskBaseObject>> GetBaseSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids are not reported.
-        List<ViewDocTaskBaseObject> documents = ids.Count > 0
+        List<ViewDocTaskBaseObject> tasks = ids.Count > 0
             ? await _dataBaseRepository.GetBaseSetByIds<ViewDocTaskBaseObject>("task", ids)
             : new List<ViewDocTaskBaseObject>();
-        return documents;
+        return tasks;
     }
 
     #endregion
@@ -180,10 +180,10 @@ public class TaskService : ITaskService
     {
         // Unlike the id lookups, a code is passed to the repository unchecked, even when it is
         // null or empty. Only a null result is turned into NotFound.
-        DocTaskObject document = await _dataBaseRepository.GetByCode<DocTaskObject>("task", code);
-        if (document == null && !nullable)
+        DocTaskObject task = await _dataBaseRepository.GetByCode<DocTaskObject>("task", code);
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
     
     /// <summary>
@@ -198,10 +198,10 @@ public class TaskService : ITaskService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewDocTaskObject document = await _dataBaseRepository.GetFullByCode<ViewDocTaskObject>("task", code);
-        if (document == null && !nullable)
+        ViewDocTaskObject task = await _dataBaseRepository.GetFullByCode<ViewDocTaskObject>("task", code);
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
 
     /// <summary>
@@ -216,10 +216,10 @@ public class TaskService : ITaskService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewDocTaskBaseObject document = await _dataBaseRepository.GetBaseByCode<ViewDocTaskBaseObject>("task", code);
-        if (document == null && !nullable)
+        ViewDocTaskBaseObject task = await _dataBaseRepository.GetBaseByCode<ViewDocTaskBaseObject>("task", code);
+        if (task == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return task;
     }
 
     #endregion

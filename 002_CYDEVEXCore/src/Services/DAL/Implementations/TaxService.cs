@@ -69,10 +69,10 @@ public class TaxService : ITaxService
     {
         // Ids of zero or below never reach the repository. With nullable false they throw
         // NotFound; with nullable true they return null.
-        GenTaxObject document = id > 0 ? await _dataBaseRepository.GetById<GenTaxObject>("tax", id) : default;
-        if (document == null && !nullable)
+        GenTaxObject tax = id > 0 ? await _dataBaseRepository.GetById<GenTaxObject>("tax", id) : default;
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
 
     
@@ -87,10 +87,10 @@ public class TaxService : ITaxService
     public async Task<ViewGenTaxObject> GetFullById(int id, bool nullable = false)
     {
         // A non-positive id skips the query and is handled as a missing record.
-        ViewGenTaxObject document = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenTaxObject>("tax", id) : default;
-        if (document == null && !nullable)
+        ViewGenTaxObject tax = id > 0 ? await _dataBaseRepository.GetFullById<ViewGenTaxObject>("tax", id) : default;
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
 
     /// <summary>
@@ -104,10 +104,10 @@ public class TaxService : ITaxService
     public async Task<ViewGenTaxBaseObject> GetBaseById(int id, bool nullable = false)
     {
         // A non-positive id skips the query and is handled as a missing record.
-        ViewGenTaxBaseObject document = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenTaxBaseObject>("tax", id) : default;
-        if (document == null && !nullable)
+        ViewGenTaxBaseObject tax = id > 0 ? await _dataBaseRepository.GetBaseById<ViewGenTaxBaseObject>("tax", id) : default;
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
 
     #endregion
@@ -124,8 +124,8 @@ public class TaxService : ITaxService
     {
         // An empty list returns an empty list without a query, and a null list throws on Count.
         // Unmatched ids are simply absent from the result.
-        List<GenTaxObject> documents = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<GenTaxObject>("tax", ids) : new List<GenTaxObject>();
-        return documents;
+        List<GenTaxObject> taxes = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<GenTaxObject>("tax", ids) : new List<GenTaxObject>();
+        return taxes;
     }
     
     /// <summary>
@@ -138,10 +138,10 @@ public class TaxService : ITaxService
     public async Task<List<ViewGenTaxObject>> GetFullSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids raise no error.
-        List<ViewGenTaxObject> documents = ids.Count > 0
+        List<ViewGenTaxObject> taxes = ids.Count > 0
             ? await _dataBaseRepository.GetFullSetByIds<ViewGenTaxObject>("tax", ids)
             : new List<ViewGenTaxObject>();
-        return documents;
+        return taxes;
     }
     
     /// <summary>
@@ -154,10 +154,10 @@ public class TaxService : ITaxService
     public async Task<List<ViewGenTaxBaseObject>> GetBaseSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids raise no error.
-        List<ViewGenTaxBaseObject> documents = ids.Count > 0
+        List<ViewGenTaxBaseObject> taxes = ids.Count > 0
             ? await _dataBaseRepository.GetBaseSetByIds<ViewGenTaxBaseObject>("tax", ids)
             : new List<ViewGenTaxBaseObject>();
-        return documents;
+        return taxes;
     }
 
     #endregion
@@ -175,10 +175,10 @@ public class TaxService : ITaxService
     {
         // The code is not validated here; null or empty values go straight to the repository. Only
         // a null result raises NotFound.
-        GenTaxObject document = await _dataBaseRepository.GetByCode<GenTaxObject>("tax", code);
-        if (document == null && !nullable)
+        GenTaxObject tax = await _dataBaseRepository.GetByCode<GenTaxObject>("tax", code);
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
     
     /// <summary>
@@ -193,10 +193,10 @@ public class TaxService : ITaxService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewGenTaxObject document = await _dataBaseRepository.GetFullByCode<ViewGenTaxObject>("tax", code);
-        if (document == null && !nullable)
+        ViewGenTaxObject tax = await _dataBaseRepository.GetFullByCode<ViewGenTaxObject>("tax", code);
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
 
     /// <summary>
@@ -211,10 +211,10 @@ public class TaxService : ITaxService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewGenTaxBaseObject document = await _dataBaseRepository.GetBaseByCode<ViewGenTaxBaseObject>("tax", code);
-        if (document == null && !nullable)
+        ViewGenTaxBaseObject tax = await _dataBaseRepository.GetBaseByCode<ViewGenTaxBaseObject>("tax", code);
+        if (tax == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return tax;
     }
 
     #endregion

@@ -70,10 +70,10 @@ public class TestCheckListService : ITestCheckListService
     {
         // Ids of zero or below never reach the repository and count as missing. For example, id -1
         // throws NotFound, or returns null when nullable is true.
-        CatTestCheckListObject document = id > 0 ? await _dataBaseRepository.GetById<CatTestCheckListObject>("test-check-list", id) : default;
-        if (document == null && !nullable)
+        CatTestCheckListObject testCheckList = id > 0 ? await _dataBaseRepository.GetById<CatTestCheckListObject>("test-check-list", id) : default;
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
 
     
@@ -88,10 +88,10 @@ public class TestCheckListService : ITestCheckListService
     public async Task<ViewCatTestCheckListObject> GetFullById(int id, bool nullable = false)
     {
         // A non-positive id skips the query and is handled as a missing record.
-        ViewCatTestCheckListObject document = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatTestCheckListObject>("test-check-list", id) : default;
-        if (document == null && !nullable)
+        ViewCatTestCheckListObject testCheckList = id > 0 ? await _dataBaseRepository.GetFullById<ViewCatTestCheckListObject>("test-check-list", id) : default;
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
 
     /// <summary>
@@ -105,10 +105,10 @@ public class TestCheckListService : ITestCheckListService
     public async Task<ViewCatTestCheckListBaseObject> GetBaseById(int id, bool nullable = false)
     {
         // A non-positive id skips the query and is handled as a missing record.
-        ViewCatTestCheckListBaseObject document = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatTestCheckListBaseObject>("test-check-list", id) : default;
-        if (document == null && !nullable)
+        ViewCatTestCheckListBaseObject testCheckList = id > 0 ? await _dataBaseRepository.GetBaseById<ViewCatTestCheckListBaseObject>("test-check-list", id) : default;
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
 
     #endregion
@@ -125,8 +125,8 @@ public class TestCheckListService : ITestCheckListService
     {
         // An empty list returns a new empty list without a query, and a null list throws on Count.
         // Ids that match nothing are left out silently, so three ids may return two records.
-        List<CatTestCheckListObject> documents = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<CatTestCheckListObject>("test-check-list", ids) : new List<CatTestCheckListObject>();
-        return documents;
+        List<CatTestCheckListObject> testCheckLists = ids.Count > 0 ? await _dataBaseRepository.GetSetByIds<CatTestCheckListObject>("test-check-list", ids) : new List<CatTestCheckListObject>();
+        return testCheckLists;
     }
     
     /// <summary>
@@ -139,10 +139,10 @@ public class TestCheckListService : ITestCheckListService
     public async Task<List<ViewCatTestCheckListObject>> GetFullSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids raise no error.
-        List<ViewCatTestCheckListObject> documents = ids.Count > 0
+        List<ViewCatTestCheckListObject> testCheckLists = ids.Count > 0
             ? await _dataBaseRepository.GetFullSetByIds<ViewCatTestCheckListObject>("test-check-list", ids)
             : new List<ViewCatTestCheckListObject>();
-        return documents;
+        return testCheckLists;
     }
     
     /// <summary>
@@ -155,10 +155,10 @@ public class TestCheckListService : ITestCheckListService
     public async Task<List<ViewCatTestCheckListBaseObject>> GetBaseSetByIds(List<int> ids)
     {
         // An empty id list short-circuits to an empty list, and missing ids raise no error.
-        List<ViewCatTestCheckListBaseObject> documents = ids.Count > 0
+        List<ViewCatTestCheckListBaseObject> testCheckLists = ids.Count > 0
             ? await _dataBaseRepository.GetBaseSetByIds<ViewCatTestCheckListBaseObject>("test-check-list", ids)
             : new List<ViewCatTestCheckListBaseObject>();
-        return documents;
+        return testCheckLists;
     }
 
     #endregion
@@ -176,10 +176,10 @@ public class TestCheckListService : ITestCheckListService
     {
         // The code is sent to the repository as given, including null or empty. Only a null result
         // is turned into NotFound.
-        CatTestCheckListObject document = await _dataBaseRepository.GetByCode<CatTestCheckListObject>("test-check-list", code);
-        if (document == null && !nullable)
+        CatTestCheckListObject testCheckList = await _dataBaseRepository.GetByCode<CatTestCheckListObject>("test-check-list", code);
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
     
     /// <summary>
@@ -194,10 +194,10 @@ public class TestCheckListService : ITestCheckListService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewCatTestCheckListObject document = await _dataBaseRepository.GetFullByCode<ViewCatTestCheckListObject>("test-check-list", code);
-        if (document == null && !nullable)
+        ViewCatTestCheckListObject testCheckList = await _dataBaseRepository.GetFullByCode<ViewCatTestCheckListObject>("test-check-list", code);
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
 
     /// <summary>
@@ -212,10 +212,10 @@ public class TestCheckListService : ITestCheckListService
     {
         // The code goes to the repository unchecked, and a null result becomes NotFound unless
         // nullable is true.
-        ViewCatTestCheckListBaseObject document = await _dataBaseRepository.GetBaseByCode<ViewCatTestCheckListBaseObject>("test-check-list", code);
-        if (document == null && !nullable)
+        ViewCatTestCheckListBaseObject testCheckList = await _dataBaseRepository.GetBaseByCode<ViewCatTestCheckListBaseObject>("test-check-list", code);
+        if (testCheckList == null && !nullable)
             throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-        return document;
+        return testCheckList;
     }
 
     #endregion

@@ -67,9 +67,9 @@ namespace CYDEVEX.Core.Services.BLL.Documents.Implementations.Base
 
         public async Task<List<ViewDocDocumentDispatchFullObject>> BulkInsert(List<ViewDocDocumentDispatchFullObject> input)
         {
-            var workorderData = await _dataBaseRepository.BulkInsert<List<ViewDocDocumentDispatchFullObject>>("document-dispatch", input);
+            var dispatchData = await _dataBaseRepository.BulkInsert<List<ViewDocDocumentDispatchFullObject>>("document-dispatch", input);
 
-            return workorderData;
+            return dispatchData;
         }
         #endregion
 
