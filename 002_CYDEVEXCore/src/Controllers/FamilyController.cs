@@ -50,11 +50,11 @@ public class FamilyController : ControllerBase
         // The false flag is passed on every single-item lookup by id or code; the set and keyword
         // lookups take no such flag, so any change to its meaning affects only the six single-item
         // endpoints.
-        var r = _mapper.Map<GenFamilyDTO>(await _familyService.GetById(id, false));
+        var dto = _mapper.Map<GenFamilyDTO>(await _familyService.GetById(id, false));
 
         // The null argument is the second value passed to the success wrapper on every endpoint;
         // keep the calls identical so all responses share one JSON shape.
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -73,9 +73,9 @@ public class FamilyController : ControllerBase
         // The full view maps to ViewGenFamilyDTO, the type declared in the 200 response attribute;
         // if the service result or mapping changes, update the ProducesResponseType too, or the
         // Swagger schema will drift from the real body.
-        var r = _mapper.Map<ViewGenFamilyDTO>(await _familyService.GetFullById(id, false));
+        var dto = _mapper.Map<ViewGenFamilyDTO>(await _familyService.GetFullById(id, false));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -93,9 +93,9 @@ public class FamilyController : ControllerBase
     {
         // The base view maps to ViewGenFamilyBaseDTO; each of the three views has its own service
         // method rather than one method with a view switch.
-        var r = _mapper.Map<ViewGenFamilyBaseDTO>(await _familyService.GetBaseById(id, false));
+        var dto = _mapper.Map<ViewGenFamilyBaseDTO>(await _familyService.GetBaseById(id, false));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -114,9 +114,9 @@ public class FamilyController : ControllerBase
         // The id list is read from the JSON body, which is why this lookup uses POST instead of
         // GET. A missing or empty body is handed to the service unchanged, so behaviour on null,
         // empty or duplicate ids is set there.
-        var r = _mapper.Map<List<GenFamilyDTO>>(await _familyService.GetSetByIds(ids));
+        var dtos = _mapper.Map<List<GenFamilyDTO>>(await _familyService.GetSetByIds(ids));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 
     /// <summary>
@@ -134,9 +134,9 @@ public class FamilyController : ControllerBase
     {
         // The list result is mapped as a whole to List<ViewGenFamilyDTO>; the element order
         // follows whatever order the service returns.
-        var r = _mapper.Map<List<ViewGenFamilyDTO>>(await _familyService.GetFullSetByIds(ids));
+        var dtos = _mapper.Map<List<ViewGenFamilyDTO>>(await _familyService.GetFullSetByIds(ids));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 
     /// <summary>
@@ -152,9 +152,9 @@ public class FamilyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
     {
-        var r = _mapper.Map<List<ViewGenFamilyBaseDTO>>(await _familyService.GetBaseSetByIds(ids));
+        var dtos = _mapper.Map<List<ViewGenFamilyBaseDTO>>(await _familyService.GetBaseSetByIds(ids));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 
     /// <summary>
@@ -172,9 +172,9 @@ public class FamilyController : ControllerBase
     {
         // The code arrives as a raw route segment and is passed to the service without trimming or
         // case changes, so matching rules live in the service.
-        var r = _mapper.Map<GenFamilyDTO>(await _familyService.GetByCode(code, false));
+        var dto = _mapper.Map<GenFamilyDTO>(await _familyService.GetByCode(code, false));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -190,9 +190,9 @@ public class FamilyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetFullByCode(string code)
     {
-        var r = _mapper.Map<ViewGenFamilyDTO>(await _familyService.GetFullByCode(code, false));
+        var dto = _mapper.Map<ViewGenFamilyDTO>(await _familyService.GetFullByCode(code, false));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -208,9 +208,9 @@ public class FamilyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetBaseByCode(string code)
     {
-        var r = _mapper.Map<ViewGenFamilyBaseDTO>(await _familyService.GetBaseByCode(code, false));
+        var dto = _mapper.Map<ViewGenFamilyBaseDTO>(await _familyService.GetBaseByCode(code, false));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dto, null));
     }
 
     /// <summary>
@@ -228,9 +228,9 @@ public class FamilyController : ControllerBase
         // The keyword is optional; when it is absent the service receives null. Unlike the id and
         // code lookups these endpoints declare no 404, as a filter with no matches is expected to
         // yield a list rather than an error.
-        var r = _mapper.Map<List<GenFamilyDTO>>(await _familyService.GetAll(cmmKeyword));
+        var dtos = _mapper.Map<List<GenFamilyDTO>>(await _familyService.GetAll(cmmKeyword));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 
     /// <summary>
@@ -245,9 +245,9 @@ public class FamilyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
     {
-        var r = _mapper.Map<List<ViewGenFamilyDTO>>(await _familyService.GetAllFull(cmmKeyword));
+        var dtos = _mapper.Map<List<ViewGenFamilyDTO>>(await _familyService.GetAllFull(cmmKeyword));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 
     /// <summary>
@@ -262,8 +262,8 @@ public class FamilyController : ControllerBase
     [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
     public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
     {
-        var r = _mapper.Map<List<ViewGenFamilyBaseDTO>>(await _familyService.GetAllBase(cmmKeyword));
+        var dtos = _mapper.Map<List<ViewGenFamilyBaseDTO>>(await _familyService.GetAllBase(cmmKeyword));
 
-        return Ok(ResponseHelper.SetSuccessResponseWithData(r, null));
+        return Ok(ResponseHelper.SetSuccessResponseWithData(dtos, null));
     }
 }

@@ -66,11 +66,11 @@ namespace CYDEVEX.Core.Controllers
             // No null check follows the service call here, so the 404 documented above can only
             // come from the service or from a filter or middleware; if the service returned null,
             // AutoMapper would map it and the response would be a 200 with null data.
-            var tmp = await _groupSessionService.GetById(id);
+            var groupSession = await _groupSessionService.GetById(id);
             // The service result is mapped to the standard projection; the full and base routes
             // use their own DTO types, so a field added to one projection does not appear in the
             // others unless its mapping is changed too.
-            var result = _mapper.Map<ProGroupSessionDTO>(tmp);
+            var result = _mapper.Map<ProGroupSessionDTO>(groupSession);
 
             // Every success is wrapped by ResponseHelper in the same envelope, whose declared type
             // is BaseSuccessApiResponseWithData; the action returns ActionResult<object>, so
@@ -99,8 +99,8 @@ namespace CYDEVEX.Core.Controllers
             // Same shape as GetById with the full lookup; the route suffix "/full" must stay
             // distinct from "{id}", and since id is bound as int a non-numeric segment does not
             // reach this action.
-            var tmp = await _groupSessionService.GetFullById(id);
-            var result = _mapper.Map<ViewProGroupSessionDTO>(tmp);
+            var groupSession = await _groupSessionService.GetFullById(id);
+            var result = _mapper.Map<ViewProGroupSessionDTO>(groupSession);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -125,8 +125,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Base lookup mirrors the full one; the three by-id actions differ only in service
             // call and target DTO, so a change to one usually needs repeating in the other two.
-            var tmp = await _groupSessionService.GetBaseById(id);
-            var result = _mapper.Map<ViewProGroupSessionBaseDTO>(tmp);
+            var groupSession = await _groupSessionService.GetBaseById(id);
+            var result = _mapper.Map<ViewProGroupSessionBaseDTO>(groupSession);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -153,10 +153,10 @@ namespace CYDEVEX.Core.Controllers
             // query string. The list goes to the service as received, so an empty list, duplicates
             // or a null body are left for the service to handle; nothing here dedupes or checks
             // them.
-            var tmp = await _groupSessionService.GetSetByIds(ids);
+            var groupSessions = await _groupSessionService.GetSetByIds(ids);
             // Mapping a list keeps the order and count of what the service returned, so any
             // ordering relative to the requested ids is decided by the service, not here.
-            var result = _mapper.Map<List<ProGroupSessionDTO>>(tmp);
+            var result = _mapper.Map<List<ProGroupSessionDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -181,8 +181,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Full variant of the set lookup; body binding and the absence of checks on the list
             // are the same as in GetSetByIds.
-            var tmp = await _groupSessionService.GetFullSetByIds(ids);
-            var result = _mapper.Map<List<ViewProGroupSessionDTO>>(tmp);
+            var groupSessions = await _groupSessionService.GetFullSetByIds(ids);
+            var result = _mapper.Map<List<ViewProGroupSessionDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -206,8 +206,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // Base variant of the set lookup; same body rules as the other two set endpoints.
-            var tmp = await _groupSessionService.GetBaseSetByIds(ids);
-            var result = _mapper.Map<List<ViewProGroupSessionBaseDTO>>(tmp);
+            var groupSessions = await _groupSessionService.GetBaseSetByIds(ids);
+            var result = _mapper.Map<List<ViewProGroupSessionBaseDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -232,8 +232,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code arrives as a route segment, so it is URL-decoded by routing before the
             // call, and a code containing a slash cannot match this single-segment template.
-            var tmp = await _groupSessionService.GetByCode(code);
-            var result = _mapper.Map<ProGroupSessionDTO>(tmp);
+            var groupSession = await _groupSessionService.GetByCode(code);
+            var result = _mapper.Map<ProGroupSessionDTO>(groupSession);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -258,8 +258,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The "code/" prefix keeps these routes apart from the integer "{id}" routes; removing
             // it would make "{code}" compete with "{id}" for numeric values.
-            var tmp = await _groupSessionService.GetFullByCode(code);
-            var result = _mapper.Map<ViewProGroupSessionDTO>(tmp);
+            var groupSession = await _groupSessionService.GetFullByCode(code);
+            var result = _mapper.Map<ViewProGroupSessionDTO>(groupSession);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -283,8 +283,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // Base variant of the by-code lookup; same routing rules as the other two.
-            var tmp = await _groupSessionService.GetBaseByCode(code);
-            var result = _mapper.Map<ViewProGroupSessionBaseDTO>(tmp);
+            var groupSession = await _groupSessionService.GetBaseByCode(code);
+            var result = _mapper.Map<ViewProGroupSessionBaseDTO>(groupSession);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -309,8 +309,8 @@ namespace CYDEVEX.Core.Controllers
             // value reach the service, and how each filters is decided there. Unlike the other
             // lookups, no 404 is declared for this endpoint, so an unmatched keyword is expected
             // to give an empty list rather than an error.
-            var tmp = await _groupSessionService.GetAll(cmmKeyword);
-            var result = _mapper.Map<List<ProGroupSessionDTO>>(tmp);
+            var groupSessions = await _groupSessionService.GetAll(cmmKeyword);
+            var result = _mapper.Map<List<ProGroupSessionDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -333,8 +333,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Full variant of the keyword search; the keyword is passed through the same way as in
             // GetAll.
-            var tmp = await _groupSessionService.GetAllFull(cmmKeyword);
-            var result = _mapper.Map<List<ViewProGroupSessionDTO>>(tmp);
+            var groupSessions = await _groupSessionService.GetAllFull(cmmKeyword);
+            var result = _mapper.Map<List<ViewProGroupSessionDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }
@@ -357,8 +357,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Base variant of the keyword search; null and empty keywords are forwarded unchanged
             // to the service, as in the other two.
-            var tmp = await _groupSessionService.GetAllBase(cmmKeyword);
-            var result = _mapper.Map<List<ViewProGroupSessionBaseDTO>>(tmp);
+            var groupSessions = await _groupSessionService.GetAllBase(cmmKeyword);
+            var result = _mapper.Map<List<ViewProGroupSessionBaseDTO>>(groupSessions);
 
             return Ok(ResponseHelper.SetSuccessResponseWithData(result));
         }

@@ -69,11 +69,11 @@ namespace CYDEVEX.Core.Controllers
             // controller. Keep the by-id and by-code variants consistent if one of them changes.
             // The service result is mapped before wrapping, so the envelope always carries the DTO
             // and never the service model.
-            var rq = _mapper.Map<RepReportDTO>(await _reportService.GetById(id, false));
+            var dto = _mapper.Map<RepReportDTO>(await _reportService.GetById(id, false));
             // Each action returns ActionResult<object>, so the response schema Swagger shows comes
             // only from the ProducesResponseType attributes. Update those whenever the mapped type
             // changes.
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same lookup as GetById but through GetFullById, mapped to ViewRepReportDTO. The
             // plain, full and base routes differ only in the service call and the target DTO.
-            var rq = _mapper.Map<ViewRepReportDTO>(await _reportService.GetFullById(id, false));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dto = _mapper.Map<ViewRepReportDTO>(await _reportService.GetFullById(id, false));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Base view of the same record, mapped to ViewRepReportBaseDTO. The id route, its
             // /full and /base forms must stay parallel for callers that switch view.
-            var rq = _mapper.Map<ViewRepReportBaseDTO>(await _reportService.GetBaseById(id, false));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dto = _mapper.Map<ViewRepReportBaseDTO>(await _reportService.GetBaseById(id, false));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace CYDEVEX.Core.Controllers
             // The id list is read from the body, which is why this is a POST and not a GET. It
             // goes to the service unchanged: empty lists, duplicates and unknown ids are not
             // filtered here. So the size and order of the result depend on the service.
-            var rq = _mapper.Map<List<RepReportDTO>>(await _reportService.GetSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<RepReportDTO>>(await _reportService.GetSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -157,8 +157,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same rules as GetSetByIds. Only the service call and the element type of the mapped
             // list differ.
-            var rq = _mapper.Map<List<ViewRepReportDTO>>(await _reportService.GetFullSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<ViewRepReportDTO>>(await _reportService.GetFullSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same rules as GetSetByIds, mapped to the base view. Keep the three get-set routes
             // aligned if their input handling changes.
-            var rq = _mapper.Map<List<ViewRepReportBaseDTO>>(await _reportService.GetBaseSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<ViewRepReportBaseDTO>>(await _reportService.GetBaseSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -200,8 +200,8 @@ namespace CYDEVEX.Core.Controllers
             // The code arrives as a route segment, so it must not contain a slash. It is passed to
             // the service as received, with no trimming or case change here. The second argument
             // is false, as in the id lookups.
-            var rq = _mapper.Map<RepReportDTO>(await _reportService.GetByCode(code, false));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dto = _mapper.Map<RepReportDTO>(await _reportService.GetByCode(code, false));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -220,8 +220,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
             // Full view by code. Same input rules as GetByCode.
-            var rq = _mapper.Map<ViewRepReportDTO>(await _reportService.GetFullByCode(code, false));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dto = _mapper.Map<ViewRepReportDTO>(await _reportService.GetFullByCode(code, false));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -240,8 +240,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // Base view by code. Same input rules as GetByCode.
-            var rq = _mapper.Map<ViewRepReportBaseDTO>(await _reportService.GetBaseByCode(code, false));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dto = _mapper.Map<ViewRepReportBaseDTO>(await _reportService.GetBaseByCode(code, false));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -261,8 +261,8 @@ namespace CYDEVEX.Core.Controllers
             // cmmKeyword is optional and may be null; it goes to the service as is, and any
             // filtering happens there. Unlike the lookups, these list routes declare no 404.
             // Callers are documented to get 200 with whatever list the service returns.
-            var rq = _mapper.Map<List<RepReportDTO>>(await _reportService.GetAll(cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<RepReportDTO>>(await _reportService.GetAll(cmmKeyword));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -281,8 +281,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Full-view variant of GetAll with the same keyword handling. Returning every record
             // in full view can make this the heaviest response in the controller.
-            var rq = _mapper.Map<List<ViewRepReportDTO>>(await _reportService.GetAllFull(cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<ViewRepReportDTO>>(await _reportService.GetAllFull(cmmKeyword));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -300,8 +300,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
             // Base-view variant of GetAll with the same keyword handling and response codes.
-            var rq = _mapper.Map<List<ViewRepReportBaseDTO>>(await _reportService.GetAllBase(cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(rq));
+            var dtos = _mapper.Map<List<ViewRepReportBaseDTO>>(await _reportService.GetAllBase(cmmKeyword));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
 

@@ -50,10 +50,10 @@ namespace CYDEVEX.Core.Controllers
             // "{id}", so those words are never bound as an id. The action itself only returns 200.
             // The declared 404/400/500 responses must come from the service throwing, from the
             // filter or from framework validation.
-            var r = _mapper.Map<TerSectorDTO>(await _sectorService.GetById(id));
+            var dto = _mapper.Map<TerSectorDTO>(await _sectorService.GetById(id));
             // When the service returns null, AutoMapper maps a null source object to null, so this
             // would send a 200 success wrapper whose data is null.
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -70,8 +70,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The full view goes through the ViewTerSectorDTO mapping. The service call and the
             // target type must change together, or the mapping fails at runtime.
-            var r = _mapper.Map<ViewTerSectorDTO>(await _sectorService.GetFullById(id));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dto = _mapper.Map<ViewTerSectorDTO>(await _sectorService.GetFullById(id));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The base view pairs GetBaseById with ViewTerSectorBaseDTO. Keep the pair aligned, as
             // with the other views.
-            var r = _mapper.Map<ViewTerSectorBaseDTO>(await _sectorService.GetBaseById(id));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dto = _mapper.Map<ViewTerSectorBaseDTO>(await _sectorService.GetBaseById(id));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         #endregion
@@ -112,8 +112,8 @@ namespace CYDEVEX.Core.Controllers
             // emptiness check. An empty list goes through unchanged. If the service returns a null
             // collection, AutoMapper's default maps it to an empty list, so the response carries
             // [] rather than null.
-            var r = _mapper.Map<List<TerSectorDTO>>(await _sectorService.GetSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dtos = _mapper.Map<List<TerSectorDTO>>(await _sectorService.GetSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -130,8 +130,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // This is a POST only because the ids travel in the body. It reads data and changes
             // nothing here.
-            var r = _mapper.Map<List<ViewTerSectorDTO>>(await _sectorService.GetFullSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dtos = _mapper.Map<List<ViewTerSectorDTO>>(await _sectorService.GetFullSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -147,8 +147,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // Output order and duplicates follow whatever the service returns for these ids.
-            var r = _mapper.Map<List<ViewTerSectorBaseDTO>>(await _sectorService.GetBaseSetByIds(ids));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dtos = _mapper.Map<List<ViewTerSectorBaseDTO>>(await _sectorService.GetBaseSetByIds(ids));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         #endregion
@@ -169,8 +169,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code arrives as a single route segment and is passed through unvalidated. Any
             // trimming, case handling or not-found behaviour belongs to the service.
-            var r = _mapper.Map<TerSectorDTO>(await _sectorService.GetByCode(code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dto = _mapper.Map<TerSectorDTO>(await _sectorService.GetByCode(code));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -186,8 +186,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
             // Same mapping rule as the id-based full view, but looked up by code.
-            var r = _mapper.Map<ViewTerSectorDTO>(await _sectorService.GetFullByCode(code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dto = _mapper.Map<ViewTerSectorDTO>(await _sectorService.GetFullByCode(code));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         /// <summary>
@@ -203,8 +203,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // Same mapping rule as the id-based base view, but looked up by code.
-            var r = _mapper.Map<ViewTerSectorBaseDTO>(await _sectorService.GetBaseByCode(code));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dto = _mapper.Map<ViewTerSectorBaseDTO>(await _sectorService.GetBaseByCode(code));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
         #endregion
@@ -226,8 +226,8 @@ namespace CYDEVEX.Core.Controllers
             // binding converts empty values to null by default. The service therefore sees null
             // whenever no filter is wanted. No 404 is declared for this route: an unmatched
             // keyword is expected to give an empty list, not an error.
-            var r = _mapper.Map<List<TerSectorDTO>>(await _sectorService.GetAll(cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dtos = _mapper.Map<List<TerSectorDTO>>(await _sectorService.GetAll(cmmKeyword));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -242,8 +242,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
         {
             // The keyword is forwarded unchanged. Filtering semantics are entirely the service's.
-            var r = _mapper.Map<List<ViewTerSectorDTO>>(await _sectorService.GetAllFull(cmmKeyword));
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            var dtos = _mapper.Map<List<ViewTerSectorDTO>>(await _sectorService.GetAllFull(cmmKeyword));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         /// <summary>
@@ -257,10 +257,10 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), 500)]
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
-            var r = _mapper.Map<List<ViewTerSectorBaseDTO>>(await _sectorService.GetAllBase(cmmKeyword));
+            var dtos = _mapper.Map<List<ViewTerSectorBaseDTO>>(await _sectorService.GetAllBase(cmmKeyword));
             // All variants wrap their result through the same helper, so every success body shares
             // one envelope shape whatever the view.
-            return Ok(ResponseHelper.SetSuccessResponseWithData(r));
+            return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
         #endregion

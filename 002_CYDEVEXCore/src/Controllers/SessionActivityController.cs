@@ -57,11 +57,11 @@ namespace CYDEVEX.Core.Controllers
             // The second argument is passed as false on every single-item lookup in this
             // controller; keep the id, code, full and base variants in step if one of them
             // changes.
-            var s = await _sessionActivityService.GetById(id, false);
+            var sessionActivity = await _sessionActivityService.GetById(id, false);
             // AutoMapper maps a null source to null by default, so if the service returns nothing
             // for an unknown id, the wrapped payload is empty rather than a 404. The documented
             // 404 therefore depends on the service throwing.
-            var retour = _mapper.Map<ProSessionActivityDTO>(s);
+            var retour = _mapper.Map<ProSessionActivityDTO>(sessionActivity);
             // SetSuccessResponseWithData wraps every payload in the same success envelope; clients
             // read the data from that wrapper, not from the bare DTO.
             return Ok(retour.SetSuccessResponseWithData());
@@ -85,8 +85,8 @@ namespace CYDEVEX.Core.Controllers
             // The full view is mapped to ViewProSessionActivityDTO, so the mapper profile must
             // define a map from whatever GetFullById returns to that type, or Map throws at
             // runtime.
-            var s = await _sessionActivityService.GetFullById(id, false);
-            var retour = _mapper.Map<ViewProSessionActivityDTO>(s);
+            var sessionActivity = await _sessionActivityService.GetFullById(id, false);
+            var retour = _mapper.Map<ViewProSessionActivityDTO>(sessionActivity);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -106,8 +106,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The base view follows the same pattern as the standard and full lookups. Only the
             // service call and the target DTO type differ.
-            var s = await _sessionActivityService.GetBaseById(id, false);
-            var retour = _mapper.Map<ViewProSessionActivityBaseDTO>(s);
+            var sessionActivity = await _sessionActivityService.GetBaseById(id, false);
+            var retour = _mapper.Map<ViewProSessionActivityBaseDTO>(sessionActivity);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -130,11 +130,11 @@ namespace CYDEVEX.Core.Controllers
             // the single-item lookups use GET. A body that is absent or is an empty JSON array
             // goes straight to the service, so its behavior on null, empty or duplicate ids
             // decides the result.
-            var s = await _sessionActivityService.GetSetByIds(ids);
+            var sessionActivities = await _sessionActivityService.GetSetByIds(ids);
             // Mapping a collection gives one DTO per element returned by the service, in the
             // service's order; no reordering or deduplication against the requested ids happens
             // here.
-            var retour = _mapper.Map<List<ProSessionActivityDTO>>(s);
+            var retour = _mapper.Map<List<ProSessionActivityDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -155,8 +155,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // Same contract as GetSetByIds, but it returns the full view. Any rule on how many ids
             // are allowed has to live in the service.
-            var s = await _sessionActivityService.GetFullSetByIds(ids);
-            var retour = _mapper.Map<List<ViewProSessionActivityDTO>>(s);
+            var sessionActivities = await _sessionActivityService.GetFullSetByIds(ids);
+            var retour = _mapper.Map<List<ViewProSessionActivityDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -176,8 +176,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // Same contract as GetSetByIds, but it returns the base view.
-            var s = await _sessionActivityService.GetBaseSetByIds(ids);
-            var retour = _mapper.Map<List<ViewProSessionActivityBaseDTO>>(s);
+            var sessionActivities = await _sessionActivityService.GetBaseSetByIds(ids);
+            var retour = _mapper.Map<List<ViewProSessionActivityBaseDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -197,8 +197,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code is taken from the route segment, so a code that contains a slash or
             // reserved characters must be URL-encoded by the client to reach this action.
-            var s = await _sessionActivityService.GetByCode(code, false);
-            var retour = _mapper.Map<ProSessionActivityDTO>(s);
+            var sessionActivity = await _sessionActivityService.GetByCode(code, false);
+            var retour = _mapper.Map<ProSessionActivityDTO>(sessionActivity);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -219,8 +219,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The route "code/{code}/full" is matched separately from "code/{code}", so a code
             // equal to "full" or "base" is still read as a code on the shorter route.
-            var s = await _sessionActivityService.GetFullByCode(code, false);
-            var retour = _mapper.Map<ViewProSessionActivityDTO>(s);
+            var sessionActivity = await _sessionActivityService.GetFullByCode(code, false);
+            var retour = _mapper.Map<ViewProSessionActivityDTO>(sessionActivity);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -239,8 +239,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // Uses the same false flag as the other single-item lookups.
-            var s = await _sessionActivityService.GetBaseByCode(code, false);
-            var retour = _mapper.Map<ViewProSessionActivityBaseDTO>(s);
+            var sessionActivity = await _sessionActivityService.GetBaseByCode(code, false);
+            var retour = _mapper.Map<ViewProSessionActivityBaseDTO>(sessionActivity);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -260,10 +260,10 @@ namespace CYDEVEX.Core.Controllers
         {
             // A null keyword is passed through unchanged when the query parameter is omitted.
             // Whether null means no filter is decided by the service.
-            var s = await _sessionActivityService.GetAll(cmmKeyword);
+            var sessionActivities = await _sessionActivityService.GetAll(cmmKeyword);
             // Unlike the lookups by id or code, the "all" routes declare no 404; an unmatched
             // keyword is expected to yield an empty list inside the success envelope.
-            var retour = _mapper.Map<List<ProSessionActivityDTO>>(s);
+            var retour = _mapper.Map<List<ProSessionActivityDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -282,8 +282,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
         {
             // Same keyword handling as GetAll, returning full views.
-            var s = await _sessionActivityService.GetAllFull(cmmKeyword);
-            var retour = _mapper.Map<List<ViewProSessionActivityDTO>>(s);
+            var sessionActivities = await _sessionActivityService.GetAllFull(cmmKeyword);
+            var retour = _mapper.Map<List<ViewProSessionActivityDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
 
@@ -302,8 +302,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
             // Same keyword handling as GetAll, returning base views.
-            var s = await _sessionActivityService.GetAllBase(cmmKeyword);
-            var retour = _mapper.Map<List<ViewProSessionActivityBaseDTO>>(s);
+            var sessionActivities = await _sessionActivityService.GetAllBase(cmmKeyword);
+            var retour = _mapper.Map<List<ViewProSessionActivityBaseDTO>>(sessionActivities);
             return Ok(retour.SetSuccessResponseWithData());
         }
     }

@@ -51,14 +51,14 @@ namespace CYDEVEX.Core.Controllers
             // The action does not check for a missing record; the service result goes straight to
             // mapping. A not-found outcome therefore has to come from the service or the filter,
             // not from this method.
-            var s = await _signatureService.GetById(id);
+            var signature = await _signatureService.GetById(id);
             // The destination type picks the view. GenSignatureDTO is the standard shape; the full
             // and base actions map to ViewGenSignatureDTO and ViewGenSignatureBaseDTO, so each
             // needs its own AutoMapper profile entry from the service's return type.
-            var d = _mapper.Map<GenSignatureDTO>(s);
+            var dto = _mapper.Map<GenSignatureDTO>(signature);
             // The generic argument must match the type in the 200 ProducesResponseType, or the
             // Swagger schema will describe a different payload than the one sent.
-            return Ok(ResponseHelper.SetSuccessResponseWithData<GenSignatureDTO>(d));
+            return Ok(ResponseHelper.SetSuccessResponseWithData<GenSignatureDTO>(dto));
         }
 
         [PrivateIdentifierFilter]
@@ -72,9 +72,9 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullById(int id)
         {
             // Same flow as GetById, but the service's full lookup is mapped to the full view DTO.
-            var s = await _signatureService.GetFullById(id);
-            var d = _mapper.Map<ViewGenSignatureDTO>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureDTO>(d));
+            var signature = await _signatureService.GetFullById(id);
+            var dto = _mapper.Map<ViewGenSignatureDTO>(signature);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureDTO>(dto));
         }
 
         [PrivateIdentifierFilter]
@@ -89,9 +89,9 @@ namespace CYDEVEX.Core.Controllers
         {
             // Base view of the same record; the service's base lookup pairs with
             // ViewGenSignatureBaseDTO.
-            var s = await _signatureService.GetBaseById(id);
-            var d = _mapper.Map<ViewGenSignatureBaseDTO>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureBaseDTO>(d));
+            var signature = await _signatureService.GetBaseById(id);
+            var dto = _mapper.Map<ViewGenSignatureBaseDTO>(signature);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureBaseDTO>(dto));
         }
 
         /// <summary>
@@ -110,11 +110,11 @@ namespace CYDEVEX.Core.Controllers
             // The id list goes to the service as received. Empty input, duplicate ids or ids with
             // no record are handled there, not here, and the reply is a list, not one entry per
             // requested id.
-            var s = await _signatureService.GetSetByIds(ids);
+            var signatures = await _signatureService.GetSetByIds(ids);
             // Mapping a list maps each element with the single-item profile, so an empty source
             // gives an empty list inside a success response.
-            var d = _mapper.Map<List<GenSignatureDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<GenSignatureDTO>>(d));
+            var dtos = _mapper.Map<List<GenSignatureDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<GenSignatureDTO>>(dtos));
         }
 
         [PrivateIdentifierFilter]
@@ -128,9 +128,9 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullSetByIds([FromBody] List<int> ids)
         {
             // Set lookup for the full view; the same input rules as GetSetByIds apply.
-            var s = await _signatureService.GetFullSetByIds(ids);
-            var d = _mapper.Map<List<ViewGenSignatureDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureDTO>>(d));
+            var signatures = await _signatureService.GetFullSetByIds(ids);
+            var dtos = _mapper.Map<List<ViewGenSignatureDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureDTO>>(dtos));
         }
 
         [PrivateIdentifierFilter]
@@ -144,9 +144,9 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseSetByIds([FromBody] List<int> ids)
         {
             // Set lookup for the base view; the same input rules as GetSetByIds apply.
-            var s = await _signatureService.GetBaseSetByIds(ids);
-            var d = _mapper.Map<List<ViewGenSignatureBaseDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureBaseDTO>>(d));
+            var signatures = await _signatureService.GetBaseSetByIds(ids);
+            var dtos = _mapper.Map<List<ViewGenSignatureBaseDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureBaseDTO>>(dtos));
         }
 
         /// <summary>
@@ -165,9 +165,9 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code is taken from the route segment as given; no trimming or case change is
             // done before the lookup.
-            var s = await _signatureService.GetByCode(code);
-            var d = _mapper.Map<GenSignatureDTO>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<GenSignatureDTO>(d));
+            var signature = await _signatureService.GetByCode(code);
+            var dto = _mapper.Map<GenSignatureDTO>(signature);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<GenSignatureDTO>(dto));
         }
 
         [PrivateIdentifierFilter]
@@ -180,9 +180,9 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
-            var s = await _signatureService.GetFullByCode(code);
-            var d = _mapper.Map<ViewGenSignatureDTO>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureDTO>(d));
+            var signature = await _signatureService.GetFullByCode(code);
+            var dto = _mapper.Map<ViewGenSignatureDTO>(signature);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureDTO>(dto));
         }
 
         [PrivateIdentifierFilter]
@@ -195,9 +195,9 @@ namespace CYDEVEX.Core.Controllers
         [ProducesResponseType(typeof(BaseBadRequestApiResponse), StatusCodes.Status500InternalServerError)]
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
-            var s = await _signatureService.GetBaseByCode(code);
-            var d = _mapper.Map<ViewGenSignatureBaseDTO>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureBaseDTO>(d));
+            var signature = await _signatureService.GetBaseByCode(code);
+            var dto = _mapper.Map<ViewGenSignatureBaseDTO>(signature);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<ViewGenSignatureBaseDTO>(dto));
         }
 
         /// <summary>
@@ -215,9 +215,9 @@ namespace CYDEVEX.Core.Controllers
         {
             // A null keyword is passed through as null and left to the service; no default filter
             // is applied here.
-            var s = await _signatureService.GetAll(cmmKeyword);
-            var d = _mapper.Map<List<GenSignatureDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<GenSignatureDTO>>(d));
+            var signatures = await _signatureService.GetAll(cmmKeyword);
+            var dtos = _mapper.Map<List<GenSignatureDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<GenSignatureDTO>>(dtos));
         }
 
         [PrivateIdentifierFilter]
@@ -230,9 +230,9 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
         {
             // Full view of the listing; cmmKeyword is passed through unchanged, as in GetAll.
-            var s = await _signatureService.GetAllFull(cmmKeyword);
-            var d = _mapper.Map<List<ViewGenSignatureDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureDTO>>(d));
+            var signatures = await _signatureService.GetAllFull(cmmKeyword);
+            var dtos = _mapper.Map<List<ViewGenSignatureDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureDTO>>(dtos));
         }
 
         [PrivateIdentifierFilter]
@@ -245,9 +245,9 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
             // Base view of the listing; cmmKeyword is passed through unchanged, as in GetAll.
-            var s = await _signatureService.GetAllBase(cmmKeyword);
-            var d = _mapper.Map<List<ViewGenSignatureBaseDTO>>(s);
-            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureBaseDTO>>(d));
+            var signatures = await _signatureService.GetAllBase(cmmKeyword);
+            var dtos = _mapper.Map<List<ViewGenSignatureBaseDTO>>(signatures);
+            return Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewGenSignatureBaseDTO>>(dtos));
         }
 
         #endregion [ GENERIC ]

@@ -71,10 +71,10 @@ namespace CYDEVEX.Core.Controllers
             // The second argument is passed as false in every single-item lookup in this
             // controller. Keep the same value across the plain, full and base shapes so all three
             // behave alike for the same identifier.
-            var s = await _unitService.GetById(id, false);
+            var unit = await _unitService.GetById(id, false);
             // Mapping comes before wrapping so that the response body carries the DTO shape
             // declared in ProducesResponseType, not the service's own type.
-            var dto = _mapper.Map<GenUnitDTO>(s);
+            var dto = _mapper.Map<GenUnitDTO>(unit);
             // This action only ever returns Ok itself. Any other status code listed above has to
             // come from the service or from the filters, not from this method.
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
@@ -97,10 +97,10 @@ namespace CYDEVEX.Core.Controllers
         {
             // The full shape uses its own service call rather than mapping the plain result. The
             // service result has to match what ViewGenUnitDTO maps from.
-            var s = await _unitService.GetFullById(id, false);
+            var unit = await _unitService.GetFullById(id, false);
             // The mapping target must match the 200 response type declared for this route, or the
             // generated documentation will describe the wrong body.
-            var dto = _mapper.Map<ViewGenUnitDTO>(s);
+            var dto = _mapper.Map<ViewGenUnitDTO>(unit);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
@@ -121,8 +121,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The base shape follows the same pattern as the plain and full lookups, with the same
             // false argument. Its result is mapped to ViewGenUnitBaseDTO.
-            var s = await _unitService.GetBaseById(id, false);
-            var dto = _mapper.Map<ViewGenUnitBaseDTO>(s);
+            var unit = await _unitService.GetBaseById(id, false);
+            var dto = _mapper.Map<ViewGenUnitBaseDTO>(unit);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
@@ -144,10 +144,10 @@ namespace CYDEVEX.Core.Controllers
             // The identifier list goes to the service exactly as received. This method does no
             // de-duplication, reordering or empty-list check. Whatever the service returns for an
             // empty or duplicated list is what the caller gets.
-            var s = await _unitService.GetSetByIds(ids);
+            var units = await _unitService.GetSetByIds(ids);
             // The list is mapped as a whole, so the order and count of the DTOs follow the service
             // result, not the order of the requested ids.
-            var dtos = _mapper.Map<List<GenUnitDTO>>(s);
+            var dtos = _mapper.Map<List<GenUnitDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
@@ -168,8 +168,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // POST is used so that the identifier list can travel in the request body. The full
             // set uses its own service call instead of the plain one.
-            var s = await _unitService.GetFullSetByIds(ids);
-            var dtos = _mapper.Map<List<ViewGenUnitDTO>>(s);
+            var units = await _unitService.GetFullSetByIds(ids);
+            var dtos = _mapper.Map<List<ViewGenUnitDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
@@ -190,8 +190,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The base set follows the same rules as the other set lookups: ids pass through
             // unchanged, and the result is mapped list to list.
-            var s = await _unitService.GetBaseSetByIds(ids);
-            var dtos = _mapper.Map<List<ViewGenUnitBaseDTO>>(s);
+            var units = await _unitService.GetBaseSetByIds(ids);
+            var dtos = _mapper.Map<List<ViewGenUnitBaseDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
@@ -214,8 +214,8 @@ namespace CYDEVEX.Core.Controllers
         {
             // The code comes from the route segment as a string and is passed on without trimming
             // or case changes. Any matching rules belong to the service.
-            var s = await _unitService.GetByCode(code, false);
-            var dto = _mapper.Map<GenUnitDTO>(s);
+            var unit = await _unitService.GetByCode(code, false);
+            var dto = _mapper.Map<GenUnitDTO>(unit);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
@@ -235,8 +235,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetFullByCode(string code)
         {
             // This mirrors GetByCode, with the full shape and the same false argument.
-            var s = await _unitService.GetFullByCode(code, false);
-            var dto = _mapper.Map<ViewGenUnitDTO>(s);
+            var unit = await _unitService.GetFullByCode(code, false);
+            var dto = _mapper.Map<ViewGenUnitDTO>(unit);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
@@ -256,8 +256,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetBaseByCode(string code)
         {
             // This mirrors GetByCode, with the base shape and the same false argument.
-            var s = await _unitService.GetBaseByCode(code, false);
-            var dto = _mapper.Map<ViewGenUnitBaseDTO>(s);
+            var unit = await _unitService.GetBaseByCode(code, false);
+            var dto = _mapper.Map<ViewGenUnitBaseDTO>(unit);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dto));
         }
 
@@ -278,8 +278,8 @@ namespace CYDEVEX.Core.Controllers
             // cmmKeyword is null when the query string omits it. The null is passed on as-is, so
             // the service decides whether null means no filter. No 404 is declared for this route,
             // since a listing is expected to return a list, possibly empty.
-            var s = await _unitService.GetAll(cmmKeyword);
-            var dtos = _mapper.Map<List<GenUnitDTO>>(s);
+            var units = await _unitService.GetAll(cmmKeyword);
+            var dtos = _mapper.Map<List<GenUnitDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
@@ -298,8 +298,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllFull([FromQuery] string? cmmKeyword = null)
         {
             // This is the same keyword handling as GetAll, returning the full shape.
-            var s = await _unitService.GetAllFull(cmmKeyword);
-            var dtos = _mapper.Map<List<ViewGenUnitDTO>>(s);
+            var units = await _unitService.GetAllFull(cmmKeyword);
+            var dtos = _mapper.Map<List<ViewGenUnitDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
 
@@ -318,8 +318,8 @@ namespace CYDEVEX.Core.Controllers
         public async Task<ActionResult<object>> GetAllBase([FromQuery] string? cmmKeyword = null)
         {
             // This is the same keyword handling as GetAll, returning the base shape.
-            var s = await _unitService.GetAllBase(cmmKeyword);
-            var dtos = _mapper.Map<List<ViewGenUnitBaseDTO>>(s);
+            var units = await _unitService.GetAllBase(cmmKeyword);
+            var dtos = _mapper.Map<List<ViewGenUnitBaseDTO>>(units);
             return Ok(ResponseHelper.SetSuccessResponseWithData(dtos));
         }
     }

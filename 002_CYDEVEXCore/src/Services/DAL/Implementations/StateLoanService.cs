@@ -61,11 +61,11 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or below never reach the repository and are treated as not found, so
             // GetById(0) throws NotFound unless nullable is true.
-            EquStateLoanObject o = id > 0 ? await _dataBaseRepository.GetById<EquStateLoanObject>("state-loan", id) : null;
+            EquStateLoanObject stateLoan = id > 0 ? await _dataBaseRepository.GetById<EquStateLoanObject>("state-loan", id) : null;
             // With nullable true the caller receives null and must handle the missing record
             // itself; with false a missing record always becomes a NotFound ApiException.
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
 
         }
 
@@ -75,9 +75,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquStateLoanObject> GetFullById(int id, bool nullable = false)
         {
             // Same rule as GetById: non-positive ids short-circuit to null before any query.
-            ViewEquStateLoanObject o = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquStateLoanObject>("state-loan", id) : null;
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            ViewEquStateLoanObject stateLoan = id > 0 ? await _dataBaseRepository.GetFullById<ViewEquStateLoanObject>("state-loan", id) : null;
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
             
         }
 
@@ -87,9 +87,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewEquStateLoanBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // Same rule as GetById: non-positive ids short-circuit to null before any query.
-            ViewEquStateLoanBaseObject o = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquStateLoanBaseObject>("state-loan", id) : null;
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            ViewEquStateLoanBaseObject stateLoan = id > 0 ? await _dataBaseRepository.GetBaseById<ViewEquStateLoanBaseObject>("state-loan", id) : null;
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
             
         }
         #endregion
@@ -139,11 +139,11 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Unlike the id lookups, the code is passed to the repository unchecked, so null or
             // empty codes are queried as given.
-            var o = await _dataBaseRepository.GetByCode<EquStateLoanObject>("state-loan", code);
+            var stateLoan = await _dataBaseRepository.GetByCode<EquStateLoanObject>("state-loan", code);
             // Only a null result counts as missing; with nullable false it becomes a NotFound
             // ApiException.
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
             
         }
 
@@ -152,9 +152,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewEquStateLoanObject> GetFullByCode(string code, bool nullable = false)
         {
-            var o = await _dataBaseRepository.GetFullByCode<ViewEquStateLoanObject>("state-loan", code);
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            var stateLoan = await _dataBaseRepository.GetFullByCode<ViewEquStateLoanObject>("state-loan", code);
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
             
         }
 
@@ -163,9 +163,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewEquStateLoanBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
-            var o = await _dataBaseRepository.GetBaseByCode<ViewEquStateLoanBaseObject>("state-loan", code);
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            var stateLoan = await _dataBaseRepository.GetBaseByCode<ViewEquStateLoanBaseObject>("state-loan", code);
+            if (stateLoan == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateLoan;
             
         }
 
@@ -180,8 +180,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // No not-found rule for lists: an empty result is returned as is, and a null keyword
             // is passed through for the repository to interpret.
-            var o = await _dataBaseRepository.GetAll<EquStateLoanObject>("state-loan", cmmKeyword);
-            return o;
+            var stateLoans = await _dataBaseRepository.GetAll<EquStateLoanObject>("state-loan", cmmKeyword);
+            return stateLoans;
             
         }
 
@@ -191,8 +191,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<List<ViewEquStateLoanObject>> GetAllFull(string? cmmKeyword = null)
         {
             // Same as GetAll but in the full view; an empty result is returned as is.
-            var o = await _dataBaseRepository.GetAllFull<ViewEquStateLoanObject>("state-loan", cmmKeyword);
-            return o;
+            var stateLoans = await _dataBaseRepository.GetAllFull<ViewEquStateLoanObject>("state-loan", cmmKeyword);
+            return stateLoans;
             
         }
 
@@ -202,8 +202,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<List<ViewEquStateLoanBaseObject>> GetAllBase(string? cmmKeyword = null)
         {
             // Same as GetAll but in the base view; an empty result is returned as is.
-            var o = await _dataBaseRepository.GetAllBase<ViewEquStateLoanBaseObject>("state-loan", cmmKeyword);
-            return o;
+            var stateLoans = await _dataBaseRepository.GetAllBase<ViewEquStateLoanBaseObject>("state-loan", cmmKeyword);
+            return stateLoans;
             
         }
 

@@ -61,11 +61,11 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or below never reach the repository and are treated as not found, so
             // GetById(-1) throws NotFound unless nullable is true.
-            TerStateThirdObject o = id > 0 ? await _dataBaseRepository.GetById<TerStateThirdObject>("state-third", id) : null;
+            TerStateThirdObject stateThird = id > 0 ? await _dataBaseRepository.GetById<TerStateThirdObject>("state-third", id) : null;
             // With nullable true the caller receives null and must handle the missing record
             // itself; with false a missing record always becomes a NotFound ApiException.
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
 
         }
 
@@ -75,9 +75,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewTerStateThirdObject> GetFullById(int id, bool nullable = false)
         {
             // Same rule as GetById: non-positive ids short-circuit to null before any query.
-            ViewTerStateThirdObject o = id > 0 ? await _dataBaseRepository.GetFullById<ViewTerStateThirdObject>("state-third", id) : null;
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            ViewTerStateThirdObject stateThird = id > 0 ? await _dataBaseRepository.GetFullById<ViewTerStateThirdObject>("state-third", id) : null;
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
             
         }
 
@@ -87,9 +87,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<ViewTerStateThirdBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // Same rule as GetById: non-positive ids short-circuit to null before any query.
-            ViewTerStateThirdBaseObject o = id > 0 ? await _dataBaseRepository.GetBaseById<ViewTerStateThirdBaseObject>("state-third", id) : null;
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            ViewTerStateThirdBaseObject stateThird = id > 0 ? await _dataBaseRepository.GetBaseById<ViewTerStateThirdBaseObject>("state-third", id) : null;
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
             
         }
         #endregion
@@ -139,11 +139,11 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // The code is passed to the repository unchecked, so null or empty codes are queried
             // as given rather than short-circuited like ids.
-            var o = await _dataBaseRepository.GetByCode<TerStateThirdObject>("state-third", code);
+            var stateThird = await _dataBaseRepository.GetByCode<TerStateThirdObject>("state-third", code);
             // Only a null result counts as missing; with nullable false it becomes a NotFound
             // ApiException.
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
             
         }
 
@@ -152,9 +152,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewTerStateThirdObject> GetFullByCode(string code, bool nullable = false)
         {
-            var o = await _dataBaseRepository.GetFullByCode<ViewTerStateThirdObject>("state-third", code);
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            var stateThird = await _dataBaseRepository.GetFullByCode<ViewTerStateThirdObject>("state-third", code);
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
             
         }
 
@@ -163,9 +163,9 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         /// </summary>
         public async Task<ViewTerStateThirdBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
-            var o = await _dataBaseRepository.GetBaseByCode<ViewTerStateThirdBaseObject>("state-third", code);
-            if (o == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
-            return o;
+            var stateThird = await _dataBaseRepository.GetBaseByCode<ViewTerStateThirdBaseObject>("state-third", code);
+            if (stateThird == null && !nullable) throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
+            return stateThird;
             
         }
 
@@ -180,8 +180,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // No not-found rule for lists: an empty result is returned as is, and a null keyword
             // is passed through for the repository to interpret.
-            var o = await _dataBaseRepository.GetAll<TerStateThirdObject>("state-third", cmmKeyword);
-            return o;
+            var stateThirds = await _dataBaseRepository.GetAll<TerStateThirdObject>("state-third", cmmKeyword);
+            return stateThirds;
             
         }
 
@@ -191,8 +191,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<List<ViewTerStateThirdObject>> GetAllFull(string? cmmKeyword = null)
         {
             // Same as GetAll but in the full view; an empty result is returned as is.
-            var o = await _dataBaseRepository.GetAllFull<ViewTerStateThirdObject>("state-third", cmmKeyword);
-            return o;
+            var stateThirds = await _dataBaseRepository.GetAllFull<ViewTerStateThirdObject>("state-third", cmmKeyword);
+            return stateThirds;
             
         }
 
@@ -202,8 +202,8 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<List<ViewTerStateThirdBaseObject>> GetAllBase(string? cmmKeyword = null)
         {
             // Same as GetAll but in the base view; an empty result is returned as is.
-            var o = await _dataBaseRepository.GetAllBase<ViewTerStateThirdBaseObject>("state-third", cmmKeyword);
-            return o;
+            var stateThirds = await _dataBaseRepository.GetAllBase<ViewTerStateThirdBaseObject>("state-third", cmmKeyword);
+            return stateThirds;
             
         }
 

@@ -39,36 +39,36 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<DocSubtypeReadingObject> GetById(int id, bool nullable = false)
         {
             // Ids of zero or below skip the repository call and count as not found.
-            var r = (id > 0) ? await _dataBaseRepository.GetById<DocSubtypeReadingObject>("subtype-reading", id) : null;
+            var subtypeReading = (id > 0) ? await _dataBaseRepository.GetById<DocSubtypeReadingObject>("subtype-reading", id) : null;
 
             // A missing record raises a 404 ApiException unless the caller passes nullable, in
             // which case null is returned.
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
 
         public async Task<ViewDocSubtypeReadingObject> GetFullById(int id, bool nullable = false)
         {
             // This follows the same rules as GetById but returns the full view type.
-            var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocSubtypeReadingObject>("subtype-reading", id) : null;
+            var subtypeReading = (id > 0) ? await _dataBaseRepository.GetFullById<ViewDocSubtypeReadingObject>("subtype-reading", id) : null;
 
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
 
         public async Task<ViewDocSubtypeReadingBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // This follows the same rules as GetById but returns the base view type.
-            var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocSubtypeReadingBaseObject>("subtype-reading", id) : null;
+            var subtypeReading = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewDocSubtypeReadingBaseObject>("subtype-reading", id) : null;
 
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
         #endregion
         #region GetSetByIds
@@ -94,33 +94,33 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Code is passed through unchecked, so an empty or null code is left to the repository
             // to resolve.
-            var r = await _dataBaseRepository.GetByCode<DocSubtypeReadingObject>("subtype-reading", code);
+            var subtypeReading = await _dataBaseRepository.GetByCode<DocSubtypeReadingObject>("subtype-reading", code);
 
             // A missing code raises a 404 unless nullable is set.
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
 
         public async Task<ViewDocSubtypeReadingObject> GetFullByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetFullByCode<ViewDocSubtypeReadingObject>("subtype-reading", code);
+            var subtypeReading = await _dataBaseRepository.GetFullByCode<ViewDocSubtypeReadingObject>("subtype-reading", code);
 
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
 
         public async Task<ViewDocSubtypeReadingBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetBaseByCode<ViewDocSubtypeReadingBaseObject>("subtype-reading", code);
+            var subtypeReading = await _dataBaseRepository.GetBaseByCode<ViewDocSubtypeReadingBaseObject>("subtype-reading", code);
 
-            if (r is null && !nullable)
+            if (subtypeReading is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return subtypeReading;
         }
         #endregion
         #region GetAll

@@ -40,35 +40,35 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // Ids of zero or below never reach the repository. They go straight to the not-found
             // handling.
-            var r = (id > 0) ? await _dataBaseRepository.GetById<ProSuccessfactorObject>("successfactor", id) : null;
+            var successfactor = (id > 0) ? await _dataBaseRepository.GetById<ProSuccessfactorObject>("successfactor", id) : null;
 
             // Absence becomes a 404 ApiException. With nullable true, null is returned instead.
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
 
         public async Task<ViewProSuccessfactorObject> GetFullById(int id, bool nullable = false)
         {
             // This uses the full view with the same id guard and 404 rule.
-            var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewProSuccessfactorObject>("successfactor", id) : null;
+            var successfactor = (id > 0) ? await _dataBaseRepository.GetFullById<ViewProSuccessfactorObject>("successfactor", id) : null;
 
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
 
         public async Task<ViewProSuccessfactorBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // This uses the base view with the same id guard and 404 rule.
-            var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewProSuccessfactorBaseObject>("successfactor", id) : null;
+            var successfactor = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewProSuccessfactorBaseObject>("successfactor", id) : null;
 
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
         #endregion
         #region GetSetByIds
@@ -93,33 +93,33 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // There is no local check on code. Any value, including empty, is sent to the
             // repository.
-            var r = await _dataBaseRepository.GetByCode<ProSuccessfactorObject>("successfactor", code);
+            var successfactor = await _dataBaseRepository.GetByCode<ProSuccessfactorObject>("successfactor", code);
 
             // Not found by code raises a 404 unless nullable is requested.
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
 
         public async Task<ViewProSuccessfactorObject> GetFullByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetFullByCode<ViewProSuccessfactorObject>("successfactor", code);
+            var successfactor = await _dataBaseRepository.GetFullByCode<ViewProSuccessfactorObject>("successfactor", code);
 
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
 
         public async Task<ViewProSuccessfactorBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetBaseByCode<ViewProSuccessfactorBaseObject>("successfactor", code);
+            var successfactor = await _dataBaseRepository.GetBaseByCode<ViewProSuccessfactorBaseObject>("successfactor", code);
 
-            if (r is null && !nullable)
+            if (successfactor is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return successfactor;
         }
         #endregion
         #region GetAll

@@ -40,35 +40,35 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         {
             // A non-positive id, for example 0 or -1, yields null without a query. Without
             // nullable it then becomes a 404.
-            var r = (id > 0) ? await _dataBaseRepository.GetById<CatSupportActivityObject>("support-activity", id) : null;
+            var supportActivity = (id > 0) ? await _dataBaseRepository.GetById<CatSupportActivityObject>("support-activity", id) : null;
 
             // Callers that accept absence pass nullable true and must handle a null return.
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
 
         public async Task<ViewCatSupportActivityObject> GetFullById(int id, bool nullable = false)
         {
             // This uses the full view with the same id guard and 404 rule.
-            var r = (id > 0) ? await _dataBaseRepository.GetFullById<ViewCatSupportActivityObject>("support-activity", id) : null;
+            var supportActivity = (id > 0) ? await _dataBaseRepository.GetFullById<ViewCatSupportActivityObject>("support-activity", id) : null;
 
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
 
         public async Task<ViewCatSupportActivityBaseObject> GetBaseById(int id, bool nullable = false)
         {
             // This uses the base view with the same id guard and 404 rule.
-            var r = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewCatSupportActivityBaseObject>("support-activity", id) : null;
+            var supportActivity = (id > 0) ? await _dataBaseRepository.GetBaseById<ViewCatSupportActivityBaseObject>("support-activity", id) : null;
 
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
         #endregion
         #region GetSetByIds
@@ -92,33 +92,33 @@ namespace CYDEVEX.Core.Services.DAL.Implementations
         public async Task<CatSupportActivityObject> GetByCode(string code, bool nullable = false)
         {
             // The code is not validated here. Empty or null values go to the repository.
-            var r = await _dataBaseRepository.GetByCode<CatSupportActivityObject>("support-activity", code);
+            var supportActivity = await _dataBaseRepository.GetByCode<CatSupportActivityObject>("support-activity", code);
 
             // A missing code raises a 404 ApiException unless nullable is set.
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
 
         public async Task<ViewCatSupportActivityObject> GetFullByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetFullByCode<ViewCatSupportActivityObject>("support-activity", code);
+            var supportActivity = await _dataBaseRepository.GetFullByCode<ViewCatSupportActivityObject>("support-activity", code);
 
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
 
         public async Task<ViewCatSupportActivityBaseObject> GetBaseByCode(string code, bool nullable = false)
         {
-            var r = await _dataBaseRepository.GetBaseByCode<ViewCatSupportActivityBaseObject>("support-activity", code);
+            var supportActivity = await _dataBaseRepository.GetBaseByCode<ViewCatSupportActivityBaseObject>("support-activity", code);
 
-            if (r is null && !nullable)
+            if (supportActivity is null && !nullable)
                 throw new ApiException(ResponseCode.StatusCodeEnum.NotFound);
 
-            return r;
+            return supportActivity;
         }
         #endregion
         #region GetAll
