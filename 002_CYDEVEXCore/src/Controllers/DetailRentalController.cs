@@ -68,7 +68,7 @@ namespace CYDEVEX.Core.Controllers
                 await this._detailRentalService.GetById(id)));
             // The cast to object matches the declared ActionResult<object>. The wrapped response
             // is written as the body of a 200.
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<EquDetailRentalDTO>(equDetailRentalDTO));
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<EquDetailRentalDTO>(equDetailRentalDTO));
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace CYDEVEX.Core.Controllers
             // becomes an automatic 400 before this body runs.
             ViewEquDetailRentalDTO viewEquDetailRentalDTO = (this._mapper.Map<ViewEquDetailRentalDTO>(
                 await this._detailRentalService.GetFullById(id)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalDTO>(viewEquDetailRentalDTO));
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalDTO>(viewEquDetailRentalDTO));
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace CYDEVEX.Core.Controllers
                 .Map<ViewEquDetailRentalBaseDTO>(await this._detailRentalService.GetBaseById(id)));
             // Every lookup goes through this shared wrapper so that all three modes return the
             // same outer success shape.
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalBaseDTO>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalBaseDTO>(
                 viewEquDetailRentalBaseDTO));
         }
 
@@ -140,7 +140,7 @@ namespace CYDEVEX.Core.Controllers
             // rather than null, so callers get [] instead of null.
             List<EquDetailRentalDTO> equDetailRentalDTOList = (this._mapper
                 .Map<List<EquDetailRentalDTO>>(await this._detailRentalService.GetSetByIds(ids)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<EquDetailRentalDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<EquDetailRentalDTO>>(
                 equDetailRentalDTOList));
         }
 
@@ -164,7 +164,7 @@ namespace CYDEVEX.Core.Controllers
             // with what the full service call loads.
             List<ViewEquDetailRentalDTO> viewEquDetailRentalDTOList = (this._mapper
                 .Map<List<ViewEquDetailRentalDTO>>(await this._detailRentalService.GetFullSetByIds(ids)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalDTO>>(
                 viewEquDetailRentalDTOList));
         }
 
@@ -187,7 +187,7 @@ namespace CYDEVEX.Core.Controllers
             // the minimal base view. An empty id list still passes through to the service.
             List<ViewEquDetailRentalBaseDTO> viewEquDetailRentalBaseDTOList = (this._mapper
                 .Map<List<ViewEquDetailRentalBaseDTO>>(await this._detailRentalService.GetBaseSetByIds(ids)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalBaseDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalBaseDTO>>(
                 viewEquDetailRentalBaseDTOList));
         }
 
@@ -211,7 +211,7 @@ namespace CYDEVEX.Core.Controllers
             // given, with no trimming or case change here.
             EquDetailRentalDTO equDetailRentalDTO =
                 this._mapper.Map<EquDetailRentalDTO>(await this._detailRentalService.GetByCode(code));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<EquDetailRentalDTO>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<EquDetailRentalDTO>(
                 equDetailRentalDTO));
         }
 
@@ -235,7 +235,7 @@ namespace CYDEVEX.Core.Controllers
             ViewEquDetailRentalDTO viewEquDetailRentalDTO =
                 this._mapper.Map<ViewEquDetailRentalDTO>(
                 await this._detailRentalService.GetFullByCode(code));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalDTO>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalDTO>(
                 viewEquDetailRentalDTO));
         }
 
@@ -259,7 +259,7 @@ namespace CYDEVEX.Core.Controllers
                 this._mapper.Map<ViewEquDetailRentalBaseDTO>(
                 await this._detailRentalService.GetBaseByCode(code));
             return this.Ok(
-                (object)ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalBaseDTO>(
+                ResponseHelper.SetSuccessResponseWithData<ViewEquDetailRentalBaseDTO>(
                 viewEquDetailRentalBaseDTO));
         }
 
@@ -284,7 +284,7 @@ namespace CYDEVEX.Core.Controllers
             List<EquDetailRentalDTO> equDetailRentalDTOList =
                 (this._mapper.Map<List<EquDetailRentalDTO>>(
                 await this._detailRentalService.GetAll(cmmKeyword)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<EquDetailRentalDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<EquDetailRentalDTO>>(
                 equDetailRentalDTOList));
         }
 
@@ -306,7 +306,7 @@ namespace CYDEVEX.Core.Controllers
             List<ViewEquDetailRentalDTO> viewEquDetailRentalDTOList =
                 (this._mapper.Map<List<ViewEquDetailRentalDTO>>(
                 await this._detailRentalService.GetAllFull(cmmKeyword)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalDTO>>(
                 viewEquDetailRentalDTOList));
         }
 
@@ -328,7 +328,7 @@ namespace CYDEVEX.Core.Controllers
             List<ViewEquDetailRentalBaseDTO> viewEquDetailRentalBaseDTOList =
                 (this._mapper.Map<List<ViewEquDetailRentalBaseDTO>>(
                 await this._detailRentalService.GetAllBase(cmmKeyword)));
-            return this.Ok((object)ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalBaseDTO>>(
+            return this.Ok(ResponseHelper.SetSuccessResponseWithData<List<ViewEquDetailRentalBaseDTO>>(
                 viewEquDetailRentalBaseDTOList));
         }
     }
