@@ -58,9 +58,9 @@ namespace CYDEVEX.Core.Services.BLL.Documents.Abstracts
         /// </summary>
         public async Task ChangeStatus(Input input)
         {
-            var documentTask = await GetById(input.IdDocument, false);
+            var foundDocument = await GetById(input.IdDocument, false);
 
-            var document = documentTask ?? throw new ArgumentNullException(nameof(input.IdDocument));
+            var document = foundDocument ?? throw new ArgumentNullException(nameof(input.IdDocument));
 
             var stateTypeDocumentTask = _stateTypeDocumentService.GetById(input.IdStateTypeDocument, false);
             var subtypeDocumentTask = _subTypeDocumentService.GetById(document.IdSubtypeDocument, false);

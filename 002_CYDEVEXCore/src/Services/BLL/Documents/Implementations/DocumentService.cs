@@ -59,8 +59,8 @@ namespace CYDEVEX.Core.Services.BLL.Documents.Implementations
         /// </summary>
         public async Task<(DocDocumentObject, List<DocItemDocumentObject>)> AddItemsToDocument(int idDocument, List<DocItemDocumentObject> items)
         {
-            var documentTask = await GetById(idDocument, false);
-            var document = documentTask ?? throw new ArgumentNullException(); // Si el documento no existe entonces deve lanzar una e
+            var foundDocument = await GetById(idDocument, false);
+            var document = foundDocument ?? throw new ArgumentNullException(); // Si el documento no existe entonces deve lanzar una e
             // Items are prepared against the loaded document before summing, so the totals below
             // use the prepared values.
             items = await _documentItemService.PrepareItems(items, document);

@@ -32,14 +32,14 @@ namespace CYDEVEX.Core.Services.BLL.Maintenance.Implementations
 
         public async Task<bool> Update(EquEquipmentObject input)
         {
-            var model = await _dataBaseRepository.Update("equipment", input);
-            return model;
+            var updated = await _dataBaseRepository.Update("equipment", input);
+            return updated;
         }
 
         public async Task<bool> BulkUpdate(List<EquEquipmentObject> input)
         {
-            var Insertmodels = await _dataBaseRepository.BulkUpdate("equipment", input);
-            return Insertmodels;
+            var updated = await _dataBaseRepository.BulkUpdate("equipment", input);
+            return updated;
         }
 
         public async Task<EquTraceabilityObject> InsertTrace(EquTraceabilityObject input)

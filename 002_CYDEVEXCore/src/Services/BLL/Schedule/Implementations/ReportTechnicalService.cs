@@ -141,7 +141,7 @@ public class ReportTechnicalService : DAL.Implementations.ReportTechnicalService
         var technicalReportFormTask = _customDataRepository.Insert(form.Main.Form);
         // A form with no components gives an empty list, so only the main report is created and no
         // child orders are opened.
-        var reportFormsTask = form.Components?.Select(form => (Insert: _customDataRepository.Insert(form.Form), form.IdEquipment)).ToList() ?? [];
+        var reportFormsTask = form.Components?.Select(component => (Insert: _customDataRepository.Insert(component.Form), component.IdEquipment)).ToList() ?? [];
 
         await Task.WhenAll(reportFormsTask.Select(x => x.Insert));
         await technicalReportFormTask;

@@ -47,9 +47,9 @@ namespace CYDEVEX.Core.Services.BLL.Documents.Implementations.Base
         /// </summary>
         public async Task<ViewDocDocumentWorkorderFullObject> GetById(int id)
         {
-            var documentWorkorderTask = await _documentWorkorderService.GetById(id, false);
+            var documentWorkorder = await _documentWorkorderService.GetById(id, false);
 
-            return documentWorkorderTask ?? throw new ArgumentNullException("documentWorkorder");
+            return documentWorkorder ?? throw new ArgumentNullException("documentWorkorder");
         }
 
         #endregion
