@@ -38,7 +38,7 @@ namespace CYDEVEX.Sign.Controllers
         public async Task<ActionResult<object>> Insert(InsertSignatureRequest request)
         {
             var response = await _signService.Insert(request);
-            // Answers 201 with the Created201 code inside the envelope, while the lookups use
+            // Answers 201 with the Created code inside the envelope, while the lookups use
             // plain 200 success.
             return StatusCode(StatusCodes.Status201Created, ResponseHelper.SetResponseWithData(StatusCodeEnum.Created, response));
         }
