@@ -160,8 +160,7 @@ namespace CYDEVEX.Authentication.Manager
             // with AppVersion.
             if (appLevantamiento.Length > 15 && appLevantamiento[..16] == "appLevantamiento")
             {
-                string nextAppLevantamiento = appLevantamiento;
-                appLevantamiento = nextAppLevantamiento[16..(nextAppLevantamiento.Length)];
+                appLevantamiento = appLevantamiento[16..(appLevantamiento.Length)];
                 if (appLevantamiento.Trim() != _projectSettingsOptions.AppVersion)
                 {
                     return Task.FromResult(false);
@@ -243,8 +242,7 @@ namespace CYDEVEX.Authentication.Manager
         public async Task<bool> ExistsCurrentToken()
         {
             SegSessionObject sessionSegSessionObject = await _sessionRepository.SessionExists();
-            bool res = sessionSegSessionObject is not null;
-            return res;
+            return sessionSegSessionObject is not null;
         }
 
         public async Task<bool> IsPublicUser(int idUser)
@@ -264,8 +262,7 @@ namespace CYDEVEX.Authentication.Manager
         {
             // The public user is found by the fixed username "Public". It is null when no such
             // user exists.
-            SegUserObject userSegUserObject = await _userRepository.GetByUser("Public");
-            return userSegUserObject;
+            return await _userRepository.GetByUser("Public");
         }
 
         public async Task<SegUserObject> PreValidateUserExternalProvider(ExternalLoginInfo info, string eid)
