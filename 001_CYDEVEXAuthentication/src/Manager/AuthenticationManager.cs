@@ -241,21 +241,21 @@ namespace CYDEVEX.Authentication.Manager
 
         public async Task<bool> ExistsCurrentToken()
         {
-            SegSessionObject sessionSegSessionObject = await _sessionRepository.SessionExists();
-            return sessionSegSessionObject is not null;
+            SegSessionObject session = await _sessionRepository.SessionExists();
+            return session is not null;
         }
 
         public async Task<bool> IsPublicUser(int idUser)
         {
-            SegUserObject segUserObject = await GetPublicUser();
+            SegUserObject publicUser = await GetPublicUser();
 
             // When there is no public user, no id matches.
-            if(segUserObject is null)
+            if(publicUser is null)
             {
                 return false;
             }
 
-            return segUserObject.Id == idUser;
+            return publicUser.Id == idUser;
         }
 
         public async Task<SegUserObject> GetPublicUser()
