@@ -188,8 +188,8 @@ public static class Extentions
         foreach(T item in list)
         {
             var row = result.NewRow();
-            // Cells of one row are filled one after another; each property writes a different column of
-            // the same row.
+            // Cells of one row are filled one after another; each property writes a different
+            // column of the same row.
             foreach (var property in properties)
             {
                 var value = property.GetValue(item);
