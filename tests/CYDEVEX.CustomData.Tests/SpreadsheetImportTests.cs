@@ -101,6 +101,20 @@ public class SpreadsheetImportTests
     }
 
     [Fact]
+    public async Task EveryRowOfALongSheetIsInsertedOnceWithItsOwnValuesInSheetOrder()
+    {
+        await using var service = await StartAsync();
+
+        var rows = Enumerable.Range(1, 1000).Select(i => new[] { $"D{i}", "01/01/2025", $"Day {i}" }).ToArray();
+        var response = await ImportAsync(service, ["gen_dia_festivo"], rows);
+
+        var sheet = (await ReadAsync(response))["data"]!["sheets"]![0]!;
+        Assert.Equal((1000, 0), ((int)sheet["insertedRows"]!, (int)sheet["failRows"]!));
+        var inserted = service.Body("POST", "/api/database/day-holiday/insert/bulk")!.AsArray();
+        Assert.Equal(rows.Select(r => r[0] + r[2]), inserted.Select(r => (string)r!["DayHolidayCode"]! + (string)r!["DayHoliday"]!));
+    }
+
+    [Fact]
     public async Task RowNamingAUnitALaterSheetCreatesIsInsertedInTheNextPassAndAnUnknownUnitFails()
     {
         await using var service = await StartAsync();

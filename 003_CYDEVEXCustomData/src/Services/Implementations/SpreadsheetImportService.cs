@@ -223,7 +223,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
 
         var (acutalTableStructure, foreignValues) = await GetCurrentData(input.TableStructure);
 
-        List<Task<ImportRowInfo.Output>> importRowInfoTasks = input.Worksheet.AsEnumerable().AsParallel()
+        List<Task<ImportRowInfo.Output>> importRowInfoTasks = input.Worksheet.AsEnumerable()
             .Select(dataRow => GetRow(new ImportRowInfo.Input
             {
                 Template = input.Template,
@@ -270,9 +270,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
     private static async Task<ImportRowInfo.Output> GetRow(ImportRowInfo.Input input)
     {
         (bool isToUpdate, ImportInfoDataError? isToUpdateError) = (false, null);
-        // Rows are built in parallel, and a DataTable gives out its new rows safely to one thread at a time.
-        DataRow newDataRow;
-        lock (input.Template) newDataRow = input.Template.NewRow();
+        DataRow newDataRow = input.Template.NewRow();
         List<DataColumn> columnsTemplate = input.Template.Columns.Cast<DataColumn>().ToList();
         List<DataColumn> originalDataRowColumns = input.OriginalDataRow.Table.Columns.Cast<DataColumn>().Where(x => x.ColumnName != "row_number").ToList();
 
