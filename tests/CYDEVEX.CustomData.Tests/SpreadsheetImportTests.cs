@@ -18,14 +18,15 @@ public class SpreadsheetImportTests
 {
     private static readonly string[] Headers = ["dia_festivo_codigo", "fecha_dd", "dia_festivo"];
 
-    private static Task<CustomDataService> StartAsync()
+    private static Task<CustomDataService> StartAsync(bool grandchild = false)
     {
         var files = new ConcurrentDictionary<string, byte[]>();
         var units = new List<object>();
-        var tables = new[] { new { id = 20, table = "gen_dia_festivo" }, new { id = 30, table = "gen_unidad" }, new { id = 31, table = "cat_atributo" } };
+        var tables = new[] { new { id = 20, table = "gen_dia_festivo", idTableParent = grandchild ? 30 : (int?)null }, new { id = 30, table = "gen_unidad", idTableParent = grandchild ? 31 : (int?)null }, new { id = 31, table = "cat_atributo", idTableParent = (int?)null } };
         string[] baseColumns = ["id", "uid", "eid", "id_usuario_modifico", "id_usuario_creo", "fechaModificacion", "fechaCreacion", "active", "cmm"];
+        bool fromUnits(string column) => grandchild && column == "dia_festivo";
         object[] Columns(int idTable, params string[] headers) => baseColumns.Concat(headers)
-            .Select((column, i) => new { id = idTable * 100 + i, column, isOnly = i == baseColumns.Length, idTable, idTableForeigner = column == "id_unidad" ? 30 : 0 }).ToArray();
+            .Select((column, i) => new { id = idTable * 100 + i, column, isOnly = i == baseColumns.Length || fromUnits(column), idTable = fromUnits(column) ? 30 : idTable, idTableForeigner = column == "id_unidad" ? 30 : 0 }).ToArray();
         var columns = new Dictionary<string, object[]>
         {
             ["gen_dia_festivo"] = Columns(20, Headers), ["gen_unidad"] = Columns(30, "unidad_codigo", "unidad"), ["cat_atributo"] = Columns(31, "atributo_codigo", "atributo", "id_unidad")
@@ -112,6 +113,23 @@ public class SpreadsheetImportTests
         Assert.Equal((1000, 0), ((int)sheet["insertedRows"]!, (int)sheet["failRows"]!));
         var inserted = service.Body("POST", "/api/database/day-holiday/insert/bulk")!.AsArray();
         Assert.Equal(rows.Select(r => r[0] + r[2]), inserted.Select(r => (string)r!["DayHolidayCode"]! + (string)r!["DayHoliday"]!));
+    }
+
+    /// <summary>
+    /// The holidays table is a child of the units table, which has a parent of its own; the holiday's
+    /// name is a unique column it takes from the units table.
+    /// </summary>
+    [Fact]
+    public async Task ARowOfAChildTableWhoseParentHasAParentIsCheckedAgainstItsParentOnlyAndInserted()
+    {
+        await using var service = await StartAsync(grandchild: true);
+
+        var response = await ImportAsync(service, ["gen_dia_festivo"], ["NY", "01/01/2025", "New year"]);
+
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        var sheet = (await ReadAsync(response))["data"]!["sheets"]![0]!;
+        Assert.Equal((1, 0), ((int)sheet["insertedRows"]!, (int)sheet["failRows"]!));
+        Assert.Contains(service.Fake.Requests, r => r.PathAndQuery == "/api/database/unit/all");
     }
 
     [Fact]

@@ -446,7 +446,7 @@ public class SpreadsheetImportService : ISpreadsheetImportService
 
         // The parent check reuses this method on the parent's columns and data. Its own parent is
         // not loaded, so the recursion goes only one level deep.
-        if (dataStructured.Table.Table.IdTableParent is not null)
+        if (dataStructured.ParentTable is not null)
         {
             (bool isSibling, _) = await IsToUpdate(dataRow, new DataWithStructure
             {
